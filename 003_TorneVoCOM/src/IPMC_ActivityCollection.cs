@@ -1,0 +1,60 @@
+namespace TorneVoCOM {
+    /// <summary>
+    /// Enumerable COM collection of project activity records. Item is the default member.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("1B710A64-9449-4086-920D-DF04EBAE8522")]
+    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4160)))]
+    [System.Reflection.DefaultMember("Item")]
+    public interface IPMC_ActivityCollection : System.Collections.IEnumerable {
+        /// <summary>
+        /// DispId -4 is the COM new-enum slot. The marshaler turns it into an IEnumerator so
+        /// foreach works over the COM list.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(-4)]
+        [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(1)))]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        System.Collections.IEnumerator GetEnumerator();
+        
+        /// <summary>
+        /// Default member. The index goes across as a VARIANT, and the COM side decides which kinds
+        /// of value it takes.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(0)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        TorneVoCOM.PMC_ActivityData Item([System.Runtime.InteropServices.In()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object vtIndex);
+        
+        /// <summary>
+        /// Appends a new activity record and returns it for filling.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(2)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        TorneVoCOM.PMC_ActivityData Add();
+        
+        /// <summary>
+        /// Writes the collection to an XML file. The collection has no load-from-XML member.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(3)]
+        void ToXMLFile([System.Runtime.InteropServices.In()][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrFileName);
+        
+        /// <summary>
+        /// Returns the collection as an XML string.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(4)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string ToXMLString();
+        
+        /// <summary>
+        /// Returns the schema of the collection's XML.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(5)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string GetXMLSchema();
+    }
+}
