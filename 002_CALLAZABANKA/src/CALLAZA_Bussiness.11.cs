@@ -6,6 +6,7 @@ using System.Xml;
 using System.IO;
 using System.Collections;
 using System.Text;
+using DataTable = System.Data.DataTable;
 
 namespace CALLAZA.BANKA
 {

@@ -16,60 +16,17 @@ namespace CALLAZA.BANKA
     /// <summary> 
     /// CALLAZA_Bussiness class provides all business logic for AddOn
     /// </summary>
-    public class CALLAZA_Bussiness : CALLAZA.Base.Bussiness.CALLAZA_Bussiness
+    public partial class CALLAZA_Bussiness : CALLAZA.Base.Bussiness.CALLAZA_Bussiness
     {
         #region Structures:
         #endregion
         #region Private Variables
-        private CALLAZA_AddOn callaza_i_clsAddOn; // CALLAZA instance to AddOn
-        private DataRow _drNastavenia;
-        private string callaza_i_sFormName;
-        private string callaza_i_sErrMsg;
         #region Strings:
-        /// <summary>
-        /// AddOn Version
-        /// </summary>
-        private string _sAddonVersionNum;
-        /// <summary>
-        /// Deletes payment records of the batch (executed as dynamic query).
-        /// </summary>
-        private string callaza_i_sSelectDeleteBABO1 = "DELETE FROM \"@CALLAZA_BABO1\" WHERE \"U_BATCHNUM\"='callaza_parameter'";
-        /// <summary>
-        /// Selects info about currency via reserved value
-        /// </summary>
-        private string callaza_i_sSelecISOCurrCod = "SELECT \"ISOCurrCod\" FROM \"OADM\" WHERE \"U_CALLAZA_BZ_CC\"='callaza_parameter1'";
-        /// <summary>
-        /// Selects PLPR records (dynamic query)
-        /// </summary>
-        private string callaza_i_sSelectPLPR_01 =
-            "SELECT \"Batchnum\",\"CardCode\",\"VarSym\",\"Amount\",\"Doc\",\"LineNum\",\"SpecSym\",\"ConsSym\",\"Pozn\",\"DueDate\",\"Avizo\",\"ID\",\"BankProb\",\"Bank\" FROM(" +
-            "SELECT T0.\"ID\",T0.\"U_BATCHNUM\" \"Batchnum\",T0.\"U_BP_CISLO\" \"CardCode\",T0.\"U_VAR_SYM\" \"VarSym\",T0.\"U_POC_KC\" \"Amount\",T0.\"U_DOC_NUM\" \"Doc\",T0.\"U_LINE_NUM\" \"LineNum\"," +
-            "T0.\"U_SPEC_SYM\" \"SpecSym\",T0.\"U_CONST_SYM\" \"ConsSym\",T0.\"U_POZN\" \"Pozn\",T0.\"U_DATE_PAY\" \"DueDate\",T0.\"U_VAL1\" \"Avizo\" , T1.\"U_BP_CUBA_MAINBANK\" \"BankProb\",T1.\"U_BP_CUBA\" \"Bank\" " +
-            "FROM  \"@CALLAZA_BAPL\" T0 LEFT JOIN OCRD T1 ON T1.\"CardCode\" = T0.\"U_BP_CISLO\"  WHERE T0.\"U_BATCHNUM\"='callaza_parameter(Series)' AND " +
-            "(('callaza_parameter(Grouped)'='0' AND T0.\"U_PAYMORD\"='Y') OR " +
-            "('callaza_parameter(Grouped)'='1' AND T0.\"U_GROUPED\"='Y'))" +
-            ") ORDER BY 1,2,3,5,6";
-        /// <summary>
-        /// Selects payment due dates and sum of payments for each date.
-        /// </summary>
-        private string callaza_i_sSelectSepa_01 = "SELECT \"U_DATE_PAY\" \"DueDate\", SUM(\"U_POC_KC\") \"Amount\" FROM \"@CALLAZA_BAPL\" WHERE \"U_BATCHNUM\"='callaza_parameter(Series)' AND \"U_PAYMORD\"='Y' GROUP BY \"U_DATE_PAY\" ORDER BY 1 ASC";
-        /// <summary>
-        /// Selects SUM of payment amounts
-        /// </summary>
-        private string callaza_i_sSelectSepa_02 = "SELECT SUM(\"U_POC_KC\") \"Amount\" FROM \"@CALLAZA_BAPL\" WHERE \"U_BATCHNUM\"='callaza_parameter(Series)' AND \"U_PAYMORD\"='Y'";
-        /// <summary>
-        /// Selects Citi bank credit advice for particular payment.
-        /// </summary>
-        private string callaza_i_sSelectCiti_01 = "SELECT T0.\"U_ADVIS\" FROM \"@CALLAZA_BIPA1\" T0 WHERE (T0.\"U_PAYMENT_ID\" = callaza_parameter(id))";
         #endregion
         #region Others:
         #endregion
         #endregion
         #region Public Variables and Properties
-        /// <summary>
-        /// Gets CALLAZA instance to AddOn
-        /// </summary>
-        public CALLAZA_AddOn CALLAZA_p_AddOn { get { return callaza_i_clsAddOn; } }
         #endregion
         #region Constructors
         #endregion
@@ -1005,17 +962,17 @@ namespace CALLAZA.BANKA
             {
                 if (_sboCols != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboCols);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboCols)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboCols);
                     _sboCols = null;
                 }
                 if (_sboUDS != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDS);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboUDS)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDS);
                     _sboUDS = null;
                 }
                 if (_sboUDSs != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDSs);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboUDSs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDSs);
                     _sboUDSs = null;
                 }
                 _alCols = null;
@@ -1106,17 +1063,17 @@ namespace CALLAZA.BANKA
             {
                 if (_sboCols != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboCols);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboCols)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboCols);
                     _sboCols = null;
                 }
                 if (_sboUDS != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDS);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboUDS)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDS);
                     _sboUDS = null;
                 }
                 if (_sboUDSs != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDSs);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_sboUDSs)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_sboUDSs);
                     _sboUDSs = null;
                 }
                 _alCols = null;

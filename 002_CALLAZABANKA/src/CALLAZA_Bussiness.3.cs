@@ -1,5 +1,4 @@
 using CALLAZA.Base;
-using CALLAZA.Base.Db;
 using CALLAZA.Base.Form;
 using CALLAZA.Base.Bussiness;
 using TorneVoCOM;
@@ -12,6 +11,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using DataTable = System.Data.DataTable;
+using DataColumn = System.Data.DataColumn;
 
 namespace CALLAZA.BANKA
 {
@@ -20,7 +21,7 @@ namespace CALLAZA.BANKA
         /// <summary>
         /// Items added here do not switch the form into update mode when their values change.
         /// </summary>
-        public SAPbouiCOM.Item CALLAZA_m_FormItemAdd(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sName, SAPbouiCOM.BoFormItemTypes callaza_a_sboBoFormItemTypes, int callaza_a_iTop, int callaza_a_iLeft, int callaza_a_iWidth, int callaza_a_iHeight, string callaza_a_sLinkTo, bool callaza_a_bEnabled, bool callaza_a_bVisible, int callaza_a_iFromPane, int callaza_a_iToPane)
+        public SAPbouiCOM.Item CALLAZA_m_FormItemAdd(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sName, SAPbouiCOM.BoFormItemTypes callaza_a_sboBoFormItemTypes, int callaza_a_iTop, int callaza_a_iLeft, int callaza_a_iWidth, int callaza_a_iHeight, string callaza_a_sLinkTo = "", bool callaza_a_bEnabled = true, bool callaza_a_bVisible = true, int callaza_a_iFromPane = 0, int callaza_a_iToPane = 0)
         {
             SAPbouiCOM.Item sboItem = null;
 

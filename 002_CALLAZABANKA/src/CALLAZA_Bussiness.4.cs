@@ -9,11 +9,9 @@ using SAPbouiCOM;
 using TorneVoCOM;
 using CALLAZA.Base;
 using CALLAZA.Base.DataSupply;
-using CALLAZA.Base.DataStructures;
-using CALLAZA.Base.DataSupply.Enums;
 using CALLAZA.Base.StoredProcs;
 using CALLAZA.Base.Bussiness;
-using CALLAZA.BANKA.DataStructures;
+using DataTable = System.Data.DataTable;
 
 namespace CALLAZA.BANKA
 {

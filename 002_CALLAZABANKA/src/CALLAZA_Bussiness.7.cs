@@ -8,6 +8,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 
 using SAPbouiCOM;
+using DataTable = System.Data.DataTable;
 namespace CALLAZA.BANKA
 {
 	#region Trieda obchodnej logiky

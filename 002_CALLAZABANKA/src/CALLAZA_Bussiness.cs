@@ -4,16 +4,13 @@ using System.Collections;
 using System.Windows.Forms;
 
 using CALLAZA.Base;
-using CALLAZA.Base.Controls;
-using CALLAZA.Base.Service;
-using CALLAZA.BANKA.Forms;
 
 namespace CALLAZA.BANKA
 {
 	/// <summary>
 	/// Trieda pre aplikacne servisy CALLAZA_YYYYY
 	/// </summary>
-	public class CALLAZA_Bussiness : CALLAZA.Base.Bussiness.CALLAZA_Bussiness
+	public partial class CALLAZA_Bussiness : CALLAZA.Base.Bussiness.CALLAZA_Bussiness
 	{
 		#region "Constants and Variables"
 		private string callaza_i_sFormName			= "CALLAZA_Bussiness";

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using SAPbouiCOM;
 using TorneVoCOM;
 using System;
+using ValidValue = SAPbouiCOM.ValidValue;
 
 namespace CALLAZA.BANKA
 {

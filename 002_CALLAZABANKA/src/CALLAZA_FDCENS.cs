@@ -6,8 +6,6 @@ using TorneVoCOM;
 using Microsoft.VisualBasic;
 using CALLAZA.Base;
 using CALLAZA.Base.AddOn;
-using CALLAZA.Base.DataInterface;
-using CALLAZA.Base.Doc;
 using CALLAZA.Base.Form;
 
 namespace CALLAZA.BANKA

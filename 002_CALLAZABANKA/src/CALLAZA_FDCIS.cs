@@ -3,37 +3,13 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using TorneVoCOM;
-using R = CALLAZA.BANKA.Properties.Resources;
 
 #region CALLAZA
 
-using CALLAZA.Base.Event;
 using CALLAZA.Base.Record;
-using CALLAZA.Base.Database;
-using CALLAZA.Base.SboServer;
-using CALLAZA.BANKA.Events;
 using CALLAZA.Base.AddOn;
-using CALLAZA.Base.StructItem;
-using CALLAZA.Base.UserPermission;
 using CALLAZA.Base.DataSupply;
-using CALLAZA.Base.Vtek;
-using CALLAZA.Base.DBrowse;
-using CALLAZA.Base.Radio;
-using CALLAZA.Base.CheckBox;
-using CALLAZA.Base.ComboBox;
-using CALLAZA.Base.EditText;
-using CALLAZA.Base.Chooser;
-using CALLAZA.Base.Grid;
-using CALLAZA.Base.Folder;
-using CALLAZA.Base.COM;
-using CALLAZA.Base.EMail;
-using CALLAZA.Base.FileTextLayoutPFS;
-using CALLAZA.Base.FileTextLayoutSpreatSheet;
-using CALLAZA.Base.FileTextLayoutFreeWayPFS;
-using CALLAZA.Base.FileTextLayoutWord;
-using CALLAZA.Base.FileTextLayoutOdf;
 
-using CALLAZA_XML = CALLAZA.Base.XMLFile.CALLAZA_XmlFile;
 
 #endregion
 
@@ -533,7 +509,7 @@ public class CALLAZA_FDCIS : CALLAZA.Base.Form.CALLAZA_Form
 
 
 
-                CALLAZA_RecordResult clsCALLAZAResult = base.CALLAZA_p_FormDataProcess.CALLAZA_m_RecordInsert(callaza_i_sUserTableName, ref sPrimaryKeyValue, base.CALLAZA_p_ItemsChanged);
+                CALLAZA_RecordResult clsCALLAZAResult = base.CALLAZA_p_FormDataProcess.CALLAZA_m_RecordInsert(callaza_i_sUserTableName, out sPrimaryKeyValue, base.CALLAZA_p_ItemsChanged, null);
 
                 if (clsCALLAZAResult.CALLAZA_p_IsError)
                   {

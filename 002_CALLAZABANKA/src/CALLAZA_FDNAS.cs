@@ -636,7 +636,7 @@ namespace CALLAZA.BANKA
                 {
                     string sValue = "";
 
-                    CALLAZA_RecordResult recordResult = this.CALLAZA_p_FormDataProcess.CALLAZA_m_RecordEstablish(this.callaza_i_sUserTableName, out sValue);
+                    CALLAZA_RecordResult recordResult = this.CALLAZA_p_FormDataProcess.CALLAZA_m_RecordEstablish(this.callaza_i_sUserTableName, out sValue, null, null);
                     if (recordResult.CALLAZA_p_IsError == false)
                     {
                         this.CALLAZA_p_PrimaryKeyItem.CALLAZA_p_ValueConverted = sValue;

@@ -1867,9 +1867,9 @@ namespace CALLAZA.BANKA
                 {
                     string sPartnerCode = this.callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue("Col2", callaza_a_iRow);
                     string sIBAN = this.callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue("Col5_1", callaza_a_iRow);
-                    bool bActiveRow;
+                    bool bActiveRow = false;
 
-                    callaza_sRet = this.CALLAZA_p_Bussiness.m_ObuValidation(sPartnerCode, sIBAN, this._sDatumIBAN, out bActiveRow);
+                    callaza_sRet = this.CALLAZA_p_Bussiness.m_ObuValidation(sPartnerCode, sIBAN, this._sDatumIBAN, ref bActiveRow);
                     if (callaza_sRet != "")
                     {
                         callaza_sRet = "\n" + callaza_sRet;

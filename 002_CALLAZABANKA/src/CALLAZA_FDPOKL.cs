@@ -679,7 +679,7 @@ namespace CALLAZA.BANKA
 					{
 						if (callaza_l_sItem != null)
 						{
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sItem);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sItem)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sItem);
 							callaza_l_sItem = null;
 						}
 					}
@@ -785,7 +785,7 @@ namespace CALLAZA.BANKA
 						if (callaza_l_sPocet == "0") // kód UDT pokladny neexistuje - pokladna nebyla doposud založena
 						{
 							string callaza_l_sPrimaryKeyItem = "";
-							CALLAZA_RecordResult callaza_l_sRecordResInsert = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordInsert(callaza_i_sUserTableName, ref callaza_l_sPrimaryKeyItem, CALLAZA_p_ItemsChanged, null);
+							CALLAZA_RecordResult callaza_l_sRecordResInsert = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordInsert(callaza_i_sUserTableName, out callaza_l_sPrimaryKeyItem, CALLAZA_p_ItemsChanged, null);
 							if(callaza_l_sRecordResInsert.CALLAZA_p_IsError)
 							{
 								CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_sRecordResInsert.CALLAZA_p_ErrorDescription, 1, "", "", "");

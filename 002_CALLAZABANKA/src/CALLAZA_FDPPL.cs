@@ -8,6 +8,7 @@ using TorneVoCOM;
 using SAPbouiCOM;
 using CALLAZA.Base;
 using DataTable = System.Data.DataTable;
+using ChooseFromList = SAPbouiCOM.ChooseFromList;
 
 namespace CALLAZA.BANKA {
 	/// <summary>
@@ -290,6 +291,10 @@ namespace CALLAZA.BANKA {
 				return callaza_i_clsAddOn.CALLAZA_p_Bussiness;
 			}
 		}
+		// form, client and company of the base form under the names this form uses
+		private SAPbouiCOM.Form callaza_i_sboForm { get { return CALLAZA_p_SboForm; } }
+		private SAPbouiCOM.Application callaza_i_sboApplication { get { return CALLAZA_p_SboApplication; } }
+		private TorneVoCOM.Company callaza_i_sboCompany { get { return CALLAZA_p_SboCompany; } }
 
 		#endregion
 
@@ -323,7 +328,7 @@ namespace CALLAZA.BANKA {
 			}
 
 			if ( BubbleEvent ) {
-				base.CALLAZA_m_SortTable_BeforeActionFALSE( ref callaza_a_sboForm, ref pVal, ref BubbleEvent );
+				base.CALLAZA_m_SortTable_BeforeActionFALSE( ref callaza_a_sboForm, ref pVal, out BubbleEvent );
 			}
 
 		}
@@ -397,7 +402,7 @@ namespace CALLAZA.BANKA {
 			}
 
 			if ( BubbleEvent ) {
-				base.CALLAZA_m_RowAdd_BeforeActionTRUE( ref callaza_a_sboForm, ref pVal, ref BubbleEvent );
+				base.CALLAZA_m_RowAdd_BeforeActionTRUE( ref callaza_a_sboForm, ref pVal, out BubbleEvent );
 			}
 
 		}

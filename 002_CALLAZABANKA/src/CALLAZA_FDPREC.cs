@@ -124,7 +124,7 @@ namespace CALLAZA.BANKA
             }
         }
 
-        public Base.CALLAZA_Bussiness CALLAZA_p_Bussiness
+        public CALLAZA_Bussiness CALLAZA_p_Bussiness
         {
             get
             {
@@ -559,7 +559,7 @@ namespace CALLAZA.BANKA
                             else
                             {
                                 string sErrHead = "";
-                                BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(ref sErrHead);
+                                BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(out sErrHead);
                                 if (BubbleEvent)
                                 {
                                    if ( CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_WELRILIO_IC", callaza_i_sboMatrix.RowCount)=="" )
@@ -567,7 +567,7 @@ namespace CALLAZA.BANKA
                                        callaza_i_sboMatrix.DeleteRow(callaza_i_sboMatrix.RowCount);
                                        callaza_i_sboDBDataSourcePREC1.RemoveRecord(callaza_i_sboMatrix.RowCount);
                                    }
-                                   BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryColumnsU(ref sErrHead, callaza_i_sMatrix, false);
+                                   BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryColumnsU(out sErrHead, callaza_i_sMatrix, false);
                                    if (BubbleEvent)
                                    {
                                        try

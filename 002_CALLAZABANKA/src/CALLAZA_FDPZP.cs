@@ -7,6 +7,7 @@ using SAPbouiCOM;
 using CALLAZA.Base;
 using CALLAZA.Base.Form;
 using CALLAZA.Base.StoredProcs;
+using ChooseFromList = SAPbouiCOM.ChooseFromList;
 
 namespace CALLAZA.BANKA
 {

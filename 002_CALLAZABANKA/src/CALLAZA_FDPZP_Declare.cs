@@ -7,7 +7,7 @@ using CALLAZA.Base;
 using CALLAZA.Base.Bussiness;
 using CALLAZA.Base.StoredProcs;
 using CALLAZA.Base.Form;
-using CALLAZA.Base.ConnectionUDO;
+using ChooseFromList = SAPbouiCOM.ChooseFromList;
 
 namespace CALLAZA.BANKA
 {

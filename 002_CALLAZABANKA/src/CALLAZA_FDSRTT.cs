@@ -195,7 +195,7 @@ namespace CALLAZA.BANKA
 								// The new name is first checked against existing sort names for
 								// this form type; a rejected name puts the old value back in the
 								// cell.
-								bool l_bValid = this.CALLAZA_p_Bussiness.m_SortTableTestName(_sSrcFormType, l_sName, "rename", ref l_sFrom, ref l_sWhere);
+								bool l_bValid = this.CALLAZA_p_Bussiness.m_SortTableTestName(_sSrcFormType, l_sName, "rename", out l_sFrom, out l_sWhere);
 
 								if(l_bValid)
 								{
@@ -207,7 +207,7 @@ namespace CALLAZA.BANKA
 
 									// Col5 holds a checkbox value read as text; only "true", in
 									// any case, counts as set.
-									l_bValid = this.CALLAZA_p_Bussiness.m_SortTableUpSert(_sSrcFormType, l_sName, l_sColV, l_sColI, l_sColD == "true", true, l_sCode, ref _sErrMsg);
+									l_bValid = this.CALLAZA_p_Bussiness.m_SortTableUpSert(_sSrcFormType, l_sName, l_sColV, l_sColI, l_sColD == "true", true, l_sCode, out _sErrMsg);
 								}
 								else
 								{

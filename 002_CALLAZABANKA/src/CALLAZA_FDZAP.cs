@@ -6,6 +6,7 @@ using CALLAZA.Base;
 using CALLAZA.Base.AddOn;
 using CALLAZA.Base.Form;
 using TorneVoCOM;
+using ChooseFromList = SAPbouiCOM.ChooseFromList;
 
 namespace CALLAZA.BANKA
 {
@@ -384,7 +385,7 @@ namespace CALLAZA.BANKA
 
                     if (BubbleEvent)
                     {
-                        BubbleEvent = CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(ref callaza_l_sErrorMessage);
+                        BubbleEvent = CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(out callaza_l_sErrorMessage);
                     }
 
                     if (BubbleEvent)

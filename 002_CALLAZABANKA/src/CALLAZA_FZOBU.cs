@@ -119,6 +119,14 @@ namespace CALLAZA.BANKA
         }
 
         /// <summary>
+        /// Naplni grid modu formulara; index nastavenia gridu = PaneLevel (1 I, 2 O, 3 P), rovnako ako pozicie SQL 1-3.
+        /// </summary>
+        private void CALLAZA_m_LoadForm()
+        {
+            m_RefreshGrid(CALLAZA_p_SboForm, _sGrid, CALLAZA_p_SboForm.PaneLevel, ref _sboDataTable, ref _dtDataTable, ref _htGridMapping, ref _drcGridParam);
+        }
+
+        /// <summary>
         /// Reads the grid's column setup from the form's XML file and returns a map from
         /// placeholder key to column alias. It also rewrites the SELECT through the ref parameter,
         /// replacing each key with a quoted alias. An empty map means nothing was found, and the

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Threading;
 using CALLAZA.Base;
-using CALLAZA.Base.Items;
-using CALLAZA.Base.Matrix;
 using TorneVoCOM;
 using SAPbouiCOM;
 

@@ -682,17 +682,17 @@ namespace CALLAZA.BANKA
                             {
                                 if (oMatrix != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oMatrix);    //sec:6394 B1:231607R4
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(oMatrix)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oMatrix);    //sec:6394 B1:231607R4
                                     oMatrix = null;
                                 }
                                 if (cmbMenaTmp != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cmbMenaTmp);    //sec:6394 B1:231607R4
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(cmbMenaTmp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(cmbMenaTmp);    //sec:6394 B1:231607R4
                                     cmbMenaTmp = null;
                                 }
                                 if (itm != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(itm);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(itm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(itm);
                                     itm = null;
                                 }
                             }
@@ -780,7 +780,7 @@ namespace CALLAZA.BANKA
                     ofrmDocForm.Freeze(false);
                 if (ofrmDocForm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(ofrmDocForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
                     ofrmDocForm = null;
                 }
             }
@@ -889,7 +889,7 @@ namespace CALLAZA.BANKA
                     oForm.Freeze(false);
                 if (oForm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oForm);
                     oForm = null;
                 }
             }
@@ -948,7 +948,7 @@ namespace CALLAZA.BANKA
                     oForm.Freeze(false);
                 if (oForm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oForm);
                     oForm = null;
                 }
             }
@@ -1218,12 +1218,12 @@ namespace CALLAZA.BANKA
                     ofrmDocForm.Freeze(false);
                 if (ofrmDocForm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(ofrmDocForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
                     ofrmDocForm = null;
                 }
                 if (matDioOrd != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(matDioOrd);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(matDioOrd)) System.Runtime.InteropServices.Marshal.ReleaseComObject(matDioOrd);
                     matDioOrd = null;
                 }
             }
@@ -1586,7 +1586,7 @@ namespace CALLAZA.BANKA
                 {
                     ofrmDocForm.Freeze(false);
                     ofrmDocForm.Update();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(ofrmDocForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
                     ofrmDocForm = null;
                 }
                 throw Ex;
@@ -1717,12 +1717,12 @@ namespace CALLAZA.BANKA
                     ofrmDocForm.Freeze(false);
                 if (ofrmDocForm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(ofrmDocForm)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ofrmDocForm);
                     ofrmDocForm = null;
                 }
                 if (matDioOrd != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(matDioOrd);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(matDioOrd)) System.Runtime.InteropServices.Marshal.ReleaseComObject(matDioOrd);
                     matDioOrd = null;
                 }
             }

@@ -11,6 +11,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CALLAZA.Base;
+using Section = CrystalDecisions.CrystalReports.Engine.Section;
 
 namespace CALLAZA.BANKA 
 {

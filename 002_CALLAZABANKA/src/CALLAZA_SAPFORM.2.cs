@@ -6,9 +6,7 @@ using TorneVoCOM;
 using SAPbouiCOM;
 
 using CALLAZA.Base;
-using CALLAZA.Base.DataTable;
 using CALLAZA.Base.Form;
-using CALLAZA.Base.Matrix;
 using BAN = CALLAZA.BANKA;
 
 namespace CALLAZA.BANKA {
@@ -94,7 +92,7 @@ namespace CALLAZA.BANKA {
 								}
 								finally {
 									if (sboForm != null) {
-										Marshal.ReleaseComObject(sboForm);
+										if (Marshal.IsComObject(sboForm)) Marshal.ReleaseComObject(sboForm);
 										sboForm = null;
 									}
 									CALLAZA_p_CallerForm = null;
@@ -254,27 +252,27 @@ namespace CALLAZA.BANKA {
 						}
 						finally {
 							if (sboButton != null) {
-								Marshal.ReleaseComObject(sboButton);
+								if (Marshal.IsComObject(sboButton)) Marshal.ReleaseComObject(sboButton);
 								sboButton = null;
 							}
 							if (sboStaticText != null) {
-								Marshal.ReleaseComObject(sboStaticText);
+								if (Marshal.IsComObject(sboStaticText)) Marshal.ReleaseComObject(sboStaticText);
 								sboStaticText = null;
 							}
 							if (sboItem != null) {
-								Marshal.ReleaseComObject(sboItem);
+								if (Marshal.IsComObject(sboItem)) Marshal.ReleaseComObject(sboItem);
 								sboItem = null;
 							}
 							if (sboItemL != null) {
-								Marshal.ReleaseComObject(sboItemL);
+								if (Marshal.IsComObject(sboItemL)) Marshal.ReleaseComObject(sboItemL);
 								sboItemL = null;
 							}
 							if (sboItemB != null) {
-								Marshal.ReleaseComObject(sboItemB);
+								if (Marshal.IsComObject(sboItemB)) Marshal.ReleaseComObject(sboItemB);
 								sboItemB = null;
 							}
 							if (sboForm != null) {
-								Marshal.ReleaseComObject(sboForm);
+								if (Marshal.IsComObject(sboForm)) Marshal.ReleaseComObject(sboForm);
 								sboForm = null;
 							}
 						}
@@ -375,15 +373,15 @@ namespace CALLAZA.BANKA {
 								}
 								finally {
 									if (sboColumn != null) {
-										Marshal.ReleaseComObject(sboColumn);
+										if (Marshal.IsComObject(sboColumn)) Marshal.ReleaseComObject(sboColumn);
 										sboColumn = null;
 									}
 									if (sboMatrix != null) {
-										Marshal.ReleaseComObject(sboMatrix);
+										if (Marshal.IsComObject(sboMatrix)) Marshal.ReleaseComObject(sboMatrix);
 										sboMatrix = null;
 									}
 									if (sboForm != null) {
-										Marshal.ReleaseComObject(sboForm);
+										if (Marshal.IsComObject(sboForm)) Marshal.ReleaseComObject(sboForm);
 										sboForm = null;
 									}
 									_sboFindCaption.Caption = "";
@@ -432,11 +430,11 @@ namespace CALLAZA.BANKA {
 								}
 								finally {
 									if (sboMatrix != null) {
-										Marshal.ReleaseComObject(sboMatrix);
+										if (Marshal.IsComObject(sboMatrix)) Marshal.ReleaseComObject(sboMatrix);
 										sboMatrix = null;
 									}
 									if (sboForm != null) {
-										Marshal.ReleaseComObject(sboForm);
+										if (Marshal.IsComObject(sboForm)) Marshal.ReleaseComObject(sboForm);
 										sboForm = null;
 									}
 								}

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Text;
 using CALLAZA.Base;
-using CALLAZA.Base.General;
 using CALLAZA.Base.Form;
 
 using SAPbouiCOM;

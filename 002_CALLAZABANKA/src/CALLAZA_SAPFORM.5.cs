@@ -565,19 +565,19 @@ namespace CALLAZA.BANKA
 				// this call.
 				if (callaza_l_sboDocumentSrc != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboDocumentSrc);
+					if (Marshal.IsComObject(callaza_l_sboDocumentSrc)) Marshal.ReleaseComObject(callaza_l_sboDocumentSrc);
 				}
 				if (callaza_l_sboDocumentDst != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboDocumentDst);
+					if (Marshal.IsComObject(callaza_l_sboDocumentDst)) Marshal.ReleaseComObject(callaza_l_sboDocumentDst);
 				}
 				if (callaza_l_sboPaymentSrc != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboPaymentSrc);
+					if (Marshal.IsComObject(callaza_l_sboPaymentSrc)) Marshal.ReleaseComObject(callaza_l_sboPaymentSrc);
 				}
 				if (callaza_l_sboPaymentDst != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboPaymentDst);
+					if (Marshal.IsComObject(callaza_l_sboPaymentDst)) Marshal.ReleaseComObject(callaza_l_sboPaymentDst);
 				}
 				if (callaza_l_sboCompany != null)
 				{
@@ -712,7 +712,7 @@ namespace CALLAZA.BANKA
 			{
 				if (callaza_l_sboRecordset != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboRecordset);
+					if (Marshal.IsComObject(callaza_l_sboRecordset)) Marshal.ReleaseComObject(callaza_l_sboRecordset);
 					callaza_l_sboRecordset = null;
 				}
 			}
@@ -745,7 +745,7 @@ namespace CALLAZA.BANKA
 			{
 				if (callaza_l_sboRecordset != null)
 				{
-					Marshal.ReleaseComObject(callaza_l_sboRecordset);
+					if (Marshal.IsComObject(callaza_l_sboRecordset)) Marshal.ReleaseComObject(callaza_l_sboRecordset);
 					callaza_l_sboRecordset = null;
 				}
 			}

@@ -1,7 +1,6 @@
 namespace CALLAZA.BANKA
 {
     using CALLAZA.Base;
-    using CALLAZA.Base.File;
     using CALLAZA.Base.Form;
     using Microsoft.VisualBasic.FileIO;
     using TorneVoCOM;

@@ -236,7 +236,7 @@ namespace CALLAZA.BANKA
                             case "426":
                                 if (CALLAZA_m_IsFormPokladna(sboForm.UniqueID) && CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("POKL", CALLAZA_DEMO.CALLAZA_p_UseDemo, false))
                                 {
-                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm);
+                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm, false);
 
                                     // The find key is used for one search only. It is cleared
                                     // before item "1" is clicked, so the search started by the
@@ -328,7 +328,7 @@ namespace CALLAZA.BANKA
                                 if (CALLAZA_m_IsFormPokladna(sboForm.UniqueID) && CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("POKL", CALLAZA_DEMO.CALLAZA_p_UseDemo, false))
                                 {
                                     BubbleEvent = false;
-                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm);
+                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm, false);
                                     CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_RecordMove(sboForm, "F", this);
                                 }
                                 break;
@@ -360,7 +360,7 @@ namespace CALLAZA.BANKA
                                 if (CALLAZA_m_IsFormPokladna(sboForm.UniqueID) && CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("POKL", CALLAZA_DEMO.CALLAZA_p_UseDemo, false))
                                 {
                                     BubbleEvent = false;
-                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm);
+                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm, false);
                                     CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_RecordMove(sboForm, "P", this);
                                 }
                                 break;
@@ -392,7 +392,7 @@ namespace CALLAZA.BANKA
                                 if (CALLAZA_m_IsFormPokladna(sboForm.UniqueID) && CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("POKL", CALLAZA_DEMO.CALLAZA_p_UseDemo, false))
                                 {
                                     BubbleEvent = false;
-                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm);
+                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm, false);
                                     CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_RecordMove(sboForm, "N", this);
                                 }
                                 break;
@@ -425,7 +425,7 @@ namespace CALLAZA.BANKA
                                 if (CALLAZA_m_IsFormPokladna(sboForm.UniqueID) && CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("POKL", CALLAZA_DEMO.CALLAZA_p_UseDemo, false))
                                 {
                                     BubbleEvent = false;
-                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm);
+                                    CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_SetFormModes(sboForm, false);
                                     CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_RecordMove(sboForm, "L", this);
                                 }
                                 break;
@@ -538,7 +538,7 @@ namespace CALLAZA.BANKA
                         // failure, so that its reference is not held.
                         if (sboForm != null)
                         {
-                            Marshal.ReleaseComObject(sboForm);
+                            if (Marshal.IsComObject(sboForm)) Marshal.ReleaseComObject(sboForm);
                             sboForm = null;
                         }
                     }

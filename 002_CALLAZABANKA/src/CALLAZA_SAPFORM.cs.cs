@@ -908,6 +908,22 @@ namespace CALLAZA.BANKA
         #region doadded Methods
 
         /// <summary>
+        /// Bez hlasenia: ako CALLAZA_m_EnabledAction(false)
+        /// </summary>
+        private bool CALLAZA_m_EnabledAction()
+        {
+            return CALLAZA_m_EnabledAction(false);
+        }
+
+        /// <summary>
+        /// Tlac pokladnicneho dokladu po pridani (170 prijem, 426 vydaj): doklad tlaci klient sam podla
+        /// nastavenia tlace dokladov ("tlacit pri pridani"); add-on k tomu nic nepridava.
+        /// </summary>
+        private void CALLAZA_m_HandlePrinting(string callaza_a_sFormTypeEx)
+        {
+        }
+
+        /// <summary>
         /// Returns true only when the add-on is active and its startup checks passed. When it is
         /// active but the checks failed, a message naming the main add-on is shown, and only if
         /// callaza_a_bMessageBox is true.

@@ -77,12 +77,13 @@ namespace CALLAZA.BANKA
 
         public CALLAZA_AddOn CALLAZA_p_AddOn
         {
-            get { return callaza_i_clsAddOn; }
+            // the base constructor loads the menu before this constructor's body sets the field
+            get { return callaza_i_clsAddOn ?? (CALLAZA_AddOn)base.CALLAZA_p_AddOn; }
         }
 
         public CALLAZA_Bussiness CALLAZA_p_Bussiness
         {
-            get { return callaza_i_clsAddOn.CALLAZA_p_Bussiness; }
+            get { return CALLAZA_p_AddOn.CALLAZA_p_Bussiness; }
         }
 
         public bool CALLAZA_p_MenuUserExtended

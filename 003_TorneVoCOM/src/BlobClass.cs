@@ -8,7 +8,7 @@ namespace TorneVoCOM
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("4E7D63F0-1341-4517-8F19-2EBC03A2D875")]
     [global::System.Runtime.InteropServices.ComImport()]
-    public class BlobClass : Blob, global::TorneVoCOM.IBlob
+    public partial class BlobClass : Blob, global::TorneVoCOM.IBlob
     {
         /// <summary>
         /// The path is marshalled as a BSTR; I/O happens in the COM server.

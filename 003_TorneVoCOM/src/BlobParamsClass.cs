@@ -7,7 +7,7 @@ namespace TorneVoCOM
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("3C0844B7-EFC9-4F84-99C7-EE736EDF6A89")]
     [global::System.Runtime.InteropServices.ComImport()]
-    public class BlobParamsClass : BlobParams, global::TorneVoCOM.IBlobParams
+    public partial class BlobParamsClass : BlobParams, global::TorneVoCOM.IBlobParams
     {
         /// <summary>
         /// The path is marshalled as a BSTR; I/O happens in the COM server.

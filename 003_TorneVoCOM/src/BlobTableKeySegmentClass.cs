@@ -7,7 +7,7 @@ namespace TorneVoCOM
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("52065704-057D-4B2B-A301-40F252371DA3")]
     [global::System.Runtime.InteropServices.ComImport()]
-    public class BlobTableKeySegmentClass : BlobTableKeySegment, global::TorneVoCOM.IBlobTableKeySegment
+    public partial class BlobTableKeySegmentClass : BlobTableKeySegment, global::TorneVoCOM.IBlobTableKeySegment
     {
         /// <summary>
         /// The path is marshalled as a BSTR; I/O happens in the COM server.

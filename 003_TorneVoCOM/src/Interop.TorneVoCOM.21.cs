@@ -79,7 +79,7 @@ namespace TorneVoCOM
 	[TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
 	[GuidAttribute("AC6E5992-362B-4007-8C90-1AA8DF3B3BA2")]
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
-	public class ReportLayoutParamsClass : IReportLayoutParams, ReportLayoutParams
+	public partial class ReportLayoutParamsClass : IReportLayoutParams, ReportLayoutParams
 	{
 
 		#region IReportLayoutParams Members

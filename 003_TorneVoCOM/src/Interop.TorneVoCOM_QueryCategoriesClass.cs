@@ -10,7 +10,7 @@ namespace TorneVoCOM
     /// results.
     /// </summary>
     [Guid("D89C1B1F-B7A1-4669-B80D-E3A041767ABE"), ClassInterface((short) 0), ComImport, TypeLibType((short) 2)]
-    public class QueryCategoriesClass : IQueryCategories, QueryCategories
+    public partial class QueryCategoriesClass : IQueryCategories, QueryCategories
     {
         /// <summary>
         /// Add and Update return an int status from the COM server instead of throwing.

@@ -8,18 +8,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
     /// <summary>
-    /// The CoClass attribute lets C# code write "new IRclRecurringTransactionCollection()" and get
-    /// an instance of the class below.
-    /// </summary>
-    [ComImport]
-    [Guid("FE263116-6F42-4871-ADE8-3F2292E898E5")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [CoClass(typeof(RclRecurringTransactionCollectionClass))]
-    public interface IRclRecurringTransactionCollection : RclRecurringTransactionCollection
-    {
-    }
-
-    /// <summary>
     /// All members are extern InternalCall, so every call goes through the runtime's COM interop.
     /// The DispIds must match the server's dispatch table.
     /// </summary>

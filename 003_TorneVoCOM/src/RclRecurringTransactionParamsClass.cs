@@ -6,18 +6,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
     /// <summary>
-    /// The CoClass attribute maps "new IRclRecurringTransactionParams()" to
-    /// RclRecurringTransactionParamsClass.
-    /// </summary>
-    [ComImport]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [Guid("343E881F-0E6D-4DF5-A8E1-65380AD77ECA")]
-    [CoClass(typeof(RclRecurringTransactionParamsClass))]
-    public interface IRclRecurringTransactionParams : RclRecurringTransactionParams
-    {
-    }
-
-    /// <summary>
     /// The class GUID matches the interface GUID here. Member DispIds run from 1 to 5 in
     /// declaration order, and the server relies on those numbers.
     /// </summary>

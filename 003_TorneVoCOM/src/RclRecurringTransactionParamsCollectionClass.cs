@@ -8,18 +8,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
     /// <summary>
-    /// The CoClass attribute lets "new IRclRecurringTransactionParamsCollection()" create the class
-    /// below.
-    /// </summary>
-    [Guid("028494FE-DB4E-4162-9CB8-91E6B2722E54")]
-    [ComImport]
-    [CoClass(typeof(RclRecurringTransactionParamsCollectionClass))]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IRclRecurringTransactionParamsCollection : RclRecurringTransactionParamsCollection
-    {
-    }
-
-    /// <summary>
     /// The class GUID differs from the interface GUID, so activation uses this class GUID.
     /// </summary>
     [ComImport]

@@ -5,17 +5,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
 	/// <summary>
-	/// The CoClass attribute maps "new IRecipient()" to RecipientClass. The class shares this GUID.
-	/// </summary>
-	[ComImport]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[Guid("5C9EBDA2-D0B1-487D-BEA0-DCDB44D6A56B")]
-	[CoClass(typeof(RecipientClass))]
-	public interface IRecipient : Recipient
-	{
-	}
-
-	/// <summary>
 	/// Every member is an extern COM call. DispIds 1 to 5 must match the server.
 	/// </summary>
 	[ComImport]

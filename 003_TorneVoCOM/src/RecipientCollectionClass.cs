@@ -7,17 +7,6 @@ using System.Collections;
 namespace TorneVoCOM
 {
 	/// <summary>
-	/// The CoClass attribute maps "new IRecipientCollection()" to RecipientCollectionClass.
-	/// </summary>
-	[ComImport]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[Guid("CE2AC3A6-339A-4F3B-9C70-600FC4A6F2DE")]
-	[CoClass(typeof(RecipientCollectionClass))]
-	public interface IRecipientCollection : RecipientCollection
-	{
-	}
-
-	/// <summary>
 	/// The class GUID is the same as the interface GUID.
 	/// </summary>
 	[ComImport]

@@ -5,15 +5,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
 	/// <summary>
-	/// Recipients exposes a current-line cursor instead of an enumerator.
-	/// </summary>
-	[ComImport]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[Guid("921DBA91-7B93-4AEB-859C-C4452CA0F739")]
-	public interface IRecipients : Recipients
-	{
-	}
-	/// <summary>
 	/// Line-based collection: the caller positions the cursor with SetCurrentLine, and Add appends
 	/// a line.
 	/// </summary>

@@ -6,18 +6,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
     /// <summary>
-    /// The CoClass attribute maps "new IReconciliationBankStatementLine()" to the class below.
-    /// </summary>
-    [ComImport]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [Guid("4BD6CD79-FB85-44BB-B5A1-17F7DD5B34DF")]
-    [CoClass(typeof(ReconciliationBankStatementLineClass))]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IReconciliationBankStatementLine : ReconciliationBankStatementLine
-    {
-    }
-
-    /// <summary>
     /// The class GUID differs from the interface GUID, so activation uses this class GUID.
     /// </summary>
     [ComImport]

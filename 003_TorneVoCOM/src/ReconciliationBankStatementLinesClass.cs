@@ -8,19 +8,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
     /// <summary>
-    /// The CoClass attribute maps "new IReconciliationBankStatementLines()" to
-    /// ReconciliationBankStatementLinesClass.
-    /// </summary>
-    [ComImport]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [CoClass(typeof(ReconciliationBankStatementLinesClass))]
-    [Guid("DE5B8DFD-8E90-4DDF-978D-E58D3B7C2D62")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IReconciliationBankStatementLines : ReconciliationBankStatementLines
-    {
-    }
-
-    /// <summary>
     /// The class GUID differs from the interface GUID. The DispIds must match the server.
     /// </summary>
     [ComImport]

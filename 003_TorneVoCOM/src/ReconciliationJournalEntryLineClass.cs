@@ -5,16 +5,6 @@ using TorneVoCOM;
 namespace TorneVoCOM
 {
 	/// <summary>
-	/// The CoClass attribute maps "new IReconciliationJournalEntryLine()" to the class below.
-	/// </summary>
-	[ComImport]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[Guid("B78A8CD4-2F77-40E9-9819-E27F2DD25060")]
-	[CoClass(typeof(ReconciliationJournalEntryLineClass))]
-	public interface IReconciliationJournalEntryLine : ReconciliationJournalEntryLine
-	{
-	}
-	/// <summary>
 	/// The class GUID differs from the interface GUID. DispIds 1 to 5 must match the server.
 	/// </summary>
 	[ComImport]

@@ -7,20 +7,6 @@ using System.Collections;
 namespace TorneVoCOM
 {
 	/// <summary>
-	/// The CoClass attribute maps "new IReconciliationJournalEntryLines()" to
-	/// ReconciliationJournalEntryLinesClass.
-	/// </summary>
-	[ComImport]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[DefaultMember("Item")]
-	[CoClass(typeof(ReconciliationJournalEntryLinesClass))]
-	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[Guid("F475176F-797C-4696-B185-0805F8E5B745")]
-	public interface IReconciliationJournalEntryLines : ReconciliationJournalEntryLines
-	{
-	}
-
-	/// <summary>
 	/// The class GUID differs from the interface GUID, so activation uses this class GUID.
 	/// </summary>
 	[ComImport]

@@ -19,7 +19,7 @@ namespace TorneVoCOM
         /// collection. The restricted flag only hides this member from type-library browsers.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         public virtual extern IEnumerator GetEnumerator();
@@ -33,7 +33,7 @@ namespace TorneVoCOM
         /// crosses as a VARIANT, so the COM side decides which index types it accepts.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern TechnicianSchedulings Item([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object vtIndex);
         #endregion
@@ -46,7 +46,7 @@ namespace TorneVoCOM
         /// the concrete class.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern TechnicianSchedulings Add();
         #endregion
@@ -59,7 +59,7 @@ namespace TorneVoCOM
         /// type library numbers them, or late-bound calls reach the wrong member.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ToXMLFile([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrFileName);
         #endregion
 
@@ -68,7 +68,7 @@ namespace TorneVoCOM
         #region ToXMLString Method
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern string ToXMLString();
         #endregion
 
@@ -76,7 +76,7 @@ namespace TorneVoCOM
 
         #region GetXMLSchema Method
         [global::System.Runtime.InteropServices.DispIdAttribute(5)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string GetXMLSchema();
         #endregion

@@ -18,7 +18,7 @@ namespace TorneVoCOM
         /// >0 if successful, -1 if failed;
         /// </returns>
         [global::System.Runtime.InteropServices.DispIdAttribute(6)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int Add();
         #endregion
 
@@ -35,7 +35,7 @@ namespace TorneVoCOM
         /// >=0 if successful, -1 if failed.
         /// </returns>
         [global::System.Runtime.InteropServices.DispIdAttribute(7)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int Update();
         #endregion
 
@@ -52,7 +52,7 @@ namespace TorneVoCOM
         /// >=0 if successful, -1 if failed.
         /// </returns>
         [global::System.Runtime.InteropServices.DispIdAttribute(8)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int Remove();
         #endregion
 
@@ -68,7 +68,7 @@ namespace TorneVoCOM
         /// True if found and false if not.
         /// </returns>
         
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(9)]
         public virtual extern bool GetByKey([global::System.Runtime.InteropServices.InAttribute()] int lID);
         #endregion
@@ -84,7 +84,7 @@ namespace TorneVoCOM
         /// <returns>
         /// The saved xml full name
         /// </returns>
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(10)]
         public virtual extern void SaveXML([global::System.Runtime.InteropServices.InAttribute, global::System.Runtime.InteropServices.OutAttribute, global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string FileName);
         #endregion
@@ -101,7 +101,7 @@ namespace TorneVoCOM
         /// </returns>
         
         [global::System.Runtime.InteropServices.DispIdAttribute(13)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string GetAsXML();
         #endregion
@@ -118,7 +118,7 @@ namespace TorneVoCOM
         /// </returns>
         
         [global::System.Runtime.InteropServices.DispIdAttribute(14)]
-        [global::System.Runtime.InteropServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SaveToFile([global::System.Runtime.InteropServices.InAttribute(), global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName);
         #endregion
 

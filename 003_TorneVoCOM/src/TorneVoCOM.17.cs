@@ -14,7 +14,7 @@ namespace TorneVoCOM
     /// interfaces.
     /// </summary>
     [Guid("04A02F02-1211-4507-87DB-DBE6A4807718"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class UserTablesMDClass : IUserTablesMD, UserTablesMD
+    public partial class UserTablesMDClass : IUserTablesMD, UserTablesMD
     {
         /// <summary>
         /// DispId values must match the type library's dispatch IDs and must not be renumbered.
@@ -60,7 +60,7 @@ namespace TorneVoCOM
     }
 
     [Guid("1B0F044E-5955-4426-8CEE-885A8388A8F9"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class UsersClass : IUsers, Users
+    public partial class UsersClass : IUsers, Users
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Add();
@@ -209,7 +209,7 @@ namespace TorneVoCOM
     }
 
     [Guid("C868B9F4-6EC8-4A28-81AF-546DD81B1083"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class ValidValuesMDClass : IValidValuesMD, ValidValuesMD
+    public partial class ValidValuesMDClass : IValidValuesMD, ValidValuesMD
     {
         /// <summary>
         /// Add appends a line, Delete removes one, and SetCurrentLine selects which line they and

@@ -121,7 +121,7 @@ namespace TorneVoCOM
 
         [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
         [Guid("4A1DF035-9612-4CCC-B9B8-C58511D0D705")]
-        public class BusinessPartnersClass : IBusinessPartners, BusinessPartners
+        public partial class BusinessPartnersClass : IBusinessPartners, BusinessPartners
         {
             /// <summary>
             /// Add, Update, Remove, Cancel, Close and UpdateFromXML return an int status from the

@@ -152,7 +152,7 @@ namespace TorneVoCOM
     [Guid("16521FC3-2B92-47B4-89E1-3145EE333649")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class AdminInfoClass : IAdminInfo, AdminInfo
+    public partial class AdminInfoClass : IAdminInfo, AdminInfo
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]

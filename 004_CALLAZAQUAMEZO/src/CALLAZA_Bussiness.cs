@@ -8,7 +8,6 @@ using CALLAZA.Base;
 using CALLAZA.Base.AddOn;
 using CALLAZA.Base.Bussiness;
 using CALLAZA.Base.StoredProcs;
-using CALLAZA.Base.Log;
 
 namespace CALLAZA.QUAMEZO
 {

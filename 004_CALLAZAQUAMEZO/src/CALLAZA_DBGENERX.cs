@@ -1768,7 +1768,7 @@ namespace CALLAZA.QUAMEZO
 				callaza_i_clsDBGenerSQL.callaza_Inserting += new CALLAZA.Base.DBGenerSql.callaza_InsertingEventHandler(CALLAZA_m_OnInsertingDB);
 				// This step's message prefix comes back through the ref argument; the shared
 				// segment prefix is not used here.
-				callaza_bReturn = callaza_i_clsDBGenerSQL.CALLAZA_m_DBGenerStoredProcedures(callaza_a_htTemp, callaza_a_iMaxCounter, ref callaza_a_iIncrementCount, ref callaza_sMessageIdent);
+				callaza_bReturn = callaza_i_clsDBGenerSQL.CALLAZA_m_DBGenerStoredProcedures(callaza_a_htTemp, callaza_a_iMaxCounter, ref callaza_a_iIncrementCount, out callaza_sMessageIdent);
 			}
 			catch (System.Exception e)
 			{
@@ -2628,8 +2628,8 @@ namespace CALLAZA.QUAMEZO
 
 				string callaza_sCurObj = callaza_EventArgs.CALLAZA_p_InsertingCurrentObject;
 				string callaza_sCurMsg = callaza_EventArgs.CALLAZA_p_InsertingCurrentMessage;
-				string callaza_sRowsCount = callaza_EventArgs.CALLAZA_p_InsertingTableRowsCount;
-				string callaza_sCurRow = callaza_EventArgs.CALLAZA_p_InsertingTableCurrentRow;
+				string callaza_sRowsCount = callaza_EventArgs.CALLAZA_p_InsertingTableRowsCount.ToString();
+				string callaza_sCurRow = callaza_EventArgs.CALLAZA_p_InsertingTableCurrentRow.ToString();
 			}
 			catch (System.Exception e)
 			{

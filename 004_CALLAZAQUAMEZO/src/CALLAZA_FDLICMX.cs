@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using CALLAZA.Base.MainAddOn;
 
 namespace CALLAZA.QUAMEZO
 	{

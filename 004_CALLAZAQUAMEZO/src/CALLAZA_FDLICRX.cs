@@ -10,6 +10,8 @@ using CALLAZA.Base.Form;
 
 using TorneVoCOM;
 using SAPbouiCOM;
+using CALLAZA.Base.MainAddOn;
+using DataTable = System.Data.DataTable;
 
 namespace CALLAZA.QUAMEZO
 {
@@ -556,7 +558,7 @@ namespace CALLAZA.QUAMEZO
                     }
                     if (sItem == "")
                     {
-                        CALLAZA_p_Bussiness.CALLAZA_m_GetUserName(CALLAZA_p_SboCompany.UserSignature, ref sItem);
+                        CALLAZA_p_Bussiness.CALLAZA_m_GetUserName(CALLAZA_p_SboCompany.UserSignature, out sItem);
                     }
                     CALLAZA_p_Items["CALLAZA_EODO"].CALLAZA_p_ValueConverted = sItem;
 

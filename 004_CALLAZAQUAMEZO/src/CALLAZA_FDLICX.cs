@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using CALLAZA.Base.MainAddOn;
 
 namespace CALLAZA.QUAMEZO
 {

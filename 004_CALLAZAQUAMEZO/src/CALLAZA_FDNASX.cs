@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using SAPbouiCOM;
 using TorneVoCOM;
-using CALLAZA.DataAccess;
 using CALLAZA.Base.Form;
 using CALLAZA.Base.Record;
-using CALLAZA.Base.Exceptions;
 using System.Diagnostics;
 
 namespace CALLAZA.QUAMEZO {

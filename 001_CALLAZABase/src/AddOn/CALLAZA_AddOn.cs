@@ -423,7 +423,7 @@ namespace CALLAZA.Base.AddOn
                 CALLAZA_m_DeleteMenu();
                 if (callaza_i_sboApplication != null)
                 {
-                    Marshal.ReleaseComObject(callaza_i_sboApplication);
+                    if (Marshal.IsComObject(callaza_i_sboApplication)) Marshal.ReleaseComObject(callaza_i_sboApplication);
                     callaza_i_sboApplication = null;
                 }
                 MessageBox.Show(exc.Message);
@@ -2600,7 +2600,7 @@ namespace CALLAZA.Base.AddOn
             }
             // The COM object is released and the finalizers are forced to run, so the DI
             // connection is freed at once.
-            Marshal.ReleaseComObject(callaza_i_sboCompany);
+            if (Marshal.IsComObject(callaza_i_sboCompany)) Marshal.ReleaseComObject(callaza_i_sboCompany);
             callaza_i_sboCompany = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2745,12 +2745,12 @@ namespace CALLAZA.Base.AddOn
             {
                 if (callaza_l_clsField != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_clsField);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_clsField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_clsField);
                     callaza_l_clsField = null;
                 }
                 if (callaza_l_clsUserTable != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_clsUserTable);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_clsUserTable)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_clsUserTable);
                     callaza_l_clsUserTable = null;
                 }
             }
@@ -2769,6 +2769,152 @@ namespace CALLAZA.Base.AddOn
             return (null);
         }
         #endregion Protected_Handlers
+
+        #region Events_Registration
+
+        /// <summary>
+        /// Handlers of this add-on currently attached to the SAP application (the CALLAZA_p_Registered* flags only say which events the add-on wants)
+        /// </summary>
+        private bool callaza_i_bAttachedAppEvent = false;
+        private bool callaza_i_bAttachedMenuEvent = false;
+        private bool callaza_i_bAttachedItemEvent = false;
+        private bool callaza_i_bAttachedFormDataEvent = false;
+        private bool callaza_i_bAttachedRightClickEvent = false;
+        private bool callaza_i_bAttachedStatusBarEvent = false;
+
+        /// <summary>
+        /// Registers the handlers of this add-on to the events of the SAP application (true = register)
+        /// </summary>
+        public void CALLAZA_m_RegistryEvents(bool callaza_a_bAppEvent, bool callaza_a_bMenuEvent, bool callaza_a_bItemEvent, bool callaza_a_bFormDataEvent, bool callaza_a_bRightClickEvent)
+        {
+            try
+            {
+                if (callaza_a_bAppEvent && !callaza_i_bAttachedAppEvent)
+                {
+                    callaza_i_sboApplication.AppEvent += CALLAZA_m_Application_AppEvent;
+                    callaza_i_bAttachedAppEvent = true;
+                }
+                CALLAZA_m_RegistryEvents(callaza_a_bMenuEvent);
+                if (callaza_a_bItemEvent && !callaza_i_bAttachedItemEvent)
+                {
+                    callaza_i_sboApplication.ItemEvent += CALLAZA_m_Application_ItemEvent;
+                    callaza_i_bAttachedItemEvent = true;
+                }
+                if (callaza_a_bFormDataEvent && !callaza_i_bAttachedFormDataEvent)
+                {
+                    callaza_i_sboApplication.FormDataEvent += CALLAZA_m_Application_FormDataEvent;
+                    callaza_i_bAttachedFormDataEvent = true;
+                }
+                if (callaza_a_bRightClickEvent && !callaza_i_bAttachedRightClickEvent)
+                {
+                    callaza_i_sboApplication.RightClickEvent += CALLAZA_m_Application_RightClickEvent;
+                    callaza_i_bAttachedRightClickEvent = true;
+                }
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+
+        /// <summary>
+        /// Registers the menu event handler of this add-on (true = register)
+        /// </summary>
+        public void CALLAZA_m_RegistryEvents(bool callaza_a_bMenuEvent)
+        {
+            try
+            {
+                if (callaza_a_bMenuEvent && !callaza_i_bAttachedMenuEvent)
+                {
+                    callaza_i_sboApplication.MenuEvent += CALLAZA_m_Application_MenuEvent;
+                    callaza_i_bAttachedMenuEvent = true;
+                }
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+
+        /// <summary>
+        /// Unregisters the handlers of this add-on from the events of the SAP application (true = unregister)
+        /// </summary>
+        public void CALLAZA_m_UnRegistryEvents(bool callaza_a_bAppEvent, bool callaza_a_bMenuEvent, bool callaza_a_bItemEvent, bool callaza_a_bFormDataEvent, bool callaza_a_bRightClickEvent)
+        {
+            try
+            {
+                if (callaza_a_bAppEvent && callaza_i_bAttachedAppEvent)
+                {
+                    callaza_i_sboApplication.AppEvent -= CALLAZA_m_Application_AppEvent;
+                    callaza_i_bAttachedAppEvent = false;
+                }
+                CALLAZA_m_UnRegistryEvents(callaza_a_bMenuEvent);
+                if (callaza_a_bItemEvent && callaza_i_bAttachedItemEvent)
+                {
+                    callaza_i_sboApplication.ItemEvent -= CALLAZA_m_Application_ItemEvent;
+                    callaza_i_bAttachedItemEvent = false;
+                }
+                if (callaza_a_bFormDataEvent && callaza_i_bAttachedFormDataEvent)
+                {
+                    callaza_i_sboApplication.FormDataEvent -= CALLAZA_m_Application_FormDataEvent;
+                    callaza_i_bAttachedFormDataEvent = false;
+                }
+                if (callaza_a_bRightClickEvent && callaza_i_bAttachedRightClickEvent)
+                {
+                    callaza_i_sboApplication.RightClickEvent -= CALLAZA_m_Application_RightClickEvent;
+                    callaza_i_bAttachedRightClickEvent = false;
+                }
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+
+        /// <summary>
+        /// Unregisters the menu event handler of this add-on (true = unregister)
+        /// </summary>
+        public void CALLAZA_m_UnRegistryEvents(bool callaza_a_bMenuEvent)
+        {
+            try
+            {
+                if (callaza_a_bMenuEvent && callaza_i_bAttachedMenuEvent)
+                {
+                    callaza_i_sboApplication.MenuEvent -= CALLAZA_m_Application_MenuEvent;
+                    callaza_i_bAttachedMenuEvent = false;
+                }
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+
+        /// <summary>
+        /// Registers (true) or unregisters (false) the status bar event handler of this add-on
+        /// </summary>
+        public void CALLAZA_m_RegistryEvents_StatusBarEvent(bool callaza_a_bStatusBarEvent)
+        {
+            try
+            {
+                if (callaza_a_bStatusBarEvent && !callaza_i_bAttachedStatusBarEvent)
+                {
+                    callaza_i_sboApplication.StatusBarEvent += CALLAZA_m_Application_StatusBarEvent;
+                    callaza_i_bAttachedStatusBarEvent = true;
+                }
+                else if (!callaza_a_bStatusBarEvent && callaza_i_bAttachedStatusBarEvent)
+                {
+                    callaza_i_sboApplication.StatusBarEvent -= CALLAZA_m_Application_StatusBarEvent;
+                    callaza_i_bAttachedStatusBarEvent = false;
+                }
+            }
+            catch (Exception exc)
+            {
+                throw exc;
+            }
+        }
+
+        #endregion Events_Registration
 
         #region Private_Handlers
 
@@ -3193,7 +3339,7 @@ namespace CALLAZA.Base.AddOn
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboGuiApi);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboGuiApi)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboGuiApi);
                 callaza_l_sboGuiApi = null;
             }
         }

@@ -7,7 +7,7 @@ namespace CALLAZA.Base.BaseForm
 	/// <summary>
 	/// Formulario base
 	/// </summary>
-	public class ValbeZaForm : Form
+	public class ValbeZaForm : System.Windows.Forms.Form
 	{
 		private OpenFileDialog callaza_i_OpenFileDialog;
 		private SaveFileDialog callaza_i_SaveFileDialog;

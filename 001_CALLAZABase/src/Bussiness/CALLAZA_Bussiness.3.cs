@@ -10,6 +10,7 @@ using CALLAZA.Base.Record;
 namespace CALLAZA.Base.Bussiness
 {
     using Matrix = SAPbouiCOM.Matrix;
+    using Form = SAPbouiCOM.Form;
     using DataTable = System.Data.DataTable;
     using DataColumn = System.Data.DataColumn;
     using DataRow = System.Data.DataRow;

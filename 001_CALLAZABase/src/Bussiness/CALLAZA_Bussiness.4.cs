@@ -366,12 +366,12 @@ namespace CALLAZA.Base.Bussiness
                 // connection does not keep recordset handles.
                 if (callaza_l_sboFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                 }
 
                 if (callaza_SboRecordSet != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_SboRecordSet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_SboRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_SboRecordSet);
                 }
 
                 callaza_l_sboFields = null;
@@ -530,12 +530,12 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (callaza_l_sboFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                 }
 
                 if (callaza_SboRecordSet != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_SboRecordSet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_SboRecordSet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_SboRecordSet);
                 }
 
                 callaza_l_sboFields = null;
@@ -605,7 +605,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (callaza_l_sboFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                 }
 
                 callaza_l_sboFields = null;
@@ -715,7 +715,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (callaza_l_sboFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                 }
 
                 callaza_l_sboFields = null;
@@ -943,7 +943,7 @@ namespace CALLAZA.Base.Bussiness
                 if (callaza_l_sboUsers != null)
                 {
                     // The Users object is always released, whether or not the lookup worked.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUsers);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUsers)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUsers);
                     callaza_l_sboUsers = null;
                 }
             }
@@ -977,7 +977,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (callaza_l_sboUsers != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUsers);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUsers)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUsers);
                     callaza_l_sboUsers = null;
                 }
             }
@@ -1133,27 +1133,27 @@ namespace CALLAZA.Base.Bussiness
                 // one through else-if covers every case.
                 if (callaza_boDocObject != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boDocObject);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_boDocObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boDocObject);
                     callaza_boDocObject = null;
                 }
                 else if (callaza_boPaymntObject != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boPaymntObject);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_boPaymntObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boPaymntObject);
                     callaza_boPaymntObject = null;
                 }
                 else if (callaza_boDiaryObject != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boDiaryObject);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_boDiaryObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boDiaryObject);
                     callaza_boDiaryObject = null;
                 }
                 else if (callaza_boUsrTableObject != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boUsrTableObject);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_boUsrTableObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boUsrTableObject);
                     callaza_boUsrTableObject = null;
                 }
                 else if (callaza_boChartOfAccount != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boChartOfAccount);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_boChartOfAccount)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_boChartOfAccount);
                     callaza_boChartOfAccount = null;
                 }
             }

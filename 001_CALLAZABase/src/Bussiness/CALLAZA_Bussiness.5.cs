@@ -9,7 +9,6 @@ using TorneVoCOM;
 using CALLAZA.Base;
 using CALLAZA.Base.AddOn;
 using CALLAZA.Base.DataSupply;
-using CALLAZA.Base.GlobalFunctions;
 using CALLAZA.Base.GlobalCrypting;
 using CALLAZA.Base.StoredProcs;
 
@@ -93,25 +92,25 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (callaza_l_sboFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                     callaza_l_sboFields = null;
                 }
 
                 if (callaza_l_sboUserFields != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUserFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserFields);
                     callaza_l_sboUserFields = null;
                 }
 
                 if (callaza_l_sboUserTable != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTable);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUserTable)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTable);
                     callaza_l_sboUserTable = null;
                 }
 
                 if (callaza_l_sboUserTables != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTables);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUserTables)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTables);
                     callaza_l_sboUserTables = null;
                 }
 

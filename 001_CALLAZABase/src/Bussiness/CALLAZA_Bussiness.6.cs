@@ -860,7 +860,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (oRec != null)
                 {
-                    Marshal.ReleaseComObject(oRec);
+                    if (Marshal.IsComObject(oRec)) Marshal.ReleaseComObject(oRec);
                     oRec = null;
                 }
             }
@@ -893,7 +893,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (oRec != null)
                 {
-                    Marshal.ReleaseComObject(oRec);
+                    if (Marshal.IsComObject(oRec)) Marshal.ReleaseComObject(oRec);
                     oRec = null;
                 }
             }
@@ -971,7 +971,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 if (oRec != null)
                 {
-                    Marshal.ReleaseComObject(oRec);
+                    if (Marshal.IsComObject(oRec)) Marshal.ReleaseComObject(oRec);
                     oRec = null;
                 }
             }

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Json;
-using Newtonsoft.Json.Linq;
 
 namespace CALLAZA.Base.Bussiness
 {
@@ -24,16 +23,6 @@ namespace CALLAZA.Base.Bussiness
             Date,
             Numeric,
             String
-        }
-
-        /// <summary>
-        /// Enumerador para determinar los metodos de operaciones sobre las matrices
-        /// </summary>
-        public enum callaza_enum_MatrixOperation
-        {
-            Add = 0,
-            Update = 1,
-            Remove = 2
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.Data;
 using CALLAZA.Base.DataSupply;
 using CALLAZA.Base.AddOn;
 using CALLAZA.Base.UpgradeLog;
-using CALLAZA.Base.General;
 
 namespace CALLAZA.Base.CodeListSql
 {

@@ -451,7 +451,7 @@ namespace CALLAZA.Base.DBGenerSql
             {
                 if (oUserTablesMD != null)
                 {
-                    Marshal.ReleaseComObject(oUserTablesMD);
+                    if (Marshal.IsComObject(oUserTablesMD)) Marshal.ReleaseComObject(oUserTablesMD);
                     oUserTablesMD = null;
                 }
             }
@@ -559,7 +559,7 @@ namespace CALLAZA.Base.DBGenerSql
                                 // in the object.
                                 if (oUserFieldsMD != null)
                                 {
-                                    Marshal.ReleaseComObject(oUserFieldsMD);
+                                    if (Marshal.IsComObject(oUserFieldsMD)) Marshal.ReleaseComObject(oUserFieldsMD);
                                     oUserFieldsMD = null;
                                 }
                                 oUserFieldsMD = (UserFieldsMD)this.callaza_i_sboCompany.GetBusinessObject(BoObjectTypes.oUserFields);
@@ -637,7 +637,7 @@ namespace CALLAZA.Base.DBGenerSql
             {
                 if (oUserFieldsMD != null)
                 {
-                    Marshal.ReleaseComObject(oUserFieldsMD);
+                    if (Marshal.IsComObject(oUserFieldsMD)) Marshal.ReleaseComObject(oUserFieldsMD);
                     oUserFieldsMD = null;
                 }
             }
@@ -867,22 +867,22 @@ namespace CALLAZA.Base.DBGenerSql
                 // were obtained.
                 if (oFields != null)
                 {
-                    Marshal.ReleaseComObject(oFields);
+                    if (Marshal.IsComObject(oFields)) Marshal.ReleaseComObject(oFields);
                     oFields = null;
                 }
                 if (oUserFields != null)
                 {
-                    Marshal.ReleaseComObject(oUserFields);
+                    if (Marshal.IsComObject(oUserFields)) Marshal.ReleaseComObject(oUserFields);
                     oUserFields = null;
                 }
                 if (oUserTable != null)
                 {
-                    Marshal.ReleaseComObject(oUserTable);
+                    if (Marshal.IsComObject(oUserTable)) Marshal.ReleaseComObject(oUserTable);
                     oUserTable = null;
                 }
                 if (oUserTables != null)
                 {
-                    Marshal.ReleaseComObject(oUserTables);
+                    if (Marshal.IsComObject(oUserTables)) Marshal.ReleaseComObject(oUserTables);
                     oUserTables = null;
                 }
                 if (callaza_DataSupply != null)
@@ -1607,7 +1607,7 @@ namespace CALLAZA.Base.DBGenerSql
                     {
                         if (oUserObjectsMD != null)
                         {
-                            Marshal.ReleaseComObject(oUserObjectsMD);
+                            if (Marshal.IsComObject(oUserObjectsMD)) Marshal.ReleaseComObject(oUserObjectsMD);
                             oUserObjectsMD = null;
                         }
 
@@ -1843,7 +1843,7 @@ namespace CALLAZA.Base.DBGenerSql
                         else
                         {
                             // clean tables....
-                            Marshal.ReleaseComObject(oUserObjectsMD);
+                            if (Marshal.IsComObject(oUserObjectsMD)) Marshal.ReleaseComObject(oUserObjectsMD);
                             oUserObjectsMD = null;
 
                             // For an object that already exists, the rows for this code in UDO2,
@@ -2123,7 +2123,7 @@ namespace CALLAZA.Base.DBGenerSql
             {
                 if (oUserObjectsMD != null)
                 {
-                    Marshal.ReleaseComObject(oUserObjectsMD);
+                    if (Marshal.IsComObject(oUserObjectsMD)) Marshal.ReleaseComObject(oUserObjectsMD);
                     oUserObjectsMD = null;
                 }
             }

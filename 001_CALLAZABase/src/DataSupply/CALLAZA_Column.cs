@@ -67,7 +67,7 @@ namespace CALLAZA.Base.DataSupply
             {
                 this.callaza_i_clsDataSupply = null;
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboField);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.callaza_i_sboField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboField);
                 this.callaza_i_sboField = null;
             }
         }

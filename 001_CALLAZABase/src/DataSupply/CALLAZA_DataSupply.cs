@@ -55,7 +55,7 @@ namespace CALLAZA.Base.DataSupply
 
                 if (this.callaza_i_sboRecordset != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(this.callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
                     this.callaza_i_sboRecordset = null;
                 }
 
@@ -79,7 +79,7 @@ namespace CALLAZA.Base.DataSupply
                 // so the caller must not use it afterwards.
                 if (this.callaza_i_sboRecordset != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(this.callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
                     this.callaza_i_sboRecordset = null;
                 }
 
@@ -130,7 +130,7 @@ namespace CALLAZA.Base.DataSupply
 
                 if (this.callaza_i_bCreatedRecordset && this.callaza_i_sboRecordset != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(this.callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.callaza_i_sboRecordset);
                     this.callaza_i_sboRecordset = null;
                 }
             }

@@ -6,7 +6,6 @@ using System.Data;
 using System.Xml;
 using System.ServiceModel;
 using System.Windows.Forms;
-using CALLAZA.Base.Utils;
 using CALLAZA.Base.Bussiness;
 using CALLAZA.Base.AddOn;
 using CALLAZA.Base.DataSupply;

@@ -47,7 +47,7 @@ namespace CALLAZA.Base.FormDataSourceGenerator
 		{
 			try
 			{
-				foreach (DataTable drTables in callaza_i_dsFormDataSources.Tables)
+				foreach (System.Data.DataTable drTables in callaza_i_dsFormDataSources.Tables)
 				{
 					string sTableName = drTables.TableName;
 

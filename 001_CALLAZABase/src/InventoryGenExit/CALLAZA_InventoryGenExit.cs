@@ -136,7 +136,7 @@ namespace CALLAZA.Base.InventoryGenExit
 			}
 			finally
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(oDocuments);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(oDocuments)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oDocuments);
 				oDocuments = null;
 			}
 		}

@@ -172,7 +172,7 @@ namespace CALLAZA.Base.JournalEntries
             finally
             {
                 // Runs even when GetBusinessObject failed and the object is still null.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboJournalEntry);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboJournalEntry)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboJournalEntry);
                 callaza_l_sboJournalEntry = null;
             }
 

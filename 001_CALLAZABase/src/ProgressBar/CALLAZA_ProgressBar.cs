@@ -22,7 +22,7 @@ namespace CALLAZA.Base.ProgressBar
         /// </summary>
         /// <param name="callaza_a_sboForm">Form element where is placed Edit Text element for progress bar</param>
         /// <param name="callaza_a_sboEditTextUid">Unique identificator of Edit Text element for progress bar from Form element</param>
-        public CALLAZA_ProgressBar(Form callaza_a_sboForm, string callaza_a_sboEditTextUid)
+        public CALLAZA_ProgressBar(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sboEditTextUid)
         {
             long lRemainder = 0;
             long lEditTextWidth = 0;
@@ -35,7 +35,7 @@ namespace CALLAZA.Base.ProgressBar
 
             if (callaza_l_sboItem != null)
             {
-                Marshal.ReleaseComObject(callaza_l_sboItem);
+                if (Marshal.IsComObject(callaza_l_sboItem)) Marshal.ReleaseComObject(callaza_l_sboItem);
                 callaza_l_sboItem = null;
             }
 

@@ -355,13 +355,13 @@ namespace CALLAZA.Base.Record
                 {
                     // The COM wrappers are released explicitly so DI-API objects are not held
                     // until garbage collection.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboFields);
                     callaza_l_sboFields = null;
                 }
 
                 if (callaza_l_sboUserTable != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTable);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_sboUserTable)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_sboUserTable);
                     callaza_l_sboUserTable = null;
                 }
             }

@@ -200,7 +200,7 @@ namespace CALLAZA.Base.StoredProcs
 				{
 					// The recordset is a COM object, so it is released right away instead of
 					// waiting for the garbage collector to free the DI API handle.
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
 					callaza_i_sboRecordset = null;
 				}
 			}
@@ -337,7 +337,7 @@ namespace CALLAZA.Base.StoredProcs
             {
                 if (callaza_i_sboRecordset != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
                     callaza_i_sboRecordset = null;
                 }
             }
@@ -468,7 +468,7 @@ namespace CALLAZA.Base.StoredProcs
 			{	            
 				if(callaza_i_sboRecordset != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
 					callaza_i_sboRecordset = null;
 				}
 			}
@@ -616,7 +616,7 @@ namespace CALLAZA.Base.StoredProcs
 			{	            
 				if(callaza_i_sboRecordset != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_i_sboRecordset)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_i_sboRecordset);
 					callaza_i_sboRecordset = null;
 				}
 			}
@@ -757,10 +757,10 @@ namespace CALLAZA.Base.StoredProcs
                     // Enumerating here can hand out new wrappers, and those are released too.
                     foreach (Field callaza_a_oField in oFields)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_a_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
                     }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
                     oFields = null;
                 }
 			}
@@ -871,10 +871,10 @@ namespace CALLAZA.Base.StoredProcs
                 {
                     foreach (Field callaza_a_oField in oFields)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_a_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
                     }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
                     oFields = null;
                 }
             }

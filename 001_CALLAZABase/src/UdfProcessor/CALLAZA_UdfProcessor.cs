@@ -9,11 +9,8 @@ using TorneVoCOM;
 using SAPbouiCOM;
 
 using CALLAZA.Base.AddOn;
-using CALLAZA.Base.Session;
 using CALLAZA.Base.DataSupply;
 using CALLAZA.Base.Bussiness;
-using CALLAZA.Base.Logging;
-using CALLAZA.Base.Settings;
 using CALLAZA.Base.UpgradeLog;
 
 
@@ -554,12 +551,12 @@ namespace CALLAZA.Base.UdfProcessor
             {
                 if (callaza_l_sboValidValuesMD != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboValidValuesMD);
+                    if (Marshal.IsComObject(callaza_l_sboValidValuesMD)) Marshal.ReleaseComObject(callaza_l_sboValidValuesMD);
                     callaza_l_sboValidValuesMD = null;
                 }
                 if (callaza_l_sboUserFieldsMD != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsMD);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsMD)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsMD);
                     callaza_l_sboUserFieldsMD = null;
                 }
             }
@@ -595,7 +592,7 @@ namespace CALLAZA.Base.UdfProcessor
 
                 if (callaza_l_sboUserFieldsMD != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsMD);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsMD)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsMD);
                 }
             }
             catch (Exception e)
@@ -919,27 +916,27 @@ namespace CALLAZA.Base.UdfProcessor
             {
                 if (callaza_l_sboUserFieldsQC != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsQC);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsQC)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsQC);
                     callaza_l_sboUserFieldsQC = null;
                 }
                 if (callaza_l_sboUserFieldsQ != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsQ);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsQ)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsQ);
                     callaza_l_sboUserFieldsQ = null;
                 }
                 if (callaza_l_sboQueryCategories != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
+                    if (Marshal.IsComObject(callaza_l_sboQueryCategories)) Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
                     callaza_l_sboQueryCategories = null;
                 }
                 if (callaza_l_sboUserQueries != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserQueries);
+                    if (Marshal.IsComObject(callaza_l_sboUserQueries)) Marshal.ReleaseComObject(callaza_l_sboUserQueries);
                     callaza_l_sboUserQueries = null;
                 }
                 if (callaza_l_sboFormattedSearches != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboFormattedSearches);
+                    if (Marshal.IsComObject(callaza_l_sboFormattedSearches)) Marshal.ReleaseComObject(callaza_l_sboFormattedSearches);
                     callaza_l_sboFormattedSearches = null;
                 }
             }
@@ -1080,17 +1077,17 @@ namespace CALLAZA.Base.UdfProcessor
             {
                 if (callaza_l_sboQueryCategories != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
+                    if (Marshal.IsComObject(callaza_l_sboQueryCategories)) Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
                     callaza_l_sboQueryCategories = null;
                 }
                 if (callaza_l_sboUserQueries != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserQueries);
+                    if (Marshal.IsComObject(callaza_l_sboUserQueries)) Marshal.ReleaseComObject(callaza_l_sboUserQueries);
                     callaza_l_sboUserQueries = null;
                 }
                 if (callaza_l_sboFormattedSearches != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboFormattedSearches);
+                    if (Marshal.IsComObject(callaza_l_sboFormattedSearches)) Marshal.ReleaseComObject(callaza_l_sboFormattedSearches);
                     callaza_l_sboFormattedSearches = null;
                 }
             }
@@ -1226,22 +1223,22 @@ namespace CALLAZA.Base.UdfProcessor
             {
                 if (callaza_l_sboUserFieldsQC != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsQC);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsQC)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsQC);
                     callaza_l_sboUserFieldsQC = null;
                 }
                 if (callaza_l_sboUserFieldsQ != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserFieldsQ);
+                    if (Marshal.IsComObject(callaza_l_sboUserFieldsQ)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsQ);
                     callaza_l_sboUserFieldsQ = null;
                 }
                 if (callaza_l_sboQueryCategories != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
+                    if (Marshal.IsComObject(callaza_l_sboQueryCategories)) Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
                     callaza_l_sboQueryCategories = null;
                 }
                 if (callaza_l_sboUserQueries != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserQueries);
+                    if (Marshal.IsComObject(callaza_l_sboUserQueries)) Marshal.ReleaseComObject(callaza_l_sboUserQueries);
                     callaza_l_sboUserQueries = null;
                 }
             }
@@ -1335,12 +1332,12 @@ namespace CALLAZA.Base.UdfProcessor
             {
                 if (callaza_l_sboQueryCategories != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
+                    if (Marshal.IsComObject(callaza_l_sboQueryCategories)) Marshal.ReleaseComObject(callaza_l_sboQueryCategories);
                     callaza_l_sboQueryCategories = null;
                 }
                 if (callaza_l_sboUserQueries != null)
                 {
-                    Marshal.ReleaseComObject(callaza_l_sboUserQueries);
+                    if (Marshal.IsComObject(callaza_l_sboUserQueries)) Marshal.ReleaseComObject(callaza_l_sboUserQueries);
                     callaza_l_sboUserQueries = null;
                 }
             }
