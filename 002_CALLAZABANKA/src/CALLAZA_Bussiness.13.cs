@@ -53,26 +53,6 @@ namespace CALLAZA.BANKA
 
         #endregion
 
-        #region Nastavenia
-
-        /// <summary>
-        /// Hodnota z nastaveni hlavneho add-onu (spolocne nastavenia databazy, napr. prihlasenie reportov U_CALLAZA_RPTN/RPTP/RPTIS).
-        /// Prazdny retazec, ked riadok alebo stlpec neexistuje.
-        /// </summary>
-        public string CALLAZA_m_GetNastaveniaDF(string callaza_a_sCode)
-        {
-            try
-            {
-                return CALLAZA_m_GetNastaveniaMain(callaza_a_sCode);
-            }
-            catch (Exception exc)
-            {
-                throw exc;
-            }
-        }
-
-        #endregion
-
         #region OBU - overenie bankovych uctov (web sluzba)
 
         /// <summary>

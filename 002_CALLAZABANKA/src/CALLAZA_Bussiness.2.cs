@@ -87,11 +87,11 @@ namespace CALLAZA.BANKA
                 for (int i = 0; i < callaza_a_alItems.Count; i++)
                 {
                     string l_sItemEdit = callaza_a_alItems[i].ToString();
-                    // Each label item is found by replacing the first five characters of the edit
-                    // item's ID with "CALLAZA_L". The edit IDs must therefore be at least five
+                    // Each label item is found by replacing the first nine characters of the edit
+                    // item's ID with "CALLAZA_L" (e.g. "CALLAZA_EDN" -> "CALLAZA_LDN"). The edit IDs must therefore be at least nine
                     // characters long, and a matching static text must exist, or an exception is
                     // rethrown.
-                    string l_sItemStatic = "CALLAZA_L" + l_sItemEdit.Substring(5);
+                    string l_sItemStatic = "CALLAZA_L" + l_sItemEdit.Substring(9);
                     StaticText l_obStaticText = (StaticText)callaza_a_sboForm.Items.Item(l_sItemStatic).Specific;
                     // The label caption followed by a colon becomes the text used in the
                     // mandatory-field error message.

@@ -1301,10 +1301,10 @@ namespace CALLAZA.BANKA
 						{
 							result = false;
 							callaza_l_ItemUID = callaza_a_iCALLAZA_Item.CALLAZA_p_ItemUID;
-							// The label UID is the item UID with its fifth character changed to
+							// The label UID is the item UID with its ninth character changed to
 							// "L", e.g. "CALLAZA_EKOD" becomes "CALLAZA_LKOD". Replace swaps every
 							// occurrence of that character, not only the fifth.
-							callaza_l_ItemUID = callaza_l_ItemUID.Replace(callaza_l_ItemUID.Substring(4, 1), "L");
+							callaza_l_ItemUID = callaza_l_ItemUID.Replace(callaza_l_ItemUID.Substring(8, 1), "L");
 							callaza_a_alHighLight.Add(callaza_l_ItemUID);
 						}
 					}

@@ -396,9 +396,9 @@ namespace CALLAZA.QUAMEZO
 						{
 							if (callaza_i_bEnabled)
 							{
-								// The character at position 6 of the pressed button's id is passed
+								// The character at position 10 of the pressed button's id is passed
 								// as the row index into the work list.
-								CALLAZA_m_ModulActivator(pVal.ItemUID.Substring(6, 1));
+								CALLAZA_m_ModulActivator(pVal.ItemUID.Substring(10, 1));
 							}
 							else
 							{

@@ -288,7 +288,7 @@ namespace CALLAZA.QUAMEZO
 						// Character 6 is the digit in "CALLAZA_BS<n>M", so for example
 						// "CALLAZA_BS3M" gives "3". This relies on the index being a single digit
 						// and matching a work row's INDEX.
-						string sIndex = pVal.ItemUID.Substring(6, 1);
+						string sIndex = pVal.ItemUID.Substring(10, 1);
 
 						foreach (Hashtable ht in callaza_i_alWork)
 						{

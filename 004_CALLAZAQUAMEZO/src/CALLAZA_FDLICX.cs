@@ -390,7 +390,7 @@ namespace CALLAZA.QUAMEZO
 
                     #region ZAZNAMENAT LICENCI
 
-                    // The row digit sits at position 6 of the UID, e.g. "CALLAZA_OS3R" gives "3".
+                    // The row digit sits at position 10 of the UID, e.g. "CALLAZA_OS3R" gives "3".
                     // Rows above 9 would not fit this scheme.
                     case "CALLAZA_OS1R":
                     case "CALLAZA_OS2R":
@@ -399,7 +399,7 @@ namespace CALLAZA.QUAMEZO
                     case "CALLAZA_OS5R":
                     case "CALLAZA_OS6R":
 
-                        callaza_l_sIndex = pVal.ItemUID.Substring(6, 1);
+                        callaza_l_sIndex = pVal.ItemUID.Substring(10, 1);
 
                         // Ticking a row is allowed only if that segment's "OK" flag is set;
                         // otherwise the tick is cancelled and a message is shown. Unticking clears
@@ -441,7 +441,7 @@ namespace CALLAZA.QUAMEZO
                     case "CALLAZA_BS5I":
                     case "CALLAZA_BS6I":
 
-                        callaza_l_sIndex = pVal.ItemUID.Substring(6, 1);
+                        callaza_l_sIndex = pVal.ItemUID.Substring(10, 1);
 
                         foreach (Hashtable callaza_l_htWork in callaza_i_alWork)
                         {

@@ -131,19 +131,25 @@ namespace SAPbouiCOM
             string file = Path.Combine(Folder, type + ".srf");
             if (!File.Exists(file)) throw new InvalidOperationException("Client form " + type + " is not in the stand-in (" + file + ")");
             Form f = FormXml.Load(app, File.ReadAllText(file), app.NextFormUid(), false);
-            f.Visible = true;
             string udf = Path.Combine(Folder, "-" + type + ".srf");
             Form u = null;
             if (File.Exists(udf))
             {
                 u = FormXml.Load(app, File.ReadAllText(udf), app.NextFormUid(), false);
-                u.Visible = true;
                 f.UDFFormUID = u.UniqueID;
             }
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, true);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
             if (u != null) app.RaiseItem(u, BoEventTypes.et_FORM_LOAD, false);
-            if (f.Mode == BoFormMode.fm_OK_MODE && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
+            f.Visible = true;
+            if (u != null) u.Visible = true;
+            if (f.LoadAll)
+            {
+                // a list form (stand-in attribute LoadAll="1"): all rows of its table, shown in its matrices
+                foreach (DBDataSource d in f.DataSources.DBDataSources.List) d.Query(null);
+                foreach (Item it in f.Items.List) if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
+            }
+            else if (f.Mode == BoFormMode.fm_OK_MODE && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
             f.Select();
             return f;
         }
@@ -174,6 +180,26 @@ namespace SAPbouiCOM
             string kf = d == null ? "DocEntry" : KeyField(d);
             string root = kf.Equals("Code", StringComparison.OrdinalIgnoreCase) ? "MasterDataParams" : "DocumentParams";
             return "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><" + root + "><" + kf + ">" + System.Security.SecurityElement.Escape(key) + "</" + kf + "></" + root + ">";
+        }
+
+        /// <summary>The client form that shows an object (linked buttons): 1 -> 804, 2 -> 134, 24 -> 170, 30 -> 392, 46 -> 426.</summary>
+        internal static string FormOfObject(string type)
+        {
+            switch (type) { case "1": return "804"; case "2": return "134"; case "24": return "170"; case "30": return "392"; case "46": return "426"; default: return null; }
+        }
+
+        /// <summary>What the client does for a linked button: opens the object's form showing the record with this key.</summary>
+        internal static void OpenLinked(Application app, string objectType, string key)
+        {
+            string ft = FormOfObject(objectType);
+            if (ft == null || string.IsNullOrEmpty(key)) return;
+            Form f = ClientForms.Open(app, ft);
+            var d = Main(f);
+            if (d == null) return;
+            var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+            d.Query(c);
+            if (d.Size == 0) { d.InsertRecord(0); return; }
+            Loaded(f, d);
         }
 
         internal static string TableOfObject(string type)

@@ -62,8 +62,9 @@ namespace SAPbouiCOM
                         f = new Form(app, uid, type);
                         Fill(f, fx);
                         app.Forms.Add(f);
+                        if (!raiseLoad) { last = f; continue; }
+                        app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
                         if (B(fx, "visible", false)) f.Visible = true;
-                        if (raiseLoad) app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
                     }
                     last = f;
                 }
@@ -82,6 +83,7 @@ namespace SAPbouiCOM
             f.AutoManaged = B(fx, "AutoManaged", f.AutoManaged);
             f.SupportedModes = I(fx, "SupportedModes", f.SupportedModes);
             f.Modal = A(fx, "BorderStyle") == "4" || B(fx, "modality", f.Modal);
+            f.LoadAll = B(fx, "LoadAll", f.LoadAll);
             string ot = A(fx, "ObjectType");
             if (ot != "") f.BusinessObjectType = ot;
             int mode = I(fx, "mode", -1);

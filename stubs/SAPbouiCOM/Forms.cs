@@ -47,6 +47,7 @@ namespace SAPbouiCOM
         internal string ActiveItemUid;
         internal bool Closed;
         internal string BusinessObjectType = "";
+        internal bool LoadAll;
         internal readonly Dictionary<string, bool> MenuEnabled = new Dictionary<string, bool>();
         internal Form(Application app, string uid, string type)
         {
@@ -72,7 +73,18 @@ namespace SAPbouiCOM
         public int Height { get; set; } = 300;
         public int ClientWidth { get; set; } = 390;
         public int ClientHeight { get; set; } = 270;
-        public bool Visible { get; set; }
+        private bool _visible;
+        /// <summary>Showing or hiding an open form raises et_FORM_VISIBLE (after).</summary>
+        public bool Visible
+        {
+            get { return _visible; }
+            set
+            {
+                if (_visible == value) return;
+                _visible = value;
+                if (!Closed && App.Forms.List.Contains(this)) App.RaiseItem(this, BoEventTypes.et_FORM_VISIBLE, false);
+            }
+        }
         public bool Modal { get; set; }
         public int PaneLevel { get; set; }
         public string DefButton { get; set; } = "";

@@ -154,6 +154,10 @@ namespace SAPbouiCOM
                 case BoFormItemTypes.it_CHECK_BOX: ((CheckBox)Specific).Checked = !((CheckBox)Specific).Checked; break;
                 case BoFormItemTypes.it_OPTION_BUTTON: ((OptionBtn)Specific).Selected = true; break;
                 case BoFormItemTypes.it_FOLDER: ((Folder)Specific).Select(); break;
+                case BoFormItemTypes.it_LINKED_BUTTON:
+                    app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID);
+                    if (LinkTo != "" && Owner.HasItem(LinkTo)) ClientActions.OpenLinked(app, P.LinkedObject, ((IHost)Owner.Items.Item(LinkTo)).Raw);
+                    return;
                 case BoFormItemTypes.it_BUTTON:
                     if (ClientMenus.FormOfButton.TryGetValue(Owner.TypeEx + "|" + UniqueID, out string next))
                     {

@@ -342,6 +342,7 @@ namespace SAPbouiCOM
             if (t == BoEventTypes.et_CLICK && _c.M.SelectionMode != BoMatrixSelect.ms_None && (_c.UniqueID == "#" || _c.UniqueID == "V_-1" || _c.UniqueID == "0"))
                 _c.M.SelectRow(_row, true, Modifiers != 0);
             app.RaiseItem(f, t, false, item, _c.UniqueID, _row);
+            if (t == BoEventTypes.et_MATRIX_LINK_PRESSED) { ClientActions.OpenLinked(app, _c.P.LinkedObject, _c.Cell(_row)); return; }
             if (t == BoEventTypes.et_CLICK && _c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable)
             {
                 if (!app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, true, item, _c.UniqueID, _row)) return;

@@ -229,10 +229,13 @@ internal sealed class SqlEngine
 
     #region Batches: statements, variables, procedures
     sealed class ReturnSignal : Exception { }
+    sealed class LoopSignal : Exception { public bool Break; }
     sealed class Scope
     {
         public Dictionary<string, object> Vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public SqlResult Last;
+        public Dictionary<string, List<Tok>> Cursors = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, Queue<object[]>> Fetch = new Dictionary<string, Queue<object[]>>(StringComparer.OrdinalIgnoreCase);
     }
 
     /// <summary>Runs a T-SQL batch; the result is the last result set a statement produced (empty when none).</summary>
@@ -251,7 +254,8 @@ internal sealed class SqlEngine
 
     static readonly HashSet<string> StmtStart = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
     { "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "DECLARE", "EXEC", "EXECUTE", "IF", "WHILE", "BEGIN", "END", "ELSE", "RETURN", "PRINT",
-      "CREATE", "DROP", "ALTER", "TRUNCATE", "RAISERROR", "THROW", "COMMIT", "ROLLBACK", "BREAK", "CONTINUE", "WITH", "MERGE" };
+      "CREATE", "DROP", "ALTER", "TRUNCATE", "RAISERROR", "THROW", "COMMIT", "ROLLBACK", "BREAK", "CONTINUE", "WITH", "MERGE",
+      "OPEN", "FETCH", "CLOSE", "DEALLOCATE" };
 
     /// <summary>End (exclusive) of the simple statement starting at i: a ';', GO, or the next statement keyword at depth 0.</summary>
     static int StatementEnd(List<Tok> t, int i)
@@ -269,7 +273,9 @@ internal sealed class SqlEngine
             if (u == "END" && cases > 0) { cases--; continue; }
             if (u == "ELSE" && cases > 0) continue;
             if (u == "VALUES") sawValues = true;
-            if (!StmtStart.Contains(u)) continue;
+            if (!StmtStart.Contains(u) || prev == "AS" || t[j - 1].K == TK.Dot) continue;
+            if ((u == "OPEN" || u == "CLOSE" || u == "FETCH" || u == "DEALLOCATE") && (t[j - 1].K == TK.Comma || t[j - 1].K == TK.Op || prev == "SELECT" || prev == "BY" || prev == "DISTINCT" || prev == "THEN" || prev == "ELSE")) continue;
+            if (u == "SELECT" && first == "DECLARE" && i + 2 < t.Count && t[i + 2].U == "CURSOR" && !sawSelect) { sawSelect = true; continue; }
             if (!sawMain && (u == "SELECT" || u == "INSERT" || u == "UPDATE" || u == "DELETE")) { sawMain = true; if (u == "INSERT") first = "INSERT"; if (u == "UPDATE") first = "UPDATE"; continue; }
             if (u == "SELECT" && (prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || (first == "INSERT" && !sawSelect && !sawValues))) { sawSelect = true; continue; }
             if (u == "SET" && first == "UPDATE" && !sawSet) { sawSet = true; continue; }
@@ -312,7 +318,11 @@ internal sealed class SqlEngine
             if (u == "WHILE")
             {
                 int body = c, guard = 0;
-                while (Truth(cond, s) && guard++ < 100000) { int j = body; RunStatement(t, ref j, src, s); }
+                while (Truth(cond, s) && guard++ < 100000)
+                {
+                    int j = body;
+                    try { RunStatement(t, ref j, src, s); } catch (LoopSignal l) { if (l.Break) break; }
+                }
                 i = body; SkipStatement(t, ref i);
                 return;
             }
@@ -420,7 +430,7 @@ internal sealed class SqlEngine
         TSql.TextColumns = TextColumns();
         string sql = TSql.Rewrite(st, s.Vars);
         Dictionary<string, object> p = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        foreach (Tok k in st) if (k.K == TK.Var && !k.T.StartsWith("@@")) { object v; s.Vars.TryGetValue(k.T, out v); p[k.T] = TSqlFunctions.Sqlite(v); }
+        foreach (Tok k in st) if (k.K == TK.Var && !k.T.StartsWith("@@")) { object v; s.Vars.TryGetValue(k.T, out v); if (v != TSql.TableVar) p[k.T] = TSqlFunctions.Sqlite(v); }
         return RunSqlite(sql, p);
     }
 
@@ -430,7 +440,8 @@ internal sealed class SqlEngine
         string u = st[0].U, u2 = st.Count > 1 ? st[1].U : "";
         switch (u)
         {
-            case "PRINT": case "END": case "BREAK": case "CONTINUE": return;
+            case "PRINT": case "END": return;
+            case "BREAK": case "CONTINUE": throw new LoopSignal { Break = u == "BREAK" };
             case "RETURN": throw new ReturnSignal();
             case "COMMIT": case "ROLLBACK": return;
             case "RAISERROR": case "THROW":
@@ -439,10 +450,30 @@ internal sealed class SqlEngine
                     int m = u == "THROW" ? 1 : 0;
                     throw new Exception(a.Count > m ? TSqlFunctions.ToText(Eval(a[m], s)) : "Error");
                 }
+            case "OPEN": s.Fetch[st[1].Name] = new Queue<object[]>(Query(s.Cursors[st[1].Name], s).Rows); return;
+            case "CLOSE": case "DEALLOCATE": s.Fetch.Remove(st[1].Name); return;
+            case "FETCH":
+                {
+                    // FETCH [NEXT] [FROM] c INTO @a, @b: one row into the variables, @@FETCH_STATUS 0 or -1
+                    int at = st.FindIndex(k => k.U == "INTO");
+                    Queue<object[]> q = s.Fetch[st[at - 1].Name];
+                    object[] row = q.Count > 0 ? q.Dequeue() : null;
+                    s.Vars["@@FETCH_STATUS"] = row == null ? -1L : 0L;
+                    List<List<Tok>> names = TSql.SplitArgs(st, at + 1, st.Count);
+                    if (row != null) for (int k = 0; k < names.Count && k < row.Length; k++) s.Vars[names[k][0].T] = TSqlFunctions.Sqlite(row[k]);
+                    return;
+                }
             case "DECLARE":
+                if (st.Count > 3 && st[2].U == "CURSOR") { s.Cursors[st[1].Name] = st.Skip(st.FindIndex(k => k.U == "FOR") + 1).ToList(); return; }
                 foreach (List<Tok> d in TSql.SplitArgs(st, 1, st.Count))
                 {
                     if (d.Count == 0 || d[0].K != TK.Var) continue;
+                    if (d.Count > 2 && d[1].U == "TABLE")
+                    {   // table variable -> temp table named like the variable
+                        s.Vars[d[0].T] = TSql.TableVar;
+                        Raw("DROP TABLE IF EXISTS temp.\"" + d[0].T + "\"; " + TSql.RewriteDdl(TSql.Tokenize("CREATE TEMP TABLE \"" + d[0].T + "\"").Concat(d.Skip(2)).ToList(), s.Vars));
+                        continue;
+                    }
                     int eq = d.FindIndex(k => k.T == "=");
                     s.Vars[d[0].T] = eq > 0 ? Eval(d.GetRange(eq + 1, d.Count - eq - 1), s) : null;
                 }
@@ -512,6 +543,7 @@ internal sealed class SqlEngine
             Raw(TSql.RewriteDdl(st, s.Vars));
             return;
         }
+        if (u == "UPDATE" || u == "DELETE") st = TSql.JoinForms(st);
         SqlResult res = Query(st, s);
         if (res.HasColumns) s.Last = res;
     }
@@ -770,6 +802,7 @@ internal static class TSql
 
     /// <summary>The rewrite of one statement (token list) into SQLite text.</summary>
     [ThreadStatic] public static HashSet<string> TextColumns;
+    public static readonly object TableVar = new object();
 
     public static string Rewrite(List<Tok> src, IDictionary<string, object> vars)
     {
@@ -785,9 +818,12 @@ internal static class TSql
             t.RemoveRange(from, i + 2 - from); i = from - 1; continue;
         }
             if (k.K == TK.Str) { t[i] = new Tok(TK.Str, DateLiteral(k.T), k.Pos, k.End); continue; }
+        object tv;
+        if (k.K == TK.Var && vars != null && vars.TryGetValue(k.T, out tv) && tv == TableVar) { t[i] = new Tok(TK.QIdent, "\"" + k.T + "\""); continue; }
             if (k.K == TK.Var && k.T.StartsWith("@@"))
             {
-                string v = k.T == "@@ROWCOUNT" ? "changes()" : k.T == "@@IDENTITY" ? "last_insert_rowid()" : k.T == "@@VERSION" ? "'DI stand-in (SQLite)'" : k.T == "@@SPID" ? "1" : "0";
+                object fs;
+            string v = k.T == "@@FETCH_STATUS" ? (vars != null && vars.TryGetValue(k.T, out fs) ? fs.ToString() : "-1") : k.T == "@@ROWCOUNT" ? "changes()" : k.T == "@@IDENTITY" ? "last_insert_rowid()" : k.T == "@@VERSION" ? "'DI stand-in (SQLite)'" : k.T == "@@SPID" ? "1" : "0";
                 t[i] = new Tok(TK.Word, v); continue;
             }
             if (k.K != TK.Word) continue;
@@ -917,15 +953,75 @@ internal static class TSql
         return b.ToString();
     }
 
+    static int At(List<Tok> t, string word, int from, int to = int.MaxValue)
+    {
+        int d = 0;
+        for (int i = from; i < t.Count && i < to; i++) { if (t[i].K == TK.LPar) d++; else if (t[i].K == TK.RPar) d--; else if (d == 0 && t[i].U == word) return i; }
+        return -1;
+    }
+
+    /// <summary>T-SQL join forms: UPDATE a SET a.x = … FROM t a JOIN o ON c … WHERE w -> UPDATE t AS a SET x = … FROM o … WHERE (c) AND (w);
+    /// DELETE [FROM] a FROM t a JOIN … WHERE w -> DELETE FROM t WHERE rowid IN (SELECT a.rowid FROM t a JOIN … WHERE w).</summary>
+    public static List<Tok> JoinForms(List<Tok> st)
+    {
+        bool upd = st[0].U == "UPDATE";
+        int first = upd ? 1 : st[1].U == "FROM" ? 2 : 1;
+        int set = upd ? At(st, "SET", 1) : first, from = At(st, "FROM", set + 1);
+        if (set < 0 || from < 0 || !upd && from != first + 1) return st;
+        string target = st[first].Name;
+        int where = At(st, "WHERE", from + 1); if (where < 0) where = st.Count;
+        List<Tok> src = st.GetRange(from + 1, where - from - 1), cond = st.Skip(where + 1).ToList();
+        // the first table of FROM and its alias
+        int j = 0; while (j + 2 < src.Count && src[j + 1].K == TK.Dot) j += 2;
+        List<Tok> table = src.Take(j + 1).ToList(); j++;
+        if (j < src.Count && src[j].U == "AS") j++;
+        string alias = j < src.Count && (src[j].K == TK.QIdent || src[j].K == TK.Word && !IsBreak(src[j].U) && src[j].U != "INNER" && src[j].U != "LEFT" && src[j].U != "JOIN" && src[j].U != "CROSS") ? src[j++].Name : table.Last().Name;
+        if (!target.Equals(alias, StringComparison.OrdinalIgnoreCase) && !target.Equals(table.Last().Name, StringComparison.OrdinalIgnoreCase)) return st;
+        List<Tok> r = new List<Tok>();
+        if (!upd)
+        {
+            r.AddRange(Tokenize("DELETE FROM")); r.AddRange(table); r.AddRange(Tokenize("WHERE rowid IN (SELECT"));
+            r.Add(new Tok(TK.QIdent, "\"" + alias + "\"")); r.AddRange(Tokenize(". rowid FROM")); r.AddRange(st.Skip(from + 1)); r.Add(new Tok(TK.RPar, ")"));
+            return r;
+        }
+        List<Tok> rest = src.Skip(j).ToList(), on = new List<Tok>();
+        if (rest.Count > 0 && rest[0].K == TK.Comma) rest.RemoveAt(0);
+        else if (rest.Count > 0)
+        {
+            int k = At(rest, "JOIN", 0), o = At(rest, "ON", k + 1);
+            if (k < 0 || o < 0) return st;
+            int e = o + 1; int d = 0;
+            for (; e < rest.Count; e++) { if (rest[e].K == TK.LPar) d++; else if (rest[e].K == TK.RPar) d--; else if (d == 0 && (rest[e].U == "JOIN" || rest[e].U == "INNER" || rest[e].U == "LEFT" || rest[e].U == "CROSS")) break; }
+            on = rest.GetRange(o + 1, e - o - 1);
+            rest = rest.GetRange(k + 1, o - k - 1).Concat(rest.Skip(e)).ToList();
+        }
+        r.Add(st[0]); r.AddRange(table); r.Add(new Tok(TK.Word, "AS")); r.Add(new Tok(TK.QIdent, "\"" + alias + "\"")); r.Add(new Tok(TK.Word, "SET"));
+        foreach (List<Tok> a in SplitArgs(st, set + 1, from))
+        {
+            if (r.Last().K != TK.Word || r.Last().U != "SET") r.Add(new Tok(TK.Comma, ","));
+            r.AddRange(a.Count > 2 && a[1].K == TK.Dot ? a.Skip(2) : a);
+        }
+        if (rest.Count > 0) { r.Add(new Tok(TK.Word, "FROM")); r.AddRange(rest); }
+        if (on.Count + cond.Count > 0)
+        {
+            r.Add(new Tok(TK.Word, "WHERE"));
+            if (on.Count > 0) { r.Add(new Tok(TK.LPar, "(")); r.AddRange(on); r.Add(new Tok(TK.RPar, ")")); }
+            if (on.Count > 0 && cond.Count > 0) r.Add(new Tok(TK.Word, "AND"));
+            if (cond.Count > 0) { r.Add(new Tok(TK.LPar, "(")); r.AddRange(cond); r.Add(new Tok(TK.RPar, ")")); }
+        }
+        return r;
+    }
+
     /// <summary>CREATE TABLE/VIEW/INDEX: the same rewrite, without CLUSTERED, ON [PRIMARY], WITH (options); IDENTITY -> INTEGER PRIMARY KEY AUTOINCREMENT.</summary>
     public static string RewriteDdl(List<Tok> st, IDictionary<string, object> vars)
     {
         List<Tok> t = new List<Tok>(st);
+        bool table = t.Take(3).Any(k => k.U == "TABLE"), ident = false;
         if (t[1].U == "VIEW") { int a = t.FindIndex(k => k.U == "AS"); return "CREATE VIEW " + Join(t.GetRange(2, a - 2)) + " AS " + Rewrite(t.Skip(a + 1).ToList(), vars); }
         for (int i = 0; i < t.Count; i++)
         {
             string u = t[i].U;
-            if (u == "CLUSTERED" || u == "NONCLUSTERED" || u == "ASC" && t[1].U == "TABLE") { t.RemoveAt(i--); continue; }
+            if (u == "CLUSTERED" || u == "NONCLUSTERED" || u == "ASC" && table) { t.RemoveAt(i--); continue; }
             if (u == "ON" && i + 1 < t.Count && t[i + 1].Name.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase)) { t.RemoveRange(i, 2); i--; continue; }
             if (u == "WITH" && i + 1 < t.Count && t[i + 1].K == TK.LPar) { t.RemoveRange(i, Match(t, i + 1) - i + 1); i--; continue; }
             if (u == "IDENTITY")
@@ -933,15 +1029,18 @@ internal static class TSql
                 int e = i + 1 < t.Count && t[i + 1].K == TK.LPar ? Match(t, i + 1) + 1 : i + 1;
                 t.RemoveRange(i, e - i);
                 t[i - 1] = new Tok(TK.Word, "INTEGER PRIMARY KEY AUTOINCREMENT");
+                ident = true;
                 for (int j = i; j < t.Count && t[j].K != TK.Comma; j++) if (t[j].U == "PRIMARY" && j + 1 < t.Count && t[j + 1].U == "KEY") { t.RemoveRange(j, 2); break; }
                 i--; continue;
             }
-            if (Regex.IsMatch(u, "^N?(VAR)?CHAR$|^NTEXT$|^SYSNAME$", RegexOptions.IgnoreCase) && t[1].U == "TABLE" && i > 0 && t[i - 1].K != TK.LPar)
+            if (Regex.IsMatch(u, "^N?(VAR)?CHAR$|^NTEXT$|^SYSNAME$", RegexOptions.IgnoreCase) && table && i > 0 && t[i - 1].K != TK.LPar)
             {
                 int e = i + 1 < t.Count && t[i + 1].K == TK.LPar ? Match(t, i + 1) : i;
                 if (!(e + 1 < t.Count && t[e + 1].U == "COLLATE")) t.Insert(e + 1, new Tok(TK.Word, "COLLATE NOCASE"));
             }
         }
+        int pk = ident ? Enumerable.Range(0, t.Count - 2).FirstOrDefault(j => t[j].U == "PRIMARY" && t[j + 2].K == TK.LPar) : 0;
+        if (pk > 0) { int a = t[pk - 2].U == "CONSTRAINT" ? pk - 3 : pk - 1; t.RemoveRange(a, Match(t, pk + 2) - a + 1); }   // the identity is the key
         string sql = Rewrite(t, vars);
         return Regex.Replace(sql, @"\(\s*MAX\s*\)", "", RegexOptions.IgnoreCase);
     }
