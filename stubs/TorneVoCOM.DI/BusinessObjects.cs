@@ -59,9 +59,7 @@ internal sealed class DocumentsImpl : XmlObject, Documents
 
     public bool GetByKey(int AbsEntry)
     {
-        List<Rec> l = Tbl.Load(C, head, "DocEntry=@p0", AbsEntry);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("DocEntry=@p0", AbsEntry)) return false;
         lines.Load(Tbl.Load(C, line, "DocEntry=@p0 ORDER BY LineNum", AbsEntry));
         return true;
     }
@@ -104,35 +102,10 @@ internal sealed class DocumentsImpl : XmlObject, Documents
         });
     }
 
-    int Stored(Func<int> f) { return Try(() => R.Stored && R["DocEntry"] != null ? f() : C.Fail(-1, "No document loaded (GetByKey)")); }
-    void Set(string col, string v) { C.Db.Exec("UPDATE " + Tbl.Q(head) + " SET " + col + "=@p0 WHERE DocEntry=@p1", v, R.I("DocEntry")); R[col] = v; }
 
-    public int Update()
-    {
-        return Stored(() =>
-        {
-            Tbl.Update(C, head, R, "DocEntry");
-            int n = lines.Rows.Where(x => x.Stored).Select(x => x.I("LineNum") + 1).DefaultIfEmpty(0).Max();
-            foreach (Rec l in lines.Filled)
-            {
-                if (l.Stored) Tbl.Update(C, line, l, "DocEntry", "LineNum");
-                else { l["DocEntry"] = R.I("DocEntry"); l["LineNum"] = n++; Tbl.Insert(C, line, l); }
-            }
-            return 0;
-        });
-    }
-    public int Cancel() { return Stored(() => { Set("CANCELED", "Y"); Set("DocStatus", "C"); return 0; }); }
-    public int Close() { return Stored(() => { Set("DocStatus", "C"); return 0; }); }
-    public int Reopen() { return Stored(() => { Set("DocStatus", "O"); return 0; }); }
-    public int Remove()
-    {
-        return Stored(() =>
-        {
-            if (obj != "112") return C.Fail(-1, "Only drafts can be removed");
-            C.Db.Exec("DELETE FROM " + line + " WHERE DocEntry=@p0; DELETE FROM " + head + " WHERE DocEntry=@p0", R.I("DocEntry"));
-            return 0;
-        });
-    }
+    public int Update() { throw Tbl.No(); }
+    public int Cancel() { throw Tbl.No(); } public int Close() { throw Tbl.No(); } public int Reopen() { throw Tbl.No(); }
+    public int Remove() { throw Tbl.No(); }
     public int UpdateFromXML(string FileName) { throw Tbl.No(); } public int SaveDraftToDocument() { throw Tbl.No(); } public int GetApprovalTemplates() { throw Tbl.No(); }
     public Documents CreateCancellationDocument() { throw Tbl.No(); } public int HandleApprovalRequest() { throw Tbl.No(); } public int ExportEWayBill() { throw Tbl.No(); }
     public int RequestApproveCancellation() { throw Tbl.No(); }
@@ -216,9 +189,7 @@ internal sealed class JournalEntriesImpl : XmlObject, JournalEntries
 
     public bool GetByKey(int JdtNum)
     {
-        List<Rec> l = Tbl.Load(C, "OJDT", "TransId=@p0", JdtNum);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("TransId=@p0", JdtNum)) return false;
         lines.Load(Tbl.Load(C, "JDT1", "TransId=@p0 ORDER BY Line_ID", JdtNum));
         return true;
     }
@@ -359,9 +330,7 @@ internal sealed class PaymentsImpl : XmlObject, Payments
 
     public bool GetByKey(int DocEntry)
     {
-        List<Rec> l = Tbl.Load(C, head, "DocEntry=@p0", DocEntry);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("DocEntry=@p0", DocEntry)) return false;
         checks.Load(Tbl.Load(C, pfx + "1", "DocNum=@p0 ORDER BY LineID", DocEntry));
         invoices.Load(Tbl.Load(C, pfx + "2", "DocNum=@p0 ORDER BY InvoiceId", DocEntry));
         cards.Load(Tbl.Load(C, pfx + "3", "DocNum=@p0 ORDER BY LineID", DocEntry));
@@ -442,9 +411,7 @@ internal sealed class BusinessPartnersImpl : XmlObject, BusinessPartners
     public BPBankAccounts BPBankAccounts => banks;
     public bool GetByKey(string CardCode)
     {
-        List<Rec> l = Tbl.Load(C, "OCRD", "CardCode=@p0", CardCode);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("CardCode=@p0", CardCode)) return false;
         banks.Load(Tbl.Load(C, "OCRB", "CardCode=@p0 ORDER BY AbsEntry", CardCode));
         return true;
     }
@@ -457,20 +424,7 @@ internal sealed class BusinessPartnersImpl : XmlObject, BusinessPartners
             Tbl.Insert(C, "OCRB", b);
         }
     }
-    public int Add()
-    {
-        return Try(() =>
-        {
-            if (h.R.S("CardCode") == "") return C.Fail(-10, "Card code is missing");
-            if (C.Db.Scalar("SELECT 1 FROM OCRD WHERE CardCode=@p0", null, h.R.S("CardCode")) != null) return C.Fail(-2035, "This entry already exists in the following tables: OCRD");
-            if (h.R["CardType"] == null) h.R["CardType"] = "C";
-            h.R["CreateDate"] = DateTime.Today;
-            Tbl.Insert(C, "OCRD", h.R);
-            SaveBanks();
-            C.NewObjectCode = h.R.S("CardCode");
-            return 0;
-        });
-    }
+    public int Add() { throw Tbl.No(); }
     public int Update()
     {
         return Try(() =>
@@ -482,15 +436,7 @@ internal sealed class BusinessPartnersImpl : XmlObject, BusinessPartners
             return 0;
         });
     }
-    public int Remove()
-    {
-        return Try(() =>
-        {
-            if (!h.R.Stored) return C.Fail(-1, "No business partner loaded (GetByKey)");
-            C.Db.Exec("DELETE FROM OCRB WHERE CardCode=@p0; DELETE FROM OCRD WHERE CardCode=@p0", h.R.S("CardCode"));
-            return 0;
-        });
-    }
+    public int Remove() { throw Tbl.No(); }
     public int Cancel() { throw Tbl.No(); } public int Close() { throw Tbl.No(); } public int UpdateFromXML(string FileName) { throw Tbl.No(); }
 }
 
@@ -548,16 +494,10 @@ internal sealed class UsersImpl : XmlObject, Users
     public string UserName => h.R.S("U_NAME");
     public string eMail => h.R.S("E_Mail");
     public string MobilePhoneNumber => h.R.S("PortNum");
-    public bool GetByKey(int InternalKey)
-    {
-        List<Rec> l = Tbl.Load(C, "OUSR", "USERID=@p0", InternalKey);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
-    public int Add() { return Try(() => { if (h.R.S("USER_CODE") == "") return C.Fail(-1, "User code is missing"); h.R["USERID"] = Tbl.Next(C, "OUSR", "USERID"); Tbl.Insert(C, "OUSR", h.R); C.NewObjectCode = h.R.S("USERID"); return 0; }); }
-    public int Update() { return Try(() => { if (!h.R.Stored) return C.Fail(-1, "No user loaded (GetByKey)"); Tbl.Update(C, "OUSR", h.R, "USERID"); return 0; }); }
-    public int Remove() { return Try(() => { if (!h.R.Stored) return C.Fail(-1, "No user loaded (GetByKey)"); C.Db.Exec("DELETE FROM OUSR WHERE USERID=@p0", h.R.I("USERID")); return 0; }); }
+    public bool GetByKey(int InternalKey) => Find("USERID=@p0", InternalKey);
+    public int Add() { throw Tbl.No(); }
+    public int Update() { throw Tbl.No(); }
+    public int Remove() { throw Tbl.No(); }
     public int Close() { throw Tbl.No(); }
 }
 
@@ -567,15 +507,9 @@ internal sealed class ChartOfAccountsImpl : XmlObject, ChartOfAccounts
     public ChartOfAccountsImpl(CompanyClass c) : base(c) { }
     protected override string ObjectCode { get { return "oChartOfAccounts"; } }
     protected override IEnumerable<Tuple<string, string, LineSet, string[][]>> Parts { get { yield return Part("ChartOfAccounts", "OACT", h, Map("Code=AcctCode,Name=AcctName,FormatCode,AcctCurrency=ActCurr,ActiveAccount=Postable,FatherAccountKey=FatherNum")); } }
-    public bool GetByKey(string AccountCode)
-    {
-        List<Rec> l = Tbl.Load(C, "OACT", "AcctCode=@p0", AccountCode);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
-    public int Add() { return Try(() => { if (h.R.S("AcctCode") == "") return C.Fail(-1, "Account code is missing"); Tbl.Insert(C, "OACT", h.R); C.NewObjectCode = h.R.S("AcctCode"); return 0; }); }
-    public int Update() { return Try(() => { if (!h.R.Stored) return C.Fail(-1, "No account loaded (GetByKey)"); Tbl.Update(C, "OACT", h.R, "AcctCode"); return 0; }); }
-    public int Remove() { return Try(() => { if (!h.R.Stored) return C.Fail(-1, "No account loaded (GetByKey)"); C.Db.Exec("DELETE FROM OACT WHERE AcctCode=@p0", h.R.S("AcctCode")); return 0; }); }
+    public bool GetByKey(string AccountCode) => Find("AcctCode=@p0", AccountCode);
+    public int Add() { throw Tbl.No(); }
+    public int Update() { throw Tbl.No(); }
+    public int Remove() { throw Tbl.No(); }
 }
 #endregion

@@ -208,6 +208,16 @@ internal abstract class XmlObject
     /// <summary>Back to a new, empty object (a failed GetByKey leaves nothing of an earlier record behind).</summary>
     protected void Reset() { foreach (var p in Parts) p.Item3.Load(new List<Rec>()); }
 
+    /// <summary>Loads the header row (first part) found by the condition; a miss resets the object.</summary>
+    protected bool Find(string where, params object[] a)
+    {
+        var h = Parts.First();
+        List<Rec> l = Tbl.Load(C, h.Item2, where, a);
+        if (l.Count == 0) { Reset(); return false; }
+        h.Item3.Load(l);
+        return true;
+    }
+
     protected int Try(Func<int> f)
     {
         try { int r = f(); if (r == 0) C.Ok(); return r; }

@@ -218,12 +218,7 @@ internal sealed class ReportLayoutsServiceImpl : ReportLayoutsService
         c.Db.Exec("DELETE FROM RDOC WHERE DocCode=@p0", p.LayoutCode);
     }
 
-    public ReportLayout GetReportLayout(ReportLayoutParams p)
-    {
-        Rec r = Tbl.Load(c, "RDOC", "DocCode=@p0", p.LayoutCode).FirstOrDefault();
-        if (r == null) throw new COMException("Report layout " + p.LayoutCode + " not found", -2028);
-        return new ReportLayoutImpl { Name = r.S("DocName"), TypeCode = r.S("TypeCode"), Author = r.S("Author"), Remarks = r.S("Remarks"), language = r.I("Language") };
-    }
+    public ReportLayout GetReportLayout(ReportLayoutParams p) { throw No("GetReportLayout"); }
 
     static Exception No(string m) { return new NotSupportedException("ReportLayoutsService." + m + " is not provided by the DI stand-in"); }
     public object GetDataInterfaceFromXMLFile(string bstrFileName) { throw No("GetDataInterfaceFromXMLFile"); } public object GetDataInterfaceFromXMLString(string bstrXMLString) { throw No("GetDataInterfaceFromXMLString"); } public void SetDefaultReport(DefaultReportParams p) { throw No("SetDefaultReport"); }

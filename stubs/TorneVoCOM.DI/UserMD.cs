@@ -88,13 +88,7 @@ internal sealed class UserTablesMDImpl : XmlObject, UserTablesMD
     public string TableDescription { get => R.S("Descr"); set => R["Descr"] = value; }
     public BoUTBTableType TableType { get => (BoUTBTableType)R.I("ObjectType"); set => R["ObjectType"] = (int)value; }
 
-    public bool GetByKey(string TableName)
-    {
-        List<Rec> l = Tbl.Load(C, "OUTB", "TableName=@p0", (TableName ?? "").TrimStart('@'));
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
+    public bool GetByKey(string TableName) => Find("TableName=@p0", (TableName ?? "").TrimStart('@'));
 
     /// <summary>Creates "@NAME" with the columns of its table type and the OUTB row.</summary>
     public int Add()
@@ -135,18 +129,7 @@ internal sealed class UserTablesMDImpl : XmlObject, UserTablesMD
 
     public int Update() { return Try(() => { if (!R.Stored) return C.Fail(-1, "No table loaded (GetByKey)"); Tbl.Update(C, "OUTB", R, "TableName"); return 0; }); }
 
-    public int Remove()
-    {
-        return Try(() =>
-        {
-            if (!R.Stored) return C.Fail(-1, "No table loaded (GetByKey)");
-            string n = TableName;
-            C.Db.Exec("DROP TABLE IF EXISTS " + Tbl.Q("@" + n));
-            C.Db.Exec("DELETE FROM UFD1 WHERE TableID=@p0; DELETE FROM CUFD WHERE TableID=@p0; DELETE FROM OUTB WHERE TableName=@p1", "@" + n, n);
-            h = new LineSet();
-            return 0;
-        });
-    }
+    public int Remove() { throw Tbl.No(); }
 }
 
 internal sealed class ValidValuesMDImpl : LineSet, ValidValuesMD
@@ -198,9 +181,7 @@ internal sealed class UserFieldsMDImpl : XmlObject, UserFieldsMD
 
     public bool GetByKey(string TableName, int FieldID)
     {
-        List<Rec> l = Tbl.Load(C, "CUFD", "TableID=@p0 AND FieldID=@p1", TableId(TableName), FieldID);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("TableID=@p0 AND FieldID=@p1", TableId(TableName), FieldID)) return false;
         vv = new ValidValuesMDImpl();
         List<Rec> v = Tbl.Load(C, "UFD1", "TableID=@p0 AND FieldID=@p1 ORDER BY IndexID", TableId(TableName), FieldID);
         if (v.Count > 0) { v.Add(new Rec()); vv.Load(v); vv.Cur = v.Count - 1; }
@@ -262,17 +243,7 @@ internal sealed class UserFieldsMDImpl : XmlObject, UserFieldsMD
         });
     }
 
-    public int Remove()
-    {
-        return Try(() =>
-        {
-            if (!R.Stored) return C.Fail(-1, "No field loaded (GetByKey)");
-            C.Db.Exec("ALTER TABLE " + Tbl.Q(TableName) + " DROP COLUMN " + Tbl.Q("U_" + Name));
-            C.Db.Exec("DELETE FROM UFD1 WHERE TableID=@p0 AND FieldID=@p1; DELETE FROM CUFD WHERE TableID=@p0 AND FieldID=@p1", TableName, R.I("FieldID"));
-            h = new LineSet(); vv = new ValidValuesMDImpl();
-            return 0;
-        });
-    }
+    public int Remove() { throw Tbl.No(); }
 }
 #endregion
 
@@ -341,9 +312,7 @@ internal sealed class UserObjectsMDImpl : XmlObject, UserObjectsMD
 
     public bool GetByKey(string Code)
     {
-        List<Rec> l = Tbl.Load(C, "OUDO", "Code=@p0", Code);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("Code=@p0", Code)) return false;
         child.Load(Tbl.Load(C, "UDO1", "Code=@p0 ORDER BY SonNum", Code));
         find.Load(Tbl.Load(C, "UDO2", "Code=@p0 ORDER BY ColumnNum", Code));
         form.Load(Tbl.Load(C, "UDO3", "Code=@p0 ORDER BY ColumnNum", Code));
@@ -410,13 +379,7 @@ internal sealed class UserQueriesImpl : XmlObject, UserQueries
     public int QueryCategory { get => R.I("QCategory"); set => R["QCategory"] = value; }
     public string QueryDescription { get => R.S("QName"); set => R["QName"] = value; }
     public UserFields UserFields => new UserFieldsImpl(C, "OUQR", () => h.R);
-    public bool GetByKey(int QueryKey, int QueryCategory)
-    {
-        List<Rec> l = Tbl.Load(C, "OUQR", "IntrnalKey=@p0 AND QCategory=@p1", QueryKey, QueryCategory);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
+    public bool GetByKey(int QueryKey, int QueryCategory) => Find("IntrnalKey=@p0 AND QCategory=@p1", QueryKey, QueryCategory);
     public int Add()
     {
         return Try(() =>
@@ -455,13 +418,7 @@ internal sealed class QueryCategoriesImpl : XmlObject, QueryCategories
     public string Name { get => R.S("CatName"); set => R["CatName"] = value; }
     public string Permissions { get => R.S("PermMask"); set => R["PermMask"] = value; }
     public UserFields UserFields => new UserFieldsImpl(C, "OQCN", () => h.R);
-    public bool GetByKey(int lID)
-    {
-        List<Rec> l = Tbl.Load(C, "OQCN", "CategoryId=@p0", lID);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
+    public bool GetByKey(int lID) => Find("CategoryId=@p0", lID);
     public int Add()
     {
         return Try(() =>
@@ -495,13 +452,7 @@ internal sealed class FormattedSearchesImpl : XmlObject, FormattedSearches
     public string ItemID { get => R.S("ItemID"); set => R["ItemID"] = value; }
     public int QueryID { get => R.I("QueryId"); set => R["QueryId"] = value; }
     public BoYesNoEnum Refresh { get => R.YN("Refresh"); set => R.SetYN("Refresh", value); }
-    public bool GetByKey(int Index)
-    {
-        List<Rec> l = Tbl.Load(C, "CSHS", "IndexID=@p0", Index);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
-        return true;
-    }
+    public bool GetByKey(int Index) => Find("IndexID=@p0", Index);
     public int Add()
     {
         return Try(() =>
@@ -555,9 +506,7 @@ internal sealed class ChooseFromListImpl : XmlObject, ChooseFromList
     public ChooseFromList_Lines ChooseFromList_Lines => lines;
     public bool GetByKey(string Code)
     {
-        List<Rec> l = Tbl.Load(C, "OCFL", "ObjectName=@p0", Code);
-        if (l.Count == 0) { Reset(); return false; }
-        h.Load(l);
+        if (!Find("ObjectName=@p0", Code)) return false;
         lines.Load(Tbl.Load(C, "CFL1", "ObjectName=@p0 ORDER BY LineNum", Code));
         return true;
     }

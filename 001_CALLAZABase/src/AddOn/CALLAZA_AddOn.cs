@@ -2483,8 +2483,8 @@ namespace CALLAZA.Base.AddOn
 
         protected virtual void CALLAZA_m_LanguageChanged()
         {
-            CALLAZA_Lang.CALLAZA_m_SetLanguageSpec();
             CALLAZA_m_SetMessagesLng();
+            CALLAZA_Lang.CALLAZA_m_SetLanguageSpec();
 
             //Forms
             int stringIndex = callaza_i_sFormsDirectorySrc.LastIndexOf("\\");

@@ -436,31 +436,7 @@ namespace CALLAZA.Base.Bussiness
         /// </summary>
         public bool CALLAZA_m_CheckVersionTable88(string callaza_a_sTable, string callaza_a_sAddOnCode, bool callaza_a_bMain, ref Hashtable callaza_a_htInfo)
         {
-            bool callaza_l_bResult = false;
-            System.Data.DataTable callaza_l_dt = null;
-            try
-            {
-                if (CALLAZA_m_VerifyDBObject("U", "@" + callaza_a_sTable))
-                {
-                    string callaza_l_sSQL = (callaza_a_bMain ? callaza_i_sSelect88_2 : callaza_i_sSelect88_3).Replace("callaza_parameter(TABLE)", CALLAZA_m_SqlIdentifier(callaza_a_sTable));
-                    callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter(ACODE)", CALLAZA_m_EscapeSqlValue(callaza_a_sAddOnCode));
-                    if (callaza_l_sSQL != "")
-                    {
-                        callaza_l_dt = CALLAZA_m_GetDataTable(callaza_l_sSQL);
-                        callaza_l_bResult = callaza_l_dt.Rows.Count > 0;
-                    }
-                }
-                CALLAZA_m_FillVersionInfo(callaza_l_dt, ref callaza_a_htInfo);
-            }
-            catch (Exception exc)
-            {
-                throw exc;
-            }
-            finally
-            {
-                CALLAZA_m_ReleaseDataTable(callaza_l_dt);
-            }
-            return callaza_l_bResult;
+            return CALLAZA_m_CheckVersionTable(callaza_a_bMain ? callaza_i_sSelect88_2 : callaza_i_sSelect88_3, callaza_a_sTable, callaza_a_sAddOnCode, ref callaza_a_htInfo);
         }
 
         /// <summary>
@@ -468,13 +444,21 @@ namespace CALLAZA.Base.Bussiness
         /// </summary>
         public bool CALLAZA_m_CheckVersionTable2007(string callaza_a_sTable, string callaza_a_sAddOnCode, ref Hashtable callaza_a_htInfo)
         {
+            return CALLAZA_m_CheckVersionTable(callaza_i_sSelect2007_2, callaza_a_sTable, callaza_a_sAddOnCode, ref callaza_a_htInfo);
+        }
+
+        /// <summary>
+        /// Posledny riadok verzie podla SQL callaza_a_sSelect v tabulke callaza_a_sTable; false ak tabulka alebo riadok neexistuje
+        /// </summary>
+        private bool CALLAZA_m_CheckVersionTable(string callaza_a_sSelect, string callaza_a_sTable, string callaza_a_sAddOnCode, ref Hashtable callaza_a_htInfo)
+        {
             bool callaza_l_bResult = false;
             System.Data.DataTable callaza_l_dt = null;
             try
             {
                 if (CALLAZA_m_VerifyDBObject("U", "@" + callaza_a_sTable))
                 {
-                    string callaza_l_sSQL = callaza_i_sSelect2007_2.Replace("callaza_parameter(TABLE)", CALLAZA_m_SqlIdentifier(callaza_a_sTable));
+                    string callaza_l_sSQL = callaza_a_sSelect.Replace("callaza_parameter(TABLE)", CALLAZA_m_SqlIdentifier(callaza_a_sTable));
                     callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter(ACODE)", CALLAZA_m_EscapeSqlValue(callaza_a_sAddOnCode));
                     if (callaza_l_sSQL != "")
                     {

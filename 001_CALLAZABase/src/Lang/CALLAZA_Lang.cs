@@ -30,9 +30,9 @@ namespace CALLAZA.Base
         private static Dictionary<string, DataRow> callaza_i_dicBaseMessages;
 
         /// <summary>
-        /// SAP aplikacia (jazyk klienta)
+        /// Prvy (hlavny) add-on: jeho CALLAZA_p_MessagesLng je jazyk klienta
         /// </summary>
-        private static SAPbouiCOM.Application callaza_i_sboApplication;
+        private static CALLAZA_AddOn callaza_i_clsAddOn;
 
         private static string callaza_i_sMessagesLng = "EN";
 
@@ -76,7 +76,11 @@ namespace CALLAZA.Base
                         callaza_i_dicBaseMessages = CALLAZA_m_ToDictionary(callaza_l_dsBase);
                     }
 
-                    callaza_i_sboApplication = callaza_a_clsAddOn.CALLAZA_p_SboApplication;
+                    // prvy add-on programu (novy program = iny CALLAZA_MainAddOn)
+                    if (callaza_i_clsAddOn == null || callaza_i_clsAddOn.CALLAZA_p_MainAddOn != callaza_a_clsAddOn.CALLAZA_p_MainAddOn)
+                    {
+                        callaza_i_clsAddOn = callaza_a_clsAddOn;
+                    }
 
                     DataSet callaza_l_dsMessages = new DataSet();
                     string callaza_l_sXSD = callaza_a_clsAddOn.CALLAZA_p_MessagesFileXSD;
@@ -99,32 +103,13 @@ namespace CALLAZA.Base
         }
 
         /// <summary>
-        /// Nastavi jazyk sprav podla jazyka SAP klienta
+        /// Nastavi jazyk sprav podla jazyka klienta, ktory zistil prvy (hlavny) add-on (CALLAZA_AddOn.CALLAZA_p_MessagesLng)
         /// </summary>
         public static void CALLAZA_m_SetLanguageSpec()
         {
-            try
+            if (callaza_i_clsAddOn != null && !string.IsNullOrEmpty(callaza_i_clsAddOn.CALLAZA_p_MessagesLng))
             {
-                if (callaza_i_sboApplication == null)
-                {
-                    return;
-                }
-                switch (callaza_i_sboApplication.Language)
-                {
-                    case SAPbouiCOM.BoLanguages.ln_Czech_Cz:
-                        callaza_i_sMessagesLng = "CZ";
-                        break;
-                    case SAPbouiCOM.BoLanguages.ln_Slovak_Sk:
-                        callaza_i_sMessagesLng = "SK";
-                        break;
-                    default:
-                        callaza_i_sMessagesLng = "EN";
-                        break;
-                }
-            }
-            catch (Exception exc)
-            {
-                throw exc;
+                callaza_i_sMessagesLng = callaza_i_clsAddOn.CALLAZA_p_MessagesLng;
             }
         }
 
