@@ -123,12 +123,13 @@ internal sealed class SqlEngine
 
     public void Raw(string sql, SqliteTransaction t = null)
     {
-        try { using (SqliteCommand c = new SqliteCommand(sql, Cn, t ?? Tx)) c.ExecuteNonQuery(); }
+        try { lock (this) using (SqliteCommand c = new SqliteCommand(sql, Cn, t ?? Tx)) c.ExecuteNonQuery(); }
         catch (SqliteException ex) { throw new Exception(ex.Message.Replace("SQLite error", "").Trim() + " [" + sql + "]", ex); }
     }
 
     public object Scalar(string sql, SqliteTransaction t = null, params object[] args)
     {
+        lock (this)
         using (SqliteCommand c = new SqliteCommand(sql, Cn, t ?? Tx))
         {
             for (int i = 0; i < args.Length; i++) c.Parameters.Add(new SqliteParameter("@p" + i, args[i] ?? DBNull.Value));
@@ -147,6 +148,7 @@ internal sealed class SqlEngine
 
     SqlResult RunSqlite(string sql, Dictionary<string, object> vars)
     {
+        lock (this)
         using (SqliteCommand c = new SqliteCommand(sql, Cn, Tx))
         {
             foreach (KeyValuePair<string, object> v in vars) c.Parameters.Add(new SqliteParameter(v.Key, v.Value ?? DBNull.Value));
@@ -241,9 +243,12 @@ internal sealed class SqlEngine
     /// <summary>Runs a T-SQL batch; the result is the last result set a statement produced (empty when none).</summary>
     public SqlResult Run(string tsql)
     {
-        Scope s = new Scope();
-        RunBatch(TSql.Tokenize(tsql), tsql, s);
-        return s.Last ?? new SqlResult();
+        lock (this)   // one SQLite connection: one statement at a time, whichever thread asks
+        {
+            Scope s = new Scope();
+            RunBatch(TSql.Tokenize(tsql), tsql, s);
+            return s.Last ?? new SqlResult();
+        }
     }
 
     void RunBatch(List<Tok> t, string src, Scope s)
@@ -1053,8 +1058,10 @@ internal static class TSqlFunctions
     static bool registered;
     public static string CompanyDB = "";
     /// <summary>Objects by name -> id and xtype (U, V, P, FN), filled before a statement that asks (SqlEngine.RefreshCatalog).</summary>
-    public static readonly Dictionary<string, int> Catalog = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-    public static readonly Dictionary<string, string> CatalogTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+    [ThreadStatic] static Dictionary<string, int> catalog;
+    [ThreadStatic] static Dictionary<string, string> catalogTypes;
+    public static Dictionary<string, int> Catalog => catalog ?? (catalog = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase));
+    public static Dictionary<string, string> CatalogTypes => catalogTypes ?? (catalogTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase));
 
     public static void Register()
     {
