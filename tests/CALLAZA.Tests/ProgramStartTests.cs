@@ -66,42 +66,11 @@ namespace CALLAZA.Tests
     [Collection("program")]
     public class SegmentTests
     {
-        /// <summary>Opens the main add-on's database form by its menu, ticks the segment (row 1 = BANKA), runs it with button "1" and waits until it is done.</summary>
-        private static void RunDatabaseForm(ProgramHost h, string menu, Func<string, bool> done)
-        {
-            ProgramHost.Within(() =>
-            {
-                h.App.ActivateMenuItem(menu);
-                SAPbouiCOM.Form f = h.App.Forms.Cast<SAPbouiCOM.Form>().Last(x => x.TypeEx == "CALLAZA_DBGENERX");
-                Assert.True(f.Items.Item("CALLAZA_OS1A").Enabled, menu + ": the segment has no action to run");
-                f.Items.Item("CALLAZA_OS1A").Click();
-                int from = ProgramHost.Output.ToString().Length;
-                f.Items.Item("1").Click();
-                while (!done(ProgramHost.Output.ToString().Substring(from))) Thread.Sleep(200);
-                Assert.DoesNotContain("update ended with errors", ProgramHost.Output.ToString().Substring(from));
-            });
-        }
-
-        /// <summary>The active flag of the segment's latest version row, read from the program's database.</summary>
-        private static string SegmentActive(ProgramHost h)
-        {
-            TorneVoCOM.CompanyClass c = new TorneVoCOM.CompanyClass();
-            c.SetSboLoginContext(h.Db);
-            c.Connect();
-            System.Data.DataTable t = c.ExecuteTable("SELECT \"U_CALLAZA_SGACT\" FROM \"@CALLAZA_XXSEGM\" WHERE \"U_CALLAZA_SGCODE\" = 'KB' ORDER BY \"Code\" DESC");
-            return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : "";
-        }
-
         [Fact]
         public void Segment_on_an_activated_database_loads_its_menu_and_registers_its_events()
         {
-            using (ProgramHost h = new ProgramHost())
+            using (ProgramHost h = ProgramHost.Activated())
             {
-                RunDatabaseForm(h, "CALLAZA_AB_UpgradeN", o => o.Contains("The company database was updated.") || o.Contains("update ended with errors"));
-                h.Start();
-                RunDatabaseForm(h, "CALLAZA_AB_AktivaciaA", o => SegmentActive(h) == "Y");
-                h.Start();
-
                 Assert.True(h.M.CALLAZA_p_AddOnAllOK);
                 Assert.True(h.B.CALLAZA_p_AddOnActive);
                 // the licence server refuses, so the segment runs in demo mode: only its entries without a module are created
