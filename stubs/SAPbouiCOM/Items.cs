@@ -122,7 +122,8 @@ namespace SAPbouiCOM
         public void Update() { }
         public void Refresh() { }
 
-        /// <summary>Plays a click on the item: et_CLICK, then for buttons, check boxes, option buttons and folders et_ITEM_PRESSED and the client's action.</summary>
+        /// <summary>Plays a click on the item: et_CLICK, then for buttons, check boxes, option buttons and folders et_ITEM_PRESSED and the client's action
+        /// (a check box changes before et_ITEM_PRESSED and changes back when its before-event is cancelled).</summary>
         public void Click(BoCellClickType ClickType = BoCellClickType.ct_Regular)
         {
             var app = Owner.App;
@@ -147,11 +148,18 @@ namespace SAPbouiCOM
                     break;
                 default: return;
             }
-            if (!app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, true, UniqueID)) return;
+            // a check box takes its new value before et_ITEM_PRESSED (before) and gets the old one back when that is cancelled
+            string was = Raw; BoFormMode mode = Owner.Mode;
+            if (Type == BoFormItemTypes.it_CHECK_BOX) ((CheckBox)Specific).Checked = !((CheckBox)Specific).Checked;
+            bool changed = Raw != was;
+            if (!app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, true, UniqueID, changed: changed))
+            {
+                if (Type == BoFormItemTypes.it_CHECK_BOX) { Raw = was; Owner.Mode = mode; }
+                return;
+            }
             bool ok = true;
             switch (Type)
             {
-                case BoFormItemTypes.it_CHECK_BOX: ((CheckBox)Specific).Checked = !((CheckBox)Specific).Checked; break;
                 case BoFormItemTypes.it_OPTION_BUTTON: ((OptionBtn)Specific).Selected = true; break;
                 case BoFormItemTypes.it_FOLDER: ((Folder)Specific).Select(); break;
                 case BoFormItemTypes.it_LINKED_BUTTON:
@@ -169,7 +177,7 @@ namespace SAPbouiCOM
                     else if (UniqueID == "2") { app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID); Owner.Close(); return; }
                     break;
             }
-            app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID, success: ok);
+            app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID, changed: changed, success: ok);
         }
 
         /// <summary>Leaves the item as the user does with TAB: validate and lost-focus events.</summary>

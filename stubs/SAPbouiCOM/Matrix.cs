@@ -78,11 +78,13 @@ namespace SAPbouiCOM
             CheckRow(lRow);
             foreach (Column c in Columns.List) c.ToSource(c.Values[lRow - 1]);
         }
-        /// <summary>Copies the bound data sources (user data sources; DB data sources at their Offset) into a matrix row.</summary>
+        /// <summary>Copies the bound data sources (user data sources; DB data sources at their Offset) into a matrix row; a changed value puts a form in OK mode into update mode.</summary>
         public void SetLineData(int lRow)
         {
             CheckRow(lRow);
-            foreach (Column c in Columns.List) { string v = c.FromSource(); if (v != null) c.Values[lRow - 1] = v; }
+            bool changed = false;
+            foreach (Column c in Columns.List) { string v = c.FromSource(); if (v != null) { changed |= c.AffectsFormMode && c.Values[lRow - 1] != v; c.Values[lRow - 1] = v; } }
+            if (changed && Form.Mode == BoFormMode.fm_OK_MODE) Form.Mode = BoFormMode.fm_UPDATE_MODE;
         }
         /// <summary>Rows from the DB data sources the columns are bound to (one row per record).</summary>
         public void LoadFromDataSource()
@@ -331,7 +333,8 @@ namespace SAPbouiCOM
                 return Controls.Create(t, this, false);
             }
         }
-        /// <summary>Plays a click on the cell (et_CLICK; check-box cells toggle with et_ITEM_PRESSED; ct_Double et_DOUBLE_CLICK; ct_Linked et_MATRIX_LINK_PRESSED).</summary>
+        /// <summary>Plays a click on the cell (et_CLICK and et_ITEM_PRESSED, editable check-box cells toggle before the latter; ct_Double et_DOUBLE_CLICK;
+        /// ct_Linked et_MATRIX_LINK_PRESSED).</summary>
         public void Click(BoCellClickType ClickType = BoCellClickType.ct_Regular, int Modifiers = 0)
         {
             Form f = _c.M.Form; var app = f.App; string item = _c.M.Owner.UniqueID;
@@ -343,12 +346,18 @@ namespace SAPbouiCOM
                 _c.M.SelectRow(_row, true, Modifiers != 0);
             app.RaiseItem(f, t, false, item, _c.UniqueID, _row);
             if (t == BoEventTypes.et_MATRIX_LINK_PRESSED) { ClientActions.OpenLinked(app, _c.P.LinkedObject, _c.Cell(_row)); return; }
-            if (t == BoEventTypes.et_CLICK && _c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable)
+            if (t == BoEventTypes.et_CLICK)
             {
-                if (!app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, true, item, _c.UniqueID, _row)) return;
-                var cb = (CheckBox)Specific;
-                cb.Checked = !cb.Checked;
-                app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, false, item, _c.UniqueID, _row, true);
+                // any cell raises et_ITEM_PRESSED; an editable check-box cell takes its new value before it and gets the old one back when it is cancelled
+                IHost h = this; string was = h.Raw; BoFormMode mode = f.Mode;
+                if (_c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable) { var cb = (CheckBox)Specific; cb.Checked = !cb.Checked; }
+                bool changed = h.Raw != was;
+                if (!app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, true, item, _c.UniqueID, _row, changed))
+                {
+                    if (changed) { h.Raw = was; f.Mode = mode; }
+                    return;
+                }
+                app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, false, item, _c.UniqueID, _row, changed);
             }
         }
         Form IHost.Form { get { return _c.M.Form; } }
