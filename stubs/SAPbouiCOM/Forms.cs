@@ -131,17 +131,21 @@ namespace SAPbouiCOM
             App.RaiseItem(this, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
-        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after.</summary>
+        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after;
+        /// when it was the active form, the form now active gets et_FORM_ACTIVATE.</summary>
         public void Close()
         {
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
+            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
             App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, false);
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
+            var next = active ? App.Forms.ActiveFormOrNull : null;
+            if (next != null) App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>
