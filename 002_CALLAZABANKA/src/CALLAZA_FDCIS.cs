@@ -68,7 +68,7 @@ public class CALLAZA_FDCIS : CALLAZA.Base.Form.CALLAZA_Form
   private String callaza_i_sErrMsg = String.Empty;
 
   private String callaza_i_sUserTableName = "";
-  private String callaza_i_sNameSpace = "KELAR_";
+  private String callaza_i_sNameSpace = "WELRILIO_";
 
   private String callaza_i_sKodUID   = "";
   private String callaza_i_sKodUID2 = "";

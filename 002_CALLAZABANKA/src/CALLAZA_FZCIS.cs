@@ -22,9 +22,9 @@ namespace CALLAZA.BANKA
         private string callaza_i_sUserTableName = "";
         /// <summary>
         /// The user table name is built as this prefix + the add-on prefix + the list code; for
-        /// example, add-on prefix "X" and code "PYM" give "KELAR_XPYM".
+        /// example, add-on prefix "X" and code "PYM" give "WELRILIO_XPYM".
         /// </summary>
-        private string callaza_i_sNameSpace = "KELAR_";
+        private string callaza_i_sNameSpace = "WELRILIO_";
         private string callaza_i_sKodCiselnika = "";
         private string callaza_i_sMtxUID = "";
         private string callaza_i_sIDCiselnik = "";

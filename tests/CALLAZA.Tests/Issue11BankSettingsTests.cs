@@ -53,5 +53,62 @@ namespace CALLAZA.Tests
                 Assert.Equal(new object[] { dir, "xml", "S01;1100" }, t.Rows[0].ItemArray);
             }
         }
+
+        private static SAPbouiCOM.Matrix Matrix(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
+
+        /// <summary>FDCIS opened by "6" of the list: a format and a bank picked in its combos, then OK.</summary>
+        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank)
+        {
+            ProgramHost.Within(() =>
+            {
+                list.Items.Item("6").Click();
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select(format, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CBC1").Specific).Select(bank, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                d.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Payment_definitions_PYM_are_added_changed_and_deleted_from_the_menu_and_listed()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1), ('0900', 'Slovenska sporitelna', 'SK', 2)");
+                h.OpenMenu("CALLAZA_KB_DefABO");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
+                AddDefinition(h, list, "S01", "1100");
+                AddDefinition(h, list, "K01", "0900");
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka" }, t.Rows[0].ItemArray);
+                SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
+                Assert.Equal(2, m.RowCount);
+                Assert.Equal("0900", ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(1).Specific).Value);
+
+                // change: double-click the row of bank 1100, a new format description, OK
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(2).Click(SAPbouiCOM.BoCellClickType.ct_Double);
+                    SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                    Assert.Equal("S01", ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Value);
+                    ((SAPbouiCOM.EditText)d.Items.Item("CALLAZA_EFD1").Specific).Value = "SEPA Tatra";
+                    d.Items.Item("1").Click();
+                });
+                Assert.Equal("SEPA Tatra", Scalar(h, "SELECT U_WELRILIO_FD FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_PYM = 1"));
+                Assert.Equal("SEPA Tatra", ((SAPbouiCOM.EditText)m.Columns.Item("Col4").Cells.Item(2).Specific).Value);
+
+                // delete: click the row, "5", confirm
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Equal("1", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\""));
+                Assert.Equal(1, m.RowCount);
+            }
+        }
     }
 }
