@@ -814,8 +814,8 @@ namespace CALLAZA.BANKA
                             // receives encrypted text instead of the decrypted text shown in the
                             // items.
                             this.CALLAZA_p_AdditiveValues.Clear();
-                            this.CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_SQLP", this.callaza_i_sUserTableName, "U_WELRILIO_SQLP", this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted));
-                            this.CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_SAPP", this.callaza_i_sUserTableName, "U_WELRILIO_SAPP", this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted));
+                            this.CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_SQLP", this.callaza_i_sUserTableName, "U_KELAR_SQLP", this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted));
+                            this.CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_SAPP", this.callaza_i_sUserTableName, "U_KELAR_SAPP", this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted));
                         }
 
                         CALLAZA_RecordResult recordResult = this.CALLAZA_p_FormDataProcess.CALLAZA_m_RecordUpdate(this.callaza_i_sUserTableName, this.CALLAZA_p_PrimaryKeyItem.CALLAZA_p_ValueConverted, this.CALLAZA_p_ItemsChanged, this.CALLAZA_p_AdditiveValues);

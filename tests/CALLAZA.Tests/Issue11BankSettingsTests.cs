@@ -110,5 +110,63 @@ namespace CALLAZA.Tests
                 Assert.Equal(1, m.RowCount);
             }
         }
+
+        private static void Type(SAPbouiCOM.Form f, string item, string value) { ((SAPbouiCOM.EditText)f.Items.Item(item).Specific).Value = value; }
+        private static string Text(SAPbouiCOM.Form f, string item) { return ((SAPbouiCOM.EditText)f.Items.Item(item).Specific).Value; }
+
+        [Fact]
+        public void Settings_are_saved_from_the_menu_read_back_on_reopening_and_an_empty_mandatory_field_is_refused()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                foreach (string modul in new[] { "PLPR", "HOTP", "FAKTOR" }) h.PermitModul(modul);
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, Active) VALUES ('PRIKAZ', 'Bank order', 'O', 'Y')");
+                h.Query("INSERT INTO OACT (AcctCode, AcctName, Postable) VALUES ('315000', 'Factoring receivables', 'Y')");
+                string dir = System.IO.Path.Combine(h.Dir, "reports");
+                System.IO.Directory.CreateDirectory(dir);
+
+                h.OpenMenu("CALLAZA_KB_NastaveniaS");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNAS");
+                // the folders of the permitted modules only
+                foreach (string folder in new[] { "CALLAZA_FPLPR", "CALLAZA_FHOTP", "CALLAZA_FFAKT" }) Assert.True(f.Items.Item(folder).Visible, folder);
+                foreach (string folder in new[] { "CALLAZA_FIMPD", "CALLAZA_FZAP", "CALLAZA_FPREC" }) Assert.False(f.Items.Item(folder).Visible, folder);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CPPDPM").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    Type(f, "CALLAZA_EZDS", "3");
+                    f.Items.Item("CALLAZA_FHOTP").Click();
+                    Type(f, "CALLAZA_ESQLU", "sa");
+                    Type(f, "CALLAZA_ESQLP", "sql-secret");
+                    Type(f, "CALLAZA_ESQLP1", "sql-secret");
+                    Type(f, "CALLAZA_ESAPU", "manager");
+                    Type(f, "CALLAZA_ESAPP", "sap-secret");
+                    Type(f, "CALLAZA_ESAPP1", "sap-secret");
+                    f.Items.Item("CALLAZA_FFAKT").Click();
+                    h.App.PlayChooseFromList(f.UniqueID, "CALLAZA_EFPPAC", "", -1, new[] { "315000" });
+                    Type(f, "CALLAZA_EOUT", dir);
+                    f.Items.Item("1").Click();
+                });
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_KELAR_SQLU, U_KELAR_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_KELAR_SQLP FROM \"@WELRILIO_BNAS\"");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal(new object[] { "PRIKAZ", "3", "sa", "manager", "315000", dir }, t.Rows[0].ItemArray.Take(6).ToArray());
+                // the passwords are kept encrypted; the reports folder follows the output folder
+                Assert.NotEqual("sql-secret", t.Rows[0][6].ToString());
+                Assert.Equal("sql-secret", h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", t.Rows[0][6].ToString()));
+                Assert.Equal(dir + "\\", h.B.CALLAZA_p_ReportsDirectoryPath);
+                Assert.Equal("PRIKAZ", h.B.CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_PPDPM"].ToString());
+
+                // re-opened, the form shows the saved values; an emptied mandatory field is refused with the code's message
+                ProgramHost.Within(() => { f.Close(); h.App.ActivateMenuItem("CALLAZA_KB_NastaveniaS"); });
+                f = h.Form("CALLAZA_FDNAS");
+                Assert.Equal("3", Text(f, "CALLAZA_EZDS"));
+                Assert.Equal("sql-secret", Text(f, "CALLAZA_ESQLP"));
+                Assert.Equal("315000", Text(f, "CALLAZA_EFPPAC"));
+                Assert.Equal(dir, Text(f, "CALLAZA_EOUT"));
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { Type(f, "CALLAZA_EOUT", ""); f.Items.Item("1").Click(); });
+                Assert.Contains("Fill in the mandatory fields:  Output folder", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal(dir, Scalar(h, "SELECT U_CALLAZA_OUT FROM \"@WELRILIO_BNAS\""));
+            }
+        }
     }
 }
