@@ -1,0 +1,172 @@
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 11: the segment's settings (CALLAZA_FDNAS), the bank file of a payment method (client form 505, CALLAZA_FDSPPL)
+    /// and the payment definitions code list PYM (CALLAZA_FZCIS / CALLAZA_FDCIS), each from its start on an activated database.</summary>
+    [Collection("program")]
+    public class Issue11BankSettingsTests
+    {
+        private static string Scalar(ProgramHost h, string sql)
+        {
+            System.Data.DataTable t = h.Query(sql);
+            return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : null;
+        }
+
+        /// <summary>A payment definition of the code list PYM as rows of its user table (input of the payment-method job).</summary>
+        private static void Definition(ProgramHost h, int key, string format, string bank)
+        {
+            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") "
+                + "VALUES ('" + key + "', '" + key + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
+        }
+
+        [Fact]
+        public void Payment_method_bank_file_is_set_from_the_client_form_505_and_read_back_from_OPYM()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount, Active) VALUES ('PRIKAZ', 'Bank order', 'O', '1100', '2620000001', 'Y')");
+                Definition(h, 1, "S01", "1100");
+                Definition(h, 2, "K01", "0900");
+                string dir = System.IO.Path.Combine(h.Dir, "bankfiles");
+                System.IO.Directory.CreateDirectory(dir);
+
+                SAPbouiCOM.Form f505 = null;
+                ProgramHost.Within(() => { f505 = h.App.OpenClientForm("505"); h.App.ActivateMenuItem("1290"); });
+                Assert.Equal("PRIKAZ", ((SAPbouiCOM.EditText)f505.Items.Item("5").Specific).Value);
+                ProgramHost.Within(() => f505.Items.Item("CALLAZA_BABO").Click());
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDSPPL");
+                Assert.Equal("Tatra banka", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EBank").Specific).Value);
+                SAPbouiCOM.ComboBox format = (SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CFrmOu").Specific;
+                Assert.Equal(new[] { "S01;1100" }, format.ValidValues.Cast<SAPbouiCOM.ValidValue>().Select(v => v.Value).ToArray());
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EOut").Specific).Value = dir;
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EExt").Specific).Value = "xml";
+                    format.Select("S01;1100", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    f.Items.Item("1").Click();
+                });
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_BOut, U_WELRILIO_BExt, U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'");
+                Assert.Equal(new object[] { dir, "xml", "S01;1100" }, t.Rows[0].ItemArray);
+            }
+        }
+
+        private static SAPbouiCOM.Matrix Matrix(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
+
+        /// <summary>FDCIS opened by "6" of the list: a format and a bank picked in its combos, then OK.</summary>
+        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank)
+        {
+            ProgramHost.Within(() =>
+            {
+                list.Items.Item("6").Click();
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select(format, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CBC1").Specific).Select(bank, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                d.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Payment_definitions_PYM_are_added_changed_and_deleted_from_the_menu_and_listed()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1), ('0900', 'Slovenska sporitelna', 'SK', 2)");
+                h.OpenMenu("CALLAZA_KB_DefABO");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
+                AddDefinition(h, list, "S01", "1100");
+                AddDefinition(h, list, "K01", "0900");
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka" }, t.Rows[0].ItemArray);
+                SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
+                Assert.Equal(2, m.RowCount);
+                Assert.Equal("0900", ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(1).Specific).Value);
+
+                // change: double-click the row of bank 1100, a new format description, OK
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(2).Click(SAPbouiCOM.BoCellClickType.ct_Double);
+                    SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                    Assert.Equal("S01", ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Value);
+                    ((SAPbouiCOM.EditText)d.Items.Item("CALLAZA_EFD1").Specific).Value = "SEPA Tatra";
+                    d.Items.Item("1").Click();
+                });
+                Assert.Equal("SEPA Tatra", Scalar(h, "SELECT U_WELRILIO_FD FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_PYM = 1"));
+                Assert.Equal("SEPA Tatra", ((SAPbouiCOM.EditText)m.Columns.Item("Col4").Cells.Item(2).Specific).Value);
+
+                // delete: click the row, "5", confirm
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Equal("1", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\""));
+                Assert.Equal(1, m.RowCount);
+            }
+        }
+
+        private static void Type(SAPbouiCOM.Form f, string item, string value) { ((SAPbouiCOM.EditText)f.Items.Item(item).Specific).Value = value; }
+        private static string Text(SAPbouiCOM.Form f, string item) { return ((SAPbouiCOM.EditText)f.Items.Item(item).Specific).Value; }
+
+        [Fact]
+        public void Settings_are_saved_from_the_menu_read_back_on_reopening_and_an_empty_mandatory_field_is_refused()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                foreach (string modul in new[] { "PLPR", "HOTP", "FAKTOR" }) h.PermitModul(modul);
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, Active) VALUES ('PRIKAZ', 'Bank order', 'O', 'Y')");
+                h.Query("INSERT INTO OACT (AcctCode, AcctName, Postable) VALUES ('315000', 'Factoring receivables', 'Y')");
+                string dir = System.IO.Path.Combine(h.Dir, "reports");
+                System.IO.Directory.CreateDirectory(dir);
+
+                h.OpenMenu("CALLAZA_KB_NastaveniaS");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNAS");
+                // the folders of the permitted modules only
+                foreach (string folder in new[] { "CALLAZA_FPLPR", "CALLAZA_FHOTP", "CALLAZA_FFAKT" }) Assert.True(f.Items.Item(folder).Visible, folder);
+                foreach (string folder in new[] { "CALLAZA_FIMPD", "CALLAZA_FZAP", "CALLAZA_FPREC" }) Assert.False(f.Items.Item(folder).Visible, folder);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CPPDPM").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    Type(f, "CALLAZA_EZDS", "3");
+                    f.Items.Item("CALLAZA_FHOTP").Click();
+                    Type(f, "CALLAZA_ESQLU", "sa");
+                    Type(f, "CALLAZA_ESQLP", "sql-secret");
+                    Type(f, "CALLAZA_ESQLP1", "sql-secret");
+                    Type(f, "CALLAZA_ESAPU", "manager");
+                    Type(f, "CALLAZA_ESAPP", "sap-secret");
+                    Type(f, "CALLAZA_ESAPP1", "sap-secret");
+                    f.Items.Item("CALLAZA_FFAKT").Click();
+                    h.App.PlayChooseFromList(f.UniqueID, "CALLAZA_EFPPAC", "", -1, new[] { "315000" });
+                    Type(f, "CALLAZA_EOUT", dir);
+                    f.Items.Item("1").Click();
+                });
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_KELAR_SQLU, U_KELAR_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_KELAR_SQLP FROM \"@WELRILIO_BNAS\"");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal(new object[] { "PRIKAZ", "3", "sa", "manager", "315000", dir }, t.Rows[0].ItemArray.Take(6).ToArray());
+                // the passwords are kept encrypted; the reports folder follows the output folder
+                Assert.NotEqual("sql-secret", t.Rows[0][6].ToString());
+                Assert.Equal("sql-secret", h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", t.Rows[0][6].ToString()));
+                Assert.Equal(dir + "\\", h.B.CALLAZA_p_ReportsDirectoryPath);
+                Assert.Equal("PRIKAZ", h.B.CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_PPDPM"].ToString());
+
+                // re-opened, the form shows the saved values; an emptied mandatory field is refused with the code's message
+                ProgramHost.Within(() => { f.Close(); h.App.ActivateMenuItem("CALLAZA_KB_NastaveniaS"); });
+                f = h.Form("CALLAZA_FDNAS");
+                Assert.Equal("3", Text(f, "CALLAZA_EZDS"));
+                Assert.Equal("sql-secret", Text(f, "CALLAZA_ESQLP"));
+                Assert.Equal("315000", Text(f, "CALLAZA_EFPPAC"));
+                Assert.Equal(dir, Text(f, "CALLAZA_EOUT"));
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { Type(f, "CALLAZA_EOUT", ""); f.Items.Item("1").Click(); });
+                Assert.Contains("Fill in the mandatory fields:  Output folder", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal(dir, Scalar(h, "SELECT U_CALLAZA_OUT FROM \"@WELRILIO_BNAS\""));
+            }
+        }
+    }
+}
