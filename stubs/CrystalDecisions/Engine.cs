@@ -81,6 +81,13 @@ namespace CrystalDecisions.CrystalReports.Engine
             string file = (options.ExportDestinationOptions as DiskFileDestinationOptions)?.DiskFileName;
             if (string.IsNullOrEmpty(file)) throw new ArgumentException("Export failed. No disk file name is given.");
 
+            File.WriteAllBytes(file, Pdf(Listing()));
+        }
+
+        /// <summary>What the stand-in shows of a report (the PDF export and the viewer): the report file and each parameter with its value.</summary>
+        internal List<string> Listing()
+        {
+            Loaded(this);
             var lines = new List<string> { "Report: " + Path.GetFileName(callaza_i_sPath), "Parameters:" };
             foreach (ParameterField field in callaza_i_parameters)
             {
@@ -89,7 +96,7 @@ namespace CrystalDecisions.CrystalReports.Engine
                 lines.Add("  " + field.Name + " = " + string.Join(", ", values));
             }
             if (callaza_i_parameters.Count == 0) lines.Add("  (none)");
-            File.WriteAllBytes(file, Pdf(lines));
+            return lines;
         }
 
         private static string Text(object value)

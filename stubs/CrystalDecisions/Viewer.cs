@@ -1,6 +1,8 @@
 // Stands in for Crystal Reports (SAP Crystal Reports runtime for .NET), namespace CrystalDecisions.Windows.Forms:
 // the report viewer control, just the members CALLAZA_ReportView uses. It is an empty WinForms UserControl that
-// shows in the window it is put in; it renders nothing and keeps its settings as given.
+// shows in the window it is put in; it renders nothing and keeps its settings as given. When it is shown, it writes the
+// report it shows and its parameter values to standard output (as the UI stand-in writes its message boxes), one line
+// each, starting with "[ReportViewer]".
 using System;
 using System.Windows.Forms;
 
@@ -25,5 +27,14 @@ namespace CrystalDecisions.Windows.Forms
         public ToolPanelViewType ToolPanelView { get; set; }
         // Raised by the real viewer when a report fails to show; the empty stand-in never fails.
         public event ExceptionEventHandler Error;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            var report = ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+            if (report == null) return;
+            foreach (string line in report.Listing()) Console.Out.WriteLine("[ReportViewer] " + line);
+            Console.Out.Flush();
+        }
     }
 }

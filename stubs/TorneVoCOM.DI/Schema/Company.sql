@@ -143,3 +143,15 @@ CREATE TABLE CINF (EnbSgmnAct char(1), LawsSet nvarchar(2), Version int);
 INSERT INTO CINF VALUES ('N', 'SK', 1000110);
 CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
+
+-- Cash desk (issue 15): payment-on-account lines of incoming/outgoing payments, dimensions, distribution rules, period indicator
+CREATE TABLE RCT4 (DocNum int, LineId int, AcctCode nvarchar(15), AcctName nvarchar(100), Descrip nvarchar(254), SumApplied float, AppliedFC float,
+  VatGroup nvarchar(8), GrossAmnt float, OcrCode nvarchar(8), OcrCode2 nvarchar(8), OcrCode3 nvarchar(8), OcrCode4 nvarchar(8), OcrCode5 nvarchar(8), Project nvarchar(20),
+  PRIMARY KEY (DocNum, LineId));
+CREATE TABLE VPM4 (DocNum int, LineId int, AcctCode nvarchar(15), AcctName nvarchar(100), Descrip nvarchar(254), SumApplied float, AppliedFC float,
+  VatGroup nvarchar(8), GrossAmnt float, OcrCode nvarchar(8), OcrCode2 nvarchar(8), OcrCode3 nvarchar(8), OcrCode4 nvarchar(8), OcrCode5 nvarchar(8), Project nvarchar(20),
+  PRIMARY KEY (DocNum, LineId));
+CREATE TABLE ODIM (DimCode smallint PRIMARY KEY, DimName nvarchar(15), DimDesc nvarchar(30), DimActive char(1));
+INSERT INTO ODIM VALUES (1, 'Dimension 1', 'Dimension 1', 'Y'), (2, 'Dimension 2', 'Dimension 2', 'N'), (3, 'Dimension 3', 'Dimension 3', 'N'), (4, 'Dimension 4', 'Dimension 4', 'N'), (5, 'Dimension 5', 'Dimension 5', 'N');
+CREATE TABLE OOCR (OcrCode nvarchar(8) PRIMARY KEY, OcrName nvarchar(30), DimCode smallint, Active char(1));
+ALTER TABLE OFPR ADD COLUMN Indicator nvarchar(10) DEFAULT 'Default';

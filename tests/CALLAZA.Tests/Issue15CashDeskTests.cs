@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 15: cash desks (FVPOKL/FDPOKL), cash vouchers on the client's payment forms 170/426, cash book and bank statement print, account-separator sync.</summary>
+    [Collection("program")]
+    public class Issue15CashDeskTests
+    {
+        private static T Spec<T>(SAPbouiCOM.Form f, string uid) { return (T)f.Items.Item(uid).Specific; }
+
+        private static void Set(SAPbouiCOM.Form f, string uid, string value) { Spec<SAPbouiCOM.EditText>(f, uid).Value = value; }
+
+        private static void Pick(SAPbouiCOM.Form f, string uid, string value) { Spec<SAPbouiCOM.ComboBox>(f, uid).Select(value, SAPbouiCOM.BoSearchKey.psk_ByValue); }
+
+        private static SAPbouiCOM.Column Col(SAPbouiCOM.Form f, string matrix, string col) { return Spec<SAPbouiCOM.Matrix>(f, matrix).Columns.Item(col); }
+
+        private static string Out(int from) { lock (ProgramHost.Output) return ProgramHost.Output.ToString().Substring(from); }
+
+        private static int Mark() { lock (ProgramHost.Output) return ProgramHost.Output.ToString().Length; }
+
+        /// <summary>The client's chart of accounts the cash desk needs: a cash account and an account of a cash operation.</summary>
+        private static void Accounts(ProgramHost h)
+        {
+            h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Segment_0, Postable, ActCurr, CurrTotal, LocManTran) VALUES " +
+                "('211000', 'Pokladna', '211000', '211000', 'Y', '##', 0, 'N'), ('604000', 'Trzby', '604000', '604000', 'Y', '##', 0, 'N'), " +
+                "('518000', 'Sluzby', '518000', '518000', 'Y', '##', 0, 'N')");
+        }
+
+        /// <summary>A cash desk added from the list (CALLAZA_BADD) with the definition form's OK.</summary>
+        private static void AddDesk(ProgramHost h, string code, string name, string account)
+        {
+            SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+            ProgramHost.Within(() => list.Items.Item("CALLAZA_BADD").Click());
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPOKL");
+            Assert.Equal(SAPbouiCOM.BoFormMode.fm_ADD_MODE, d.Mode);
+            ProgramHost.Within(() =>
+            {
+                Set(d, "CALLAZA_EKOD", code);
+                Set(d, "CALLAZA_ENAZ", name);
+                Set(d, "CALLAZA_EUCT", account);
+                Pick(d, "CALLAZA_CDD", "PD");
+                Pick(d, "CALLAZA_CSPZ", "UP");
+                Pick(d, "CALLAZA_CZAO", "10");
+                d.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Cash_desk_is_added_changed_with_its_cash_operations_and_deleted_from_its_menu()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+                Assert.Equal(0, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+
+                AddDesk(h, "P01", "Main cash desk", "211000");
+                DataTable t = h.Query("SELECT \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\", \"U_SposZaokr\", \"U_ZaokrNa\" FROM \"@WELRILIO_BCISPOKL\"");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal(new object[] { "P01", "Main cash desk", "211000", "PD", "UP", "10" }, t.Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                Assert.Equal(1, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+                Assert.Equal("P01", Col(list, "CALLAZA_MPOKL", "CALLAZA_KOD").Cells.Item(1).Specific is SAPbouiCOM.EditText e ? e.Value : "");
+
+                // the same code a second time is refused
+                int from = Mark();
+                AddDesk(h, "P01", "Second", "211000");
+                Assert.Contains("A cash desk with this code already exists.", Out(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDPOKL").Close());
+                Assert.Equal(1, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]));
+
+                // the link on the code opens the definition: its name changed and two cash operations entered
+                ProgramHost.Within(() => Col(list, "CALLAZA_MPOKL", "CALLAZA_KOD").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPOKL");
+                Assert.Equal("Main cash desk", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_ENAZ").Value);
+                Assert.Equal("EUR", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_EMEU").Value);
+                ProgramHost.Within(() =>
+                {
+                    Set(d, "CALLAZA_ENAZ", "Cash desk Bratislava");
+                    SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(d, "CALLAZA_MOPER");
+                    Assert.Equal(1, m.RowCount);
+                    foreach (var op in new[] { new[] { "P", "TRZ", "Sales in cash", "604000" }, new[] { "V", "SLU", "Services", "518000" } })
+                    {
+                        int r = m.RowCount;
+                        ((SAPbouiCOM.ComboBox)m.Columns.Item("CALLAZA_TPO").Cells.Item(r).Specific).Select(op[0], SAPbouiCOM.BoSearchKey.psk_ByValue);
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_NPO").Cells.Item(r).Specific).Value = op[2];
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_UPO").Cells.Item(r).Specific).Value = op[3];
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_KPO").Cells.Item(r).Specific).Value = op[1];
+                    }
+                    Assert.Equal(3, m.RowCount);
+                    d.Items.Item("1").Click();
+                });
+                Assert.Equal("Cash desk Bratislava", h.Query("SELECT \"U_NazPokl\" FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]);
+                t = h.Query("SELECT \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\" FROM \"@WELRILIO_BOPERPOKL\" ORDER BY \"U_TypPokl\"");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal("P01|P|TRZ|Sales in cash|604000", string.Join("|", t.Rows[0].ItemArray));
+                Assert.Equal("P01|V|SLU|Services|518000", string.Join("|", t.Rows[1].ItemArray));
+
+                // the chosen row deleted with its operations after the user confirms
+                ProgramHost.Within(() =>
+                {
+                    Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("CALLAZA_BDEL").Click();
+                });
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]));
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BOPERPOKL\"").Rows[0][0]));
+                Assert.Equal(0, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+            }
+        }
+    }
+}
