@@ -112,5 +112,81 @@ namespace CALLAZA.Tests
                 Assert.Equal(0, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
             }
         }
+
+        /// <summary>Waits until the report viewer has shown the report (its listing on standard output), then closes its window.</summary>
+        private static string ShownReport(int from, string rpt)
+        {
+            string shown = "";
+            ProgramHost.Within(() =>
+            {
+                while (!Out(from).Contains("[ReportViewer] Report: " + rpt)) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(300);
+                shown = Out(from);
+            });
+            foreach (System.Windows.Forms.Form w in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                if (w.Name == rpt) w.BeginInvoke((Action)w.Close);
+            return shown;
+        }
+
+        [Fact]
+        public void Cash_book_and_bank_statement_print_show_their_report_with_the_dates_and_account_chosen()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.Query("INSERT INTO DSC1 (AbsEntry, BankCode, Country, Account, GLAccount, AcctName) VALUES (1, '1100', 'SK', '1234567890', '221000', 'Current account')");
+                // the reports log on with integrated security (the main add-on's global setting)
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\", \"U_CALLAZA_XNAS\", \"U_CALLAZA_RPTIS\") VALUES ('00000001', '00000001', 1, 'Y')");
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                AddDesk(h, "P01", "Main cash desk", "211000");
+
+                h.OpenMenu("CALLAZA_KB_PoklKniha");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FTLAC");
+                Assert.Equal(1, f.PaneLevel);
+                // an end date before the start date is refused
+                int from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDOD1", "20261201");
+                    Set(f, "CALLAZA_EDDO1", "20261130");
+                    Pick(f, "CALLAZA_CUC1", "211000");
+                    f.Items.Item("3").Click();
+                });
+                Assert.Contains("[MessageBox] Check the value: Date from: ", Out(from));
+                Assert.DoesNotContain("[ReportViewer]", Out(from));
+
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDDO1", "20261231");
+                    f.Items.Item("3").Click();
+                });
+                string shown = ShownReport(from, "PokladniKniha88");
+                Assert.Contains("[ReportViewer] Report: PokladniKniha88.rpt", shown);
+                Assert.Contains("[ReportViewer]   DatumOd = 20261201", shown);
+                Assert.Contains("[ReportViewer]   DatumDo = 20261231", shown);
+                Assert.Contains("[ReportViewer]   Ucet = 211000", shown);
+
+                h.PermitModul("PLPR");
+                h.OpenMenu("CALLAZA_KB_BankVypis");
+                f = h.Form("CALLAZA_FTLAC");
+                Assert.Equal(2, f.PaneLevel);
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDOD2", "20261101");
+                    Set(f, "CALLAZA_EDDO2", "20261130");
+                    Pick(f, "CALLAZA_CUC2", "221000");
+                    f.Items.Item("3").Click();
+                });
+                shown = ShownReport(from, "CALLAZA_BankovyVypis");
+                Assert.Contains("[ReportViewer] Report: CALLAZA_BankovyVypis.rpt", shown);
+                Assert.Contains("[ReportViewer]   @DenOd = 20261101", shown);
+                Assert.Contains("[ReportViewer]   @DenDo = 20261130", shown);
+                Assert.Contains("[ReportViewer]   @BankUct = 221000", shown);
+                Assert.Contains("[ReportViewer]   Lng = EN", shown);
+            }
+        }
     }
 }
