@@ -238,11 +238,12 @@ namespace SAPbouiCOM
 
         /// <summary>What the client does with a user-defined object's form on Add/Update (forms whose XML names an ObjectType):
         /// the main DB data source's record goes into its table (Add: next DocEntry, DocNum = DocEntry when empty), the other
-        /// DB data sources with a DocEntry column are its lines (rewritten with LineId/VisOrder). Returns the record's key.</summary>
+        /// DB data sources with a DocEntry column are its lines (rewritten with LineId/VisOrder). A client form marked SaveRecord writes its
+        /// main record back on Update the same way. Returns the record's key.</summary>
         internal static string Save(Form f, bool add)
         {
             var d = Main(f);
-            if (d == null || f.BusinessObjectType == "" || d.Size == 0) return Key(f);
+            if (d == null || (f.BusinessObjectType == "" && !(f.SaveRecord && !add)) || d.Size == 0) return Key(f);
             var di = f.App.Company.DI;
             string kf = KeyField(d);
             var rec = d.Records[0];

@@ -84,6 +84,7 @@ namespace SAPbouiCOM
             f.SupportedModes = I(fx, "SupportedModes", f.SupportedModes);
             f.Modal = A(fx, "BorderStyle") == "4" || B(fx, "modality", f.Modal);
             f.LoadAll = B(fx, "LoadAll", f.LoadAll);
+            f.SaveRecord = B(fx, "SaveRecord", f.SaveRecord);
             string ot = A(fx, "ObjectType");
             if (ot != "") f.BusinessObjectType = ot;
             int mode = I(fx, "mode", -1);

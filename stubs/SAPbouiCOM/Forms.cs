@@ -48,6 +48,8 @@ namespace SAPbouiCOM
         internal bool Closed;
         internal string BusinessObjectType = "";
         internal bool LoadAll;
+        /// <summary>Stand-in attribute SaveRecord="1": a client form that shows one record of its main table (e.g. the company's settings) and writes it back on OK in update mode.</summary>
+        internal bool SaveRecord;
         internal readonly Dictionary<string, bool> MenuEnabled = new Dictionary<string, bool>();
         internal Form(Application app, string uid, string type)
         {

@@ -113,6 +113,49 @@ namespace CALLAZA.Tests
             }
         }
 
+        /// <summary>The client's General Settings (menu 8199): the account-segment separator changed and OK pressed.</summary>
+        private static void ChangeSeparator(ProgramHost h, string separator)
+        {
+            ProgramHost.Within(() =>
+            {
+                h.App.ActivateMenuItem("8199");
+                SAPbouiCOM.Form f = h.Form("138");
+                Set(f, "SegmntSep", separator);
+                f.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Changed_account_segment_separator_rewrites_the_accounts_of_the_cash_desks_only_with_segmentation()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_UcetZaokrP\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211-000', '668-100')");
+                h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_UcetPO\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'P', 'TRZ', '604-000')");
+                Func<string> accounts = () => string.Join("|", h.Query("SELECT P.\"U_UcetPokl\", P.\"U_UcetZaokrP\", O.\"U_UcetPO\" FROM \"@WELRILIO_BCISPOKL\" P, \"@WELRILIO_BOPERPOKL\" O").Rows[0].ItemArray);
+                h.PermitModul("POKL");
+
+                // without account segmentation the add-on keeps its accounts
+                ChangeSeparator(h, "/");
+                Assert.Equal("/", Convert.ToString(h.Query("SELECT SegmntSep FROM OADM").Rows[0][0]));
+                Assert.Equal("211-000|668-100|604-000", accounts());
+
+                // with segmentation (a company set up so) the accounts follow the client's new separator, once
+                h.Query("UPDATE OADM SET SegmntSep = '-'");
+                h.Query("UPDATE CINF SET EnbSgmnAct = 'Y'");
+                h.Start();
+                h.PermitModul("POKL");
+                Assert.True(h.B.CALLAZA_p_EnableAccountSegmentation);
+                ChangeSeparator(h, ".");
+                Assert.Equal("211.000|668.100|604.000", accounts());
+                Assert.Equal(".", h.B.CALLAZA_p_AccountSegmentsSeparator);
+                ChangeSeparator(h, ".");
+                Assert.Equal("211.000|668.100|604.000", accounts());
+            }
+        }
+
         /// <summary>Waits until the report viewer has shown the report (its listing on standard output), then closes its window.</summary>
         private static string ShownReport(int from, string rpt)
         {
