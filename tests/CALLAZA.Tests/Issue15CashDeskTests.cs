@@ -1,0 +1,235 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 15: cash desks (FVPOKL/FDPOKL), cash vouchers on the client's payment forms 170/426, cash book and bank statement print, account-separator sync.</summary>
+    [Collection("program")]
+    public class Issue15CashDeskTests
+    {
+        private static T Spec<T>(SAPbouiCOM.Form f, string uid) { return (T)f.Items.Item(uid).Specific; }
+
+        private static void Set(SAPbouiCOM.Form f, string uid, string value) { Spec<SAPbouiCOM.EditText>(f, uid).Value = value; }
+
+        private static void Pick(SAPbouiCOM.Form f, string uid, string value) { Spec<SAPbouiCOM.ComboBox>(f, uid).Select(value, SAPbouiCOM.BoSearchKey.psk_ByValue); }
+
+        private static SAPbouiCOM.Column Col(SAPbouiCOM.Form f, string matrix, string col) { return Spec<SAPbouiCOM.Matrix>(f, matrix).Columns.Item(col); }
+
+        private static string Out(int from) { lock (ProgramHost.Output) return ProgramHost.Output.ToString().Substring(from); }
+
+        private static int Mark() { lock (ProgramHost.Output) return ProgramHost.Output.ToString().Length; }
+
+        /// <summary>The client's chart of accounts the cash desk needs: a cash account and an account of a cash operation.</summary>
+        private static void Accounts(ProgramHost h)
+        {
+            h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Segment_0, Postable, ActCurr, CurrTotal, LocManTran) VALUES " +
+                "('211000', 'Pokladna', '211000', '211000', 'Y', '##', 0, 'N'), ('604000', 'Trzby', '604000', '604000', 'Y', '##', 0, 'N'), " +
+                "('518000', 'Sluzby', '518000', '518000', 'Y', '##', 0, 'N')");
+        }
+
+        /// <summary>A cash desk added from the list (CALLAZA_BADD) with the definition form's OK.</summary>
+        private static void AddDesk(ProgramHost h, string code, string name, string account)
+        {
+            SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+            ProgramHost.Within(() => list.Items.Item("CALLAZA_BADD").Click());
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPOKL");
+            Assert.Equal(SAPbouiCOM.BoFormMode.fm_ADD_MODE, d.Mode);
+            ProgramHost.Within(() =>
+            {
+                Set(d, "CALLAZA_EKOD", code);
+                Set(d, "CALLAZA_ENAZ", name);
+                Set(d, "CALLAZA_EUCT", account);
+                Pick(d, "CALLAZA_CDD", "PD");
+                Pick(d, "CALLAZA_CSPZ", "UP");
+                Pick(d, "CALLAZA_CZAO", "10");
+                d.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Cash_desk_is_added_changed_with_its_cash_operations_and_deleted_from_its_menu()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+                Assert.Equal(0, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+
+                AddDesk(h, "P01", "Main cash desk", "211000");
+                DataTable t = h.Query("SELECT \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\", \"U_SposZaokr\", \"U_ZaokrNa\" FROM \"@WELRILIO_BCISPOKL\"");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal(new object[] { "P01", "Main cash desk", "211000", "PD", "UP", "10" }, t.Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                Assert.Equal(1, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+                Assert.Equal("P01", Col(list, "CALLAZA_MPOKL", "CALLAZA_KOD").Cells.Item(1).Specific is SAPbouiCOM.EditText e ? e.Value : "");
+
+                // the same code a second time is refused
+                int from = Mark();
+                AddDesk(h, "P01", "Second", "211000");
+                Assert.Contains("A cash desk with this code already exists.", Out(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDPOKL").Close());
+                Assert.Equal(1, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]));
+
+                // the link on the code opens the definition: its name changed and two cash operations entered
+                ProgramHost.Within(() => Col(list, "CALLAZA_MPOKL", "CALLAZA_KOD").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPOKL");
+                Assert.Equal("Main cash desk", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_ENAZ").Value);
+                Assert.Equal("EUR", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_EMEU").Value);
+                ProgramHost.Within(() =>
+                {
+                    Set(d, "CALLAZA_ENAZ", "Cash desk Bratislava");
+                    SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(d, "CALLAZA_MOPER");
+                    Assert.Equal(1, m.RowCount);
+                    foreach (var op in new[] { new[] { "P", "TRZ", "Sales in cash", "604000" }, new[] { "V", "SLU", "Services", "518000" } })
+                    {
+                        int r = m.RowCount;
+                        ((SAPbouiCOM.ComboBox)m.Columns.Item("CALLAZA_TPO").Cells.Item(r).Specific).Select(op[0], SAPbouiCOM.BoSearchKey.psk_ByValue);
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_NPO").Cells.Item(r).Specific).Value = op[2];
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_UPO").Cells.Item(r).Specific).Value = op[3];
+                        ((SAPbouiCOM.EditText)m.Columns.Item("CALLAZA_KPO").Cells.Item(r).Specific).Value = op[1];
+                    }
+                    Assert.Equal(3, m.RowCount);
+                    d.Items.Item("1").Click();
+                });
+                Assert.Equal("Cash desk Bratislava", h.Query("SELECT \"U_NazPokl\" FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]);
+                t = h.Query("SELECT \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\" FROM \"@WELRILIO_BOPERPOKL\" ORDER BY \"U_TypPokl\"");
+                Assert.Equal(2, t.Rows.Count);
+                Assert.Equal("P01|P|TRZ|Sales in cash|604000", string.Join("|", t.Rows[0].ItemArray));
+                Assert.Equal("P01|V|SLU|Services|518000", string.Join("|", t.Rows[1].ItemArray));
+
+                // the chosen row deleted with its operations after the user confirms
+                ProgramHost.Within(() =>
+                {
+                    Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("CALLAZA_BDEL").Click();
+                });
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]));
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BOPERPOKL\"").Rows[0][0]));
+                Assert.Equal(0, Spec<SAPbouiCOM.Matrix>(list, "CALLAZA_MPOKL").RowCount);
+            }
+        }
+
+        /// <summary>The client's General Settings (menu 8199): the account-segment separator changed and OK pressed.</summary>
+        private static void ChangeSeparator(ProgramHost h, string separator)
+        {
+            ProgramHost.Within(() =>
+            {
+                h.App.ActivateMenuItem("8199");
+                SAPbouiCOM.Form f = h.Form("138");
+                Set(f, "SegmntSep", separator);
+                f.Items.Item("1").Click();
+            });
+        }
+
+        [Fact]
+        public void Changed_account_segment_separator_rewrites_the_accounts_of_the_cash_desks_only_with_segmentation()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_UcetZaokrP\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211-000', '668-100')");
+                h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_UcetPO\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'P', 'TRZ', '604-000')");
+                Func<string> accounts = () => string.Join("|", h.Query("SELECT P.\"U_UcetPokl\", P.\"U_UcetZaokrP\", O.\"U_UcetPO\" FROM \"@WELRILIO_BCISPOKL\" P, \"@WELRILIO_BOPERPOKL\" O").Rows[0].ItemArray);
+                h.PermitModul("POKL");
+
+                // without account segmentation the add-on keeps its accounts
+                ChangeSeparator(h, "/");
+                Assert.Equal("/", Convert.ToString(h.Query("SELECT SegmntSep FROM OADM").Rows[0][0]));
+                Assert.Equal("211-000|668-100|604-000", accounts());
+
+                // with segmentation (a company set up so) the accounts follow the client's new separator, once
+                h.Query("UPDATE OADM SET SegmntSep = '-'");
+                h.Query("UPDATE CINF SET EnbSgmnAct = 'Y'");
+                h.Start();
+                h.PermitModul("POKL");
+                Assert.True(h.B.CALLAZA_p_EnableAccountSegmentation);
+                ChangeSeparator(h, ".");
+                Assert.Equal("211.000|668.100|604.000", accounts());
+                Assert.Equal(".", h.B.CALLAZA_p_AccountSegmentsSeparator);
+                ChangeSeparator(h, ".");
+                Assert.Equal("211.000|668.100|604.000", accounts());
+            }
+        }
+
+        /// <summary>Waits until the report viewer has shown the report (its listing on standard output), then closes its window.</summary>
+        private static string ShownReport(int from, string rpt)
+        {
+            string shown = "";
+            ProgramHost.Within(() =>
+            {
+                while (!Out(from).Contains("[ReportViewer] Report: " + rpt)) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(300);
+                shown = Out(from);
+            });
+            foreach (System.Windows.Forms.Form w in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                if (w.Name == rpt) w.BeginInvoke((Action)w.Close);
+            return shown;
+        }
+
+        [Fact]
+        public void Cash_book_and_bank_statement_print_show_their_report_with_the_dates_and_account_chosen()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.Query("INSERT INTO DSC1 (AbsEntry, BankCode, Country, Account, GLAccount, AcctName) VALUES (1, '1100', 'SK', '1234567890', '221000', 'Current account')");
+                // the reports log on with integrated security (the main add-on's global setting)
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\", \"U_CALLAZA_XNAS\", \"U_CALLAZA_RPTIS\") VALUES ('00000001', '00000001', 1, 'Y')");
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                AddDesk(h, "P01", "Main cash desk", "211000");
+
+                h.OpenMenu("CALLAZA_KB_PoklKniha");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FTLAC");
+                Assert.Equal(1, f.PaneLevel);
+                // an end date before the start date is refused
+                int from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDOD1", "20261201");
+                    Set(f, "CALLAZA_EDDO1", "20261130");
+                    Pick(f, "CALLAZA_CUC1", "211000");
+                    f.Items.Item("3").Click();
+                });
+                Assert.Contains("[MessageBox] Check the value: Date from: ", Out(from));
+                Assert.DoesNotContain("[ReportViewer]", Out(from));
+
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDDO1", "20261231");
+                    f.Items.Item("3").Click();
+                });
+                string shown = ShownReport(from, "PokladniKniha88");
+                Assert.Contains("[ReportViewer] Report: PokladniKniha88.rpt", shown);
+                Assert.Contains("[ReportViewer]   DatumOd = 20261201", shown);
+                Assert.Contains("[ReportViewer]   DatumDo = 20261231", shown);
+                Assert.Contains("[ReportViewer]   Ucet = 211000", shown);
+
+                h.PermitModul("PLPR");
+                h.OpenMenu("CALLAZA_KB_BankVypis");
+                f = h.Form("CALLAZA_FTLAC");
+                Assert.Equal(2, f.PaneLevel);
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "CALLAZA_EDOD2", "20261101");
+                    Set(f, "CALLAZA_EDDO2", "20261130");
+                    Pick(f, "CALLAZA_CUC2", "221000");
+                    f.Items.Item("3").Click();
+                });
+                shown = ShownReport(from, "CALLAZA_BankovyVypis");
+                Assert.Contains("[ReportViewer] Report: CALLAZA_BankovyVypis.rpt", shown);
+                Assert.Contains("[ReportViewer]   @DenOd = 20261101", shown);
+                Assert.Contains("[ReportViewer]   @DenDo = 20261130", shown);
+                Assert.Contains("[ReportViewer]   @BankUct = 221000", shown);
+                Assert.Contains("[ReportViewer]   Lng = EN", shown);
+            }
+        }
+    }
+}
