@@ -138,6 +138,7 @@ namespace SAPbouiCOM
                 u = FormXml.Load(app, File.ReadAllText(udf), app.NextFormUid(), false);
                 f.UDFFormUID = u.UniqueID;
             }
+            if (type == "120060805") ClientReconciliation.Fill(app, f);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, true);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
             if (u != null) app.RaiseItem(u, BoEventTypes.et_FORM_LOAD, false);
@@ -255,6 +256,11 @@ namespace SAPbouiCOM
                 rec[kf] = key;
                 if (d.Fields.Has("DocNum") && (d.GetValue("DocNum", 0) == "" || d.GetValue("DocNum", 0) == "0")) rec["DocNum"] = key;
                 if (d.Fields.Has("Object") && d.GetValue("Object", 0) == "") rec["Object"] = f.BusinessObjectType;
+                if (d.Fields.Has("UserSign") && d.GetValue("UserSign", 0) == "") rec["UserSign"] = di.UserSignature.ToString(Fmt.Inv);
+                // the number taken from the object's default series moves that series on
+                if (d.Fields.Has("DocNum"))
+                    di.ExecuteTable("UPDATE NNM1 SET NextNumber = " + Lit(d, "DocNum", rec["DocNum"]) + " + 1, LastNum = " + Lit(d, "DocNum", rec["DocNum"])
+                        + " WHERE Series = (SELECT DfltSeries FROM ONNM WHERE ObjectCode = " + Fmt.Quote(f.BusinessObjectType) + ") AND NextNumber <= " + Lit(d, "DocNum", rec["DocNum"]));
             }
             if (key == "") throw new InvalidOperationException("Form - the record has no key [" + d.TableName + "." + kf + "]");
             var cols = rec.Keys.Where(k => d.Fields.Has(k)).ToList();
