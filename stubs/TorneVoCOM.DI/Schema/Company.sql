@@ -155,3 +155,4 @@ CREATE TABLE ODIM (DimCode smallint PRIMARY KEY, DimName nvarchar(15), DimDesc n
 INSERT INTO ODIM VALUES (1, 'Dimension 1', 'Dimension 1', 'Y'), (2, 'Dimension 2', 'Dimension 2', 'N'), (3, 'Dimension 3', 'Dimension 3', 'N'), (4, 'Dimension 4', 'Dimension 4', 'N'), (5, 'Dimension 5', 'Dimension 5', 'N');
 CREATE TABLE OOCR (OcrCode nvarchar(8) PRIMARY KEY, OcrName nvarchar(30), DimCode smallint, Active char(1));
 ALTER TABLE OFPR ADD COLUMN Indicator nvarchar(10) DEFAULT 'Default';
+ALTER TABLE OCRD ADD COLUMN Block nvarchar(100);
