@@ -60,6 +60,12 @@ namespace SAPbouiCOM
             { "2817", "170" }, { "2818", "426" }, { "9459", "120060803" },
         };
 
+        /// <summary>Client matrices whose row opens another client form on a double click: "formType|itemUID" -> form type.</summary>
+        internal static readonly Dictionary<string, string> FormOfDoubleClick = new Dictionary<string, string>
+        {
+            { "155|3", "608" },
+        };
+
         /// <summary>Client buttons that open another client form: "formType|itemUID" -> form type.</summary>
         internal static readonly Dictionary<string, string> FormOfButton = new Dictionary<string, string>
         {

@@ -733,6 +733,9 @@ namespace CALLAZA.Base.Bussiness
                     case "PriceAccuracy":
                         callaza_a_sValue = adminInfo.PriceAccuracy.ToString();
                         break;
+                    case "DisplayCurrencyontheRight":
+                        callaza_a_sValue = (adminInfo.DisplayCurrencyontheRight == BoYesNoEnum.tYES).ToString();
+                        break;
                     case "TotalsAccuracy":
                         callaza_a_sValue = adminInfo.TotalsAccuracy.ToString();
                         break;

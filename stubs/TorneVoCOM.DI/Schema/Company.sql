@@ -143,3 +143,5 @@ CREATE TABLE CINF (EnbSgmnAct char(1), LawsSet nvarchar(2), Version int);
 INSERT INTO CINF VALUES ('N', 'SK', 1000110);
 CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
+ALTER TABLE OITM ADD COLUMN CardCode nvarchar(15);
+ALTER TABLE OITM ADD COLUMN FrgnName nvarchar(100);

@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Linq;
+using SAPbouiCOM;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 17: price-list editing (module CENSPEC) from the client's price lists (155) and selection criteria (608).</summary>
+    [Collection("program")]
+    public class Issue17PriceListTests
+    {
+        private static SAPbouiCOM.Matrix M(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
+
+        private static int Row(SAPbouiCOM.Matrix m, string col, string value)
+        {
+            for (int r = 1; r <= m.RowCount; r++)
+                if (((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(r).Specific).Value == value) return r;
+            return -1;
+        }
+
+        /// <summary>From the client's price lists: a double click on the list, the add-on's button on 608, FDCENS with the list's prices.</summary>
+        private static SAPbouiCOM.Form OpenPriceList(ProgramHost h)
+        {
+            SAPbouiCOM.Form f155 = null;
+            ProgramHost.Within(() =>
+            {
+                h.App.ActivateMenuItem("15872");
+                f155 = h.Form("155");
+                f155.Items.Item("9").Click();
+                M(f155, "3").Columns.Item("1").Cells.Item(1).Click(BoCellClickType.ct_Double);
+                h.Form("608").Items.Item("CALLAZA_BOK").Click();
+            });
+            return h.Form("CALLAZA_FDCENS");
+        }
+
+        [Fact]
+        public void Price_list_edit_of_two_items_writes_their_prices_through_the_DI_in_one_transaction()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel'), ('B2', 'Pear', 'Birne'), ('C3', 'Plum', 'Pflaume')");
+                h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('B2', 1, 20, 'EUR'), ('C3', 1, 30, 'EUR')");
+                h.PermitModul("CENSPEC");
+                SAPbouiCOM.Form f = OpenPriceList(h);
+                SAPbouiCOM.Matrix m = M(f, "CALLAZA_M3");
+                Assert.Equal(3, m.RowCount);
+                Assert.Equal("Zakladny cennik", f.Title);
+
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(Row(m, "Col1", "A1")).Specific).Value = "12,5 usd";
+                    ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(Row(m, "Col1", "B2")).Specific).Value = "21";
+                    Assert.Equal(BoFormMode.fm_UPDATE_MODE, f.Mode);
+                    f.Items.Item("1").Click();
+                });
+                System.Data.DataTable t = h.Query("SELECT ItemCode, Price, Currency FROM ITM1 WHERE PriceList = 1 ORDER BY ItemCode");
+                Assert.Equal(new[] { "A1 12.5 USD", "B2 21 EUR", "C3 30 EUR" }, t.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + r[2]).ToArray());
+                Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+            }
+        }
+    }
+}
