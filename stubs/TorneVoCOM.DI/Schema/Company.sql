@@ -156,3 +156,5 @@ INSERT INTO ODIM VALUES (1, 'Dimension 1', 'Dimension 1', 'Y'), (2, 'Dimension 2
 CREATE TABLE OOCR (OcrCode nvarchar(8) PRIMARY KEY, OcrName nvarchar(30), DimCode smallint, Active char(1));
 ALTER TABLE OFPR ADD COLUMN Indicator nvarchar(10) DEFAULT 'Default';
 ALTER TABLE OCRD ADD COLUMN Block nvarchar(100);
+ALTER TABLE OITM ADD COLUMN CardCode nvarchar(15);
+ALTER TABLE OITM ADD COLUMN FrgnName nvarchar(100);
