@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 19: the main add-on's licence, settings, database and language jobs, each from its menu.</summary>
+    [Collection("program")]
+    public class Issue19MainAddOnTests
+    {
+        private static string V(SAPbouiCOM.Form f, string uid)
+        {
+            object s = f.Items.Item(uid).Specific;
+            return s is SAPbouiCOM.CheckBox ? (((SAPbouiCOM.CheckBox)s).Checked ? "Y" : "N") : ((SAPbouiCOM.EditText)s).Value;
+        }
+
+        private static void Set(SAPbouiCOM.Form f, params string[] uidValues)
+        {
+            ProgramHost.Within(() =>
+            {
+                foreach (string kv in uidValues)
+                    ((SAPbouiCOM.EditText)f.Items.Item(kv.Split('|')[0]).Specific).Value = kv.Split('|')[1];
+            });
+        }
+
+        private static void Click(SAPbouiCOM.Form f, string uid) { ProgramHost.Within(() => f.Items.Item(uid).Click()); }
+
+        private static string WaitFor(string text, int from)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                string o = ProgramHost.Output.ToString().Substring(from);
+                if (o.Contains(text)) return o;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("'" + text + "' did not show; output:\n" + ProgramHost.Output.ToString().Substring(from));
+        }
+
+        [Fact]
+        public void Licence_overview_shows_the_segment_and_unticking_its_row_clears_the_requested_dates()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                Assert.Equal("QUAMEZO|12345678|BANKA|Active|Not valid", string.Join("|", new[] { "CALLAZA_EAN", "CALLAZA_EICO", "CALLAZA_ES1N", "CALLAZA_ES1A", "CALLAZA_ES1P" }.Select(u => V(f, u))));
+                // the handler reads the box's new value before the client's press: a tick keeps the dates, an untick clears them
+                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
+                Click(f, "CALLAZA_OS1R");
+                Assert.Equal("Y|20271231", V(f, "CALLAZA_OS1R") + "|" + V(f, "CALLAZA_ES1L22"));
+                Click(f, "CALLAZA_OS1R");
+                Assert.Equal("N|", V(f, "CALLAZA_OS1R") + "|" + V(f, "CALLAZA_ES1L22"));
+            }
+        }
+
+        [Fact]
+        public void Licence_request_file_holds_the_segment_and_its_modules_once_the_order_is_accepted()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "callaza_lr_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                Click(f, "CALLAZA_OS1R");
+                Assert.Equal("Y", V(f, "CALLAZA_OS1R"));
+                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
+                Click(f, "CALLAZA_BLR");
+                SAPbouiCOM.Form r = h.Form("CALLAZA_FDLICRX");
+
+                // the modules of the segment, as offered (all requested)
+                Click(r, "CALLAZA_BS1M");
+                SAPbouiCOM.Form m = h.Form("CALLAZA_FDLICMX");
+                int rows = ((SAPbouiCOM.Matrix)m.Items.Item("CALLAZA_MMOD").Specific).RowCount;
+                Click(m, "CALLAZA_BREG");
+
+                Set(r, "CALLAZA_EPARN|Partner s.r.o.", "CALLAZA_ETELF|+421 2 1234", "CALLAZA_EODO|Jan Novak", "CALLAZA_EEMO|jan@example.test",
+                    "CALLAZA_ETELO|+421 900 1", "CALLAZA_EEMP|partner@example.test", "CALLAZA_EOD|" + dir);
+                Assert.False(r.Items.Item("CALLAZA_BDFLR").Enabled);
+                Assert.True(r.Items.Item("CALLAZA_BLP").Enabled);   // the licence agreement can be shown
+                // the order: its acceptance enables the request, the agreement box takes it back and gives it again
+                Click(r, "CALLAZA_BOBJ");
+                Click(h.Form("CALLAZA_FDLICPX"), "CALLAZA_BYES");
+                Assert.True(r.Items.Item("CALLAZA_BDFLR").Enabled);
+                Click(r, "CALLAZA_HYES");
+                Assert.False(r.Items.Item("CALLAZA_BDFLR").Enabled);
+                Click(r, "CALLAZA_HYES");
+                Assert.True(r.Items.Item("CALLAZA_BDFLR").Enabled);
+
+                int from = ProgramHost.Output.ToString().Length;
+                Click(r, "CALLAZA_BDFLR");
+                WaitFor("The licence request was written to", from);
+                string xml = File.ReadAllText(Path.Combine(dir, "QUAMEZO_12345678.dflr"));
+                Assert.Contains("<SegmentName>BANKA</SegmentName>", xml);
+                Assert.Contains("<LStop>20271231</LStop>", xml);
+                var ds = new System.Data.DataSet();
+                ds.ReadXml(new StringReader(xml));
+                string[] codes = ds.Tables["modul"].Rows.Cast<System.Data.DataRow>().Select(x => x["code"].ToString()).ToArray();
+                Assert.Contains("PLPR", codes);
+                Assert.Equal(rows, codes.Length);
+            }
+        }
+
+        [Fact]
+        public void Module_switched_off_in_the_segment_modules_form_is_written_by_the_upgrade_form()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_ModulyM"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_DBGENERX");
+                Click(f, "CALLAZA_BS1A");
+                SAPbouiCOM.Form m = h.Form("CALLAZA_DBGENERXM");
+                // row 1 is the first module by code (CENSPEC); a click in its read-only "Enabled" cell toggles it
+                ProgramHost.Within(() => ((SAPbouiCOM.Matrix)m.Items.Item("CALLAZA_MMOD").Specific).Columns.Item("CALLAZA_ENBL").Cells.Item(1).Click());
+                Click(m, "1");
+                Assert.Equal(SAPbouiCOM.BoFormMode.fm_UPDATE_MODE, f.Mode);
+                Click(f, "1");
+                Assert.Equal("N|Y", string.Join("|", h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+            }
+        }
+    }
+}
