@@ -38,8 +38,32 @@ namespace CALLAZA.Tests
             throw new TimeoutException("'" + text + "' did not show; output:\n" + ProgramHost.Output.ToString().Substring(from));
         }
 
+        /// <summary>Answers the program's own WinForms file dialog as a user does: the path typed into its file name box, then Open.</summary>
+        private static void AnswerFileDialog(string path)
+        {
+            for (int n = 0; n < 300; n++)
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                {
+                    var all = Controls(f).ToList();
+                    var name = all.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.DropDownStyle != System.Windows.Forms.ComboBoxStyle.DropDownList);
+                    var open = all.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name == null || open == null) continue;
+                    f.Invoke((Action)(() => { name.Text = path; open.PerformClick(); }));
+                    return;
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("the program's file dialog did not open");
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Controls(System.Windows.Forms.Control c)
+        {
+            foreach (System.Windows.Forms.Control x in c.Controls) { yield return x; foreach (var y in Controls(x)) yield return y; }
+        }
+
         [Fact]
-        public void Licence_overview_shows_the_segment_and_unticking_its_row_clears_the_requested_dates()
+        public void Licence_overview_shows_the_segment_unticking_its_row_clears_the_dates_and_a_licence_file_of_another_company_is_refused()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
@@ -52,6 +76,21 @@ namespace CALLAZA.Tests
                 Assert.Equal("Y|20271231", V(f, "CALLAZA_OS1R") + "|" + V(f, "CALLAZA_ES1L22"));
                 Click(f, "CALLAZA_OS1R");
                 Assert.Equal("N|", V(f, "CALLAZA_OS1R") + "|" + V(f, "CALLAZA_ES1L22"));
+
+                // a licence file of another company, expired: the row's register button shows why and nothing is stored
+                string dfl = Path.Combine(h.Dir, "refused.DFL");
+                File.WriteAllText(dfl, "<?xml version=\"1.0\"?><Licence><row><FileVersion>8.80.05.01</FileVersion><AddOnName>QUAMEZO</AddOnName><ClientID>99999999</ClientID>"
+                    + "<InstNr>0000000000</InstNr><SystemNr>000000000000000</SystemNr><HWKey>STANDIN-HW-0000</HWKey></row>"
+                    + "<segment><SegmentName>BANKA</SegmentName><LStart>20200101</LStart><LStop>20201231</LStop><LKey>X</LKey></segment></Licence>");
+                int from = ProgramHost.Output.ToString().Length;
+                Click(f, "CALLAZA_BLF");
+                AnswerFileDialog(dfl);
+                for (int i = 0; i < 100 && !f.Items.Item("CALLAZA_BS1I").Enabled; i++) Thread.Sleep(100);
+                Click(f, "CALLAZA_BS1I");
+                string o = WaitFor("The licence belongs to another company", from);
+                Assert.Contains("The licence has expired.", o);
+                Assert.Equal("", h.Query("SELECT ISNULL(MAX(\"U_CALLAZA_LIC\"), '') FROM \"@WELRILIO_BNAS\"").Rows[0][0].ToString());
+                Assert.False(h.B.CALLAZA_p_LicenceValid);
             }
         }
 
