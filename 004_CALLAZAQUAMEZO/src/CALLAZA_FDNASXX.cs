@@ -42,6 +42,7 @@ namespace CALLAZA.QUAMEZO {
                     }
                 } else {
                     CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
+                    CALLAZA_m_DecryptPassword();
                 }
                 CALLAZA_m_ModeOk();
             } catch (Exception ex) {
@@ -64,17 +65,33 @@ namespace CALLAZA.QUAMEZO {
             try {
                 //OK - Aktualizuj nastavenie
                 if (pVal.ItemUID == "1" && pVal.FormMode == 2) {
-                    CALLAZA_RecordResult callaza_l_resStatus = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordUpdate(callaza_i_clsAddOn.CALLAZA_p_TableNASXX, CALLAZA_p_PrimaryKeyItem.CALLAZA_p_Value, CALLAZA_p_ItemsChanged, null);
+                    // heslo reportov sa uklada sifrovane ("G"), ako ho cita CALLAZA_ReportView
+                    CALLAZA_p_AdditiveValues.Clear();
+                    CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_RPTP", callaza_i_clsAddOn.CALLAZA_p_TableNASXX, "U_CALLAZA_RPTP", callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("G", CALLAZA_p_Items["CALLAZA_ERPTP"].CALLAZA_p_ValueConverted));
+                    CALLAZA_RecordResult callaza_l_resStatus = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordUpdate(callaza_i_clsAddOn.CALLAZA_p_TableNASXX, CALLAZA_p_PrimaryKeyItem.CALLAZA_p_Value, CALLAZA_p_ItemsChanged, CALLAZA_p_AdditiveValues);
                     if (callaza_l_resStatus.CALLAZA_p_IsError) {
                         callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_resStatus.CALLAZA_p_ErrorDescription, 1, "", "", "");
                     }
                     CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshDataSupply();
                     CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
+                    CALLAZA_m_DecryptPassword();
                 }
             } catch (Exception ex) {
                 callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message, 1, "", "", "");
             }
             base.CALLAZA_m_ITEM_PRESSED_BeforeActionTRUE(ref pVal, out BubbleEvent);
+        }
+
+        protected override void CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref ItemEvent pVal, out bool BubbleEvent) {
+            try {
+                //zaskrtavacie polia (CALLAZA_H...) sa po stlaceni povazuju za zmenene
+                if (pVal.ItemUID.StartsWith("CALLAZA_H") || pVal.ItemChanged) {
+                    CALLAZA_p_Items[pVal.ItemUID].CALLAZA_p_ValueChanged = true;
+                }
+            } catch (Exception ex) {
+                throw ex;
+            }
+            base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
         }
 
         protected override void CALLAZA_m_FORM_CLOSE_BeforeActionFALSE(ref ItemEvent pVal, out bool BubbleEvent) {
@@ -85,6 +102,19 @@ namespace CALLAZA.QUAMEZO {
                 }
             } catch { }
             base.CALLAZA_m_FORM_CLOSE_BeforeActionFALSE(ref pVal, out BubbleEvent);
+        }
+        #endregion
+
+        #region Metody
+
+        /// <summary>
+        /// Ulozene heslo reportov (sifrovane "G") sa vo formulari zobrazi desifrovane.
+        /// </summary>
+        private void CALLAZA_m_DecryptPassword() {
+            string callaza_l_sPassword = CALLAZA_p_Items["CALLAZA_ERPTP"].CALLAZA_p_ValueConverted;
+            if (callaza_l_sPassword != "") {
+                CALLAZA_p_Items["CALLAZA_ERPTP"].CALLAZA_p_ValueConverted = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("G", callaza_l_sPassword);
+            }
         }
         #endregion
     }

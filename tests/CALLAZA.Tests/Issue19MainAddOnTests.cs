@@ -159,5 +159,33 @@ namespace CALLAZA.Tests
                 Assert.Equal("N|Y", string.Join("|", h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
             }
         }
+
+        [Fact]
+        public void Both_settings_forms_save_their_fields_and_show_them_again_on_reopening()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaX"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNASX");
+                Set(f, "CALLAZA_ESUPE|support@example.test");
+                Click(f, "1");
+                Click(f, "2");
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaX"));
+                Assert.Equal("support@example.test", V(h.Form("CALLAZA_FDNASX"), "CALLAZA_ESUPE"));
+
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaXX"));
+                SAPbouiCOM.Form x = h.Form("CALLAZA_FDNASXX");
+                Set(x, "CALLAZA_ERPTN|rptuser", "CALLAZA_ERPTP|s3cret");
+                Click(x, "CALLAZA_HRPTIS");
+                Click(x, "1");
+                Click(x, "2");
+                System.Data.DataRow r = h.Query("SELECT \"U_CALLAZA_RPTN\", \"U_CALLAZA_RPTP\", \"U_CALLAZA_RPTIS\" FROM \"@CALLAZA_XXNAS\"").Rows[0];
+                Assert.Equal("rptuser|Y", r[0] + "|" + r[2]);
+                Assert.NotEqual("s3cret", r[1].ToString());   // stored encrypted, as the report viewer reads it
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaXX"));
+                x = h.Form("CALLAZA_FDNASXX");
+                Assert.Equal("rptuser|s3cret|Y", V(x, "CALLAZA_ERPTN") + "|" + V(x, "CALLAZA_ERPTP") + "|" + V(x, "CALLAZA_HRPTIS"));
+            }
+        }
     }
 }
