@@ -43,15 +43,19 @@ namespace CALLAZA.Tests
         {
             for (int n = 0; n < 300; n++)
             {
-                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                try
                 {
-                    var all = Controls(f).ToList();
-                    var name = all.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.DropDownStyle != System.Windows.Forms.ComboBoxStyle.DropDownList);
-                    var open = all.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
-                    if (name == null || open == null) continue;
-                    f.Invoke((Action)(() => { name.Text = path; open.PerformClick(); }));
-                    return;
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                    {
+                        var all = Controls(f).ToList();
+                        var name = all.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.DropDownStyle != System.Windows.Forms.ComboBoxStyle.DropDownList);
+                        var open = all.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                        if (name == null || open == null) continue;
+                        f.Invoke((Action)(() => { name.Text = path; open.PerformClick(); }));
+                        return;
+                    }
                 }
+                catch (InvalidOperationException) { }   // the dialog's thread is still building its window
                 Thread.Sleep(100);
             }
             throw new TimeoutException("the program's file dialog did not open");
@@ -185,6 +189,19 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaXX"));
                 x = h.Form("CALLAZA_FDNASXX");
                 Assert.Equal("rptuser|s3cret|Y", V(x, "CALLAZA_ERPTN") + "|" + V(x, "CALLAZA_ERPTP") + "|" + V(x, "CALLAZA_HRPTIS"));
+            }
+        }
+
+        [Fact]
+        public void Upgrade_runs_the_batch_actions_of_each_part_and_then_the_post_upgrade_steps_with_their_counter()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                string[] procs = h.Query("SELECT name FROM sysobjects WHERE type = 'P'").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
+                Assert.Contains("sp_CALLAZA_AB_BatchActionsX", procs);
+                Assert.Contains("sp_CALLAZA_KB_BatchActions", procs);
+                // the main add-on has one step, the segment three (CALLAZA_DBEXEC)
+                Assert.Equal("CALLAZA_AB=1|WELRILIO_B=3", string.Join("|", h.Query("SELECT \"U_CALLAZA_ADNCODE\", \"U_CALLAZA_VAL\" FROM \"@CALLAZA_XXPAR\" WHERE \"U_CALLAZA_PAR\" = 'DBEXEC' ORDER BY \"U_CALLAZA_ADNCODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "=" + r[1])));
             }
         }
     }
