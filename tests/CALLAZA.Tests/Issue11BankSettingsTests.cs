@@ -21,6 +21,32 @@ namespace CALLAZA.Tests
                 + "VALUES ('" + key + "', '" + key + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
         }
 
+        /// <summary>The user picks a folder in the program's own folder dialog (CALLAZA_m_FolderDialog: a WinForms FolderBrowserDialog
+        /// over the base's ValbeZaForm) and presses OK; then waits until the program has shown the folder in the form's edit.</summary>
+        private static void PickFolder(SAPbouiCOM.Form f, string edit, string path)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                System.Windows.Forms.Form[] open;
+                try { open = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray(); } catch (System.InvalidOperationException) { continue; }
+                CALLAZA.Base.BaseForm.ValbeZaForm owner = open.OfType<CALLAZA.Base.BaseForm.ValbeZaForm>().FirstOrDefault();
+                System.Windows.Forms.Form dialog = open.FirstOrDefault(x => x.Text == "Browse For Folder" && x.Visible);
+                if (owner != null && dialog != null)
+                {
+                    dialog.Invoke((System.Action)(() =>
+                    {
+                        owner.CALLAZA_p_FolderBrowserDialog.SelectedPath = path;
+                        dialog.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "OK").PerformClick();
+                    }));
+                    for (int k = 0; k < 100 && Text(f, edit) != path; k++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(path, Text(f, edit));
+                    return;
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(false, "the program's folder dialog did not open");
+        }
+
         [Fact]
         public void Payment_method_bank_file_is_set_from_the_client_form_505_and_read_back_from_OPYM()
         {
@@ -42,9 +68,10 @@ namespace CALLAZA.Tests
                 Assert.Equal("Tatra banka", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EBank").Specific).Value);
                 SAPbouiCOM.ComboBox format = (SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CFrmOu").Specific;
                 Assert.Equal(new[] { "S01;1100" }, format.ValidValues.Cast<SAPbouiCOM.ValidValue>().Select(v => v.Value).ToArray());
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BOut").Click());
+                PickFolder(f, "CALLAZA_EOut", dir);
                 ProgramHost.Within(() =>
                 {
-                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EOut").Specific).Value = dir;
                     ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EExt").Specific).Value = "xml";
                     format.Select("S01;1100", SAPbouiCOM.BoSearchKey.psk_ByValue);
                     f.Items.Item("1").Click();
@@ -143,9 +170,10 @@ namespace CALLAZA.Tests
                     Type(f, "CALLAZA_ESAPP1", "sap-secret");
                     f.Items.Item("CALLAZA_FFAKT").Click();
                     h.App.PlayChooseFromList(f.UniqueID, "CALLAZA_EFPPAC", "", -1, new[] { "315000" });
-                    Type(f, "CALLAZA_EOUT", dir);
-                    f.Items.Item("1").Click();
+                    f.Items.Item("CALLAZA_BOUT").Click();
                 });
+                PickFolder(f, "CALLAZA_EOUT", dir);
+                ProgramHost.Within(() => f.Items.Item("1").Click());
                 System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_KELAR_SQLU, U_KELAR_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_KELAR_SQLP FROM \"@WELRILIO_BNAS\"");
                 Assert.Equal(1, t.Rows.Count);
                 Assert.Equal(new object[] { "PRIKAZ", "3", "sa", "manager", "315000", dir }, t.Rows[0].ItemArray.Take(6).ToArray());
