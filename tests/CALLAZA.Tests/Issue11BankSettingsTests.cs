@@ -18,7 +18,7 @@ namespace CALLAZA.Tests
         private static void Definition(ProgramHost h, int key, string format, string bank)
         {
             h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") "
-                + "VALUES ('" + key + "', '" + key + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
+                + "VALUES ('" + key.ToString("D8") + "', '" + key.ToString("D8") + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
         }
 
         /// <summary>The user picks a folder in the program's own folder dialog (CALLAZA_m_FolderDialog: a WinForms FolderBrowserDialog
@@ -194,6 +194,78 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() => { Type(f, "CALLAZA_EOUT", ""); f.Items.Item("1").Click(); });
                 Assert.Contains("Fill in the mandatory fields:  Output folder", ProgramHost.Output.ToString().Substring(from));
                 Assert.Equal(dir, Scalar(h, "SELECT U_CALLAZA_OUT FROM \"@WELRILIO_BNAS\""));
+            }
+        }
+
+        private static string Since(int from) { return ProgramHost.Output.ToString().Substring(from); }
+
+        [Fact]
+        public void Payment_definition_checks_refuse_duplicates_missing_banks_and_unlicensed_formats_and_deletion_keeps_payment_methods_consistent()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount, U_WELRILIO_BStr) VALUES ('PRIKAZ', 'Bank order', 'O', '1100', '2620000001', 'S01;1100')");
+                // a definition delivered with the add-on (mark CALLAZA)
+                h.Query("INSERT INTO \"@WELRILIO_BPYM\" (Code, Name, U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_CALLAZA) VALUES ('00000001', '00000001', 1, 'O', 'C06', 'Citibank', '1100', 'CALLAZA')");
+                h.OpenMenu("CALLAZA_KB_DefABO");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
+                SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
+                AddDefinition(h, list, "S01", "1100");
+                Assert.Equal(2, m.RowCount);
+
+                // the same direction, format and bank again
+                int from = ProgramHost.Output.ToString().Length;
+                AddDefinition(h, list, "S01", "1100");
+                Assert.Contains("A definition with this direction, format and bank already exists.", Since(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDCIS").Close());
+                // no bank
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    list.Items.Item("6").Click();
+                    SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                    ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select("K01", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    d.Items.Item("1").Click();
+                    d.Close();
+                });
+                Assert.Contains("Fill in the mandatory fields:  Bank", Since(from));
+                // a format whose submodule of PLPR is not licensed
+                h.B.CALLAZA_p_SubModuls["PLPR;K01"] = "N;N;KONEKTOR text";
+                from = ProgramHost.Output.ToString().Length;
+                AddDefinition(h, list, "K01", "1100");
+                Assert.Contains("This module is not registered for the add-on.", Since(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDCIS").Close());
+                Assert.Equal("2", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\""));
+
+                // delete without a selected row
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => list.Items.Item("5").Click());
+                Assert.Contains("Select the definition to delete first.", Since(from));
+                // a definition that a payment method uses: the user is warned; deleted, the method loses its format
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(2).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Contains("The definition is used by a payment method. Delete it anyway?", Since(from));
+                Assert.Equal("0", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_FC = 'S01'"));
+                Assert.Equal("", Scalar(h, "SELECT U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'"));
+                // a delivered definition is only marked deleted and leaves the list; added again, the same row comes back
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Equal("DFD", Scalar(h, "SELECT U_WELRILIO_CALLAZA FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_PYM = 1"));
+                Assert.Equal(0, m.RowCount);
+                AddDefinition(h, list, "C06", "1100");
+                Assert.Equal("1|CALLAZA", Scalar(h, "SELECT COUNT(*) || '|' || MAX(U_WELRILIO_CALLAZA) FROM \"@WELRILIO_BPYM\""));
+                Assert.Equal(1, m.RowCount);
             }
         }
     }
