@@ -268,5 +268,69 @@ namespace CALLAZA.Tests
                 Assert.Equal(1, m.RowCount);
             }
         }
+
+        [Fact]
+        public void Payment_method_bank_file_needs_a_saved_method_with_a_house_bank_and_all_three_values()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount) VALUES ('A-NOBANK', 'No bank', 'O', '', ''), ('B-PRIKAZ', 'Bank order', 'O', '1100', '2620000001')");
+                Definition(h, 1, "S01", "1100");
+                SAPbouiCOM.Form f505 = null;
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { f505 = h.App.OpenClientForm("505"); h.App.ActivateMenuItem("1290"); f505.Items.Item("CALLAZA_BABO").Click(); });
+                Assert.Contains("The payment method has no house bank and account.", Since(from));
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { h.App.ActivateMenuItem("1288"); Type(f505, "34", "2620000002"); f505.Items.Item("CALLAZA_BABO").Click(); });
+                Assert.Contains("Save the payment method first.", Since(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDSPPL");
+
+                // without a file extension nothing is written
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1304");
+                    f505.Items.Item("CALLAZA_BABO").Click();
+                    SAPbouiCOM.Form f = h.Form("CALLAZA_FDSPPL");
+                    Type(f, "CALLAZA_EOut", h.Dir);
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CFrmOu").Specific).Select("S01;1100", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    f.Items.Item("1").Click();
+                });
+                Assert.Contains("The bank file settings were not saved", Since(from));
+                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_WELRILIO_BOut, '') || IFNULL(U_WELRILIO_BStr, '') FROM OPYM WHERE PayMethCod = 'B-PRIKAZ'"));
+            }
+        }
+
+        [Fact]
+        public void Settings_refuse_differing_passwords_and_a_last_payment_advice_below_the_first()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                foreach (string modul in new[] { "PLPR", "HOTP" }) h.PermitModul(modul);
+                h.OpenMenu("CALLAZA_KB_NastaveniaS");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNAS");
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    Type(f, "CALLAZA_EOUT", h.Dir);
+                    Type(f, "CALLAZA_ESQLU", "sa");
+                    Type(f, "CALLAZA_ESQLP", "one");
+                    Type(f, "CALLAZA_ESQLP1", "two");
+                    Type(f, "CALLAZA_ESAPU", "manager");
+                    Type(f, "CALLAZA_ESAPP", "sap");
+                    Type(f, "CALLAZA_ESAPP1", "sap");
+                    Type(f, "CALLAZA_EAVI1", "5");
+                    Type(f, "CALLAZA_EAVI2", "2");
+                    f.Items.Item("1").Click();
+                });
+                string shown = Since(from);
+                Assert.Contains("The password and its confirmation differ.", shown);
+                Assert.Contains("The last payment advice must not be lower than the first.", shown);
+                Assert.Contains("The two SQL passwords differ.", shown);
+                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_CALLAZA_OUT, '') || IFNULL(U_KELAR_SQLU, '') FROM \"@WELRILIO_BNAS\""));
+            }
+        }
     }
 }
