@@ -83,8 +83,10 @@ namespace CALLAZA.Tests
 
         private static SAPbouiCOM.Matrix Matrix(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
 
+        private static string[] Values(SAPbouiCOM.ValidValues vv) { return vv.Cast<SAPbouiCOM.ValidValue>().Select(v => v.Value).ToArray(); }
+
         /// <summary>FDCIS opened by "6" of the list: a format and a bank picked in its combos, then OK.</summary>
-        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank)
+        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank, string currencyType = null)
         {
             ProgramHost.Within(() =>
             {
@@ -92,6 +94,7 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
                 ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select(format, SAPbouiCOM.BoSearchKey.psk_ByValue);
                 ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CBC1").Specific).Select(bank, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                if (currencyType != null) ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CCT1").Specific).Select(currencyType, SAPbouiCOM.BoSearchKey.psk_ByValue);
                 d.Items.Item("1").Click();
             });
         }
@@ -105,11 +108,20 @@ namespace CALLAZA.Tests
                 h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1), ('0900', 'Slovenska sporitelna', 'SK', 2)");
                 h.OpenMenu("CALLAZA_KB_DefABO");
                 SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
-                AddDefinition(h, list, "S01", "1100");
-                AddDefinition(h, list, "K01", "0900");
-                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
+                // the code lists of direction and currency type, imported by the upgrade
+                Assert.Equal(new[] { "T", "Z", "G" }, Values(Matrix(list, "CALLAZA_MPYM").Columns.Item("Col7").ValidValues));
+                ProgramHost.Within(() => list.Items.Item("6").Click());
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                Assert.Equal(new[] { "O" }, Values(((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CDIR1").Specific).ValidValues));
+                Assert.Equal(new[] { "T", "Z", "G" }, Values(((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CCT1").Specific).ValidValues));
+                ProgramHost.Within(() => d.Close());
+                AddDefinition(h, list, "S01", "1100", "G");
+                // a second definition of the same format takes its currency type from the first
+                AddDefinition(h, list, "S01", "0900");
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN, U_WELRILIO_CT FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
                 Assert.Equal(2, t.Rows.Count);
-                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka" }, t.Rows[0].ItemArray);
+                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka", "G" }, t.Rows[0].ItemArray);
+                Assert.Equal("G", t.Rows[1]["U_WELRILIO_CT"]);
                 SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
                 Assert.Equal(2, m.RowCount);
                 Assert.Equal("0900", ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(1).Specific).Value);
