@@ -18,7 +18,33 @@ namespace CALLAZA.Tests
         private static void Definition(ProgramHost h, int key, string format, string bank)
         {
             h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") "
-                + "VALUES ('" + key + "', '" + key + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
+                + "VALUES ('" + key.ToString("D8") + "', '" + key.ToString("D8") + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
+        }
+
+        /// <summary>The user picks a folder in the program's own folder dialog (CALLAZA_m_FolderDialog: a WinForms FolderBrowserDialog
+        /// over the base's ValbeZaForm) and presses OK; then waits until the program has shown the folder in the form's edit.</summary>
+        private static void PickFolder(SAPbouiCOM.Form f, string edit, string path)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                System.Windows.Forms.Form[] open;
+                try { open = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray(); } catch (System.InvalidOperationException) { continue; }
+                CALLAZA.Base.BaseForm.ValbeZaForm owner = open.OfType<CALLAZA.Base.BaseForm.ValbeZaForm>().FirstOrDefault();
+                System.Windows.Forms.Form dialog = open.FirstOrDefault(x => x.Text == "Browse For Folder" && x.Visible);
+                if (owner != null && dialog != null)
+                {
+                    dialog.Invoke((System.Action)(() =>
+                    {
+                        owner.CALLAZA_p_FolderBrowserDialog.SelectedPath = path;
+                        dialog.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "OK").PerformClick();
+                    }));
+                    for (int k = 0; k < 100 && Text(f, edit) != path; k++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(path, Text(f, edit));
+                    return;
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(false, "the program's folder dialog did not open");
         }
 
         [Fact]
@@ -42,9 +68,10 @@ namespace CALLAZA.Tests
                 Assert.Equal("Tatra banka", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EBank").Specific).Value);
                 SAPbouiCOM.ComboBox format = (SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CFrmOu").Specific;
                 Assert.Equal(new[] { "S01;1100" }, format.ValidValues.Cast<SAPbouiCOM.ValidValue>().Select(v => v.Value).ToArray());
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BOut").Click());
+                PickFolder(f, "CALLAZA_EOut", dir);
                 ProgramHost.Within(() =>
                 {
-                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EOut").Specific).Value = dir;
                     ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EExt").Specific).Value = "xml";
                     format.Select("S01;1100", SAPbouiCOM.BoSearchKey.psk_ByValue);
                     f.Items.Item("1").Click();
@@ -56,8 +83,10 @@ namespace CALLAZA.Tests
 
         private static SAPbouiCOM.Matrix Matrix(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
 
+        private static string[] Values(SAPbouiCOM.ValidValues vv) { return vv.Cast<SAPbouiCOM.ValidValue>().Select(v => v.Value).ToArray(); }
+
         /// <summary>FDCIS opened by "6" of the list: a format and a bank picked in its combos, then OK.</summary>
-        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank)
+        private static void AddDefinition(ProgramHost h, SAPbouiCOM.Form list, string format, string bank, string currencyType = null)
         {
             ProgramHost.Within(() =>
             {
@@ -65,6 +94,7 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
                 ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select(format, SAPbouiCOM.BoSearchKey.psk_ByValue);
                 ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CBC1").Specific).Select(bank, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                if (currencyType != null) ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CCT1").Specific).Select(currencyType, SAPbouiCOM.BoSearchKey.psk_ByValue);
                 d.Items.Item("1").Click();
             });
         }
@@ -78,11 +108,20 @@ namespace CALLAZA.Tests
                 h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1), ('0900', 'Slovenska sporitelna', 'SK', 2)");
                 h.OpenMenu("CALLAZA_KB_DefABO");
                 SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
-                AddDefinition(h, list, "S01", "1100");
-                AddDefinition(h, list, "K01", "0900");
-                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
+                // the code lists of direction and currency type, imported by the upgrade
+                Assert.Equal(new[] { "T", "Z", "G" }, Values(Matrix(list, "CALLAZA_MPYM").Columns.Item("Col7").ValidValues));
+                ProgramHost.Within(() => list.Items.Item("6").Click());
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                Assert.Equal(new[] { "O" }, Values(((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CDIR1").Specific).ValidValues));
+                Assert.Equal(new[] { "T", "Z", "G" }, Values(((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CCT1").Specific).ValidValues));
+                ProgramHost.Within(() => d.Close());
+                AddDefinition(h, list, "S01", "1100", "G");
+                // a second definition of the same format takes its currency type from the first
+                AddDefinition(h, list, "S01", "0900");
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_BN, U_WELRILIO_CT FROM \"@WELRILIO_BPYM\" ORDER BY U_WELRILIO_PYM");
                 Assert.Equal(2, t.Rows.Count);
-                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka" }, t.Rows[0].ItemArray);
+                Assert.Equal(new object[] { 1, "O", "S01", "SEPA pain.001", "1100", "Tatra banka", "G" }, t.Rows[0].ItemArray);
+                Assert.Equal("G", t.Rows[1]["U_WELRILIO_CT"]);
                 SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
                 Assert.Equal(2, m.RowCount);
                 Assert.Equal("0900", ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(1).Specific).Value);
@@ -143,9 +182,10 @@ namespace CALLAZA.Tests
                     Type(f, "CALLAZA_ESAPP1", "sap-secret");
                     f.Items.Item("CALLAZA_FFAKT").Click();
                     h.App.PlayChooseFromList(f.UniqueID, "CALLAZA_EFPPAC", "", -1, new[] { "315000" });
-                    Type(f, "CALLAZA_EOUT", dir);
-                    f.Items.Item("1").Click();
+                    f.Items.Item("CALLAZA_BOUT").Click();
                 });
+                PickFolder(f, "CALLAZA_EOUT", dir);
+                ProgramHost.Within(() => f.Items.Item("1").Click());
                 System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_KELAR_SQLU, U_KELAR_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_KELAR_SQLP FROM \"@WELRILIO_BNAS\"");
                 Assert.Equal(1, t.Rows.Count);
                 Assert.Equal(new object[] { "PRIKAZ", "3", "sa", "manager", "315000", dir }, t.Rows[0].ItemArray.Take(6).ToArray());
@@ -166,6 +206,142 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() => { Type(f, "CALLAZA_EOUT", ""); f.Items.Item("1").Click(); });
                 Assert.Contains("Fill in the mandatory fields:  Output folder", ProgramHost.Output.ToString().Substring(from));
                 Assert.Equal(dir, Scalar(h, "SELECT U_CALLAZA_OUT FROM \"@WELRILIO_BNAS\""));
+            }
+        }
+
+        private static string Since(int from) { return ProgramHost.Output.ToString().Substring(from); }
+
+        [Fact]
+        public void Payment_definition_checks_refuse_duplicates_missing_banks_and_unlicensed_formats_and_deletion_keeps_payment_methods_consistent()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount, U_WELRILIO_BStr) VALUES ('PRIKAZ', 'Bank order', 'O', '1100', '2620000001', 'S01;1100')");
+                // a definition delivered with the add-on (mark CALLAZA)
+                h.Query("INSERT INTO \"@WELRILIO_BPYM\" (Code, Name, U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_CALLAZA) VALUES ('00000001', '00000001', 1, 'O', 'C06', 'Citibank', '1100', 'CALLAZA')");
+                h.OpenMenu("CALLAZA_KB_DefABO");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
+                SAPbouiCOM.Matrix m = Matrix(list, "CALLAZA_MPYM");
+                AddDefinition(h, list, "S01", "1100");
+                Assert.Equal(2, m.RowCount);
+
+                // the same direction, format and bank again
+                int from = ProgramHost.Output.ToString().Length;
+                AddDefinition(h, list, "S01", "1100");
+                Assert.Contains("A definition with this direction, format and bank already exists.", Since(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDCIS").Close());
+                // no bank
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    list.Items.Item("6").Click();
+                    SAPbouiCOM.Form d = h.Form("CALLAZA_FDCIS");
+                    ((SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CFC1").Specific).Select("K01", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    d.Items.Item("1").Click();
+                    d.Close();
+                });
+                Assert.Contains("Fill in the mandatory fields:  Bank", Since(from));
+                // a format whose submodule of PLPR is not licensed
+                h.B.CALLAZA_p_SubModuls["PLPR;K01"] = "N;N;KONEKTOR text";
+                from = ProgramHost.Output.ToString().Length;
+                AddDefinition(h, list, "K01", "1100");
+                Assert.Contains("This module is not registered for the add-on.", Since(from));
+                ProgramHost.Within(() => h.Form("CALLAZA_FDCIS").Close());
+                Assert.Equal("2", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\""));
+
+                // delete without a selected row
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => list.Items.Item("5").Click());
+                Assert.Contains("Select the definition to delete first.", Since(from));
+                // a definition that a payment method uses: the user is warned; deleted, the method loses its format
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(2).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Contains("The definition is used by a payment method. Delete it anyway?", Since(from));
+                Assert.Equal("0", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_FC = 'S01'"));
+                Assert.Equal("", Scalar(h, "SELECT U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'"));
+                // a delivered definition is only marked deleted and leaves the list; added again, the same row comes back
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
+                Assert.Equal("DFD", Scalar(h, "SELECT U_WELRILIO_CALLAZA FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_PYM = 1"));
+                Assert.Equal(0, m.RowCount);
+                AddDefinition(h, list, "C06", "1100");
+                Assert.Equal("1|CALLAZA", Scalar(h, "SELECT COUNT(*) || '|' || MAX(U_WELRILIO_CALLAZA) FROM \"@WELRILIO_BPYM\""));
+                Assert.Equal(1, m.RowCount);
+            }
+        }
+
+        [Fact]
+        public void Payment_method_bank_file_needs_a_saved_method_with_a_house_bank_and_all_three_values()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("PLPR");
+                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
+                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount) VALUES ('A-NOBANK', 'No bank', 'O', '', ''), ('B-PRIKAZ', 'Bank order', 'O', '1100', '2620000001')");
+                Definition(h, 1, "S01", "1100");
+                SAPbouiCOM.Form f505 = null;
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { f505 = h.App.OpenClientForm("505"); h.App.ActivateMenuItem("1290"); f505.Items.Item("CALLAZA_BABO").Click(); });
+                Assert.Contains("The payment method has no house bank and account.", Since(from));
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { h.App.ActivateMenuItem("1288"); Type(f505, "34", "2620000002"); f505.Items.Item("CALLAZA_BABO").Click(); });
+                Assert.Contains("Save the payment method first.", Since(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDSPPL");
+
+                // without a file extension nothing is written
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1304");
+                    f505.Items.Item("CALLAZA_BABO").Click();
+                    SAPbouiCOM.Form f = h.Form("CALLAZA_FDSPPL");
+                    Type(f, "CALLAZA_EOut", h.Dir);
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CFrmOu").Specific).Select("S01;1100", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    f.Items.Item("1").Click();
+                });
+                Assert.Contains("The bank file settings were not saved", Since(from));
+                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_WELRILIO_BOut, '') || IFNULL(U_WELRILIO_BStr, '') FROM OPYM WHERE PayMethCod = 'B-PRIKAZ'"));
+            }
+        }
+
+        [Fact]
+        public void Settings_refuse_differing_passwords_and_a_last_payment_advice_below_the_first()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                foreach (string modul in new[] { "PLPR", "HOTP" }) h.PermitModul(modul);
+                h.OpenMenu("CALLAZA_KB_NastaveniaS");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNAS");
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    Type(f, "CALLAZA_EOUT", h.Dir);
+                    Type(f, "CALLAZA_ESQLU", "sa");
+                    Type(f, "CALLAZA_ESQLP", "one");
+                    Type(f, "CALLAZA_ESQLP1", "two");
+                    Type(f, "CALLAZA_ESAPU", "manager");
+                    Type(f, "CALLAZA_ESAPP", "sap");
+                    Type(f, "CALLAZA_ESAPP1", "sap");
+                    Type(f, "CALLAZA_EAVI1", "5");
+                    Type(f, "CALLAZA_EAVI2", "2");
+                    f.Items.Item("1").Click();
+                });
+                string shown = Since(from);
+                Assert.Contains("The password and its confirmation differ.", shown);
+                Assert.Contains("The last payment advice must not be lower than the first.", shown);
+                Assert.Contains("The two SQL passwords differ.", shown);
+                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_CALLAZA_OUT, '') || IFNULL(U_KELAR_SQLU, '') FROM \"@WELRILIO_BNAS\""));
             }
         }
     }
