@@ -2739,7 +2739,7 @@ namespace CALLAZA.BANKA
                 this._sboCSrt.Select(a_sSortName, BoSearchKey.psk_ByValue);
 
                 if (a_bDefault)
-                    a_sDefSortDesc = a_sSortDesc;
+                    a_sDefSortDesc = a_sSortName;
                 else
                 {
                     if (a_sSortName != a_sSortName1 || a_sSortDesc != a_sSortDesc1)

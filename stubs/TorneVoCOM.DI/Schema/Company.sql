@@ -143,3 +143,10 @@ CREATE TABLE CINF (EnbSgmnAct char(1), LawsSet nvarchar(2), Version int);
 INSERT INTO CINF VALUES ('N', 'SK', 1000110);
 CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
+
+-- Issue 12 (payment proposal): the installment tables and the documents whose payment-order fields the finished batch marks
+CREATE TABLE PCH6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE DRF6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE OCPI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
+CREATE TABLE CPI6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));

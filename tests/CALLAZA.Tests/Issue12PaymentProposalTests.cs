@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 12: the payment proposal (menu CALLAZA_KB_PlatNavrh, forms CALLAZA_FVPLN and CALLAZA_FDPLN) to the bank file.</summary>
+    [Collection("program")]
+    public class Issue12PaymentProposalTests
+    {
+        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
+
+        /// <summary>
+        /// A company with settings of the segment, a payment method with its bank-file settings (OPYM fields of issue 11, set by SQL here),
+        /// two suppliers with bank accounts and one open A/P invoice each; the program started again on it, module PLPR opened in memory.
+        /// </summary>
+        private static ProgramHost Company(string outDir)
+        {
+            ProgramHost h = ProgramHost.Activated();
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\") " +
+                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N')");
+            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
+            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
+                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01')");
+            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
+                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
+            h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") VALUES " +
+                    "(1, 101, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026101', 'EUR', 1, 150.5, 0, 0, 0), " +
+                    "(2, 102, '18', 'I', '20261201', '" + Tomorrow + "', 'S002', 'Supplier Two', '2026102', 'EUR', 1, 99.9, 0, 0, 0)");
+            h.Start();
+            h.PermitModul("PLPR");
+            return h;
+        }
+
+        private static SAPbouiCOM.Form OpenProposal(ProgramHost h, string date)
+        {
+            h.OpenMenu("CALLAZA_KB_PlatNavrh");
+            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+            ProgramHost.Within(() =>
+            {
+                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMet").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = date;
+                f.Items.Item("3").Click();
+            });
+            return f;
+        }
+
+        [Fact]
+        public void Proposal_from_its_menu_writes_the_bank_file_stores_the_batch_and_marks_the_documents()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
+                Assert.Equal(2, m.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    d.Items.Item("5").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                // the ABO file (format A01 of the payment method): one payment per document with the partner's account and the amount in cents
+                string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 15050 0002026101 000100", text);
+                Assert.Contains("1000000013 9990 0002026102 000300", text);
+                // the batch rows, finished with the file's name, and the documents' amount in payment orders
+                DataTable rows = h.Query("SELECT \"U_WELRILIO_Series\", \"U_WELRILIO_Finished\", \"U_WELRILIO_OutFile\", \"U_WELRILIO_Amount\" FROM \"@WELRILIO_BABO1\" ORDER BY \"U_WELRILIO_DocEntry\"");
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("1", r[1].ToString()));
+                Assert.EndsWith(".txt", rows.Rows[0][2].ToString());
+                Assert.Equal(150.5, Convert.ToDouble(rows.Rows[0][3]), 2);
+                DataTable docs = h.Query("SELECT \"U_WELRILIO_BAmP\" FROM \"OPCH\" ORDER BY \"DocEntry\"");
+                Assert.Equal(150.5, Convert.ToDouble(docs.Rows[0][0]), 2);
+                Assert.Equal(99.9, Convert.ToDouble(docs.Rows[1][0]), 2);
+                // the next proposal no longer offers them
+                OpenProposal(h, Tomorrow);
+                m = (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_MFakt").Specific;
+                Assert.Equal(0, m.RowCount);
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+    }
+}
