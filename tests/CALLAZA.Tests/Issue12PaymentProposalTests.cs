@@ -23,7 +23,8 @@ namespace CALLAZA.Tests
                     "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N')");
             h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
             h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
-                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01')");
+                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
+            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
             h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
                     "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
             h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") VALUES " +
