@@ -48,6 +48,18 @@ namespace CALLAZA.Tests
             return f;
         }
 
+
+        /// <summary>The client activates the form below when a child form closes (the stand-in leaves that to the test).</summary>
+        private static void Activate(ProgramHost h, SAPbouiCOM.Form f)
+        {
+            ProgramHost.Within(() => h.App.PlayItemEvent(new SAPbouiCOM.ItemEvent { FormUID = f.UniqueID, FormTypeEx = f.TypeEx, EventType = SAPbouiCOM.BoEventTypes.et_FORM_ACTIVATE, ActionSuccess = true }));
+        }
+
+        private static int Count(ProgramHost h, string where)
+        {
+            return Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE " + where).Rows[0][0]);
+        }
+
         [Fact]
         public void Proposal_from_its_menu_writes_the_bank_file_stores_the_batch_and_marks_the_documents()
         {
@@ -82,6 +94,59 @@ namespace CALLAZA.Tests
                 OpenProposal(h, Tomorrow);
                 m = (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_MFakt").Specific;
                 Assert.Equal(0, m.RowCount);
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+
+        [Fact]
+        public void Preliminary_batch_is_saved_reloaded_from_its_list_and_paid()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                ProgramHost.Within(() =>
+                {
+                    d.Items.Item("5").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("CALLAZA_BPDS").Click();
+                });
+                // saved as preliminary (status 8): no file, no document marked
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+                Assert.Equal(2, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 8"));
+                Assert.Empty(Directory.GetFiles(outDir));
+                Activate(h, f);
+                // reloaded: the list of preliminary batches returns the ticked batch, the selection takes its method, currency and date
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
+                SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
+                SAPbouiCOM.Matrix pm = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific;
+                Assert.Equal(1, pm.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    pm.Columns.Item("Col2").Cells.Item(1).Click();
+                    z.Items.Item("1").Click();
+                });
+                Activate(h, f);
+                Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
+                Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
+                ProgramHost.Within(() => f.Items.Item("3").Click());
+                d = h.Form("CALLAZA_FDPLN");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
+                Assert.Equal(2, m.RowCount);
+                Assert.False(d.Items.Item("CALLAZA_BPDS").Enabled);
+                // paid from the preliminary batch: its rows become the finished batch and the file holds both payments
+                ProgramHost.Within(() =>
+                {
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                Assert.Equal(2, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 1"));
+                Assert.Equal(0, Count(h, "\"U_WELRILIO_Finished\" = 8"));
+                string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 15050 ", text);
+                Assert.Contains("1000000013 9990 ", text);
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
