@@ -158,3 +158,9 @@ ALTER TABLE OFPR ADD COLUMN Indicator nvarchar(10) DEFAULT 'Default';
 ALTER TABLE OCRD ADD COLUMN Block nvarchar(100);
 ALTER TABLE OITM ADD COLUMN CardCode nvarchar(15);
 ALTER TABLE OITM ADD COLUMN FrgnName nvarchar(100);
+-- Issue 12 (payment proposal): the installment tables and the documents whose payment-order fields the finished batch marks
+CREATE TABLE PCH6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE DRF6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE OCPI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
+CREATE TABLE CPI6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
+CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
