@@ -116,11 +116,13 @@ namespace SAPbouiCOM
         }
 
         /// <summary>Keys typed into the active form: plain text replaces the value of the focused edit item or matrix cell
-        /// (without events, as typing), {TAB}/^{TAB}/{ENTER} leave it (validate and lost-focus events); other keys are only logged.</summary>
+        /// (without events, as typing), {TAB}/^{TAB}/{ENTER} leave it (validate and lost-focus events), ^B in a payment means amount
+        /// copies the payment's balance due, a shortcut of ClientMenus.FormOfKeys opens its form; other keys are only logged.</summary>
         public void SendKeys(string Keys)
         {
             Console.Out.WriteLine("[SendKeys] " + Keys);
             Form f = Forms.ActiveFormOrNull;
+            if (f != null && ClientMenus.FormOfKeys.TryGetValue(f.TypeEx + "|" + Keys, out string next)) { ClientForms.Open(this, next, f); return; }
             if (f == null || f.ActiveItemUid == null || !f.HasItem(f.ActiveItemUid) || string.IsNullOrEmpty(Keys)) return;
             Item it = f.Items.Item(f.ActiveItemUid);
             IHost h = it;
@@ -130,7 +132,14 @@ namespace SAPbouiCOM
                 if (m.FocusRow < 1 || m.FocusRow > m.RowCount || m.FocusCol < 0 || m.FocusCol >= m.Columns.Count) return;
                 h = new Cell(m.Columns.Item(m.FocusCol), m.FocusRow);
             }
-            if (Keys == "{TAB}" || Keys == "^{TAB}" || Keys == "{ENTER}" || Keys == "+{TAB}")
+            if (Keys == "^B" && f.ParentUid != "" && it.Type == BoFormItemTypes.it_FOLDER && f.HasItem(it.LinkTo)) h = f.Items.Item(it.LinkTo);
+            if (Keys == "^B" && f.ParentUid != "" && h.DataBind.DataBound && h.DataBind.TableName != "")
+            {
+                // Ctrl+B in an amount of a payment's payment means (or on its tab: the tab's amount): the client copies the payment's balance due into it
+                h.Raw = ClientActions.BalanceDue(f);
+                if (h.AffectsFormMode && f.Mode == BoFormMode.fm_OK_MODE) f.Mode = BoFormMode.fm_UPDATE_MODE;
+            }
+            else if (Keys == "{TAB}" || Keys == "^{TAB}" || Keys == "{ENTER}" || Keys == "+{TAB}")
             {
                 if (RaiseItem(f, BoEventTypes.et_VALIDATE, true, h.ItemUID, h.ColUID, h.Row, true)) RaiseItem(f, BoEventTypes.et_VALIDATE, false, h.ItemUID, h.ColUID, h.Row, true);
                 RaiseItem(f, BoEventTypes.et_LOST_FOCUS, false, h.ItemUID, h.ColUID, h.Row);

@@ -66,6 +66,13 @@ namespace SAPbouiCOM
             { "170|234000001", "146" }, { "426|234000001", "196" }, { "184|1", "191" }, { "120060803|120000001", "120060805" },
         };
 
+        /// <summary>Client keyboard shortcuts that open another client form from the active one: "formType|keys" -> form type
+        /// (a payment's payment means, as the add-on sends the shortcut before Add).</summary>
+        internal static readonly Dictionary<string, string> FormOfKeys = new Dictionary<string, string>
+        {
+            { "170|^Y", "146" }, { "426|^Y", "196" },
+        };
+
         internal static void Seed(Application app)
         {
             foreach (var m in s_tree)
@@ -93,7 +100,7 @@ namespace SAPbouiCOM
             switch (uid)
             {
                 case "1281": f.Mode = BoFormMode.fm_FIND_MODE; ClientActions.ClearData(f); break;
-                case "1282": f.Mode = BoFormMode.fm_ADD_MODE; ClientActions.ClearData(f); break;
+                case "1282": f.Mode = BoFormMode.fm_ADD_MODE; ClientActions.ClearData(f); ClientActions.NewDocument(f); break;
                 case "1286": f.Close(); break;
                 case "1288": ClientActions.Browse(f, +1); break;
                 case "1289": ClientActions.Browse(f, -1); break;
@@ -125,12 +132,20 @@ namespace SAPbouiCOM
     {
         internal static string Folder { get { return Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "ClientForms"); } }
 
-        /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.</summary>
-        internal static Form Open(Application app, string type)
+        /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.
+        /// A form opened from another client form's button (payment means of a payment) works on that form's DB data sources of the same tables.</summary>
+        internal static Form Open(Application app, string type, Form parent = null)
         {
             string file = Path.Combine(Folder, type + ".srf");
             if (!File.Exists(file)) throw new InvalidOperationException("Client form " + type + " is not in the stand-in (" + file + ")");
             Form f = FormXml.Load(app, File.ReadAllText(file), app.NextFormUid(), false);
+            if (parent != null)
+            {
+                f.ParentUid = parent.UniqueID;
+                var own = f.DataSources.DBDataSources.List;
+                for (int i = 0; i < own.Count; i++) own[i] = parent.DataSources.DBDataSources.Find(own[i].TableName) ?? own[i];
+            }
+            else if (f.Mode == BoFormMode.fm_ADD_MODE) ClientActions.NewDocument(f);
             string udf = Path.Combine(Folder, "-" + type + ".srf");
             Form u = null;
             if (File.Exists(udf))
@@ -138,9 +153,12 @@ namespace SAPbouiCOM
                 u = FormXml.Load(app, File.ReadAllText(udf), app.NextFormUid(), false);
                 f.UDFFormUID = u.UniqueID;
             }
+            f.Loading = true;
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, true);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
             if (u != null) app.RaiseItem(u, BoEventTypes.et_FORM_LOAD, false);
+            f.Loading = false;
+            if (f.Closed) return f;
             f.Visible = true;
             if (u != null) u.Visible = true;
             if (f.LoadAll)
@@ -170,6 +188,15 @@ namespace SAPbouiCOM
             foreach (DBDataSource d in f.DataSources.DBDataSources.List) { d.Clear(); d.InsertRecord(0); }
             foreach (Item it in f.Items.List)
                 if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).Clear();
+        }
+
+        /// <summary>A new document on a client form in add mode: its dates (DocDate, DocDueDate, TaxDate) start as today.</summary>
+        internal static void NewDocument(Form f)
+        {
+            var d = Main(f);
+            if (d == null || d.Size == 0) return;
+            foreach (string k in new[] { "DocDate", "DocDueDate", "TaxDate" })
+                if (d.Fields.Has(k) && d.GetValue(k, 0) == "") d.SetValue(k, 0, DateTime.Today.ToString("yyyyMMdd", Fmt.Inv));
         }
 
         /// <summary>The form-data event's ObjectKey as the client gives it (XML with the record's key).</summary>
@@ -213,6 +240,111 @@ namespace SAPbouiCOM
         }
 
         static DBDataSource Main(Form f) { return f.DataSources.DBDataSources.List.FirstOrDefault(); }
+
+        /// <summary>A client payment form (incoming 170 / outgoing 426 payment: main table ORCT / OVPM).</summary>
+        internal static bool Payment(Form f)
+        {
+            var d = Main(f);
+            return f.BusinessObjectType == "" && d != null && (d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase) || d.TableName.Equals("OVPM", StringComparison.OrdinalIgnoreCase));
+        }
+
+        static double Num(string v) { double.TryParse(v, System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
+
+        /// <summary>The lines of a payment on account (matrix 71): account (column "1", else "8"), description, VAT group, amount (local "5", else foreign
+        /// "10000024"), distribution rules, project and the user-defined columns (U_*); lines without an account or an amount are left out.</summary>
+        static List<Dictionary<string, string>> PaymentLines(Form f)
+        {
+            var lines = new List<Dictionary<string, string>>();
+            if (!f.HasItem("71")) return lines;
+            var m = (Matrix)f.Items.Item("71").Specific;
+            Func<string, int, string> cell = (c, r) => m.Columns.List.Any(x => x.UniqueID == c) ? m.Columns.Item(c).Cell(r) : "";
+            for (int r = 1; r <= m.RowCount; r++)
+            {
+                string acct = cell("1", r) != "" ? cell("1", r) : cell("8", r);
+                string sum = cell("5", r) != "" && Num(cell("5", r)) != 0 ? cell("5", r) : cell("10000024", r);
+                if (acct == "" || Num(sum) == 0) continue;
+                var l = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+                {
+                    { "AcctCode", acct }, { "Descrip", cell("3", r) }, { "VatGroup", cell("4", r) }, { "SumApplied", Num(sum).ToString("R", Fmt.Inv) },
+                    { "OcrCode", cell("10000012", r) != "" ? cell("10000012", r) : cell("10000044", r) }, { "OcrCode2", cell("10000036", r) }, { "OcrCode3", cell("10000038", r) },
+                    { "OcrCode4", cell("10000040", r) }, { "OcrCode5", cell("10000042", r) }, { "Project", cell("10000010", r) },
+                };
+                foreach (Column c in m.Columns.List.Where(x => x.UniqueID.StartsWith("U_"))) l[c.UniqueID] = c.Cell(r);
+                lines.Add(l);
+            }
+            return lines;
+        }
+
+        /// <summary>What is still to be paid of a payment (the form a payment means form was opened from): its lines' total less its payment means.</summary>
+        internal static string BalanceDue(Form means)
+        {
+            Form f = means.App.Forms.Find(means.ParentUid);
+            if (f == null) return "0";
+            double total = PaymentLines(f).Sum(l => Num(l["SumApplied"]));
+            var d = Main(f);
+            foreach (string k in new[] { "CashSum", "CheckSum", "TrsfrSum", "CreditSum" })
+                if (d.Size > 0 && d.Fields.Has(k)) total -= Num(d.GetValue(k, 0));
+            return Math.Max(0, total).ToString("R", Fmt.Inv);
+        }
+
+        /// <summary>What the client does on Add of an incoming (ORCT) / outgoing (OVPM) payment: the header from the main DB data source (next DocEntry,
+        /// DocNum from its series, DocType A when the account option 58 is chosen, today when no date is given), the lines of the payment on account
+        /// into RCT4 / VPM4, and its journal entry (cash account against the lines' accounts) into OJDT/JDT1. The payment means must cover the lines'
+        /// total, else the client refuses the document (status bar message, null).</summary>
+        internal static string AddPayment(Form f)
+        {
+            var d = Main(f);
+            var di = f.App.Company.DI;
+            bool incoming = d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase);
+            var rec = d.Records[0];
+            var lines = PaymentLines(f);
+            double total = lines.Sum(l => Num(l["SumApplied"]));
+            double cash = Num(d.GetValue("CashSum", 0));
+            if (lines.Count == 0 || d.GetValue("CashAcct", 0) == "" || Math.Abs(cash - total) > 0.005)
+            {
+                f.App.StatusBar.SetText("Payment means total must equal the document total", BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Error);
+                return null;
+            }
+            Func<string, int> next = sql => { var t = di.ExecuteTable(sql); return t.Rows.Count > 0 && !(t.Rows[0][0] is DBNull) ? Convert.ToInt32(t.Rows[0][0]) + 1 : 1; };
+            int entry = next("SELECT MAX(DocEntry) FROM " + d.TableName);
+            int number = entry;
+            string series = d.GetValue("Series", 0);
+            if (series != "")
+            {
+                var s = di.ExecuteTable("SELECT NextNumber FROM NNM1 WHERE Series = " + Fmt.Quote(series));
+                if (s.Rows.Count > 0 && !(s.Rows[0][0] is DBNull)) { number = Convert.ToInt32(s.Rows[0][0]); di.ExecuteTable("UPDATE NNM1 SET NextNumber = NextNumber + 1 WHERE Series = " + Fmt.Quote(series)); }
+            }
+            string date = d.GetValue("DocDate", 0) != "" ? d.GetValue("DocDate", 0) : DateTime.Today.ToString("yyyyMMdd", Fmt.Inv);
+            int trans = next("SELECT MAX(TransId) FROM OJDT");
+            rec["DocEntry"] = entry.ToString(Fmt.Inv); rec["DocNum"] = number.ToString(Fmt.Inv); rec["DocDate"] = date; rec["TransId"] = trans.ToString(Fmt.Inv);
+            rec["DocTotal"] = total.ToString("R", Fmt.Inv);
+            if (f.HasItem("58") && ((OptionBtn)f.Items.Item("58").Specific).Selected) rec["DocType"] = "A";
+            foreach (string k in new[] { "DocDueDate", "TaxDate" }) if (d.GetValue(k, 0) == "") rec[k] = date;
+            var cols = rec.Keys.Where(k => d.Fields.Has(k)).ToList();
+            di.ExecuteTable("INSERT INTO " + Fmt.N(d.TableName) + " (" + string.Join(", ", cols.Select(Fmt.N)) + ") VALUES (" + string.Join(", ", cols.Select(c => Lit(d, c, rec[c]))) + ")");
+            string lt = incoming ? "RCT4" : "VPM4";
+            var ltCols = di.ExecuteTable("SELECT * FROM " + lt + " WHERE 1=0").Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName).ToList();
+            string jdt1 = "INSERT INTO JDT1 (TransId, Line_ID, Account, ShortName, Debit, Credit, LineMemo, RefDate, DueDate, TaxDate, ProfitCode, Project, TransType) VALUES ";
+            string memo = Fmt.Quote((incoming ? "Incoming payment " : "Outgoing payment ") + number);
+            Func<int, string, double, double, string, string, string> jl = (n, acct, deb, cred, ocr, prj) => "(" + trans + ", " + n + ", " + Fmt.Quote(acct) + ", " + Fmt.Quote(acct) + ", "
+                + deb.ToString("R", Fmt.Inv) + ", " + cred.ToString("R", Fmt.Inv) + ", " + memo + ", " + Fmt.Quote(date) + ", " + Fmt.Quote(date) + ", " + Fmt.Quote(date) + ", "
+                + Fmt.Quote(ocr) + ", " + Fmt.Quote(prj) + ", " + Fmt.Quote(incoming ? "24" : "46") + ")";
+            var je = new List<string> { jl(0, d.GetValue("CashAcct", 0), incoming ? cash : 0, incoming ? 0 : cash, "", "") };
+            for (int i = 0; i < lines.Count; i++)
+            {
+                var l = lines[i];
+                l["DocNum"] = entry.ToString(Fmt.Inv); l["LineId"] = i.ToString(Fmt.Inv);
+                l["AcctName"] = Convert.ToString(di.ExecuteTable("SELECT AcctName FROM OACT WHERE AcctCode = " + Fmt.Quote(l["AcctCode"])).Rows.Cast<System.Data.DataRow>().Select(r => r[0]).FirstOrDefault());
+                var lc = l.Keys.Where(k => ltCols.Contains(k, StringComparer.OrdinalIgnoreCase)).ToList();
+                di.ExecuteTable("INSERT INTO " + lt + " (" + string.Join(", ", lc.Select(Fmt.N)) + ") VALUES (" + string.Join(", ", lc.Select(c => Fmt.Quote(l[c]))) + ")");
+                double a = Num(l["SumApplied"]);
+                je.Add(jl(i + 1, l["AcctCode"], incoming ? 0 : a, incoming ? a : 0, l["OcrCode"], l["Project"]));
+            }
+            di.ExecuteTable("INSERT INTO OJDT (TransId, Number, RefDate, DueDate, TaxDate, Memo, TransType, BaseRef, LocTotal) VALUES (" + trans + ", " + trans + ", " + Fmt.Quote(date) + ", "
+                + Fmt.Quote(date) + ", " + Fmt.Quote(date) + ", " + memo + ", " + Fmt.Quote(incoming ? "24" : "46") + ", " + Fmt.Quote(number.ToString(Fmt.Inv)) + ", " + total.ToString("R", Fmt.Inv) + ")");
+            di.ExecuteTable(jdt1 + string.Join(", ", je));
+            return entry.ToString(Fmt.Inv);
+        }
 
         /// <summary>The key of the main table's current record (DocEntry or Code, else its first column).</summary>
         internal static string Key(Form f)

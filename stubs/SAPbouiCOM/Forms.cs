@@ -22,7 +22,7 @@ namespace SAPbouiCOM
             if (i < 0 || i >= List.Count) throw new IndexOutOfRangeException("Form index out of range: " + i);
             return List[i];
         }
-        internal Form ActiveFormOrNull { get { return List.LastOrDefault(f => f.Visible && f.TypeEx != "169") ?? List.LastOrDefault(f => f.TypeEx != "169"); } }
+        internal Form ActiveFormOrNull { get { return List.LastOrDefault(f => (f.Visible || f.Loading) && f.TypeEx != "169") ?? List.LastOrDefault(f => f.TypeEx != "169"); } }
         public Form ActiveForm { get { return ActiveFormOrNull ?? throw new InvalidOperationException("Form - No active form"); } }
         /// <summary>The form of a type with the given type count (0: the last opened of that type).</summary>
         public Form GetForm(string Type, int Count)
@@ -50,6 +50,10 @@ namespace SAPbouiCOM
         internal bool LoadAll;
         /// <summary>Stand-in attribute SaveRecord="1": a client form that shows one record of its main table (e.g. the company's settings) and writes it back on OK in update mode.</summary>
         internal bool SaveRecord;
+        /// <summary>The client form this one was opened from by one of its buttons (e.g. a payment's payment means), "" for others.</summary>
+        internal string ParentUid = "";
+        /// <summary>A client form the client is opening (its load events run): it is the active form already.</summary>
+        internal bool Loading;
         internal readonly Dictionary<string, bool> MenuEnabled = new Dictionary<string, bool>();
         internal Form(Application app, string uid, string type)
         {
@@ -133,17 +137,22 @@ namespace SAPbouiCOM
             App.RaiseItem(this, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
-        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after.</summary>
+        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after;
+        /// when it was the active form, the form below it becomes active (et_FORM_ACTIVATE).</summary>
         public void Close()
         {
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
+            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
             App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, false);
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
+            // the form below the closed active one becomes the active form
+            Form next = App.Forms.ActiveFormOrNull;
+            if (active && next != null && next.Visible) App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>
@@ -157,6 +166,8 @@ namespace SAPbouiCOM
                 case BoFormMode.fm_UPDATE_MODE:
                     {
                         if (!managed) { Mode = BoFormMode.fm_OK_MODE; return true; }
+                        // a form opened from another client form (payment means) keeps its values in that form's data sources: OK closes it
+                        if (ParentUid != "") { Close(); return true; }
                         if (!App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_UPDATE, true, ClientActions.Key(this))) return false;
                         string key = ClientActions.Save(this, false);
                         Mode = BoFormMode.fm_OK_MODE;
@@ -167,9 +178,11 @@ namespace SAPbouiCOM
                     {
                         if (!managed) return true;
                         if (!App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_ADD, true, "")) return false;
-                        string key = ClientActions.Save(this, true);
+                        string key = ClientActions.Payment(this) ? ClientActions.AddPayment(this) : ClientActions.Save(this, true);
+                        if (key == null) return false;
                         App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_ADD, false, key);
                         if (BusinessObjectType != "") ClientActions.ClearData(this);
+                        else if (ClientActions.Payment(this)) { ClientActions.ClearData(this); ClientActions.NewDocument(this); }
                         return true;
                     }
                 case BoFormMode.fm_FIND_MODE:

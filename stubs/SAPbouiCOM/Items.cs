@@ -162,7 +162,7 @@ namespace SAPbouiCOM
                     if (ClientMenus.FormOfButton.TryGetValue(Owner.TypeEx + "|" + UniqueID, out string next))
                     {
                         app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID);
-                        ClientForms.Open(app, next);
+                        ClientForms.Open(app, next, Owner);
                         return;
                     }
                     if (UniqueID == "1") { ok = Owner.DefaultAction(); if (Owner.Closed) return; }

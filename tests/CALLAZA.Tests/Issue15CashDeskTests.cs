@@ -113,6 +113,69 @@ namespace CALLAZA.Tests
             }
         }
 
+        /// <summary>A cash voucher entered on the client's payment form that the cash desk opened: default cash operation, a line on account, the
+        /// payment means (the add-on fills them) and Add.</summary>
+        private static void Voucher(ProgramHost h, SAPbouiCOM.Form f, string amount)
+        {
+            ProgramHost.Within(() =>
+            {
+                Pick(f, "74", "EUR");
+                f.Items.Item("58").Click();
+                h.App.ActivateMenuItem("1292");
+                SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(f, "71");
+                m.Columns.Item("8").Cells.Item(1).Click();
+                ((SAPbouiCOM.EditText)m.Columns.Item("5").Cells.Item(1).Specific).Value = amount;
+                f.Items.Item("1").Click();
+            });
+        }
+
+        private static string Row(ProgramHost h, string sql) { return string.Join("|", h.Query(sql).Rows[0].ItemArray.Select(Convert.ToString)); }
+
+        [Fact]
+        public void Cash_disbursement_and_cash_receipt_are_added_through_the_clients_payment_forms_with_the_cash_desks_fields()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.Query("INSERT INTO OVTG (Code, Name, Rate, Category) VALUES ('V20', 'Input VAT 20', 20, 'I'), ('O20', 'Output VAT 20', 20, 'O')");
+                h.Query("INSERT INTO NNM1 (ObjectCode, Series, SeriesName, InitialNum, NextNumber, Locked, Indicator) VALUES ('24', 30, 'PDP1', 1, 501, 'N', 'Default'), ('46', 31, 'PDV1', 1, 801, 'N', 'Default')");
+                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211000', 'PD')");
+                h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\", \"U_KodDPH\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'V', 'SLU', 'Services', '518000', 'V20'), ('00000002', '00000002', 2, '*', 'P', 'TRZ', 'Sales in cash', '604000', 'O20')");
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+                int from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
+                    list.Items.Item("CALLAZA_BOP").Click();
+                });
+                // the cash desk's button opens the client's outgoing payment as its cash disbursement
+                SAPbouiCOM.Form f = h.Form("426");
+                Assert.Equal("Cash disbursement - cash desk P01", f.Title);
+                Assert.Equal("P01", Spec<SAPbouiCOM.EditText>(f, "ePokl").Value);
+                Assert.Equal("31", Spec<SAPbouiCOM.ComboBox>(f, "87").Value);
+                Voucher(h, f, "25.5");
+                Assert.DoesNotContain("[MessageBox]", Out(from));
+                Assert.Equal("1|801|A|P01|211000|25.5", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM OVPM"));
+                Assert.Equal("518000|Services|V20|25.5|SLU", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM VPM4"));
+                // the balance of the cash desk after the add
+                Assert.Equal("-25.5", h.Form("426").DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
+
+                // its receipt button: the cash desk opens the client's incoming payment for it next
+                ProgramHost.Within(() => f.Items.Item("KL_Prijem").Click());
+                f = h.Form("170");
+                Assert.Equal("Cash receipt - cash desk P01", f.Title);
+                Voucher(h, f, "100");
+                Assert.Equal("1|501|A|P01|211000|100", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM ORCT"));
+                Assert.Equal("604000|Sales in cash|O20|100|TRZ", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM RCT4"));
+                Assert.Equal("74.5", f.DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
+                Assert.Equal("74.5", Row(h, "SELECT SUM(Debit - Credit) FROM JDT1 WHERE Account = '211000'"));
+            }
+        }
+
         /// <summary>The client's General Settings (menu 8199): the account-segment separator changed and OK pressed.</summary>
         private static void ChangeSeparator(ProgramHost h, string separator)
         {
