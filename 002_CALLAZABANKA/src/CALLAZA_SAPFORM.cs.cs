@@ -916,8 +916,7 @@ namespace CALLAZA.BANKA
         }
 
         /// <summary>
-        /// Tlac pokladnicneho dokladu po pridani (170 prijem, 426 vydaj): doklad tlaci klient sam podla
-        /// nastavenia tlace dokladov ("tlacit pri pridani"); add-on k tomu nic nepridava.
+        /// Tlac pokladnicneho dokladu po pridani (170 prijem, 426 vydaj).
         /// </summary>
         private void CALLAZA_m_HandlePrinting(string callaza_a_sFormTypeEx)
         {

@@ -83,6 +83,11 @@ namespace CALLAZA.Tests
                     Set(d, "CALLAZA_ENAZ", "Cash desk Bratislava");
                     SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(d, "CALLAZA_MOPER");
                     Assert.Equal(1, m.RowCount);
+                    // a cash desk needs at least one cash operation
+                    from = Mark();
+                    d.Items.Item("1").Click();
+                    Assert.Contains("[MessageBox] Enter at least one cash operation.", Out(from));
+                    Assert.Equal("Main cash desk", h.Query("SELECT \"U_NazPokl\" FROM \"@WELRILIO_BCISPOKL\"").Rows[0][0]);
                     foreach (var op in new[] { new[] { "P", "TRZ", "Sales in cash", "604000" }, new[] { "V", "SLU", "Services", "518000" } })
                     {
                         int r = m.RowCount;
@@ -146,7 +151,12 @@ namespace CALLAZA.Tests
                 h.PermitModul("POKL");
                 h.OpenMenu("CALLAZA_KB_Pokladna");
                 SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+                // without a chosen cash desk no payment form opens
                 int from = Mark();
+                ProgramHost.Within(() => list.Items.Item("CALLAZA_BOP").Click());
+                Assert.Contains("[MessageBox] Select a cash desk first (click its row number).", Out(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "426");
+                from = Mark();
                 ProgramHost.Within(() =>
                 {
                     Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
