@@ -369,7 +369,8 @@ namespace SAPbouiCOM
         }
         internal ValidValue Find(object key, BoSearchKey how)
         {
-            if (how == BoSearchKey.psk_Index) { int i = Convert.ToInt32(key); return i >= 0 && i < List.Count ? List[i] : null; }
+            // by index; a text that is no number is taken as the value, as the client does
+            if (how == BoSearchKey.psk_Index && (!(key is string) || int.TryParse((string)key, out _))) { int i = Convert.ToInt32(key); return i >= 0 && i < List.Count ? List[i] : null; }
             string s = Convert.ToString(key, Fmt.Inv);
             return List.FirstOrDefault(v => (how == BoSearchKey.psk_ByDescription ? v.Description : v.Value) == s)
                 ?? List.FirstOrDefault(v => string.Equals((how == BoSearchKey.psk_ByDescription ? v.Description : v.Value).Trim(), s.Trim(), StringComparison.OrdinalIgnoreCase));

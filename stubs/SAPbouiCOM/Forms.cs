@@ -137,11 +137,15 @@ namespace SAPbouiCOM
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
+            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
             App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, false);
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
+            // the form that comes to the front gets the focus back, as in the client
+            var next = active ? App.Forms.ActiveFormOrNull : null;
+            if (next != null && next.TypeEx != "169") App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>

@@ -80,5 +80,65 @@ namespace CALLAZA.Tests
                 Assert.Equal(0.0, Convert.ToDouble(h.Query("SELECT SUM(BalDueDeb + BalDueCred) FROM JDT1 WHERE ShortName IN ('C1', 'S1')").Rows[0][0]));
             }
         }
+
+        /// <summary>A factor, two customers with one open A/R invoice each, and the factoring settings (accounts, references).</summary>
+        private static void FactoringData(ProgramHost h)
+        {
+            h.Query("INSERT INTO OCRD (CardCode, CardName, CardType, DebPayAcct) VALUES ('F1', 'Factor Bank', 'C', '378100'), "
+                + "('C1', 'Customer One', 'C', '311000'), ('C2', 'Customer Two', 'C', '311000')");
+            h.Query("INSERT INTO OINV (DocEntry, DocNum, ObjType, DocDate, DocDueDate, TaxDate, VatDate, CardCode, CardName, DocCur, DocTotal, PaidToDate, DocStatus, CANCELED) VALUES "
+                + "(1, 101, '13', '20261201', '20261231', '20261201', '20261201', 'C1', 'Customer One', 'EUR', 100, 0, 'O', 'N'), "
+                + "(2, 102, '13', '20261202', '20270101', '20261202', '20261202', 'C2', 'Customer Two', 'EUR', 250, 50, 'O', 'N')");
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_FPPAC, U_WELRILIO_FOPAC, U_WELRILIO_FHIV, U_WELRILIO_FDAT, U_WELRILIO_FPPR, U_WELRILIO_FOPR, U_KELAR_FOZD) "
+                + "VALUES ('1', '1', '379100', '546100', 'N', 'N', 'ASSIGNED', 'WRITTEN-OFF', 'N')");
+            ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+        }
+
+        /// <summary>The factoring document of the factor F1 over both open invoices, added with "1".</summary>
+        private static Form AddFactoring(ProgramHost h)
+        {
+            h.PermitModul("FAKTOR");
+            h.OpenMenu("CALLAZA_KB_Faktor");
+            Form fakt = h.Form("CALLAZA_FDFAKT");
+            ProgramHost.Within(() =>
+            {
+                Assert.Equal(BoFormMode.fm_ADD_MODE, fakt.Mode);
+                h.App.PlayChooseFromList(fakt.UniqueID, "CALLAZA_ECC", "", -1, new[] { "F1" });
+                fakt.Items.Item("CALLAZA_BADD").Click();
+                Form sel = h.Form("CALLAZA_FVFAKT");
+                sel.Items.Item("CALLAZA_BFIL").Click();
+                var m = (Matrix)sel.Items.Item("CALLAZA_MDOC").Specific;
+                Assert.Equal(2, m.RowCount);
+                m.Columns.Item("Col2").Cells.Item(1).Click();
+                m.Columns.Item("Col2").Cells.Item(2).Click();
+                sel.Items.Item("CALLAZA_BNEXT").Click();
+                Assert.Equal(2, ((Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific).RowCount);
+                fakt.Items.Item("1").Click();
+            });
+            return fakt;
+        }
+
+        [Fact]
+        public void Factoring_of_two_invoices_is_added_with_a_journal_entry_for_each()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                AddFactoring(h);
+                DataTable head = h.Query("SELECT DocEntry, U_CardCode FROM \"@WELRILIO_BFAKT\"");
+                Assert.Equal(1, head.Rows.Count);
+                Assert.Equal("F1", head.Rows[0]["U_CardCode"]);
+                DataTable lines = h.Query("SELECT U_BaseRef, U_BaseType, U_BaseEntr, U_FPPAcct, U_FOPAcct, U_TransId FROM \"@WELRILIO_BFAKT1\" ORDER BY LineId");
+                Assert.Equal(new[] { "101", "102" }, lines.Rows.Cast<System.Data.DataRow>().Select(r => r["U_BaseRef"].ToString()));
+                foreach (var (row, customer, amount) in new[] { (0, "C1", 100.0), (1, "C2", 200.0) })
+                {
+                    Assert.Equal("379100", lines.Rows[row]["U_FPPAcct"]);
+                    DataTable je = h.Query("SELECT Account, ShortName, Debit, Credit, Ref1 FROM JDT1 WHERE TransId = " + lines.Rows[row]["U_TransId"] + " ORDER BY Line_ID");
+                    Assert.Equal(new[] { "378100|F1|" + amount + "|0", "379100|379100|0|" + amount, "546100|546100|" + amount + "|0", "311000|" + customer + "|0|" + amount },
+                        je.Rows.Cast<System.Data.DataRow>().Select(r => r["Account"] + "|" + r["ShortName"] + "|" + Convert.ToDouble(r["Debit"]) + "|" + Convert.ToDouble(r["Credit"])));
+                    Assert.Equal(lines.Rows[row]["U_BaseRef"].ToString(), je.Rows[3]["Ref1"].ToString());
+                }
+            }
+        }
     }
 }
