@@ -280,8 +280,9 @@ namespace SAPbouiCOM
             return bubble;
         }
 
-        /// <summary>Plays a right click on a form item (or a matrix cell): raises the right-click event before and after.</summary>
-        public bool PlayRightClick(string FormUID, string ItemUID, string ColUID = "", int Row = -1)
+        /// <summary>Plays a right click on a form item (or a matrix cell): raises the right-click event before and after; with
+        /// <paramref name="MenuUID"/> the user picks that entry of the context menu in between.</summary>
+        public bool PlayRightClick(string FormUID, string ItemUID, string ColUID = "", int Row = -1, string MenuUID = null)
         {
             var h = RightClickEvent;
             if (h == null) return true;
@@ -289,6 +290,7 @@ namespace SAPbouiCOM
             foreach (bool before in new[] { true, false })
             {
                 if (!before && !bubble) break;
+                if (!before && MenuUID != null) ActivateMenuItem(MenuUID);
                 var e = new ContextMenuInfo { FormUID = FormUID, ItemUID = ItemUID ?? "", ColUID = ColUID ?? "", Row = Row, BeforeAction = before, ActionSuccess = !before };
                 OnUi(() =>
                 {

@@ -126,10 +126,14 @@ namespace SAPbouiCOM
         internal static string Folder { get { return Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "ClientForms"); } }
 
         /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.</summary>
-        internal static Form Open(Application app, string type)
+        internal static Form Open(Application app, string type) { return Open(app, type, null); }
+
+        /// <summary>As <see cref="Open(Application, string)"/>; <paramref name="show"/>, when given, loads the record the form shows before it comes to the front.</summary>
+        internal static Form Open(Application app, string type, Action<Form> show)
         {
             string file = Path.Combine(Folder, type + ".srf");
             if (!File.Exists(file)) throw new InvalidOperationException("Client form " + type + " is not in the stand-in (" + file + ")");
+            Form prev = app.Forms.ActiveFormOrNull;
             Form f = FormXml.Load(app, File.ReadAllText(file), app.NextFormUid(), false);
             string udf = Path.Combine(Folder, "-" + type + ".srf");
             Form u = null;
@@ -144,14 +148,17 @@ namespace SAPbouiCOM
             if (u != null) app.RaiseItem(u, BoEventTypes.et_FORM_LOAD, false);
             f.Visible = true;
             if (u != null) u.Visible = true;
-            if (f.LoadAll)
+            if (show != null) show(f);
+            else if (f.LoadAll)
             {
                 // a list form (stand-in attribute LoadAll="1"): all rows of its table, shown in its matrices
                 foreach (DBDataSource d in f.DataSources.DBDataSources.List) d.Query(null);
                 foreach (Item it in f.Items.List) if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
             }
             else if (f.Mode == BoFormMode.fm_OK_MODE && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
-            f.Select();
+            // the new form comes to the front: the one before loses the focus, the new one gets it
+            if (prev != null && prev != f) app.RaiseItem(prev, BoEventTypes.et_FORM_DEACTIVATE, false);
+            if (!f.Closed) { app.Forms.Activate(f); app.RaiseItem(f, BoEventTypes.et_FORM_ACTIVATE, false); }
             return f;
         }
 
@@ -183,10 +190,10 @@ namespace SAPbouiCOM
             return "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><" + root + "><" + kf + ">" + System.Security.SecurityElement.Escape(key) + "</" + kf + "></" + root + ">";
         }
 
-        /// <summary>The client form that shows an object (linked buttons): 1 -> 804, 2 -> 134, 24 -> 170, 30 -> 392, 46 -> 426.</summary>
+        /// <summary>The client form that shows an object (linked buttons): 1 -> 804, 2 -> 134, 24 -> 170, 30 -> 392, 46 -> 426, 321 (internal reconciliation) -> 10000006.</summary>
         internal static string FormOfObject(string type)
         {
-            switch (type) { case "1": return "804"; case "2": return "134"; case "24": return "170"; case "30": return "392"; case "46": return "426"; default: return null; }
+            switch (type) { case "1": return "804"; case "2": return "134"; case "24": return "170"; case "30": return "392"; case "46": return "426"; case "321": return "10000006"; default: return null; }
         }
 
         /// <summary>What the client does for a linked button: opens the object's form showing the record with this key.</summary>
@@ -194,13 +201,15 @@ namespace SAPbouiCOM
         {
             string ft = FormOfObject(objectType);
             if (ft == null || string.IsNullOrEmpty(key)) return;
-            Form f = ClientForms.Open(app, ft);
-            var d = Main(f);
-            if (d == null) return;
-            var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
-            d.Query(c);
-            if (d.Size == 0) { d.InsertRecord(0); return; }
-            Loaded(f, d);
+            ClientForms.Open(app, ft, f =>
+            {
+                var d = Main(f);
+                if (d == null) return;
+                var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+                d.Query(c);
+                if (d.Size == 0) d.InsertRecord(0);
+                else Loaded(f, d);
+            });
         }
 
         internal static string TableOfObject(string type)

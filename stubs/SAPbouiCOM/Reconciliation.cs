@@ -2,7 +2,8 @@
 // form (120060803) names the business partners (item 120000008, and a further one in 10000085); its reconciliation form
 // (120060805) lists their open journal lines (JDT1) and, on "Reconcile" (120000001), reconciles the ticked lines plainly on
 // the company database: a reconciliation OITR with one ITR1 row per line, the lines' open balances closed. The form then
-// shows that reconciliation (data source OITR) in OK mode.
+// shows that reconciliation (data source OITR) in OK mode. The form that shows a reconciliation (10000006, opened by its linked
+// button, object 321) cancels it with "Cancel Reconciliation" (10000011).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +14,27 @@ namespace SAPbouiCOM
 {
     internal static class ClientReconciliation
     {
+        /// <summary>"Cancel Reconciliation" (10000011) on the form showing a reconciliation (10000006): the reconciliation is marked
+        /// cancelled and its lines are open again with the amounts they were reconciled with.</summary>
+        internal static bool Cancel(Form f)
+        {
+            var d = f.DataSources.DBDataSources.Item("OITR");
+            string num = d.Size > 0 ? d.GetValue("ReconNum", 0) : "";
+            var di = f.App.Company.DI;
+            if (num == "" || d.GetValue("Canceled", 0) == "Y")
+            {
+                f.App.StatusBar.SetText("The reconciliation cannot be cancelled", BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Error);
+                return false;
+            }
+            foreach (SD.DataRow r in di.ExecuteTable("SELECT TransId, TransRowId, ReconSum, IsCredit FROM ITR1 WHERE ReconNum = " + num).Rows)
+                di.ExecuteTable("UPDATE JDT1 SET BalDueDeb = IFNULL(BalDueDeb, 0) + " + (Fmt.FromDb(r[3]) == "C" ? "0" : Fmt.FromDb(r[2])) + ", BalDueCred = IFNULL(BalDueCred, 0) + "
+                    + (Fmt.FromDb(r[3]) == "C" ? Fmt.FromDb(r[2]) : "0") + ", IntrnMatch = 0 WHERE TransId = " + Fmt.FromDb(r[0]) + " AND Line_ID = " + Fmt.FromDb(r[1]));
+            di.ExecuteTable("UPDATE OITR SET Canceled = 'Y' WHERE ReconNum = " + num);
+            var c = new Conditions(); var x = c.Add(); x.Alias = "ReconNum"; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = num;
+            d.Query(c);
+            return true;
+        }
+
         /// <summary>Origin of a journal line as the reconciliation form shows it, by the transaction type.</summary>
         static string Origin(string transType)
         {
@@ -43,8 +65,13 @@ namespace SAPbouiCOM
             m.Clear();
             if (codes.Count == 0) return;
             var di = f.App.Company.DI;
-            string cur = Convert.ToString(di.ExecuteTable("SELECT MainCurncy FROM OADM").Rows[0][0]);
-            var t = di.ExecuteTable("SELECT T0.TransId, T0.Line_ID, T1.TransType, T1.BaseRef, T0.Ref2, IFNULL(T0.BalDueDeb, 0) - IFNULL(T0.BalDueCred, 0), T0.FCCurrency, "
+            // amounts as the client shows them: the company's separators, the currency on its side
+            var adm = di.ExecuteTable("SELECT MainCurncy, DecSep, ThousSep, CurOnRight, SumDec FROM OADM").Rows[0];
+            string cur = Convert.ToString(adm[0]);
+            var nf = new NumberFormatInfo { NumberDecimalSeparator = Fmt.FromDb(adm[1]) == "" ? "." : Fmt.FromDb(adm[1]), NumberGroupSeparator = Fmt.FromDb(adm[2]) };
+            string pattern = "#,##0." + new string('0', adm[4] is DBNull ? 2 : Convert.ToInt32(adm[4]));
+            Func<string, double, string> amount = (c, v) => Fmt.FromDb(adm[3]) == "Y" ? Math.Abs(v).ToString(pattern, nf) + " " + c : c + " " + Math.Abs(v).ToString(pattern, nf);
+            var t = di.ExecuteTable("SELECT T0.TransId, T0.Line_ID, T1.TransType, T1.BaseRef, T0.Ref1, IFNULL(T0.BalDueDeb, 0) - IFNULL(T0.BalDueCred, 0), T0.FCCurrency, "
                 + "IFNULL(T0.BalFcDeb, 0) - IFNULL(T0.BalFcCred, 0), T0.ShortName FROM JDT1 T0 INNER JOIN OJDT T1 ON T1.TransId = T0.TransId WHERE T0.ShortName IN ("
                 + string.Join(", ", codes.Select(Fmt.Quote)) + ") AND (IFNULL(T0.BalDueDeb, 0) <> 0 OR IFNULL(T0.BalDueCred, 0) <> 0) ORDER BY T0.TransId, T0.Line_ID");
             foreach (SD.DataRow r in t.Rows)
@@ -57,8 +84,9 @@ namespace SAPbouiCOM
                 m.Columns.Item("120000005").Values[row - 1] = Origin(type);
                 m.Columns.Item("10000045").Values[row - 1] = baseRef != "" ? baseRef : Fmt.FromDb(r[0]);
                 m.Columns.Item("120000011").Values[row - 1] = Fmt.FromDb(r[4]);
-                m.Columns.Item("120000014").Values[row - 1] = cur + " " + Convert.ToDouble(r[5]).ToString("0.00", Fmt.Inv);
-                m.Columns.Item("120000016").Values[row - 1] = Fmt.FromDb(r[6]) == "" ? "" : Fmt.FromDb(r[6]) + " " + Convert.ToDouble(r[7]).ToString("0.00", Fmt.Inv);
+                // the open amount of the line with its currency (debit and credit lines alike)
+                m.Columns.Item("120000014").Values[row - 1] = amount(cur, Convert.ToDouble(r[5]));
+                m.Columns.Item("120000016").Values[row - 1] = Fmt.FromDb(r[6]) == "" ? "" : amount(Fmt.FromDb(r[6]), Convert.ToDouble(r[7]));
                 Lines[f.UniqueID + "|" + row] = new[] { Fmt.FromDb(r[0]), Fmt.FromDb(r[1]), type, Fmt.FromDb(r[8]), Convert.ToDouble(r[5]).ToString("R", Fmt.Inv) };
             }
         }

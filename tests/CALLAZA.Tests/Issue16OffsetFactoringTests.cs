@@ -92,6 +92,11 @@ namespace CALLAZA.Tests
             h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_FPPAC, U_WELRILIO_FOPAC, U_WELRILIO_FHIV, U_WELRILIO_FDAT, U_WELRILIO_FPPR, U_WELRILIO_FOPR, U_KELAR_FOZD) "
                 + "VALUES ('1', '1', '379100', '546100', 'N', 'N', 'ASSIGNED', 'WRITTEN-OFF', 'N')");
             ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+            // the posting of the first invoice: the customer's receivable
+            Journal(h, new[] { "C1", "604000" }, 100);
+            h.Query("UPDATE OJDT SET TransType = '13', BaseRef = '101', CreatedBy = 1 WHERE TransId = 1");
+            h.Query("UPDATE JDT1 SET TransType = '13', Ref1 = '101' WHERE TransId = 1");
+            h.Query("UPDATE OINV SET TransId = 1 WHERE DocEntry = 1");
         }
 
         /// <summary>The factoring document of the factor F1 over both open invoices, added with "1".</summary>
@@ -138,6 +143,51 @@ namespace CALLAZA.Tests
                         je.Rows.Cast<System.Data.DataRow>().Select(r => r["Account"] + "|" + r["ShortName"] + "|" + Convert.ToDouble(r["Debit"]) + "|" + Convert.ToDouble(r["Credit"])));
                     Assert.Equal(lines.Rows[row]["U_BaseRef"].ToString(), je.Rows[3]["Ref1"].ToString());
                 }
+            }
+        }
+
+        [Fact]
+        public void Factoring_line_is_reconciled_with_the_invoice_and_the_reconciliation_cancelled()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                Form fakt = AddFactoring(h);
+                string transId = h.Query("SELECT U_TransId FROM \"@WELRILIO_BFAKT1\" WHERE LineId = 1").Rows[0][0].ToString();
+                ProgramHost.Within(() =>
+                {
+                    // the document just added, its first line (invoice 101 of C1) reconciled through the client's internal reconciliation
+                    h.App.ActivateMenuItem("1291");
+                    Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
+                    var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
+                    Assert.Equal(2, m.RowCount);
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    h.App.PlayRightClick(fakt.UniqueID, "CALLAZA_MRIAD", "Col0", 1, "CALLAZA_1294");
+                    fakt.Select();
+                });
+                DataTable recon = h.Query("SELECT T0.ReconNum, T0.Canceled, COUNT(*) FROM OITR T0 INNER JOIN ITR1 T1 ON T1.ReconNum = T0.ReconNum GROUP BY T0.ReconNum, T0.Canceled");
+                Assert.Equal(1, recon.Rows.Count);
+                Assert.Equal("N", recon.Rows[0][1]);
+                Assert.Equal(2L, Convert.ToInt64(recon.Rows[0][2]));
+                string reconNum = recon.Rows[0][0].ToString();
+                Assert.Equal(reconNum, h.Query("SELECT U_ReconNum FROM \"@WELRILIO_BFAKT1\" WHERE LineId = 1").Rows[0][0].ToString());
+                Assert.Equal(0.0, Convert.ToDouble(h.Query("SELECT SUM(BalDueDeb + BalDueCred) FROM JDT1 WHERE ShortName = 'C1'").Rows[0][0]));
+                ProgramHost.Within(() =>
+                {
+                    // the line's reconciliation cancelled: removal date and comment, the reconciliation cancelled, the entry reversed
+                    ((Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific).Columns.Item("Col0").Cells.Item(1).Click();
+                    h.App.PlayRightClick(fakt.UniqueID, "CALLAZA_MRIAD", "Col0", 1, "CALLAZA_1293");
+                    Form get = h.Form("CALLAZA_FDGET");
+                    ((EditText)get.Items.Item("CALLAZA_EDVYR").Specific).Value = "20261215";
+                    ((EditText)get.Items.Item("CALLAZA_EPOZN").Specific).Value = "Returned by the factor";
+                    get.Items.Item("CALLAZA_BDO").Click();
+                });
+                Assert.Equal("Y", h.Query("SELECT Canceled FROM OITR WHERE ReconNum = " + reconNum).Rows[0][0]);
+                DataTable line = h.Query("SELECT U_CTransId, U_CDate, U_Comment FROM \"@WELRILIO_BFAKT1\" WHERE LineId = 1");
+                Assert.Equal("Returned by the factor", line.Rows[0]["U_Comment"]);
+                string reversal = line.Rows[0]["U_CTransId"].ToString();
+                Assert.NotEqual("", reversal);
+                Assert.Equal(transId, h.Query("SELECT StornoToTr FROM OJDT WHERE TransId = " + reversal).Rows[0][0].ToString());
             }
         }
     }
