@@ -190,5 +190,31 @@ namespace CALLAZA.Tests
                 Assert.Equal(transId, h.Query("SELECT StornoToTr FROM OJDT WHERE TransId = " + reversal).Rows[0][0].ToString());
             }
         }
+
+        [Fact]
+        public void Returned_documents_report_opens_in_the_report_viewer()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                // reports log on with integrated security (global settings)
+                if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                    h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (Code, Name) VALUES ('1', '1')");
+                h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
+                h.PermitModul("FAKTOR");
+                h.OpenMenu("CALLAZA_KB_FaktVratDokl");
+                System.Windows.Forms.Form viewer = null;
+                for (int i = 0; i < 100 && viewer == null; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == "FaktVrat");
+                }
+                Assert.NotNull(viewer);
+                var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
+                Assert.Equal(new[] { "@WELRILIO_BFAKT", "@WELRILIO_BFAKT1" },
+                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)crv.ReportSource).Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
+                viewer.BeginInvoke((Action)viewer.Close);
+            }
+        }
     }
 }
