@@ -152,7 +152,7 @@ namespace SAPbouiCOM
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
             // the form below the closed active one becomes the active form
             Form next = App.Forms.ActiveFormOrNull;
-            if (active && next != null && next.Visible) App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
+            if (active && next != null && next.Visible && next.TypeEx != "169") App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>
