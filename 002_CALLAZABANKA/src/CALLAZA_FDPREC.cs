@@ -1080,6 +1080,7 @@ namespace CALLAZA.BANKA
                 if (sValue != "")
                 {
                     CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_CSER", sValue);
+                    retValue = sValue;
                 }
             }
             catch (Exception ex)

@@ -321,6 +321,13 @@ namespace SAPbouiCOM
             return true;
         }
 
+        /// <summary>Opens a choose-from-list as the user does on an item or a matrix cell (its button or Tab): et_CHOOSE_FROM_LIST before,
+        /// then the client's list form of the object with the rows that meet the list's conditions (see ClientChooseFromList).</summary>
+        public Form OpenChooseFromList(string FormUID, string ItemUID, string ColUID = "", int Row = -1)
+        {
+            return ClientChooseFromList.Open(this, Forms.Item(FormUID), ItemUID, ColUID ?? "", Row);
+        }
+
         /// <summary>Plays an application event (shut-down, company or language change) as the client raises it.</summary>
         public void PlayAppEvent(BoAppEventTypes EventType)
         {

@@ -214,6 +214,7 @@ namespace SAPbouiCOM
             {
                 case "1": return "OACT"; case "2": return "OCRD"; case "4": return "OITM"; case "13": return "OINV"; case "14": return "ORIN";
                 case "18": return "OPCH"; case "19": return "ORPC"; case "24": return "ORCT"; case "30": return "OJDT"; case "46": return "OVPM";
+                case "73": return "OSCN";
                 default: return null;
             }
         }
@@ -250,6 +251,9 @@ namespace SAPbouiCOM
             var d = Main(f);
             if (d == null || f.BusinessObjectType == "" || d.Size == 0) return Key(f);
             var di = f.App.Company.DI;
+            // the rows of matrices bound to DB data sources go into their data sources first
+            foreach (Item it in f.Items.List)
+                if (it.Type == BoFormItemTypes.it_MATRIX && ((Matrix)it.Specific).Columns.List.Any(c => c.DataBind.DataBound && c.DataBind.TableName != "")) ((Matrix)it.Specific).FlushToDataSource();
             string kf = KeyField(d);
             var rec = d.Records[0];
             string key = d.GetValue(kf, 0);
@@ -261,6 +265,11 @@ namespace SAPbouiCOM
                 rec[kf] = key;
                 if (d.Fields.Has("DocNum") && (d.GetValue("DocNum", 0) == "" || d.GetValue("DocNum", 0) == "0")) rec["DocNum"] = key;
                 if (d.Fields.Has("Object") && d.GetValue("Object", 0) == "") rec["Object"] = f.BusinessObjectType;
+                if (d.Fields.Has("UserSign") && d.GetValue("UserSign", 0) == "") rec["UserSign"] = di.UserSignature.ToString(Fmt.Inv);
+                // the number taken from the object's default series moves that series on
+                if (d.Fields.Has("DocNum"))
+                    di.ExecuteTable("UPDATE NNM1 SET NextNumber = " + Lit(d, "DocNum", rec["DocNum"]) + " + 1, LastNum = " + Lit(d, "DocNum", rec["DocNum"])
+                        + " WHERE Series = (SELECT DfltSeries FROM ONNM WHERE ObjectCode = " + Fmt.Quote(f.BusinessObjectType) + ") AND NextNumber <= " + Lit(d, "DocNum", rec["DocNum"]));
             }
             if (key == "") throw new InvalidOperationException("Form - the record has no key [" + d.TableName + "." + kf + "]");
             var cols = rec.Keys.Where(k => d.Fields.Has(k)).ToList();

@@ -149,6 +149,7 @@ namespace SAPbouiCOM
         {
             // form-data events and the client's own saving/finding belong to user-defined-object forms and the client's forms
             bool managed = BusinessObjectType != "" || UniqueID.StartsWith("F_");
+            if (ClientChooseFromList.PickSelected(this)) return true;
             switch (Mode)
             {
                 case BoFormMode.fm_OK_MODE: case BoFormMode.fm_VIEW_MODE: Close(); return true;

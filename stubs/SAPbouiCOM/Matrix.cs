@@ -344,6 +344,7 @@ namespace SAPbouiCOM
             app.RaiseItem(f, t, false, item, _c.UniqueID, _row);
             if (t == BoEventTypes.et_MATRIX_LINK_PRESSED) { ClientActions.OpenLinked(app, _c.P.LinkedObject, _c.Cell(_row)); return; }
             if (t == BoEventTypes.et_DOUBLE_CLICK && ClientMenus.FormOfDoubleClick.TryGetValue(f.TypeEx + "|" + item, out string next)) { ClientForms.Open(app, next); return; }
+            if (t == BoEventTypes.et_DOUBLE_CLICK && ClientChooseFromList.Pick(f, new[] { _row })) return;
             if (t == BoEventTypes.et_CLICK && _c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable)
             {
                 if (!app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, true, item, _c.UniqueID, _row)) return;

@@ -348,6 +348,13 @@ internal sealed class UserObjectsMDImpl : XmlObject, UserObjectsMD
             if (R["Name"] == null) Name = Code;
             Tbl.Insert(C, "OUDO", R);
             C.Db.Exec("UPDATE OUTB SET UsedInObj=@p0 WHERE TableName=@p1", Code, TableName.TrimStart('@'));
+            if (R.S("MngSeries") == "Y" && C.Db.Scalar("SELECT 1 FROM ONNM WHERE ObjectCode=@p0", null, Code) == null)
+            {
+                // an object that manages series gets its primary series, the default one, as the server gives it
+                int series = Tbl.Next(C, "NNM1", "Series");
+                C.Db.Exec("INSERT INTO NNM1 (ObjectCode, Series, SeriesName, InitialNum, NextNumber, Locked, GroupCode, Indicator, DocSubType) VALUES (@p0, @p1, 'Primary', 1, 1, 'N', '1', 'Default', '--')", Code, series);
+                C.Db.Exec("INSERT INTO ONNM (ObjectCode, AutoKey, DfltSeries, DocSubType) VALUES (@p0, 1, @p1, '--')", Code, series);
+            }
             SaveLines();
             C.NewObjectCode = Code;
             return 0;

@@ -940,10 +940,9 @@ namespace CALLAZA.Base.Bussiness
                             {
                                 _ValueHide = "";
                             }
-                            // The combo is selected by index, so the value must be a position in
-                            // the list and not a valid value; _ToSet keeps that index text, and it
-                            // is compared below with the previous value string.
-                            _m_cbCombox.Select((object)callaza_a_oValue, SAPbouiCOM.BoSearchKey.psk_Index);
+                            // The combo is selected by the valid value the callers pass; _ToSet
+                            // keeps that value, and it is compared below with the previous value.
+                            _m_cbCombox.Select((object)callaza_a_oValue, SAPbouiCOM.BoSearchKey.psk_ByValue);
                         }
                         break;
                     case SAPbouiCOM.BoFormItemTypes.it_OPTION_BUTTON:

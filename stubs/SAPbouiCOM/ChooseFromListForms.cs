@@ -1,0 +1,70 @@
+// Stand-in for the ERP client's UI API (namespace SAPbouiCOM): the client's choose-from-list window. Opening a choose-from-list on
+// an item or a matrix cell raises et_CHOOSE_FROM_LIST (before); the client then shows the list form of the list's object
+// (ClientForms\<type>.srf, its matrix "7" with columns named as the object's table columns) with the rows that meet the list's
+// conditions. A double click on a row, or "1" with rows selected, closes the list and returns the chosen rows to the form that
+// opened it (et_CHOOSE_FROM_LIST after, SelectedObjects).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SD = System.Data;
+
+namespace SAPbouiCOM
+{
+    internal static class ClientChooseFromList
+    {
+        /// <summary>Object type -> the client's list form that shows it.</summary>
+        static readonly Dictionary<string, string> s_formOfObject = new Dictionary<string, string> { { "73", "10072" } };
+
+        sealed class Pending { public Form Caller; public string Item, Col, Cfl; public int Row; public SD.DataTable Rows; }
+        static readonly Dictionary<string, Pending> s_open = new Dictionary<string, Pending>();
+
+        internal static Form Open(Application app, Form f, string item, string col, int row)
+        {
+            Item it = f.Items.Item(item);
+            string cflUid = col != "" ? ((Matrix)it.Specific).Columns.Item(col).ChooseFromListUID : it.P.CflUid;
+            var cfl = f.ChooseFromLists.Item(cflUid);
+            if (!s_formOfObject.TryGetValue(cfl.ObjectType, out string type)) throw new InvalidOperationException("No list form in the stand-in for object " + cfl.ObjectType);
+            string table = ClientActions.TableOfObject(cfl.ObjectType) ?? throw new InvalidOperationException("No table known for object " + cfl.ObjectType);
+            if (!app.RaiseItem(f, BoEventTypes.et_CHOOSE_FROM_LIST, true, item, col, row, false, true, e => e.ChooseFromListUID = cflUid)) return null;
+            var rows = app.Company.DI.ExecuteTable("SELECT * FROM " + Fmt.N(table) + cfl.GetConditions().ToWhere());
+            Form list = ClientForms.Open(app, type);
+            var m = (Matrix)list.Items.Item("7").Specific;
+            m.Clear();
+            foreach (SD.DataRow r in rows.Rows)
+            {
+                m.AddRow(1, -1);
+                foreach (Column c in m.Columns.List)
+                    if (rows.Columns.Contains(c.UniqueID)) c.Values[m.RowCount - 1] = Fmt.FromDb(r[c.UniqueID]);
+            }
+            s_open[list.UniqueID] = new Pending { Caller = f, Item = item, Col = col, Row = row, Cfl = cflUid, Rows = rows };
+            return list;
+        }
+
+        /// <summary>"1" on a list form: the selected rows are chosen (none selected: nothing happens).</summary>
+        internal static bool PickSelected(Form list)
+        {
+            if (!s_open.ContainsKey(list.UniqueID)) return false;
+            var m = (Matrix)list.Items.Item("7").Specific;
+            Pick(list, m.Selection.OrderBy(x => x).ToArray());
+            return true;
+        }
+
+        /// <summary>Closes the list form and returns the rows (1-based matrix rows) to the form that opened it.</summary>
+        internal static bool Pick(Form list, int[] rows)
+        {
+            if (!s_open.TryGetValue(list.UniqueID, out Pending p)) return false;
+            if (rows.Length == 0) return true;
+            s_open.Remove(list.UniqueID);
+            var sel = p.Rows.Clone();
+            foreach (int r in rows) if (r >= 1 && r <= p.Rows.Rows.Count) sel.ImportRow(p.Rows.Rows[r - 1]);
+            var app = list.App;
+            app.RaiseItem(p.Caller, BoEventTypes.et_CHOOSE_FROM_LIST, false, p.Item, p.Col, p.Row, true, true,
+                e => { e.ChooseFromListUID = p.Cfl; e.SelectedObjects = sel.Rows.Count > 0 ? DataTable.FromTable(p.Cfl, sel) : null; });
+            list.Close();
+            // the form that opened the list is active again
+            if (app.Forms.ActiveFormOrNull == p.Caller) app.RaiseItem(p.Caller, BoEventTypes.et_FORM_ACTIVATE, false);
+            else p.Caller.Select();
+            return true;
+        }
+    }
+}
