@@ -2,7 +2,8 @@
 // an item or a matrix cell raises et_CHOOSE_FROM_LIST (before); the client then shows the list form of the list's object
 // (ClientForms\<type>.srf, its matrix "7" with columns named as the object's table columns) with the rows that meet the list's
 // conditions. A double click on a row, or "1" with rows selected, closes the list and returns the chosen rows to the form that
-// opened it (et_CHOOSE_FROM_LIST after, SelectedObjects).
+// opened it (et_CHOOSE_FROM_LIST after, SelectedObjects). A search (find mode) that matches several records shows them the same
+// way in the client's list 9999 (matrix "7", columns named as the fields); the chosen record is shown in the form that searched.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ namespace SAPbouiCOM
         /// <summary>Object type -> the client's list form that shows it.</summary>
         static readonly Dictionary<string, string> s_formOfObject = new Dictionary<string, string> { { "73", "10072" } };
 
-        sealed class Pending { public Form Caller; public string Item, Col, Cfl; public int Row; public SD.DataTable Rows; }
+        sealed class Pending { public Form Caller; public string Item, Col, Cfl, Find; public int Row; public SD.DataTable Rows; }
         static readonly Dictionary<string, Pending> s_open = new Dictionary<string, Pending>();
 
         internal static Form Open(Application app, Form f, string item, string col, int row)
@@ -40,6 +41,26 @@ namespace SAPbouiCOM
             return list;
         }
 
+        /// <summary>The records a search matched (the main data source's records) listed in the client's form 9999.</summary>
+        internal static bool OpenFind(Form f, DBDataSource d, string keyField)
+        {
+            if (!System.IO.File.Exists(System.IO.Path.Combine(ClientForms.Folder, "9999.srf"))) return false;
+            Form list = ClientForms.Open(f.App, "9999");
+            var m = (Matrix)list.Items.Item("7").Specific;
+            m.Clear();
+            var keys = new SD.DataTable();
+            keys.Columns.Add(keyField);
+            for (int i = 0; i < d.Size; i++)
+            {
+                m.AddRow(1, -1);
+                foreach (Column c in m.Columns.List)
+                    if (d.Fields.Has(c.UniqueID)) c.Values[m.RowCount - 1] = d.GetValue(c.UniqueID, i);
+                keys.Rows.Add(d.GetValue(keyField, i));
+            }
+            s_open[list.UniqueID] = new Pending { Caller = f, Find = keyField, Rows = keys };
+            return true;
+        }
+
         /// <summary>"1" on a list form: the selected rows are chosen (none selected: nothing happens).</summary>
         internal static bool PickSelected(Form list)
         {
@@ -58,6 +79,14 @@ namespace SAPbouiCOM
             var sel = p.Rows.Clone();
             foreach (int r in rows) if (r >= 1 && r <= p.Rows.Rows.Count) sel.ImportRow(p.Rows.Rows[r - 1]);
             var app = list.App;
+            if (p.Find != null)
+            {
+                list.Close();
+                ClientActions.ShowRecord(p.Caller, Convert.ToString(sel.Rows[0][0]));
+                if (app.Forms.ActiveFormOrNull == p.Caller) app.RaiseItem(p.Caller, BoEventTypes.et_FORM_ACTIVATE, false);
+                else p.Caller.Select();
+                return true;
+            }
             app.RaiseItem(p.Caller, BoEventTypes.et_CHOOSE_FROM_LIST, false, p.Item, p.Col, p.Row, true, true,
                 e => { e.ChooseFromListUID = p.Cfl; e.SelectedObjects = sel.Rows.Count > 0 ? DataTable.FromTable(p.Cfl, sel) : null; });
             list.Close();

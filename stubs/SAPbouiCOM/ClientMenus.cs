@@ -307,8 +307,18 @@ namespace SAPbouiCOM
             }
             d.Query(cond);
             if (d.Size == 0) { d.InsertRecord(0); f.App.StatusBar.SetText("No matching records found", BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Error); return false; }
+            if (d.Size > 1 && ClientChooseFromList.OpenFind(f, d, KeyField(d))) return false;
             while (d.Size > 1) d.RemoveRecord(d.Size - 1);
             return Loaded(f, d);
+        }
+
+        /// <summary>Shows the record of the main table with this key (the one chosen in the client's list of matches).</summary>
+        internal static void ShowRecord(Form f, string key)
+        {
+            var d = Main(f);
+            var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+            d.Query(c);
+            if (d.Size > 0) Loaded(f, d);
         }
 
         /// <summary>Record navigation over the main table by its first column (the key): step +1/-1, first, last, or 0 = reload.</summary>

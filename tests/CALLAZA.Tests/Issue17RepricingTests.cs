@@ -93,5 +93,30 @@ namespace CALLAZA.Tests
                 Assert.Equal(new[] { "P 18 107 7" }, Rows(h, "SELECT U_WELRILIO_TYP, U_WELRILIO_TD, U_WELRILIO_DN, U_WELRILIO_DE FROM \"@WELRILIO_BPREC\""));
             }
         }
+        [Fact]
+        public void A_repricing_document_is_found_through_the_client_list_of_matches_and_shown_with_its_lines()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                string series = Rows(h, "SELECT DfltSeries FROM ONNM WHERE ObjectCode = 'WELRILIO_BPREC'")[0];
+                h.Query("INSERT INTO \"@WELRILIO_BPREC\" (DocEntry, DocNum, Series, Object, UserSign, U_WELRILIO_TYP, U_WELRILIO_PL, U_WELRILIO_DAT) VALUES (1, 1, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260105'), (2, 2, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260106')");
+                h.Query("INSERT INTO \"@WELRILIO_BPREC1\" (DocEntry, LineId, VisOrder, U_WELRILIO_IC, U_WELRILIO_IN, U_WELRILIO_PC, U_WELRILIO_PM, U_WELRILIO_AC, U_WELRILIO_AM) VALUES (1, 1, 0, 'A1', 'Apple', 10, 'EUR', 11, 'EUR'), (2, 1, 0, 'B2', 'Pear', 20, 'EUR', 25, 'EUR'), (2, 2, 1, 'C3', 'Plum', 30, 'EUR', 27, 'EUR')");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1281");
+                    Assert.Equal(BoFormMode.fm_FIND_MODE, f.Mode);
+                    f.Items.Item("1").Click();
+                    SAPbouiCOM.Form list = h.Form("9999");
+                    SAPbouiCOM.Matrix lm = M(list, "7");
+                    Assert.Equal(2, lm.RowCount);
+                    lm.Columns.Item("DocNum").Cells.Item(Enumerable.Range(1, 2).First(r => Cell(lm, "DocNum", r) == "2")).Click(BoCellClickType.ct_Double);
+                    Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+                    Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
+                    Assert.Equal("Primary", ((EditText)f.Items.Item("CALLAZA_ESERN").Specific).Value);
+                    Assert.Equal(new[] { "B2 5 20", "C3 -3 -11.11" }, Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray());
+                });
+            }
+        }
     }
 }
