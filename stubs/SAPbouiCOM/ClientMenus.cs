@@ -249,6 +249,7 @@ namespace SAPbouiCOM
             {
                 case "1": return "OACT"; case "2": return "OCRD"; case "4": return "OITM"; case "13": return "OINV"; case "14": return "ORIN";
                 case "18": return "OPCH"; case "19": return "ORPC"; case "24": return "ORCT"; case "30": return "OJDT"; case "46": return "OVPM";
+                case "73": return "OSCN";
                 default: return null;
             }
         }
@@ -391,6 +392,9 @@ namespace SAPbouiCOM
             var d = Main(f);
             if (d == null || (f.BusinessObjectType == "" && !(f.SaveRecord && !add)) || d.Size == 0) return Key(f);
             var di = f.App.Company.DI;
+            // the rows of matrices bound to DB data sources go into their data sources first
+            foreach (Item it in f.Items.List)
+                if (it.Type == BoFormItemTypes.it_MATRIX && ((Matrix)it.Specific).Columns.List.Any(c => c.DataBind.DataBound && c.DataBind.TableName != "")) ((Matrix)it.Specific).FlushToDataSource();
             string kf = KeyField(d);
             var rec = d.Records[0];
             string key = d.GetValue(kf, 0);
@@ -444,8 +448,18 @@ namespace SAPbouiCOM
             }
             d.Query(cond);
             if (d.Size == 0) { d.InsertRecord(0); f.App.StatusBar.SetText("No matching records found", BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Error); return false; }
+            if (d.Size > 1 && ClientChooseFromList.OpenFind(f, d, KeyField(d))) return false;
             while (d.Size > 1) d.RemoveRecord(d.Size - 1);
             return Loaded(f, d);
+        }
+
+        /// <summary>Shows the record of the main table with this key (the one chosen in the client's list of matches).</summary>
+        internal static void ShowRecord(Form f, string key)
+        {
+            var d = Main(f);
+            var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+            d.Query(c);
+            if (d.Size > 0) Loaded(f, d);
         }
 
         /// <summary>Record navigation over the main table by its first column (the key): step +1/-1, first, last, or 0 = reload.</summary>
