@@ -133,7 +133,7 @@ namespace SAPbouiCOM
         internal static string Folder { get { return Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "ClientForms"); } }
 
         /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.
-        /// A form opened from another client form's button (payment means of a payment) works on that form's DB data sources of the same tables.</summary>
+        /// A form opened from another client form (payment means of a payment) works on that form's DB data sources of the same tables; it is then that form's child (ParentUid).</summary>
         internal static Form Open(Application app, string type, Form parent = null)
         {
             string file = Path.Combine(Folder, type + ".srf");
@@ -141,9 +141,14 @@ namespace SAPbouiCOM
             Form f = FormXml.Load(app, File.ReadAllText(file), app.NextFormUid(), false);
             if (parent != null)
             {
-                f.ParentUid = parent.UniqueID;
                 var own = f.DataSources.DBDataSources.List;
-                for (int i = 0; i < own.Count; i++) own[i] = parent.DataSources.DBDataSources.Find(own[i].TableName) ?? own[i];
+                for (int i = 0; i < own.Count; i++)
+                {
+                    DBDataSource shared = parent.DataSources.DBDataSources.Find(own[i].TableName);
+                    if (shared == null) continue;
+                    own[i] = shared;
+                    f.ParentUid = parent.UniqueID;
+                }
             }
             else if (f.Mode == BoFormMode.fm_ADD_MODE) ClientActions.NewDocument(f);
             string udf = Path.Combine(Folder, "-" + type + ".srf");

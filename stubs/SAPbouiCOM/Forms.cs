@@ -50,7 +50,7 @@ namespace SAPbouiCOM
         internal bool LoadAll;
         /// <summary>Stand-in attribute SaveRecord="1": a client form that shows one record of its main table (e.g. the company's settings) and writes it back on OK in update mode.</summary>
         internal bool SaveRecord;
-        /// <summary>The client form this one was opened from by one of its buttons (e.g. a payment's payment means), "" for others.</summary>
+        /// <summary>The client form this one was opened from and whose data it shows (a payment's payment means), "" for others.</summary>
         internal string ParentUid = "";
         /// <summary>A client form the client is opening (its load events run): it is the active form already.</summary>
         internal bool Loading;
@@ -137,22 +137,17 @@ namespace SAPbouiCOM
             App.RaiseItem(this, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
-        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after;
-        /// when it was the active form, the form below it becomes active (et_FORM_ACTIVATE).</summary>
+        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after.</summary>
         public void Close()
         {
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
-            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
             App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, false);
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
-            // the form below the closed active one becomes the active form
-            Form next = App.Forms.ActiveFormOrNull;
-            if (active && next != null && next.Visible) App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>

@@ -40,7 +40,7 @@ namespace CALLAZA.Tests
             {
                 Set(d, "CALLAZA_EKOD", code);
                 Set(d, "CALLAZA_ENAZ", name);
-                Set(d, "CALLAZA_EUCT", account);
+                h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_EUCT", "", -1, new[] { account });
                 Pick(d, "CALLAZA_CDD", "PD");
                 Pick(d, "CALLAZA_CSPZ", "UP");
                 Pick(d, "CALLAZA_CZAO", "10");
@@ -175,7 +175,12 @@ namespace CALLAZA.Tests
                 Assert.Equal("-25.5", h.Form("426").DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
 
                 // its receipt button: the cash desk opens the client's incoming payment for it next
-                ProgramHost.Within(() => f.Items.Item("KL_Prijem").Click());
+                ProgramHost.Within(() =>
+                {
+                    f.Items.Item("KL_Prijem").Click();
+                    // the cash desks' list becomes the active form again (the client raises its activation)
+                    h.App.PlayItemEvent(new SAPbouiCOM.ItemEvent { FormUID = list.UniqueID, FormTypeEx = list.TypeEx, EventType = SAPbouiCOM.BoEventTypes.et_FORM_ACTIVATE, ItemUID = "", ColUID = "", Row = -1 });
+                });
                 f = h.Form("170");
                 Assert.Equal("Cash receipt - cash desk P01", f.Title);
                 Voucher(h, f, "100");
