@@ -253,7 +253,15 @@ namespace SAPbouiCOM
             return f.BusinessObjectType == "" && d != null && (d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase) || d.TableName.Equals("OVPM", StringComparison.OrdinalIgnoreCase));
         }
 
-        static double Num(string v) { double.TryParse(v, System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
+        static double Num(string v) { double.TryParse(Fmt.NormNumber(v), System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
+
+        /// <summary>The client keeps a payment's total (item 77, local currency) up to date as its lines change, shown as the company writes numbers.</summary>
+        internal static void Totals(Form f)
+        {
+            if (!Payment(f) || !f.HasItem("77")) return;
+            string sep = Convert.ToString(f.App.Company.DI.ExecuteTable("SELECT DecSep FROM OADM").Rows.Cast<System.Data.DataRow>().Select(r => r[0]).FirstOrDefault());
+            ((IHost)f.Items.Item("77")).Raw = PaymentLines(f).Sum(l => Num(l["SumApplied"])).ToString("0.00", Fmt.Inv).Replace(".", sep == "" ? "." : sep);
+        }
 
         /// <summary>The lines of a payment on account (matrix 71): account (column "1", else "8"), description, VAT group, amount (local "5", else foreign
         /// "10000024"), distribution rules, project and the user-defined columns (U_*); lines without an account or an amount are left out.</summary>

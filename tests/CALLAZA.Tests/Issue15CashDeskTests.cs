@@ -120,7 +120,7 @@ namespace CALLAZA.Tests
 
         /// <summary>A cash voucher entered on the client's payment form that the cash desk opened: default cash operation, a line on account, the
         /// payment means (the add-on fills them) and Add.</summary>
-        private static void Voucher(ProgramHost h, SAPbouiCOM.Form f, string amount)
+        private static void Voucher(ProgramHost h, SAPbouiCOM.Form f, string amount, bool round = false)
         {
             ProgramHost.Within(() =>
             {
@@ -130,6 +130,12 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(f, "71");
                 m.Columns.Item("8").Cells.Item(1).Click();
                 ((SAPbouiCOM.EditText)m.Columns.Item("5").Cells.Item(1).Specific).Value = amount;
+                if (round)
+                {
+                    // the rounding goes into the last (new) line
+                    h.App.ActivateMenuItem("1292");
+                    f.Items.Item("btZaokr").Click();
+                }
                 f.Items.Item("1").Click();
             });
         }
@@ -142,10 +148,11 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 Accounts(h);
+                h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Postable, ActCurr, LocManTran) VALUES ('668000', 'Rounding', '668000', 'Y', '##', 'N')");
                 h.Query("INSERT INTO OVTG (Code, Name, Rate, Category) VALUES ('V20', 'Input VAT 20', 20, 'I'), ('O20', 'Output VAT 20', 20, 'O')");
                 h.Query("INSERT INTO NNM1 (ObjectCode, Series, SeriesName, InitialNum, NextNumber, Locked, Indicator) VALUES ('24', 30, 'PDP1', 1, 501, 'N', 'Default'), ('46', 31, 'PDV1', 1, 801, 'N', 'Default')");
-                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\") " +
-                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211000', 'PD')");
+                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\", \"U_SposZaokr\", \"U_ZaokrNa\", \"U_UcetZaokrV\") " +
+                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211000', 'PD', 'UP', '10', '668000')");
                 h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\", \"U_KodDPH\") " +
                     "VALUES ('00000001', '00000001', 1, 'P01', 'V', 'SLU', 'Services', '518000', 'V20'), ('00000002', '00000002', 2, '*', 'P', 'TRZ', 'Sales in cash', '604000', 'O20')");
                 h.PermitModul("POKL");
@@ -167,12 +174,14 @@ namespace CALLAZA.Tests
                 Assert.Equal("Cash disbursement - cash desk P01", f.Title);
                 Assert.Equal("P01", Spec<SAPbouiCOM.EditText>(f, "ePokl").Value);
                 Assert.Equal("31", Spec<SAPbouiCOM.ComboBox>(f, "87").Value);
-                Voucher(h, f, "25.5");
+                // 25.53 rounded up to tenths by the cash desk's rounding (a line on its rounding account)
+                Voucher(h, f, "25.53", true);
                 Assert.DoesNotContain("[MessageBox]", Out(from));
-                Assert.Equal("1|801|A|P01|211000|25.5", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM OVPM"));
-                Assert.Equal("518000|Services|V20|25.5|SLU", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM VPM4"));
+                Assert.Equal("1|801|A|P01|211000|25.6", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM OVPM"));
+                Assert.Equal("518000|Services|V20|25.53|SLU", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM VPM4 WHERE LineId = 0"));
+                Assert.Equal("668000|Rounding|0.07", Row(h, "SELECT AcctCode, Descrip, ROUND(SumApplied, 2) FROM VPM4 WHERE LineId = 1"));
                 // the balance of the cash desk after the add
-                Assert.Equal("-25.5", h.Form("426").DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
+                Assert.Equal("-25.6", h.Form("426").DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
 
                 // its receipt button: the cash desk opens the client's incoming payment for it next
                 ProgramHost.Within(() =>
@@ -186,8 +195,8 @@ namespace CALLAZA.Tests
                 Voucher(h, f, "100");
                 Assert.Equal("1|501|A|P01|211000|100", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM ORCT"));
                 Assert.Equal("604000|Sales in cash|O20|100|TRZ", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM RCT4"));
-                Assert.Equal("74.5", f.DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
-                Assert.Equal("74.5", Row(h, "SELECT SUM(Debit - Credit) FROM JDT1 WHERE Account = '211000'"));
+                Assert.Equal("74.4", f.DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
+                Assert.Equal("74.4", Row(h, "SELECT ROUND(SUM(Debit - Credit), 2) FROM JDT1 WHERE Account = '211000'"));
             }
         }
 
