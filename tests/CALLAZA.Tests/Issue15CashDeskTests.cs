@@ -192,6 +192,17 @@ namespace CALLAZA.Tests
                 });
                 f = h.Form("170");
                 Assert.Equal("Cash receipt - cash desk P01", f.Title);
+                // a voucher number of another cash desk is refused
+                h.Query("INSERT INTO ORCT (DocEntry, DocNum, DocType, U_WELRILIO_Pokl) VALUES (99, 499, 'A', 'P02')");
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    Set(f, "3", "499");
+                    f.Items.Item("1").Click();
+                    Set(f, "3", "");
+                });
+                Assert.Contains("[MessageBox] The document number does not belong to the cash desk P01", Out(from));
+                h.Query("DELETE FROM ORCT");
                 Voucher(h, f, "100");
                 Assert.Equal("1|501|A|P01|211000|100", Row(h, "SELECT DocEntry, DocNum, DocType, U_WELRILIO_Pokl, CashAcct, CashSum FROM ORCT"));
                 Assert.Equal("604000|Sales in cash|O20|100|TRZ", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM RCT4"));
