@@ -139,7 +139,7 @@ namespace SAPbouiCOM
         internal static string Folder { get { return Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "ClientForms"); } }
 
         /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.
-        /// A form opened from another client form's button (payment means of a payment) works on that form's DB data sources of the same tables;
+        /// A form opened from another client form (payment means of a payment) works on that form's DB data sources of the same tables; it is then that form's child (ParentUid);
         /// <paramref name="show"/>, when given, loads the record the form shows before it comes to the front.</summary>
         internal static Form Open(Application app, string type, Form parent = null, Action<Form> show = null)
         {
@@ -149,9 +149,14 @@ namespace SAPbouiCOM
             Form f = FormXml.Load(app, File.ReadAllText(file), app.NextFormUid(), false);
             if (parent != null)
             {
-                f.ParentUid = parent.UniqueID;
                 var own = f.DataSources.DBDataSources.List;
-                for (int i = 0; i < own.Count; i++) own[i] = parent.DataSources.DBDataSources.Find(own[i].TableName) ?? own[i];
+                for (int i = 0; i < own.Count; i++)
+                {
+                    DBDataSource shared = parent.DataSources.DBDataSources.Find(own[i].TableName);
+                    if (shared == null) continue;
+                    own[i] = shared;
+                    f.ParentUid = parent.UniqueID;
+                }
             }
             else if (f.Mode == BoFormMode.fm_ADD_MODE) ClientActions.NewDocument(f);
             string udf = Path.Combine(Folder, "-" + type + ".srf");
@@ -263,7 +268,15 @@ namespace SAPbouiCOM
             return f.BusinessObjectType == "" && d != null && (d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase) || d.TableName.Equals("OVPM", StringComparison.OrdinalIgnoreCase));
         }
 
-        static double Num(string v) { double.TryParse(v, System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
+        static double Num(string v) { double.TryParse(Fmt.NormNumber(v), System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
+
+        /// <summary>The client keeps a payment's total (item 77, local currency) up to date as its lines change, shown as the company writes numbers.</summary>
+        internal static void Totals(Form f)
+        {
+            if (!Payment(f) || !f.HasItem("77")) return;
+            string sep = Convert.ToString(f.App.Company.DI.ExecuteTable("SELECT DecSep FROM OADM").Rows.Cast<System.Data.DataRow>().Select(r => r[0]).FirstOrDefault());
+            ((IHost)f.Items.Item("77")).Raw = PaymentLines(f).Sum(l => Num(l["SumApplied"])).ToString("0.00", Fmt.Inv).Replace(".", sep == "" ? "." : sep);
+        }
 
         /// <summary>The lines of a payment on account (matrix 71): account (column "1", else "8"), description, VAT group, amount (local "5", else foreign
         /// "10000024"), distribution rules, project and the user-defined columns (U_*); lines without an account or an amount are left out.</summary>
