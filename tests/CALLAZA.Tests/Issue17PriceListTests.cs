@@ -59,5 +59,48 @@ namespace CALLAZA.Tests
                 Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
             }
         }
+        /// <summary>An event the user causes without a stand-in action of its own (a header double click, a key press), before and after.</summary>
+        private static void Play(ProgramHost h, SAPbouiCOM.Form f, BoEventTypes type, string item, string col, int row, int key = 0)
+        {
+            foreach (bool before in new[] { true, false })
+                h.App.PlayItemEvent(new ItemEvent { FormUID = f.UniqueID, FormTypeEx = f.TypeEx, FormMode = (int)f.Mode, ItemUID = item, ColUID = col, Row = row, EventType = type, BeforeAction = before, ActionSuccess = !before, CharPressed = key });
+        }
+
+        [Fact]
+        public void Price_list_sorts_by_a_header_searches_refuses_an_unknown_currency_and_clears_all_prices()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel'), ('B2', 'Pear', 'Birne'), ('C3', 'Plum', 'Pflaume')");
+                h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('B2', 1, 20, 'EUR'), ('C3', 1, 30, 'EUR')");
+                h.PermitModul("CENSPEC");
+                SAPbouiCOM.Form f = OpenPriceList(h);
+                SAPbouiCOM.Matrix m = M(f, "CALLAZA_M3");
+                ProgramHost.Within(() =>
+                {
+                    // rows come by foreign name; a double click on the price header sorts by the price, the highest first
+                    Assert.Equal("A1", ((EditText)m.Columns.Item("Col1").Cells.Item(1).Specific).Value);
+                    Play(h, f, BoEventTypes.et_DOUBLE_CLICK, "CALLAZA_M3", "Col5", 0);
+                    Assert.Equal(new[] { "C3", "B2", "A1" }, Enumerable.Range(1, 3).Select(r => ((EditText)m.Columns.Item("Col1").Cells.Item(r).Specific).Value).ToArray());
+                    // the search selects the first row at or below the typed price
+                    ((EditText)f.Items.Item("CALLAZA_E5").Specific).Value = "25";
+                    Play(h, f, BoEventTypes.et_KEY_DOWN, "CALLAZA_E5", "", -1, 53);
+                    Assert.True(m.IsRowSelected(Row(m, "Col1", "B2")));
+                    // an unknown currency is refused with its reason and nothing is written
+                    ((EditText)m.Columns.Item("Col5").Cells.Item(Row(m, "Col1", "A1")).Specific).Value = "5 XYZ";
+                    Assert.Contains("Enter a price and a known currency", ProgramHost.Output.ToString());
+                    f.Items.Item("1").Click();
+                    Assert.Equal(BoFormMode.fm_UPDATE_MODE, f.Mode);
+                    // "8" shows the selection criteria again, for looking only
+                    f.Items.Item("8").Click();
+                    Assert.True(h.Form("608").Visible);
+                    Assert.False(h.Form("608").Items.Item("1").Enabled);
+                    // "9" clears every price; "1" writes them
+                    f.Items.Item("9").Click();
+                    f.Items.Item("1").Click();
+                });
+                Assert.Equal(new[] { "A1 0", "B2 0", "C3 0" }, h.Query("SELECT ItemCode, Price FROM ITM1 WHERE PriceList = 1 ORDER BY ItemCode").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).ToArray());
+            }
+        }
     }
 }
