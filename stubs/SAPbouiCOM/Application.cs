@@ -302,7 +302,7 @@ namespace SAPbouiCOM
         }
 
         /// <summary>Plays a choose-from-list pick: et_CHOOSE_FROM_LIST before, then after with SelectedObjects = the rows of the list's
-        /// object whose key (first column) is one of Keys (objects: 1 OACT, 2 OCRD, 4 OITM, 13 OINV, 14 ORIN, 18 OPCH, 19 ORPC, 24 ORCT, 30 OJDT, 46 OVPM;
+        /// object whose key (first column) is one of Keys (objects: 1 OACT, 2 OCRD, 4 OITM, 13 OINV, 14 ORIN, 18 OPCH, 19 ORPC, 20 OPDN, 23 OQUT, 24 ORCT, 30 OJDT, 46 OVPM, 73 OSCN;
         /// another object: its table named in ObjectTable).</summary>
         public bool PlayChooseFromList(string FormUID, string ItemUID, string ColUID, int Row, string[] Keys, string ObjectTable = null)
         {

@@ -214,7 +214,7 @@ namespace SAPbouiCOM
             {
                 case "1": return "OACT"; case "2": return "OCRD"; case "4": return "OITM"; case "13": return "OINV"; case "14": return "ORIN";
                 case "18": return "OPCH"; case "19": return "ORPC"; case "24": return "ORCT"; case "30": return "OJDT"; case "46": return "OVPM";
-                case "73": return "OSCN";
+                case "20": return "OPDN"; case "23": return "OQUT"; case "73": return "OSCN";
                 default: return null;
             }
         }

@@ -45,7 +45,7 @@ internal sealed class SqlEngine
 {
     #region Connection, schema, transactions
     static readonly Dictionary<string, SqlEngine> Open = new Dictionary<string, SqlEngine>(StringComparer.OrdinalIgnoreCase);
-    internal static readonly string[] DocumentTables = { "ORIN", "OPCH", "ORPC", "ODPI", "ODPO", "ODLN", "ORDN", "OIGE", "ODRF", "ORDR", "OPOR" };
+    internal static readonly string[] DocumentTables = { "ORIN", "OPCH", "ORPC", "ODPI", "ODPO", "ODLN", "ORDN", "OIGE", "ODRF", "ORDR", "OPOR", "OPDN", "OQUT" };
 
     public readonly string Path;
     public SqliteConnection Cn;

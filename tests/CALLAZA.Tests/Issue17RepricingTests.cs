@@ -118,5 +118,28 @@ namespace CALLAZA.Tests
                 });
             }
         }
+        [Fact]
+        public void A_typed_bar_code_fills_its_line_and_an_unknown_or_shared_one_is_refused()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    ((ComboBox)f.Items.Item("CALLAZA_CCEN").Specific).Select("1", BoSearchKey.psk_ByValue);
+                    f.Items.Item("6").Click();
+                    foreach (string code in new[] { "1234", "8589999", "8580002" })
+                    {
+                        SetCell(M(f), "U_WELRILIO_EA", 1, code);
+                        foreach (bool before in new[] { true, false })
+                            h.App.PlayItemEvent(new ItemEvent { FormUID = f.UniqueID, FormTypeEx = f.TypeEx, FormMode = (int)f.Mode, ItemUID = "CALLAZA_MRIAD", ColUID = "U_WELRILIO_EA", Row = 1, EventType = BoEventTypes.et_KEY_DOWN, BeforeAction = before, ActionSuccess = !before, CharPressed = 13 });
+                        if (code != "8580002") Assert.Equal("", Cell(M(f), "U_WELRILIO_IC", 1));
+                    }
+                    Assert.Contains("No item has this bar code.", ProgramHost.Output.ToString());
+                    Assert.Contains("Several items have this bar code; choose the item from the list.", ProgramHost.Output.ToString());
+                    Assert.Equal("B2 Pear 20", Cell(M(f), "U_WELRILIO_IC", 1) + " " + Cell(M(f), "U_WELRILIO_IN", 1) + " " + double.Parse(Cell(M(f), "U_WELRILIO_PC", 1), System.Globalization.CultureInfo.InvariantCulture));
+                });
+            }
+        }
     }
 }

@@ -99,7 +99,7 @@ CREATE TABLE OINV (DocEntry int PRIMARY KEY, DocNum int, Series int, ObjType nva
   Project nvarchar(20), TransId int, ManualNum nvarchar(20), Handwrtten char(1), PeyMethod nvarchar(15), BPLId int, UserSign int, CreateDate datetime);
 CREATE TABLE INV1 (DocEntry int, LineNum int, ItemCode nvarchar(50), Dscription nvarchar(200), Quantity float, Price float, PriceBefDi float, Currency nvarchar(3),
   LineTotal float, TotalFrgn float, AcctCode nvarchar(15), OcrCode nvarchar(8), Project nvarchar(20), VatGroup nvarchar(8), BaseType int, BaseEntry int, BaseLine int, PRIMARY KEY (DocEntry, LineNum));
--- ORIN/RIN1, OPCH/PCH1, ORPC/RPC1, ODPI/DPI1, ODPO/DPO1, ODLN/DLN1, ORDN/RDN1, OIGE/IGE1, ODRF/DRF1, ORDR/RDR1, OPOR/POR1 are
+-- ORIN/RIN1, OPCH/PCH1, ORPC/RPC1, ODPI/DPI1, ODPO/DPO1, ODLN/DLN1, ORDN/RDN1, OIGE/IGE1, ODRF/DRF1, ORDR/RDR1, OPOR/POR1, OPDN/PDN1, OQUT/QUT1 are
 -- made by the stand-in as copies of OINV/INV1 right after this file runs (SqlEngine.DocumentTables).
 CREATE TABLE OITR (ReconNum int PRIMARY KEY, ReconDate datetime, ReconType char(1), Total float, IsCard char(1), CardOrAcct nvarchar(15), Canceled char(1));
 CREATE TABLE ITR1 (ReconNum int, LineSeq int, TransId int, TransRowId int, SrcObjTyp nvarchar(20), SrcObjAbs int, ReconSum float, ReconSumFC float, IsCredit char(1), PRIMARY KEY (ReconNum, LineSeq));
