@@ -137,12 +137,14 @@ namespace SAPbouiCOM
             App.RaiseItem(this, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
-        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after.</summary>
+        /// <summary>Closes the form: et_FORM_CLOSE before (may be cancelled), et_FORM_UNLOAD before, removal, et_FORM_UNLOAD/et_FORM_CLOSE after;
+        /// when it was the active form, the form below it becomes active (et_FORM_ACTIVATE).</summary>
         public void Close()
         {
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
+            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
