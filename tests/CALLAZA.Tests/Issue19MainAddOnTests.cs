@@ -160,7 +160,7 @@ namespace CALLAZA.Tests
                 Click(m, "1");
                 Assert.Equal(SAPbouiCOM.BoFormMode.fm_UPDATE_MODE, f.Mode);
                 Click(f, "1");
-                Assert.Equal("N|Y", string.Join("|", h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') AND IFNULL(\"U_CALLAZA_SCOD\", '') = '' ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+                Assert.Equal("N|Y", string.Join("|", h.Query("SELECT MIN(\"U_CALLAZA_ENBL\") FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') GROUP BY \"U_CALLAZA_CODE\" ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
             }
         }
 
