@@ -150,5 +150,67 @@ namespace CALLAZA.Tests
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
+
+        [Fact]
+        public void Payment_date_in_the_past_is_refused_grouped_payments_are_one_per_partner_in_every_format()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                // a payment date before today: the selection refuses it and no document list opens
+                int from = ProgramHost.Output.ToString().Length;
+                OpenProposal(h, DateTime.Today.AddDays(-1).ToString("yyyyMMdd"));
+                Assert.Contains("The payment date is before the current date.", ProgramHost.Output.ToString().Substring(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+
+                // grouped per partner: a second invoice of the first supplier joins its payment in one ABO payment with the batch's advice number
+                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") " +
+                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0)");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+                ProgramHost.Within(() =>
+                {
+                    f.Items.Item("CALLAZA_HGrp").Click();
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                ProgramHost.Within(() =>
+                {
+                    d.Items.Item("5").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                string abo = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 17050 0000000001 000100", abo);
+                Assert.Contains("1000000013 9990 0000000001 000300", abo);
+                Assert.Equal(3, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Grouped\" = 1 AND \"U_WELRILIO_Finished\" = 1"));
+
+                // the same grouped batch written by each domestic format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
+                int series = 1;
+                foreach (string format in new[] { "A01O", "G01O", "V01O", "M01O", "M03O", "C01O", "D01O" })
+                {
+                    series++;
+                    h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Finished\") " +
+                            "SELECT CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), " + series + ", \"CardCode\", \"CardName\", \"NumAtCard\", '0008', '0000000000', " +
+                            "CASE \"CardCode\" WHEN 'S001' THEN '0100|CZ' ELSE '0300|CZ' END, CASE \"CardCode\" WHEN 'S001' THEN '1000000005' ELSE '1000000013' END, '', 'EUR', CAST(\"DocNum\" AS VARCHAR(20)), \"DocTotal\", \"DocTotal\", 'FA', 1, '2000145399/0800', '" + Tomorrow + "', \"DocEntry\", 1, 'PRIKAZ', 0 FROM \"OPCH\"");
+                    int before = Directory.GetFiles(outDir).Length;
+                    bool done = false, soft;
+                    ProgramHost.Within(() => done = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", true, "PLN", format, series.ToString(), "", out soft));
+                    Assert.True(done, format);
+                    string file = Directory.GetFiles(outDir).OrderBy(File.GetLastWriteTimeUtc).Last();
+                    Assert.Equal(before + 1, Directory.GetFiles(outDir).Length);
+                    string text = File.ReadAllText(file);
+                    Assert.True(text.Split(new[] { "1000000005" }, StringSplitOptions.None).Length == 2, format + ": " + text);
+                    Assert.Contains("1000000013", text);
+                }
+                // an unknown format writes nothing
+                bool unknown = true, soft2;
+                ProgramHost.Within(() => unknown = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", true, "PLN", "X99O", "1", "", out soft2));
+                Assert.False(unknown);
+                Assert.Contains("Unknown bank file format.", ProgramHost.Output.ToString());
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
     }
 }
