@@ -19,8 +19,12 @@ namespace CALLAZA.Tests
         private static ProgramHost Company(string outDir)
         {
             ProgramHost h = ProgramHost.Activated();
-            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\") " +
-                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N')");
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
+                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
+            // the reports log on with integrated security (global settings of the main add-on)
+            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\") VALUES ('1', '1')");
+            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET \"U_CALLAZA_RPTIS\" = 'Y'");
             h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
             h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
                     "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
@@ -171,6 +175,7 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() =>
                 {
                     f.Items.Item("CALLAZA_HGrp").Click();
+                    f.Items.Item("CALLAZA_HPA").Click();
                     ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
                     f.Items.Item("3").Click();
                 });
@@ -185,6 +190,13 @@ namespace CALLAZA.Tests
                 Assert.Contains("1000000005 17050 0000000001 000100", abo);
                 Assert.Contains("1000000013 9990 0000000001 000300", abo);
                 Assert.Equal(3, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Grouped\" = 1 AND \"U_WELRILIO_Finished\" = 1"));
+                // with payment advices chosen, one advice per partner of the batch is exported by the report viewer
+                foreach (string card in new[] { "S001", "S002" })
+                {
+                    string pdf = h.B.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_1_" + card + ".pdf";
+                    for (int i = 0; i < 100 && !File.Exists(pdf); i++) System.Threading.Thread.Sleep(100);
+                    Assert.Contains("CardCode", File.ReadAllText(pdf));
+                }
 
                 // the same grouped batch written by each domestic format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
                 int series = 1;
