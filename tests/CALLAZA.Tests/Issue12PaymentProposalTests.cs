@@ -102,45 +102,75 @@ namespace CALLAZA.Tests
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
 
+        /// <summary>In the document list: all rows ticked and saved as a preliminary batch (confirmed).</summary>
+        private static void SavePreliminary(ProgramHost h, SAPbouiCOM.Form f)
+        {
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+            ProgramHost.Within(() =>
+            {
+                d.Items.Item("5").Click();
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                d.Items.Item("CALLAZA_BPDS").Click();
+            });
+            Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+            Activate(h, f);
+        }
+
+        /// <summary>The preliminary batch of the first row of CALLAZA_FZPP ticked and returned to the selection, which then opens the document list.</summary>
+        private static SAPbouiCOM.Form Reload(ProgramHost h, SAPbouiCOM.Form f)
+        {
+            ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
+            SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
+            SAPbouiCOM.Matrix pm = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific;
+            Assert.Equal(1, pm.RowCount);
+            ProgramHost.Within(() =>
+            {
+                pm.Columns.Item("Col2").Cells.Item(1).Click();
+                z.Items.Item("1").Click();
+            });
+            Activate(h, f);
+            // the selection takes the batch's method, currency and date
+            Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
+            Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
+            ProgramHost.Within(() => f.Items.Item("3").Click());
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+            Assert.Equal(2, ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).RowCount);
+            Assert.False(d.Items.Item("CALLAZA_BPDS").Enabled);
+            return d;
+        }
+
         [Fact]
-        public void Preliminary_batch_is_saved_reloaded_from_its_list_and_paid()
+        public void Preliminary_batch_is_saved_reloaded_from_its_list_deleted_or_paid()
         {
             string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
             using (ProgramHost h = Company(outDir))
             {
-                SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
-                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
-                ProgramHost.Within(() =>
-                {
-                    d.Items.Item("5").Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    d.Items.Item("CALLAZA_BPDS").Click();
-                });
                 // saved as preliminary (status 8): no file, no document marked
-                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+                SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
+                SavePreliminary(h, f);
                 Assert.Equal(2, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 8"));
                 Assert.Empty(Directory.GetFiles(outDir));
-                Activate(h, f);
-                // reloaded: the list of preliminary batches returns the ticked batch, the selection takes its method, currency and date
-                ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
-                SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
-                SAPbouiCOM.Matrix pm = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific;
-                Assert.Equal(1, pm.RowCount);
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+
+                // reloaded and deleted
+                SAPbouiCOM.Form d = Reload(h, f);
                 ProgramHost.Within(() =>
                 {
-                    pm.Columns.Item("Col2").Cells.Item(1).Click();
-                    z.Items.Item("1").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("CALLAZA_BPDC").Click();
                 });
+                Assert.Equal(0, Count(h, "1 = 1"));
                 Activate(h, f);
-                Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
-                Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
-                ProgramHost.Within(() => f.Items.Item("3").Click());
-                d = h.Form("CALLAZA_FDPLN");
-                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
-                Assert.Equal(2, m.RowCount);
-                Assert.False(d.Items.Item("CALLAZA_BPDS").Enabled);
-                // paid from the preliminary batch: its rows become the finished batch and the file holds both payments
+
+                // saved again, reloaded and paid: its rows become the finished batch and the file holds both payments
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SavePreliminary(h, f);
+                d = Reload(h, f);
                 ProgramHost.Within(() =>
                 {
                     SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
