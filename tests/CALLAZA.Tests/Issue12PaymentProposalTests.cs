@@ -254,5 +254,57 @@ namespace CALLAZA.Tests
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
+
+        private static string FirstPartner(SAPbouiCOM.Form d)
+        {
+            SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
+            return ((SAPbouiCOM.EditText)m.Columns.Item("Col2").Cells.Item(1).Specific).Value;
+        }
+
+        [Fact]
+        public void Documents_are_sorted_in_the_sort_dialog_the_sorting_is_saved_by_name_and_chosen_again()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                Assert.Equal("S001", FirstPartner(d));
+                // the client's sort menu opens the add-on's sort dialog: partner name descending
+                ProgramHost.Within(() => h.App.ActivateMenuItem("4869"));
+                SAPbouiCOM.Form s = h.Form("CALLAZA_FD996");
+                SAPbouiCOM.Matrix sm = (SAPbouiCOM.Matrix)s.Items.Item("CALLAZA_M3").Specific;
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)sm.Columns.Item("Col1").Cells.Item(1).Specific).Select("Col3", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    ((SAPbouiCOM.ComboBox)sm.Columns.Item("Col2").Cells.Item(1).Specific).Select("2", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    s.Items.Item("5").Click();
+                });
+                Assert.Equal("S002", FirstPartner(d));
+                // saved under a name given in CALLAZA_FDGET (pane 3), offered in the document list's sorting combo
+                ProgramHost.Within(() => s.Items.Item("6").Click());
+                SAPbouiCOM.Form g = h.Form("CALLAZA_FDGET");
+                Assert.Equal(3, g.PaneLevel);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)g.Items.Item("CALLAZA_ESort").Specific).Value = "By name";
+                    g.Items.Item("CALLAZA_BDO").Click();
+                });
+                Activate(h, d);
+                DataTable srt = h.Query("SELECT \"U_CALLAZA_NAME\", \"U_CALLAZA_COLS\", \"U_CALLAZA_FORM\" FROM \"@CALLAZA_XXSRT\"");
+                Assert.Equal(1, srt.Rows.Count);
+                Assert.Equal("By name", srt.Rows[0][0].ToString());
+                Assert.Equal("\"S_Nazov\" DESC", srt.Rows[0][1].ToString());
+                SAPbouiCOM.ComboBox srtCombo = (SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CSrt").Specific;
+                Assert.Contains(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
+                // the default sorting chosen again in the combo, then the saved one
+                ProgramHost.Within(() => srtCombo.Select("\"S_Kod\" ASC", SAPbouiCOM.BoSearchKey.psk_ByValue));
+                Assert.Equal("S001", FirstPartner(d));
+                ProgramHost.Within(() => srtCombo.Select("By name", SAPbouiCOM.BoSearchKey.psk_ByDescription));
+                Assert.Equal("S002", FirstPartner(d));
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
     }
 }
