@@ -303,6 +303,27 @@ namespace CALLAZA.Tests
                 Assert.Equal("S001", FirstPartner(d));
                 ProgramHost.Within(() => srtCombo.Select("By name", SAPbouiCOM.BoSearchKey.psk_ByDescription));
                 Assert.Equal("S002", FirstPartner(d));
+                // the saved sortings (CALLAZA_BSrt, CALLAZA_FDSRTT): made the default, then deleted
+                ProgramHost.Within(() => d.Items.Item("CALLAZA_BSrt").Click());
+                SAPbouiCOM.Form t = h.Form("CALLAZA_FDSRTT");
+                SAPbouiCOM.Matrix tm = (SAPbouiCOM.Matrix)t.Items.Item("CALLAZA_MSort").Specific;
+                Assert.Equal(1, tm.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    tm.SelectRow(1, true, false);
+                    t.Items.Item("CALLAZA_BDflt").Click();
+                });
+                Assert.Equal("Y", h.Query("SELECT \"U_CALLAZA_DFLT\" FROM \"@CALLAZA_XXSRT\"").Rows[0][0].ToString());
+                ProgramHost.Within(() =>
+                {
+                    tm.SelectRow(1, true, false);
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    t.Items.Item("CALLAZA_BDel").Click();
+                    t.Close();
+                });
+                Assert.Equal(0, h.Query("SELECT * FROM \"@CALLAZA_XXSRT\"").Rows.Count);
+                Activate(h, d);
+                Assert.DoesNotContain(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
