@@ -153,6 +153,20 @@ namespace CALLAZA.Tests
                 Assert.Empty(Directory.GetFiles(outDir));
                 Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
 
+                // its detail opens from the list by double-click, and a row's link arrow opens the client's A/P invoice
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
+                SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
+                ProgramHost.Within(() => ((SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific).Columns.Item("Col1").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Double));
+                SAPbouiCOM.Form dd = h.Form("CALLAZA_FDPPLN");
+                SAPbouiCOM.Matrix dm = (SAPbouiCOM.Matrix)dd.Items.Item("CALLAZA_MPLN1").Specific;
+                Assert.Equal(2, dm.RowCount);
+                Assert.Equal("FA-101|1", ((SAPbouiCOM.EditText)dm.Columns.Item("Col6").Cells.Item(1).Specific).Value);
+                ProgramHost.Within(() => dm.Columns.Item("Col6").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                SAPbouiCOM.Form inv = h.Form("141");
+                Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+                ProgramHost.Within(() => { inv.Close(); dd.Close(); z.Close(); });
+                Activate(h, f);
+
                 // reloaded and deleted
                 SAPbouiCOM.Form d = Reload(h, f);
                 ProgramHost.Within(() =>
