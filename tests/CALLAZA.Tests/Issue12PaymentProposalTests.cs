@@ -206,16 +206,41 @@ namespace CALLAZA.Tests
             Directory.CreateDirectory(outDir);
             using (ProgramHost h = Company(outDir))
             {
+                // a company with branches; the third invoice (of the first supplier) is of the first branch, the others of the second
+                h.Query("UPDATE \"OADM\" SET \"MltpBrnchs\" = 'Y'");
+                h.Query("INSERT INTO \"OBPL\" (\"BPLId\", \"BPLName\", \"Disabled\", \"MainBPL\") VALUES (1, 'Main', 'N', 'Y'), (2, 'East', 'N', 'N')");
+                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\", \"BPLId\") " +
+                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0, 1)");
+                h.Query("UPDATE \"OPCH\" SET \"BPLId\" = 2 WHERE \"DocEntry\" < 3");
                 // a payment date before today: the selection refuses it and no document list opens
                 int from = ProgramHost.Output.ToString().Length;
                 OpenProposal(h, DateTime.Today.AddDays(-1).ToString("yyyyMMdd"));
                 Assert.Contains("The payment date is before the current date.", ProgramHost.Output.ToString().Substring(from));
                 Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
 
-                // grouped per partner: a second invoice of the first supplier joins its payment in one ABO payment with the batch's advice number
-                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") " +
-                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0)");
+                // branches chosen in CALLAZA_FZPOB (CALLAZA_BPob): only the documents of the first branch are offered
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BPob").Click());
+                SAPbouiCOM.Form b = h.Form("CALLAZA_FZPOB");
+                SAPbouiCOM.Matrix bm = (SAPbouiCOM.Matrix)b.Items.Item("CALLAZA_M").Specific;
+                Assert.Equal(2, bm.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    bm.Columns.Item("Col7").Cells.Item(1).Click();
+                    b.Items.Item("CALLAZA_B1").Click();
+                });
+                Activate(h, f);
+                Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPob").Specific).Value);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                Assert.Equal(1, ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).RowCount);
+                ProgramHost.Within(() => { d.Items.Item("4").Click(); f.Items.Item("CALLAZA_HPob").Click(); });
+
+                // grouped per partner: the second invoice of the first supplier joins its payment in one ABO payment with the batch's advice number
                 ProgramHost.Within(() =>
                 {
                     f.Items.Item("CALLAZA_HGrp").Click();
@@ -223,7 +248,7 @@ namespace CALLAZA.Tests
                     ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
                     f.Items.Item("3").Click();
                 });
-                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                d = h.Form("CALLAZA_FDPLN");
                 ProgramHost.Within(() =>
                 {
                     d.Items.Item("5").Click();
