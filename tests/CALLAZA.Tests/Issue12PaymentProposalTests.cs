@@ -19,8 +19,12 @@ namespace CALLAZA.Tests
         private static ProgramHost Company(string outDir)
         {
             ProgramHost h = ProgramHost.Activated();
-            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\") " +
-                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N')");
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
+                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
+            // the reports log on with integrated security (global settings of the main add-on)
+            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\") VALUES ('1', '1')");
+            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET \"U_CALLAZA_RPTIS\" = 'Y'");
             h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
             h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
                     "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
@@ -98,45 +102,89 @@ namespace CALLAZA.Tests
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
 
+        /// <summary>In the document list: all rows ticked and saved as a preliminary batch (confirmed).</summary>
+        private static void SavePreliminary(ProgramHost h, SAPbouiCOM.Form f)
+        {
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+            ProgramHost.Within(() =>
+            {
+                d.Items.Item("5").Click();
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                d.Items.Item("CALLAZA_BPDS").Click();
+            });
+            Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+            Activate(h, f);
+        }
+
+        /// <summary>The preliminary batch of the first row of CALLAZA_FZPP ticked and returned to the selection, which then opens the document list.</summary>
+        private static SAPbouiCOM.Form Reload(ProgramHost h, SAPbouiCOM.Form f)
+        {
+            ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
+            SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
+            SAPbouiCOM.Matrix pm = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific;
+            Assert.Equal(1, pm.RowCount);
+            ProgramHost.Within(() =>
+            {
+                pm.Columns.Item("Col2").Cells.Item(1).Click();
+                z.Items.Item("1").Click();
+            });
+            Activate(h, f);
+            // the selection takes the batch's method, currency and date
+            Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
+            Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
+            ProgramHost.Within(() => f.Items.Item("3").Click());
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+            Assert.Equal(2, ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).RowCount);
+            Assert.False(d.Items.Item("CALLAZA_BPDS").Enabled);
+            return d;
+        }
+
         [Fact]
-        public void Preliminary_batch_is_saved_reloaded_from_its_list_and_paid()
+        public void Preliminary_batch_is_saved_reloaded_from_its_list_deleted_or_paid()
         {
             string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
             using (ProgramHost h = Company(outDir))
             {
-                SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
-                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
-                ProgramHost.Within(() =>
-                {
-                    d.Items.Item("5").Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    d.Items.Item("CALLAZA_BPDS").Click();
-                });
                 // saved as preliminary (status 8): no file, no document marked
-                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+                SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
+                SavePreliminary(h, f);
                 Assert.Equal(2, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 8"));
                 Assert.Empty(Directory.GetFiles(outDir));
-                Activate(h, f);
-                // reloaded: the list of preliminary batches returns the ticked batch, the selection takes its method, currency and date
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+
+                // its detail opens from the list by double-click, and a row's link arrow opens the client's A/P invoice
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
                 SAPbouiCOM.Form z = h.Form("CALLAZA_FZPP");
-                SAPbouiCOM.Matrix pm = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific;
-                Assert.Equal(1, pm.RowCount);
+                ProgramHost.Within(() => ((SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPP").Specific).Columns.Item("Col1").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Double));
+                SAPbouiCOM.Form dd = h.Form("CALLAZA_FDPPLN");
+                SAPbouiCOM.Matrix dm = (SAPbouiCOM.Matrix)dd.Items.Item("CALLAZA_MPLN1").Specific;
+                Assert.Equal(2, dm.RowCount);
+                Assert.Equal("FA-101|1", ((SAPbouiCOM.EditText)dm.Columns.Item("Col6").Cells.Item(1).Specific).Value);
+                ProgramHost.Within(() => dm.Columns.Item("Col6").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                SAPbouiCOM.Form inv = h.Form("141");
+                Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+                ProgramHost.Within(() => { inv.Close(); dd.Close(); z.Close(); });
+                Activate(h, f);
+
+                // reloaded and deleted
+                SAPbouiCOM.Form d = Reload(h, f);
                 ProgramHost.Within(() =>
                 {
-                    pm.Columns.Item("Col2").Cells.Item(1).Click();
-                    z.Items.Item("1").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("CALLAZA_BPDC").Click();
                 });
+                Assert.Equal(0, Count(h, "1 = 1"));
                 Activate(h, f);
-                Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
-                Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
-                ProgramHost.Within(() => f.Items.Item("3").Click());
-                d = h.Form("CALLAZA_FDPLN");
-                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
-                Assert.Equal(2, m.RowCount);
-                Assert.False(d.Items.Item("CALLAZA_BPDS").Enabled);
-                // paid from the preliminary batch: its rows become the finished batch and the file holds both payments
+
+                // saved again, reloaded and paid: its rows become the finished batch and the file holds both payments
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SavePreliminary(h, f);
+                d = Reload(h, f);
                 ProgramHost.Within(() =>
                 {
                     SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
@@ -147,6 +195,174 @@ namespace CALLAZA.Tests
                 string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
                 Assert.Contains("1000000005 15050 ", text);
                 Assert.Contains("1000000013 9990 ", text);
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+
+        [Fact]
+        public void Payment_date_in_the_past_is_refused_grouped_payments_are_one_per_partner_in_every_format()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                // a company with branches; the third invoice (of the first supplier) is of the first branch, the others of the second
+                h.Query("UPDATE \"OADM\" SET \"MltpBrnchs\" = 'Y'");
+                h.Query("INSERT INTO \"OBPL\" (\"BPLId\", \"BPLName\", \"Disabled\", \"MainBPL\") VALUES (1, 'Main', 'N', 'Y'), (2, 'East', 'N', 'N')");
+                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\", \"BPLId\") " +
+                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0, 1)");
+                h.Query("UPDATE \"OPCH\" SET \"BPLId\" = 2 WHERE \"DocEntry\" < 3");
+                // a payment date before today: the selection refuses it and no document list opens
+                int from = ProgramHost.Output.ToString().Length;
+                OpenProposal(h, DateTime.Today.AddDays(-1).ToString("yyyyMMdd"));
+                Assert.Contains("The payment date is before the current date.", ProgramHost.Output.ToString().Substring(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
+
+                // branches chosen in CALLAZA_FZPOB (CALLAZA_BPob): only the documents of the first branch are offered
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BPob").Click());
+                SAPbouiCOM.Form b = h.Form("CALLAZA_FZPOB");
+                SAPbouiCOM.Matrix bm = (SAPbouiCOM.Matrix)b.Items.Item("CALLAZA_M").Specific;
+                Assert.Equal(2, bm.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    bm.Columns.Item("Col7").Cells.Item(1).Click();
+                    b.Items.Item("CALLAZA_B1").Click();
+                });
+                Activate(h, f);
+                Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPob").Specific).Value);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                Assert.Equal(1, ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).RowCount);
+                ProgramHost.Within(() => { d.Items.Item("4").Click(); f.Items.Item("CALLAZA_HPob").Click(); });
+
+                // grouped per partner: the second invoice of the first supplier joins its payment in one ABO payment with the batch's advice number
+                ProgramHost.Within(() =>
+                {
+                    f.Items.Item("CALLAZA_HGrp").Click();
+                    f.Items.Item("CALLAZA_HPA").Click();
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                d = h.Form("CALLAZA_FDPLN");
+                ProgramHost.Within(() =>
+                {
+                    d.Items.Item("5").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                string abo = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 17050 0000000001 000100", abo);
+                Assert.Contains("1000000013 9990 0000000001 000300", abo);
+                Assert.Equal(3, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Grouped\" = 1 AND \"U_WELRILIO_Finished\" = 1"));
+                // with payment advices chosen, one advice per partner of the batch is exported by the report viewer
+                foreach (string card in new[] { "S001", "S002" })
+                {
+                    string pdf = h.B.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_1_" + card + ".pdf";
+                    for (int i = 0; i < 100 && !File.Exists(pdf); i++) System.Threading.Thread.Sleep(100);
+                    Assert.Contains("CardCode", File.ReadAllText(pdf));
+                }
+
+                // the same grouped batch written by each domestic format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
+                int series = 1;
+                foreach (string format in new[] { "A01O", "K01O", "G01O", "V01O", "M01O", "M03O", "C01O", "D01O", "G02O", "C02O", "D02O", "C03O" })
+                {
+                    series++;
+                    h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Finished\") " +
+                            "SELECT CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), " + series + ", \"CardCode\", \"CardName\", \"NumAtCard\", '0008', '0000000000', " +
+                            "CASE \"CardCode\" WHEN 'S001' THEN '0100|CZ' ELSE '0300|CZ' END, CASE \"CardCode\" WHEN 'S001' THEN '1000000005' ELSE '1000000013' END, CASE \"CardCode\" WHEN 'S001' THEN 'CZ6501000000001000000005' ELSE 'CZ3803000000001000000013' END, 'EUR', CAST(\"DocNum\" AS VARCHAR(20)), \"DocTotal\", \"DocTotal\", 'FA', 1, '2000145399/0800', '" + Tomorrow + "', \"DocEntry\", 1, 'PRIKAZ', 0 FROM \"OPCH\"");
+                    int before = Directory.GetFiles(outDir).Length;
+                    bool done = false, soft;
+                    ProgramHost.Within(() => done = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", true, "PLN", format, series.ToString(), "", out soft));
+                    Assert.True(done, format + ProgramHost.Output.ToString().Substring(Math.Max(0, ProgramHost.Output.ToString().Length - 800)));
+                    string file = Directory.GetFiles(outDir).OrderBy(File.GetLastWriteTimeUtc).Last();
+                    Assert.Equal(before + 1, Directory.GetFiles(outDir).Length);
+                    string text = File.ReadAllText(file);
+                    Assert.True(text.Split(new[] { "1000000005" }, StringSplitOptions.None).Length == 2, format + ": " + text);
+                    Assert.Contains("1000000013", text);
+                }
+                // an unknown format writes nothing
+                bool unknown = true, soft2;
+                ProgramHost.Within(() => unknown = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", true, "PLN", "X99O", "1", "", out soft2));
+                Assert.False(unknown);
+                Assert.Contains("Unknown bank file format.", ProgramHost.Output.ToString());
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+
+        private static string FirstPartner(SAPbouiCOM.Form d)
+        {
+            SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
+            return ((SAPbouiCOM.EditText)m.Columns.Item("Col2").Cells.Item(1).Specific).Value;
+        }
+
+        [Fact]
+        public void Documents_are_sorted_in_the_sort_dialog_the_sorting_is_saved_by_name_and_chosen_again()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = Company(outDir))
+            {
+                OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                Assert.Equal("S001", FirstPartner(d));
+                // the client's sort menu opens the add-on's sort dialog: partner name descending
+                ProgramHost.Within(() => h.App.ActivateMenuItem("4869"));
+                SAPbouiCOM.Form s = h.Form("CALLAZA_FD996");
+                SAPbouiCOM.Matrix sm = (SAPbouiCOM.Matrix)s.Items.Item("CALLAZA_M3").Specific;
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)sm.Columns.Item("Col1").Cells.Item(1).Specific).Select("Col3", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    ((SAPbouiCOM.ComboBox)sm.Columns.Item("Col2").Cells.Item(1).Specific).Select("2", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    s.Items.Item("5").Click();
+                });
+                Assert.Equal("S002", FirstPartner(d));
+                // saved under a name given in CALLAZA_FDGET (pane 3), offered in the document list's sorting combo
+                ProgramHost.Within(() => s.Items.Item("6").Click());
+                SAPbouiCOM.Form g = h.Form("CALLAZA_FDGET");
+                Assert.Equal(3, g.PaneLevel);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)g.Items.Item("CALLAZA_ESort").Specific).Value = "By name";
+                    g.Items.Item("CALLAZA_BDO").Click();
+                });
+                Activate(h, d);
+                DataTable srt = h.Query("SELECT \"U_CALLAZA_NAME\", \"U_CALLAZA_COLS\", \"U_CALLAZA_FORM\" FROM \"@CALLAZA_XXSRT\"");
+                Assert.Equal(1, srt.Rows.Count);
+                Assert.Equal("By name", srt.Rows[0][0].ToString());
+                Assert.Equal("\"S_Nazov\" DESC", srt.Rows[0][1].ToString());
+                SAPbouiCOM.ComboBox srtCombo = (SAPbouiCOM.ComboBox)d.Items.Item("CALLAZA_CSrt").Specific;
+                Assert.Contains(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
+                // the default sorting chosen again in the combo, then the saved one
+                ProgramHost.Within(() => srtCombo.Select("\"S_Kod\" ASC", SAPbouiCOM.BoSearchKey.psk_ByValue));
+                Assert.Equal("S001", FirstPartner(d));
+                ProgramHost.Within(() => srtCombo.Select("By name", SAPbouiCOM.BoSearchKey.psk_ByDescription));
+                Assert.Equal("S002", FirstPartner(d));
+                // the saved sortings (CALLAZA_BSrt, CALLAZA_FDSRTT): made the default, then deleted
+                ProgramHost.Within(() => d.Items.Item("CALLAZA_BSrt").Click());
+                SAPbouiCOM.Form t = h.Form("CALLAZA_FDSRTT");
+                SAPbouiCOM.Matrix tm = (SAPbouiCOM.Matrix)t.Items.Item("CALLAZA_MSort").Specific;
+                Assert.Equal(1, tm.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    tm.SelectRow(1, true, false);
+                    t.Items.Item("CALLAZA_BDflt").Click();
+                });
+                Assert.Equal("Y", h.Query("SELECT \"U_CALLAZA_DFLT\" FROM \"@CALLAZA_XXSRT\"").Rows[0][0].ToString());
+                ProgramHost.Within(() =>
+                {
+                    tm.SelectRow(1, true, false);
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    t.Items.Item("CALLAZA_BDel").Click();
+                    t.Close();
+                });
+                Assert.Equal(0, h.Query("SELECT * FROM \"@CALLAZA_XXSRT\"").Rows.Count);
+                Activate(h, d);
+                Assert.DoesNotContain(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
