@@ -1,0 +1,102 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 13: the direct payment order (CALLAZA_FVPZP, CALLAZA_FDPZP) and payment orders from prepared payments (CALLAZA_FVPPL, CALLAZA_FDPPL) to the bank file.</summary>
+    [Collection("program")]
+    public class Issue13DirectAndPreparedPaymentTests
+    {
+        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
+
+        /// <summary>
+        /// A company with settings of the segment, the banks, a payment method with its bank-file settings (ABO, OPYM fields of issue 11, set
+        /// by SQL here) and two suppliers with bank accounts; the program started again on it, module PLPR (and <paramref name="modul"/>) opened in memory.
+        /// </summary>
+        private static ProgramHost Company(string outDir, string modul = null)
+        {
+            ProgramHost h = ProgramHost.Activated();
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_KELAR_PPDS\") " +
+                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N', 'N')");
+            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1), " +
+                    "('0100', 'Komercni banka', 'CZ', 'KOMBCZPP', 2), ('0300', 'CSOB', 'CZ', 'CEKOCZPP', 3)");
+            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
+                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
+            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
+            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
+                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
+            h.Start();
+            h.PermitModul("PLPR");
+            if (modul != null) h.PermitModul(modul);
+            return h;
+        }
+
+        private static string NewDir()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i13_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            return outDir;
+        }
+
+        /// <summary>Opens the direct payment from its menu, chooses the method and the date and goes on to the payment lines.</summary>
+        private static SAPbouiCOM.Form OpenDirectPayment(ProgramHost h)
+        {
+            h.OpenMenu("CALLAZA_KB_PriamaPlatba");
+            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPZP");
+            ProgramHost.Within(() =>
+            {
+                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMET").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSPL").Specific).Value = Tomorrow;
+                f.Items.Item("3").Click();
+            });
+            return h.Form("CALLAZA_FDPZP");
+        }
+
+        /// <summary>Fills one payment line: the partner chosen from the list (with his bank and account), the variable symbol and the amount.</summary>
+        private static void Line(ProgramHost h, SAPbouiCOM.Form d, int row, string cardCode, string varSym, string amount)
+        {
+            SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
+            ProgramHost.Within(() =>
+            {
+                h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_MFAKT", "Col2", row, new[] { cardCode });
+                ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(row).Specific).Value = varSym;
+                ((SAPbouiCOM.EditText)m.Columns.Item("Col8").Cells.Item(row).Specific).Value = amount;
+            });
+        }
+
+        [Fact]
+        public void Direct_payment_from_its_menu_writes_the_bank_file_of_the_entered_lines()
+        {
+            string outDir = NewDir();
+            using (ProgramHost h = Company(outDir))
+            {
+                SAPbouiCOM.Form d = OpenDirectPayment(h);
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
+                Assert.Equal(1, m.RowCount);
+                Line(h, d, 1, "S001", "2026101", "150.5");
+                Assert.Equal("1000000005", ((SAPbouiCOM.EditText)m.Columns.Item("Col4").Cells.Item(1).Specific).Value);
+                // a second line through the right-click menu of the matrix
+                ProgramHost.Within(() => h.App.PlayRightClick(d.UniqueID, "CALLAZA_MFAKT", "Col0", 1, "CALLAZA_1292"));
+                Assert.Equal(2, m.RowCount);
+                Line(h, d, 2, "S002", "2026102", "99.9");
+                ProgramHost.Within(() =>
+                {
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                // the ABO file (format A01 of the payment method): one payment per line with the partner's account and the amount in cents
+                string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 15050 0002026101 000100", text);
+                Assert.Contains("1000000013 9990 0002026102 000300", text);
+                DataTable rows = h.Query("SELECT \"U_WELRILIO_Finished\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Amount\" FROM \"@WELRILIO_BABO1\" ORDER BY \"Code\"");
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.All(rows.Rows.Cast<DataRow>(), r => { Assert.Equal("1", r[0].ToString()); Assert.Equal("XX", r[1].ToString()); });
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPZP");
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+    }
+}
