@@ -924,6 +924,17 @@ internal static class TSql
             {
                 int m = Match(t, i);
                 bool inner = Concat(t, i + 1, m, vars);
+                // a subquery is text when its select list is (a text literal in its WHERE does not make a SUM text)
+                if (i + 1 < m && t[i + 1].U == "SELECT")
+                {
+                    int from = i + 1;
+                    for (int d = 0; from < m; from++)
+                    {
+                        if (t[from].K == TK.LPar) d++; else if (t[from].K == TK.RPar) d--;
+                        else if (d == 0 && t[from].U == "FROM") break;
+                    }
+                    inner = Concat(t, i + 1, from, vars);
+                }
                 string fn = i > a && t[i - 1].K == TK.Word ? t[i - 1].U : null;
                 if (fn == "TSQL") fn = t[i + 1].T.Trim('\'');
                 if (fn == null && inner) segText = true;

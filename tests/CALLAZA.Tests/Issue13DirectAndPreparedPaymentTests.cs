@@ -98,5 +98,48 @@ namespace CALLAZA.Tests
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
+
+        [Fact]
+        public void Prepared_payments_from_their_menu_go_to_the_bank_file_and_are_marked_done()
+        {
+            string outDir = NewDir();
+            using (ProgramHost h = Company(outDir, "PRIPRPL"))
+            {
+                // two prepared payments as the client's form of the user object WELRILIO_BPPL saves them; one with a negative amount in orders that the selection corrects
+                h.Query("INSERT INTO \"@WELRILIO_BPPL\" (\"Code\", \"Name\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_Amount\", \"U_WELRILIO_BAmP\") VALUES " +
+                        "('1', '1', 'S001', 'Supplier One', '0100|CZ', '1000000005', '3001', '0308', 'EUR', '" + Tomorrow + "', 120.25, -5), " +
+                        "('2', '2', 'S002', 'Supplier Two', '0300|CZ', '1000000013', '3002', '0308', 'EUR', '" + Tomorrow + "', 80, 0)");
+                h.OpenMenu("CALLAZA_KB_PriprPlatby");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FVPPL");
+                Assert.Equal(0.0, Convert.ToDouble(h.Query("SELECT \"U_WELRILIO_BAmP\" FROM \"@WELRILIO_BPPL\" WHERE \"Code\" = '1'").Rows[0][0]));
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMET").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSPL").Specific).Value = Tomorrow;
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSDO").Specific).Value = Tomorrow;
+                    ((SAPbouiCOM.CheckBox)f.Items.Item("CALLAZA_HPRP").Specific).Checked = false;
+                    ((SAPbouiCOM.CheckBox)f.Items.Item("CALLAZA_HPA").Specific).Checked = false;
+                    f.Items.Item("3").Click();
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPPL");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
+                Assert.Equal(2, m.RowCount);
+                ProgramHost.Within(() =>
+                {
+                    d.Items.Item("5").Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    d.Items.Item("3").Click();
+                });
+                string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
+                Assert.Contains("1000000005 12025 0000003001 000100", text);
+                Assert.Contains("1000000013 8000 0000003002 000300", text);
+                // the prepared payments are marked done: their whole amount is in payment orders
+                DataTable pp = h.Query("SELECT \"U_WELRILIO_BAmP\" FROM \"@WELRILIO_BPPL\" ORDER BY \"Code\"");
+                Assert.Equal(120.25, Convert.ToDouble(pp.Rows[0][0]), 2);
+                Assert.Equal(80.0, Convert.ToDouble(pp.Rows[1][0]), 2);
+                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Finished\" = 1 AND \"U_WELRILIO_InvType\" = 'YY'").Rows[0][0]));
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
     }
 }
