@@ -141,5 +141,46 @@ namespace CALLAZA.Tests
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
+
+        [Fact]
+        public void Direct_payment_line_with_an_IBAN_not_in_the_register_is_reported_and_not_paid_when_refused()
+        {
+            string outDir = NewDir();
+            using (ProgramHost h = Company(outDir))
+            {
+                // a foreign-payment method (format G02, currency type Z); the partner's IBAN differs from the one the register of published accounts holds for his VAT number
+                h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
+                        "VALUES ('ZAHR', 'Foreign order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'G02;0800')");
+                h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('2', '2', 2, 'O', 'G02', 'Gemini', '0800', 'Z')");
+                h.Query("UPDATE \"OCRD\" SET \"DflIBAN\" = 'CZ6501000000001000000005', \"LicTradNum\" = 'CZ12345678' WHERE \"CardCode\" = 'S001'");
+                h.Query("INSERT INTO \"@CALLAZA_XXFSIBAN\" (\"Code\", \"Name\", \"U_CALLAZA_ICDPH\", \"U_CALLAZA_IBAN\", \"U_CALLAZA_DTA\") VALUES ('1', '1', 'CZ12345678', 'CZ5501000000002000000009', '" + DateTime.Today.ToString("yyyyMMdd") + "')");
+                h.OpenMenu("CALLAZA_KB_PriamaPlatba");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FVPZP");
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMET").Specific).Select("ZAHR", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMEN").Specific).Select("USD", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSPL").Specific).Value = Tomorrow;
+                    f.Items.Item("3").Click();
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPZP");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
+                Line(h, d, 1, "S001", "2026101", "40");
+                Assert.Equal("CZ6501000000001000000005", ((SAPbouiCOM.EditText)m.Columns.Item("Col4_1").Cells.Item(1).Specific).Value);
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.ComboBox)m.Columns.Item("Col9").Cells.Item(1).Specific).Select("SHA", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
+                    d.Items.Item("3").Click();
+                });
+                // the code's message names the register's date, the IBAN is marked red; the user refuses the orders: no batch, no file
+                Assert.Contains("Some IBANs are not in the register of " + DateTime.Today.ToString("dd.MM.yyyy") + ".", ProgramHost.Output.ToString().Substring(from));
+                Assert.NotEqual(0, m.CommonSetting.GetCellFontColor(1, 6));
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\"").Rows[0][0]));
+                Assert.Empty(Directory.GetFiles(outDir));
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
     }
 }
