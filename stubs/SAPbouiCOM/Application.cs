@@ -305,8 +305,9 @@ namespace SAPbouiCOM
 
         /// <summary>Plays a choose-from-list pick: et_CHOOSE_FROM_LIST before, then after with SelectedObjects = the rows of the list's
         /// object whose key (first column) is one of Keys (objects: 1 OACT, 2 OCRD, 4 OITM, 13 OINV, 14 ORIN, 18 OPCH, 19 ORPC, 24 ORCT, 30 OJDT, 46 OVPM;
-        /// another object: its table named in ObjectTable).</summary>
-        public bool PlayChooseFromList(string FormUID, string ItemUID, string ColUID, int Row, string[] Keys, string ObjectTable = null)
+        /// another object: its table named in ObjectTable). With ListFormType, the client's list form of that type opens after the before-event
+        /// and closes after the pick, and the form of the list becomes active again.</summary>
+        public bool PlayChooseFromList(string FormUID, string ItemUID, string ColUID, int Row, string[] Keys, string ObjectTable = null, string ListFormType = null)
         {
             Form f = Forms.Item(FormUID);
             Item it = f.Items.Item(ItemUID);
@@ -315,11 +316,13 @@ namespace SAPbouiCOM
             string table = ObjectTable ?? ClientActions.TableOfObject(cfl.ObjectType) ?? throw new InvalidOperationException("No table known for object " + cfl.ObjectType);
             Action<ItemEvent> fill = e => e.ChooseFromListUID = cflUid;
             if (!RaiseItem(f, BoEventTypes.et_CHOOSE_FROM_LIST, true, ItemUID, ColUID, Row, false, true, fill)) return false;
+            Form list = ListFormType != null ? OpenClientForm(ListFormType) : null;
             var all = Company.DI.ExecuteTable("SELECT * FROM " + Fmt.N(table) + cfl.GetConditions().ToWhere());
             var sel = all.Clone();
             foreach (System.Data.DataRow r in all.Rows) if (Array.IndexOf(Keys ?? new string[0], Fmt.FromDb(r[0])) >= 0) sel.ImportRow(r);
             RaiseItem(f, BoEventTypes.et_CHOOSE_FROM_LIST, false, ItemUID, ColUID, Row, true, true,
                 e => { e.ChooseFromListUID = cflUid; e.SelectedObjects = sel.Rows.Count > 0 ? DataTable.FromTable(cflUid, sel) : null; });
+            if (list != null) { list.Close(); if (Forms.ActiveFormOrNull == f) RaiseItem(f, BoEventTypes.et_FORM_ACTIVATE, false); else f.Select(); }
             return true;
         }
 

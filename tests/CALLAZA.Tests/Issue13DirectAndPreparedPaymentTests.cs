@@ -56,12 +56,12 @@ namespace CALLAZA.Tests
         }
 
         /// <summary>Fills one payment line: the partner chosen from the list (with his bank and account), the variable symbol and the amount.</summary>
-        private static void Line(ProgramHost h, SAPbouiCOM.Form d, int row, string cardCode, string varSym, string amount)
+        private static void Line(ProgramHost h, SAPbouiCOM.Form d, int row, string cardCode, string varSym, string amount, string listForm = null)
         {
             SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
             ProgramHost.Within(() =>
             {
-                h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_MFAKT", "Col2", row, new[] { cardCode });
+                h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_MFAKT", "Col2", row, new[] { cardCode }, null, listForm);
                 ((SAPbouiCOM.EditText)m.Columns.Item("Col5").Cells.Item(row).Specific).Value = varSym;
                 ((SAPbouiCOM.EditText)m.Columns.Item("Col8").Cells.Item(row).Specific).Value = amount;
             });
@@ -76,12 +76,22 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form d = OpenDirectPayment(h);
                 SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
                 Assert.Equal(1, m.RowCount);
-                Line(h, d, 1, "S001", "2026101", "150.5");
+                // the partner chosen in the client's list of partners (form 10001): its closing gives the next, empty line
+                Line(h, d, 1, "S001", "2026101", "150.5", "10001");
                 Assert.Equal("1000000005", ((SAPbouiCOM.EditText)m.Columns.Item("Col4").Cells.Item(1).Specific).Value);
-                // a second line through the right-click menu of the matrix
-                ProgramHost.Within(() => h.App.PlayRightClick(d.UniqueID, "CALLAZA_MFAKT", "Col0", 1, "CALLAZA_1292"));
                 Assert.Equal(2, m.RowCount);
                 Line(h, d, 2, "S002", "2026102", "99.9");
+                // a line added through the right-click menu of the matrix, filled and deleted again through it
+                ProgramHost.Within(() => h.App.PlayRightClick(d.UniqueID, "CALLAZA_MFAKT", "Col0", 2, "CALLAZA_1292"));
+                Assert.Equal(3, m.RowCount);
+                Line(h, d, 3, "S001", "2026109", "10");
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(3).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    h.App.PlayRightClick(d.UniqueID, "CALLAZA_MFAKT", "Col0", 3, "CALLAZA_1293");
+                });
+                Assert.Equal(2, m.RowCount);
                 ProgramHost.Within(() =>
                 {
                     SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
@@ -91,6 +101,7 @@ namespace CALLAZA.Tests
                 string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
                 Assert.Contains("1000000005 15050 0002026101 000100", text);
                 Assert.Contains("1000000013 9990 0002026102 000300", text);
+                Assert.DoesNotContain("0002026109", text);
                 DataTable rows = h.Query("SELECT \"U_WELRILIO_Finished\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Amount\" FROM \"@WELRILIO_BABO1\" ORDER BY \"Code\"");
                 Assert.Equal(2, rows.Rows.Count);
                 Assert.All(rows.Rows.Cast<DataRow>(), r => { Assert.Equal("1", r[0].ToString()); Assert.Equal("XX", r[1].ToString()); });
