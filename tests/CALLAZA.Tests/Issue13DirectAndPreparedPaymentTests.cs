@@ -120,6 +120,19 @@ namespace CALLAZA.Tests
                 h.Query("INSERT INTO \"@WELRILIO_BPPL\" (\"Code\", \"Name\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_Amount\", \"U_WELRILIO_BAmP\") VALUES " +
                         "('1', '1', 'S001', 'Supplier One', '0100|CZ', '1000000005', '3001', '0308', 'EUR', '" + Tomorrow + "', 120.25, -5), " +
                         "('2', '2', 'S002', 'Supplier Two', '0300|CZ', '1000000013', '3002', '0308', 'EUR', '" + Tomorrow + "', 80, 0)");
+                // the client's form of the prepared payments with the add-on's find and sort controls: the next row whose partner starts with the text
+                SAPbouiCOM.Form u = null;
+                ProgramHost.Within(() => u = h.App.OpenClientForm("WELRILIO_BPPL"));
+                Assert.All(new[] { "CALLAZA_LFind", "CALLAZA_EFind", "CALLAZA_BFind", "CALLAZA_LFindX", "CALLAZA_BSortA", "CALLAZA_BSortD" }, x => Assert.True(u.Items.Item(x).Visible));
+                SAPbouiCOM.Matrix um = (SAPbouiCOM.Matrix)u.Items.Item("3").Specific;
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)u.Items.Item("CALLAZA_EFind").Specific).Value = "s002";
+                    um.SetCellFocus(1, 2);
+                    u.Items.Item("CALLAZA_BFind").Click();
+                });
+                Assert.Equal(2, um.GetCellFocus().rowIndex);
+                ProgramHost.Within(() => u.Close());
                 h.OpenMenu("CALLAZA_KB_PriprPlatby");
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FVPPL");
                 Assert.Equal(0.0, Convert.ToDouble(h.Query("SELECT \"U_WELRILIO_BAmP\" FROM \"@WELRILIO_BPPL\" WHERE \"Code\" = '1'").Rows[0][0]));
