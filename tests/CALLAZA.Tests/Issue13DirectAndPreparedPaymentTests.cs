@@ -50,6 +50,7 @@ namespace CALLAZA.Tests
             {
                 ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMET").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
                 ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSPL").Specific).Value = Tomorrow;
+                ((SAPbouiCOM.CheckBox)f.Items.Item("CALLAZA_HPRP").Specific).Checked = false;
                 f.Items.Item("3").Click();
             });
             return h.Form("CALLAZA_FDPZP");
