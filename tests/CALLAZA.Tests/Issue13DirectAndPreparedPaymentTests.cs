@@ -117,6 +117,7 @@ namespace CALLAZA.Tests
             string outDir = NewDir();
             using (ProgramHost h = Company(outDir, "PRIPRPL"))
             {
+                Assert.Equal(1, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OUDO\" WHERE \"Code\" = 'WELRILIO_BPPL' AND \"TableName\" = 'WELRILIO_BPPL'").Rows[0][0]));
                 // two prepared payments as the client's form of the user object WELRILIO_BPPL saves them; one with a negative amount in orders that the selection corrects
                 h.Query("INSERT INTO \"@WELRILIO_BPPL\" (\"Code\", \"Name\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_Amount\", \"U_WELRILIO_BAmP\") VALUES " +
                         "('1', '1', 'S001', 'Supplier One', '0100|CZ', '1000000005', '3001', '0308', 'EUR', '" + Tomorrow + "', 120.25, -5), " +
