@@ -134,6 +134,9 @@ namespace CALLAZA.Tests
                     u.Items.Item("CALLAZA_BFind").Click();
                 });
                 Assert.Equal(2, um.GetCellFocus().rowIndex);
+                // sorted by the partner, descending ("Sort ▼"): the first row is the second partner's
+                ProgramHost.Within(() => u.Items.Item("CALLAZA_BSortA").Click());
+                Assert.Equal("S002", ((SAPbouiCOM.EditText)um.Columns.Item(2).Cells.Item(1).Specific).Value);
                 ProgramHost.Within(() => u.Close());
                 h.OpenMenu("CALLAZA_KB_PriprPlatby");
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FVPPL");
