@@ -81,19 +81,26 @@ namespace SAPbouiCOM
             var app = list.App;
             if (p.Find != null)
             {
-                list.Close();
+                // the chosen record is in the form that searched before the list closes and that form is active again
                 ClientActions.ShowRecord(p.Caller, Convert.ToString(sel.Rows[0][0]));
-                if (app.Forms.ActiveFormOrNull == p.Caller) app.RaiseItem(p.Caller, BoEventTypes.et_FORM_ACTIVATE, false);
-                else p.Caller.Select();
+                CloseTo(list, p.Caller);
                 return true;
             }
             app.RaiseItem(p.Caller, BoEventTypes.et_CHOOSE_FROM_LIST, false, p.Item, p.Col, p.Row, true, true,
                 e => { e.ChooseFromListUID = p.Cfl; e.SelectedObjects = sel.Rows.Count > 0 ? DataTable.FromTable(p.Cfl, sel) : null; });
-            list.Close();
-            // the form that opened the list is active again
-            if (app.Forms.ActiveFormOrNull == p.Caller) app.RaiseItem(p.Caller, BoEventTypes.et_FORM_ACTIVATE, false);
-            else p.Caller.Select();
+            CloseTo(list, p.Caller);
             return true;
+        }
+
+        /// <summary>Closes the list form; the form that opened it is active again (et_FORM_ACTIVATE once: closing the active list activates the form below it).</summary>
+        static void CloseTo(Form list, Form caller)
+        {
+            var app = list.App;
+            bool top = app.Forms.ActiveFormOrNull == list;
+            list.Close();
+            if (top && caller.Visible && caller.TypeEx != "169" && app.Forms.ActiveFormOrNull == caller) return;
+            if (app.Forms.ActiveFormOrNull == caller) app.RaiseItem(caller, BoEventTypes.et_FORM_ACTIVATE, false);
+            else caller.Select();
         }
     }
 }
