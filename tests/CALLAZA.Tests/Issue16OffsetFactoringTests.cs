@@ -36,12 +36,43 @@ namespace CALLAZA.Tests
             finally { c.Disconnect(); }
         }
 
+        /// <summary>Reports log on with integrated security (global settings); the segment's settings row (offsets: no language prompt).</summary>
+        private static void ReportSettings(ProgramHost h)
+        {
+            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (Code, Name) VALUES ('1', '1')");
+            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
+        }
+
+        /// <summary>The report window the program opened on its own thread (named after the report), its report; the window is closed.</summary>
+        private static CrystalDecisions.CrystalReports.Engine.ReportDocument Viewer(string report)
+        {
+            System.Windows.Forms.Form viewer = null;
+            for (int i = 0; i < 100 && viewer == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == report);
+            }
+            Assert.NotNull(viewer);
+            var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+            viewer.BeginInvoke((Action)viewer.Close);
+            return Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
+        }
+
+        private static string Parameter(CrystalDecisions.CrystalReports.Engine.ReportDocument r, string name)
+        {
+            return Convert.ToString(r.ParameterFields[name].CurrentValues.Cast<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value);
+        }
+
         [Fact]
         public void Offset_from_the_reconciliation_of_two_partners_is_added_and_read_back()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 TwoPartnersWithOpenLines(h);
+                ReportSettings(h);
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_JTZ) VALUES ('1', '1', 'N')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
                 h.PermitModul("ZAP");
                 ProgramHost.Within(() =>
                 {
@@ -67,12 +98,18 @@ namespace CALLAZA.Tests
                     ((EditText)zap.Items.Item("CALLAZA_THRDT").Specific).Value = "Offset of receivable and payable";
                     zap.Items.Item("1").Click();
                     Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    zap.Items.Item("CALLAZA_BTNAV").Click();
                 });
+                // the draft print of the offset: Zapocet88 (no report set in the settings) for the reconciliation
+                var draft = Viewer("Zapocet88");
                 DataTable recon = h.Query("SELECT ReconNum FROM OITR");
                 Assert.Equal(1, recon.Rows.Count);
                 DataTable doc = h.Query("SELECT DocNum, U_NumOsdh, U_CardCode, U_CardName, U_Address, U_HrdTxt FROM \"@WELRILIO_BZAPOCTY\"");
                 Assert.Equal(1, doc.Rows.Count);
                 Assert.Equal(recon.Rows[0][0].ToString(), doc.Rows[0]["U_NumOsdh"].ToString());
+                Assert.Equal(recon.Rows[0][0].ToString(), Parameter(draft, "DocKey@"));
+                Assert.Equal(true.ToString(), Parameter(draft, "Draft"));
+                Assert.Equal("EN", Parameter(draft, "Lng"));
                 Assert.Equal("C1", doc.Rows[0]["U_CardCode"]);
                 Assert.Equal("Customer One", doc.Rows[0]["U_CardName"]);
                 Assert.Equal("Main 1 Block A\r\n81101 Bratislava", doc.Rows[0]["U_Address"]);
@@ -196,24 +233,11 @@ namespace CALLAZA.Tests
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                // reports log on with integrated security (global settings)
-                if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
-                    h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (Code, Name) VALUES ('1', '1')");
-                h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
+                ReportSettings(h);
                 h.PermitModul("FAKTOR");
                 h.OpenMenu("CALLAZA_KB_FaktVratDokl");
-                System.Windows.Forms.Form viewer = null;
-                for (int i = 0; i < 100 && viewer == null; i++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == "FaktVrat");
-                }
-                Assert.NotNull(viewer);
-                var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
-                Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
                 Assert.Equal(new[] { "@WELRILIO_BFAKT", "@WELRILIO_BFAKT1" },
-                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)crv.ReportSource).Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
-                viewer.BeginInvoke((Action)viewer.Close);
+                    Viewer("FaktVrat").Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
             }
         }
     }
