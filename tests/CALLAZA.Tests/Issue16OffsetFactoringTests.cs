@@ -36,6 +36,24 @@ namespace CALLAZA.Tests
             finally { c.Disconnect(); }
         }
 
+        /// <summary>The client's internal reconciliation of C1 and S1: their open lines, both ticked and reconciled.</summary>
+        private static Form Reconcile(ProgramHost h)
+        {
+            h.App.ActivateMenuItem("9459");
+            Form sel = h.Form("120060803");
+            ((EditText)sel.Items.Item("120000008").Specific).Value = "C1";
+            ((EditText)sel.Items.Item("10000085").Specific).Value = "S1";
+            sel.Items.Item("120000001").Click();
+            Form rec = h.Form("120060805");
+            var m = (Matrix)rec.Items.Item("120000039").Specific;
+            Assert.Equal(2, m.RowCount);
+            m.Columns.Item("120000002").Cells.Item(1).Click();
+            m.Columns.Item("120000002").Cells.Item(2).Click();
+            rec.Items.Item("120000001").Click();
+            Assert.Equal(BoFormMode.fm_OK_MODE, rec.Mode);
+            return rec;
+        }
+
         /// <summary>Reports log on with integrated security (global settings); the segment's settings row (offsets: no language prompt).</summary>
         private static void ReportSettings(ProgramHost h)
         {
@@ -76,20 +94,8 @@ namespace CALLAZA.Tests
                 h.PermitModul("ZAP");
                 ProgramHost.Within(() =>
                 {
-                    // the client's internal reconciliation: the partners, their open lines, both ticked and reconciled
-                    h.App.ActivateMenuItem("9459");
-                    Form sel = h.Form("120060803");
-                    ((EditText)sel.Items.Item("120000008").Specific).Value = "C1";
-                    ((EditText)sel.Items.Item("10000085").Specific).Value = "S1";
-                    sel.Items.Item("120000001").Click();
-                    Form rec = h.Form("120060805");
+                    Form rec = Reconcile(h);
                     Assert.True(rec.Items.Cast<Item>().Any(i => i.UniqueID == "CALLAZA_BZAP"), "the add-on's offset button on the reconciliation form");
-                    var m = (Matrix)rec.Items.Item("120000039").Specific;
-                    Assert.Equal(2, m.RowCount);
-                    m.Columns.Item("120000002").Cells.Item(1).Click();
-                    m.Columns.Item("120000002").Cells.Item(2).Click();
-                    rec.Items.Item("120000001").Click();
-                    Assert.Equal(BoFormMode.fm_OK_MODE, rec.Mode);
                     // the offset of that reconciliation, prefilled from it, added with "1"
                     rec.Items.Item("CALLAZA_BZAP").Click();
                     Form zap = h.Form("CALLAZA_FDZAP");
@@ -238,6 +244,52 @@ namespace CALLAZA.Tests
                 h.OpenMenu("CALLAZA_KB_FaktVratDokl");
                 Assert.Equal(new[] { "@WELRILIO_BFAKT", "@WELRILIO_BFAKT1" },
                     Viewer("FaktVrat").Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void Offset_from_the_menu_checks_the_reconciliation_and_takes_partner_and_texts_from_the_lists()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                TwoPartnersWithOpenLines(h);
+                h.Query("INSERT INTO OPDT (TextCode, Text) VALUES ('T1', 'Mutual offset of claims')");
+                h.PermitModul("ZAP");
+                ProgramHost.Within(() => Reconcile(h).Close());
+                h.OpenMenu("CALLAZA_KB_Zapocty");
+                Form zap = h.Form("CALLAZA_FDZAP");
+                ProgramHost.Within(() =>
+                {
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                    int from = ProgramHost.Output.ToString().Length;
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "99";
+                    Assert.Contains("The reconciliation 99 does not exist.", ProgramHost.Output.ToString().Substring(from));
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "1";
+                    Assert.Equal("C1", ((EditText)zap.Items.Item("CALLAZA_ECC").Specific).Value);
+                    zap.Items.Item("1").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    // the stored offset: the partner and the header text chosen from their lists (the same text twice is taken once)
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_ECC", "", -1, new[] { "S1" });
+                    Assert.Equal(BoFormMode.fm_UPDATE_MODE, zap.Mode);
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_EHRDT", "", -1, new[] { "T1" }, "OPDT");
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_EHRDT", "", -1, new[] { "T1" }, "OPDT");
+                    zap.Items.Item("1").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    // a second offset of the same reconciliation is refused
+                    h.App.ActivateMenuItem("1282");
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                    from = ProgramHost.Output.ToString().Length;
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "1";
+                    zap.Items.Item("1").Click();
+                    Assert.Contains("An offset already exists for the reconciliation 1.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                });
+                DataTable doc = h.Query("SELECT U_NumOsdh, U_CardCode, U_CardName, U_HrdTxt FROM \"@WELRILIO_BZAPOCTY\"");
+                Assert.Equal(1, doc.Rows.Count);
+                Assert.Equal("1", doc.Rows[0]["U_NumOsdh"]);
+                Assert.Equal("S1", doc.Rows[0]["U_CardCode"]);
+                Assert.Equal("Supplier One", doc.Rows[0]["U_CardName"]);
+                Assert.Equal("Mutual offset of claims", doc.Rows[0]["U_HrdTxt"]);
             }
         }
     }

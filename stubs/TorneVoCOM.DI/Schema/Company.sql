@@ -145,3 +145,4 @@ CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
 ALTER TABLE OCRD ADD COLUMN Block nvarchar(100);
 ALTER TABLE OINV ADD COLUMN CtlAccount nvarchar(15);
+CREATE TABLE OPDT (TextCode nvarchar(20) PRIMARY KEY, Text ntext);
