@@ -292,5 +292,46 @@ namespace CALLAZA.Tests
                 Assert.Equal("Mutual offset of claims", doc.Rows[0]["U_HrdTxt"]);
             }
         }
+
+        [Fact]
+        public void Factoring_refuses_missing_accounts_and_an_empty_list_and_rolls_back_when_the_factor_has_no_account()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                h.Query("INSERT INTO OCRD (CardCode, CardName, CardType) VALUES ('F2', 'Factor Without Account', 'C')");
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FPPAC = NULL");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                h.PermitModul("FAKTOR");
+                h.OpenMenu("CALLAZA_KB_Faktor");
+                Form fakt = h.Form("CALLAZA_FDFAKT");
+                int entries = h.Query("SELECT TransId FROM OJDT").Rows.Count;
+                ProgramHost.Within(() =>
+                {
+                    int from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("CALLAZA_BADD").Click();
+                    Assert.Contains("The factoring accounts are not set in the settings.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.DoesNotContain(h.App.Forms.Cast<Form>(), f => f.TypeEx == "CALLAZA_FVFAKT");
+                    h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FPPAC = '379100'");
+                    h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings();
+                    from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("1").Click();
+                    Assert.Contains("No invoice is selected for factoring!", ProgramHost.Output.ToString().Substring(from));
+                    // a factor without a receivable account: no journal entry, the document is not added
+                    h.App.PlayChooseFromList(fakt.UniqueID, "CALLAZA_ECC", "", -1, new[] { "F2" });
+                    fakt.Items.Item("CALLAZA_BADD").Click();
+                    Form sel = h.Form("CALLAZA_FVFAKT");
+                    sel.Items.Item("CALLAZA_BFIL").Click();
+                    ((Matrix)sel.Items.Item("CALLAZA_MDOC").Specific).Columns.Item("Col2").Cells.Item(1).Click();
+                    sel.Items.Item("CALLAZA_BNEXT").Click();
+                    from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("1").Click();
+                    Assert.Contains("The factor has no receivable account.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, fakt.Mode);
+                });
+                Assert.Equal(entries, h.Query("SELECT TransId FROM OJDT").Rows.Count);
+                Assert.Equal(0, h.Query("SELECT DocEntry FROM \"@WELRILIO_BFAKT\"").Rows.Count);
+            }
+        }
     }
 }
