@@ -195,6 +195,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 FactoringData(h);
+                ReportSettings(h);
                 Form fakt = AddFactoring(h);
                 string transId = h.Query("SELECT U_TransId FROM \"@WELRILIO_BFAKT1\" WHERE LineId = 1").Rows[0][0].ToString();
                 ProgramHost.Within(() =>
@@ -204,6 +205,9 @@ namespace CALLAZA.Tests
                     Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
                     var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
                     Assert.Equal(2, m.RowCount);
+                    fakt.Items.Item("CALLAZA_BZOZ").Click();
+                    // the list printed with the report Faktor (the factor has no layout of its own)
+                    Assert.Equal(h.Query("SELECT DocNum FROM \"@WELRILIO_BFAKT\"").Rows[0][0].ToString(), Parameter(Viewer("Faktor"), "DocNum"));
                     m.Columns.Item("Col0").Cells.Item(1).Click();
                     h.App.PlayRightClick(fakt.UniqueID, "CALLAZA_MRIAD", "Col0", 1, "CALLAZA_1294");
                     fakt.Select();
