@@ -172,7 +172,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 FactoringData(h);
-                AddFactoring(h);
+                Form fakt = AddFactoring(h);
                 DataTable head = h.Query("SELECT DocEntry, U_CardCode FROM \"@WELRILIO_BFAKT\"");
                 Assert.Equal(1, head.Rows.Count);
                 Assert.Equal("F1", head.Rows[0]["U_CardCode"]);
@@ -186,6 +186,21 @@ namespace CALLAZA.Tests
                         je.Rows.Cast<System.Data.DataRow>().Select(r => r["Account"] + "|" + r["ShortName"] + "|" + Convert.ToDouble(r["Debit"]) + "|" + Convert.ToDouble(r["Credit"])));
                     Assert.Equal(lines.Rows[row]["U_BaseRef"].ToString(), je.Rows[3]["Ref1"].ToString());
                 }
+                // the document found again through the find dialog by the customer of a line
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1291");
+                    fakt.Items.Item("CALLAZA_BFINDR").Click();
+                    Form find = h.Form("CALLAZA_FINDR");
+                    ((EditText)find.Items.Item("CALLAZA_EF1").Specific).Value = "C2";
+                    find.Items.Item("CALLAZA_BFIND").Click();
+                    var m = (Matrix)find.Items.Item("CALLAZA_MFIND").Specific;
+                    Assert.Equal(1, m.RowCount);
+                    m.Columns.Item("DocNum").Cells.Item(1).Click(BoCellClickType.ct_Double);
+                    Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
+                    Assert.Equal(head.Rows[0]["DocEntry"].ToString(), ((EditText)fakt.Items.Item("CALLAZA_EDE").Specific).Value);
+                    Assert.Equal(2, ((Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific).RowCount);
+                });
             }
         }
 
