@@ -352,5 +352,31 @@ namespace CALLAZA.Tests
                 Assert.Equal(0, h.Query("SELECT DocEntry FROM \"@WELRILIO_BFAKT\"").Rows.Count);
             }
         }
+
+        [Fact]
+        public void Factoring_lines_are_reconciled_in_bulk_through_the_progress_form()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FHIV = 'Y'");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                Form fakt = AddFactoring(h);
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1291");
+                    var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
+                    m.Columns.Item("Col9").Cells.Item(1).Click();
+                    m.Columns.Item("Col9").Cells.Item(2).Click();
+                    int from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("CALLAZA_BHIV").Click();
+                    Assert.Contains("The selected lines were reconciled.", ProgramHost.Output.ToString().Substring(from));
+                }, 120);
+                string reconNum = h.Query("SELECT ReconNum FROM OITR WHERE Canceled = 'N'").Rows[0][0].ToString();
+                DataTable lines = h.Query("SELECT U_ReconNum FROM \"@WELRILIO_BFAKT1\" ORDER BY LineId");
+                Assert.Equal(reconNum, lines.Rows[0][0].ToString());
+                Assert.Equal("N", h.Query("SELECT U_Blk FROM \"@WELRILIO_BFAKT\"").Rows[0][0]);
+            }
+        }
     }
 }
