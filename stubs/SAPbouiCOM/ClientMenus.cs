@@ -143,6 +143,7 @@ namespace SAPbouiCOM
                 f.UDFFormUID = u.UniqueID;
             }
             if (type == "120060805") ClientReconciliation.Fill(app, f);
+            if (type == "191") ClientPrinting.Fill(app, f);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, true);
             app.RaiseItem(f, BoEventTypes.et_FORM_LOAD, false);
             if (u != null) app.RaiseItem(u, BoEventTypes.et_FORM_LOAD, false);

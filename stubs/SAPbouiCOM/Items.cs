@@ -165,7 +165,7 @@ namespace SAPbouiCOM
                         ClientForms.Open(app, next);
                         return;
                     }
-                    if (UniqueID == "1") { ok = Owner.DefaultAction(); if (Owner.Closed) return; }
+                    if (UniqueID == "1") { if (Owner.TypeEx == "191") ClientPrinting.Print(Owner); ok = Owner.DefaultAction(); if (Owner.Closed) return; }
                     else if (UniqueID == "2") { app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, false, UniqueID); Owner.Close(); return; }
                     else if (Owner.TypeEx == "120060805" && UniqueID == "120000001") ok = ClientReconciliation.Reconcile(Owner);
                     else if (Owner.TypeEx == "10000006" && UniqueID == "10000011") ok = ClientReconciliation.Cancel(Owner);

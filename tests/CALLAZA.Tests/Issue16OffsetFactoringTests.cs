@@ -200,6 +200,15 @@ namespace CALLAZA.Tests
                     Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
                     Assert.Equal(head.Rows[0]["DocEntry"].ToString(), ((EditText)fakt.Items.Item("CALLAZA_EDE").Specific).Value);
                     Assert.Equal(2, ((Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific).RowCount);
+                    // its invoices printed through the client's document printing: both ticked there, printed with OK
+                    fakt.Items.Item("CALLAZA_BTL").Click();
+                    Form docs = h.Form("191");
+                    var dm = (Matrix)docs.Items.Item("3").Specific;
+                    Assert.Equal(2, dm.RowCount);
+                    int from = ProgramHost.Output.ToString().Length;
+                    docs.Items.Item("1").Click();
+                    Assert.Contains("[Print] 13 101", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Contains("[Print] 13 102", ProgramHost.Output.ToString().Substring(from));
                 });
             }
         }
