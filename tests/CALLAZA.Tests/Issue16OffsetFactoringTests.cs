@@ -276,12 +276,15 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
-        public void Offset_from_the_menu_checks_the_reconciliation_and_takes_partner_and_texts_from_the_lists()
+        public void Offset_from_the_menu_checks_the_reconciliation_uses_the_lists_and_prints_the_final_in_the_chosen_language()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 TwoPartnersWithOpenLines(h);
                 h.Query("INSERT INTO OPDT (TextCode, Text) VALUES ('T1', 'Mutual offset of claims')");
+                ReportSettings(h);
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_JTZ) VALUES ('1', '1', 'Y')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
                 h.PermitModul("ZAP");
                 ProgramHost.Within(() => Reconcile(h).Close());
                 h.OpenMenu("CALLAZA_KB_Zapocty");
@@ -303,6 +306,12 @@ namespace CALLAZA.Tests
                     h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_EHRDT", "", -1, new[] { "T1" }, "OPDT");
                     zap.Items.Item("1").Click();
                     Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    // the final print in the language the user picks (the settings ask for it): CZ
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
+                    zap.Items.Item("CALLAZA_BTZAP").Click();
+                    var final = Viewer("Zapocet88");
+                    Assert.Equal(false.ToString(), Parameter(final, "Draft"));
+                    Assert.Equal("CZ", Parameter(final, "Lng"));
                     // a second offset of the same reconciliation is refused
                     h.App.ActivateMenuItem("1282");
                     Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
