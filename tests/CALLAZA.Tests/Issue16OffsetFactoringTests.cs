@@ -54,7 +54,7 @@ namespace CALLAZA.Tests
             return rec;
         }
 
-        /// <summary>Reports log on with integrated security (global settings); the segment's settings row (offsets: no language prompt).</summary>
+        /// <summary>Reports log on with integrated security (global settings of the program).</summary>
         private static void ReportSettings(ProgramHost h)
         {
             if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
