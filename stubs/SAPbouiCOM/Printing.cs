@@ -24,6 +24,7 @@ namespace SAPbouiCOM
         {
             var m = (Matrix)f.Items.Item("3").Specific;
             m.Clear();
+            Types.Remove(f.UniqueID);
             Form sel = app.Forms.List.LastOrDefault(x => x.TypeEx == "184");
             if (sel == null) return;
             Func<string, string> v = uid => sel.HasItem(uid) ? sel.Items.Item(uid).Raw.Trim() : "";

@@ -63,6 +63,7 @@ namespace SAPbouiCOM
         {
             var m = (Matrix)f.Items.Item("120000039").Specific;
             m.Clear();
+            foreach (string k in Lines.Keys.Where(k => k.StartsWith(f.UniqueID + "|")).ToList()) Lines.Remove(k);
             if (codes.Count == 0) return;
             var di = f.App.Company.DI;
             // amounts as the client shows them: the company's separators, the currency on its side
