@@ -36,29 +36,66 @@ namespace CALLAZA.Tests
             finally { c.Disconnect(); }
         }
 
+        /// <summary>The client's internal reconciliation of C1 and S1: their open lines, both ticked and reconciled.</summary>
+        private static Form Reconcile(ProgramHost h)
+        {
+            h.App.ActivateMenuItem("9459");
+            Form sel = h.Form("120060803");
+            ((EditText)sel.Items.Item("120000008").Specific).Value = "C1";
+            ((EditText)sel.Items.Item("10000085").Specific).Value = "S1";
+            sel.Items.Item("120000001").Click();
+            Form rec = h.Form("120060805");
+            var m = (Matrix)rec.Items.Item("120000039").Specific;
+            Assert.Equal(2, m.RowCount);
+            m.Columns.Item("120000002").Cells.Item(1).Click();
+            m.Columns.Item("120000002").Cells.Item(2).Click();
+            rec.Items.Item("120000001").Click();
+            Assert.Equal(BoFormMode.fm_OK_MODE, rec.Mode);
+            return rec;
+        }
+
+        /// <summary>Reports log on with integrated security (global settings of the program).</summary>
+        private static void ReportSettings(ProgramHost h)
+        {
+            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (Code, Name) VALUES ('1', '1')");
+            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
+        }
+
+        /// <summary>The report window the program opened on its own thread (named after the report), its report; the window is closed.</summary>
+        private static CrystalDecisions.CrystalReports.Engine.ReportDocument Viewer(string report)
+        {
+            System.Windows.Forms.Form viewer = null;
+            for (int i = 0; i < 100 && viewer == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == report);
+            }
+            Assert.NotNull(viewer);
+            var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+            viewer.BeginInvoke((Action)viewer.Close);
+            return Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
+        }
+
+        private static string Parameter(CrystalDecisions.CrystalReports.Engine.ReportDocument r, string name)
+        {
+            return Convert.ToString(r.ParameterFields[name].CurrentValues.Cast<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value);
+        }
+
         [Fact]
         public void Offset_from_the_reconciliation_of_two_partners_is_added_and_read_back()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 TwoPartnersWithOpenLines(h);
+                ReportSettings(h);
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_JTZ) VALUES ('1', '1', 'N')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
                 h.PermitModul("ZAP");
                 ProgramHost.Within(() =>
                 {
-                    // the client's internal reconciliation: the partners, their open lines, both ticked and reconciled
-                    h.App.ActivateMenuItem("9459");
-                    Form sel = h.Form("120060803");
-                    ((EditText)sel.Items.Item("120000008").Specific).Value = "C1";
-                    ((EditText)sel.Items.Item("10000085").Specific).Value = "S1";
-                    sel.Items.Item("120000001").Click();
-                    Form rec = h.Form("120060805");
+                    Form rec = Reconcile(h);
                     Assert.True(rec.Items.Cast<Item>().Any(i => i.UniqueID == "CALLAZA_BZAP"), "the add-on's offset button on the reconciliation form");
-                    var m = (Matrix)rec.Items.Item("120000039").Specific;
-                    Assert.Equal(2, m.RowCount);
-                    m.Columns.Item("120000002").Cells.Item(1).Click();
-                    m.Columns.Item("120000002").Cells.Item(2).Click();
-                    rec.Items.Item("120000001").Click();
-                    Assert.Equal(BoFormMode.fm_OK_MODE, rec.Mode);
                     // the offset of that reconciliation, prefilled from it, added with "1"
                     rec.Items.Item("CALLAZA_BZAP").Click();
                     Form zap = h.Form("CALLAZA_FDZAP");
@@ -67,12 +104,18 @@ namespace CALLAZA.Tests
                     ((EditText)zap.Items.Item("CALLAZA_THRDT").Specific).Value = "Offset of receivable and payable";
                     zap.Items.Item("1").Click();
                     Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    zap.Items.Item("CALLAZA_BTNAV").Click();
                 });
+                // the draft print of the offset: Zapocet88 (no report set in the settings) for the reconciliation
+                var draft = Viewer("Zapocet88");
                 DataTable recon = h.Query("SELECT ReconNum FROM OITR");
                 Assert.Equal(1, recon.Rows.Count);
                 DataTable doc = h.Query("SELECT DocNum, U_NumOsdh, U_CardCode, U_CardName, U_Address, U_HrdTxt FROM \"@WELRILIO_BZAPOCTY\"");
                 Assert.Equal(1, doc.Rows.Count);
                 Assert.Equal(recon.Rows[0][0].ToString(), doc.Rows[0]["U_NumOsdh"].ToString());
+                Assert.Equal(recon.Rows[0][0].ToString(), Parameter(draft, "DocKey@"));
+                Assert.Equal(true.ToString(), Parameter(draft, "Draft"));
+                Assert.Equal("EN", Parameter(draft, "Lng"));
                 Assert.Equal("C1", doc.Rows[0]["U_CardCode"]);
                 Assert.Equal("Customer One", doc.Rows[0]["U_CardName"]);
                 Assert.Equal("Main 1 Block A\r\n81101 Bratislava", doc.Rows[0]["U_Address"]);
@@ -129,7 +172,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 FactoringData(h);
-                AddFactoring(h);
+                Form fakt = AddFactoring(h);
                 DataTable head = h.Query("SELECT DocEntry, U_CardCode FROM \"@WELRILIO_BFAKT\"");
                 Assert.Equal(1, head.Rows.Count);
                 Assert.Equal("F1", head.Rows[0]["U_CardCode"]);
@@ -143,6 +186,30 @@ namespace CALLAZA.Tests
                         je.Rows.Cast<System.Data.DataRow>().Select(r => r["Account"] + "|" + r["ShortName"] + "|" + Convert.ToDouble(r["Debit"]) + "|" + Convert.ToDouble(r["Credit"])));
                     Assert.Equal(lines.Rows[row]["U_BaseRef"].ToString(), je.Rows[3]["Ref1"].ToString());
                 }
+                // the document found again through the find dialog by the customer of a line
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1291");
+                    fakt.Items.Item("CALLAZA_BFINDR").Click();
+                    Form find = h.Form("CALLAZA_FINDR");
+                    ((EditText)find.Items.Item("CALLAZA_EF1").Specific).Value = "C2";
+                    find.Items.Item("CALLAZA_BFIND").Click();
+                    var m = (Matrix)find.Items.Item("CALLAZA_MFIND").Specific;
+                    Assert.Equal(1, m.RowCount);
+                    m.Columns.Item("DocNum").Cells.Item(1).Click(BoCellClickType.ct_Double);
+                    Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
+                    Assert.Equal(head.Rows[0]["DocEntry"].ToString(), ((EditText)fakt.Items.Item("CALLAZA_EDE").Specific).Value);
+                    Assert.Equal(2, ((Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific).RowCount);
+                    // its invoices printed through the client's document printing: both ticked there, printed with OK
+                    fakt.Items.Item("CALLAZA_BTL").Click();
+                    Form docs = h.Form("191");
+                    var dm = (Matrix)docs.Items.Item("3").Specific;
+                    Assert.Equal(2, dm.RowCount);
+                    int from = ProgramHost.Output.ToString().Length;
+                    docs.Items.Item("1").Click();
+                    Assert.Contains("[Print] 13 101", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Contains("[Print] 13 102", ProgramHost.Output.ToString().Substring(from));
+                });
             }
         }
 
@@ -152,6 +219,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 FactoringData(h);
+                ReportSettings(h);
                 Form fakt = AddFactoring(h);
                 string transId = h.Query("SELECT U_TransId FROM \"@WELRILIO_BFAKT1\" WHERE LineId = 1").Rows[0][0].ToString();
                 ProgramHost.Within(() =>
@@ -161,6 +229,9 @@ namespace CALLAZA.Tests
                     Assert.Equal(BoFormMode.fm_OK_MODE, fakt.Mode);
                     var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
                     Assert.Equal(2, m.RowCount);
+                    fakt.Items.Item("CALLAZA_BZOZ").Click();
+                    // the list printed with the report Faktor (the factor has no layout of its own)
+                    Assert.Equal(h.Query("SELECT DocNum FROM \"@WELRILIO_BFAKT\"").Rows[0][0].ToString(), Parameter(Viewer("Faktor"), "DocNum"));
                     m.Columns.Item("Col0").Cells.Item(1).Click();
                     h.App.PlayRightClick(fakt.UniqueID, "CALLAZA_MRIAD", "Col0", 1, "CALLAZA_1294");
                     fakt.Select();
@@ -196,24 +267,133 @@ namespace CALLAZA.Tests
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                // reports log on with integrated security (global settings)
-                if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
-                    h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (Code, Name) VALUES ('1', '1')");
-                h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
+                ReportSettings(h);
                 h.PermitModul("FAKTOR");
                 h.OpenMenu("CALLAZA_KB_FaktVratDokl");
-                System.Windows.Forms.Form viewer = null;
-                for (int i = 0; i < 100 && viewer == null; i++)
-                {
-                    System.Threading.Thread.Sleep(100);
-                    viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == "FaktVrat");
-                }
-                Assert.NotNull(viewer);
-                var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
-                Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
                 Assert.Equal(new[] { "@WELRILIO_BFAKT", "@WELRILIO_BFAKT1" },
-                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)crv.ReportSource).Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
-                viewer.BeginInvoke((Action)viewer.Close);
+                    Viewer("FaktVrat").Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
+            }
+        }
+
+        [Fact]
+        public void Offset_from_the_menu_checks_the_reconciliation_uses_the_lists_and_prints_the_final_in_the_chosen_language()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                TwoPartnersWithOpenLines(h);
+                h.Query("INSERT INTO OPDT (TextCode, Text) VALUES ('T1', 'Mutual offset of claims')");
+                ReportSettings(h);
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_JTZ) VALUES ('1', '1', 'Y')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                h.PermitModul("ZAP");
+                ProgramHost.Within(() => Reconcile(h).Close());
+                h.OpenMenu("CALLAZA_KB_Zapocty");
+                Form zap = h.Form("CALLAZA_FDZAP");
+                ProgramHost.Within(() =>
+                {
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                    int from = ProgramHost.Output.ToString().Length;
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "99";
+                    Assert.Contains("The reconciliation 99 does not exist.", ProgramHost.Output.ToString().Substring(from));
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "1";
+                    Assert.Equal("C1", ((EditText)zap.Items.Item("CALLAZA_ECC").Specific).Value);
+                    zap.Items.Item("1").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    // the stored offset: the partner and the header text chosen from their lists (the same text twice is taken once)
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_ECC", "", -1, new[] { "S1" });
+                    Assert.Equal(BoFormMode.fm_UPDATE_MODE, zap.Mode);
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_EHRDT", "", -1, new[] { "T1" }, "OPDT");
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_EHRDT", "", -1, new[] { "T1" }, "OPDT");
+                    zap.Items.Item("1").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, zap.Mode);
+                    // the final print in the language the user picks (the settings ask for it): CZ
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
+                    zap.Items.Item("CALLAZA_BTZAP").Click();
+                    var final = Viewer("Zapocet88");
+                    Assert.Equal(false.ToString(), Parameter(final, "Draft"));
+                    Assert.Equal("CZ", Parameter(final, "Lng"));
+                    // a second offset of the same reconciliation is refused
+                    h.App.ActivateMenuItem("1282");
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                    from = ProgramHost.Output.ToString().Length;
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "1";
+                    zap.Items.Item("1").Click();
+                    Assert.Contains("An offset already exists for the reconciliation 1.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
+                });
+                DataTable doc = h.Query("SELECT U_NumOsdh, U_CardCode, U_CardName, U_HrdTxt FROM \"@WELRILIO_BZAPOCTY\"");
+                Assert.Equal(1, doc.Rows.Count);
+                Assert.Equal("1", doc.Rows[0]["U_NumOsdh"]);
+                Assert.Equal("S1", doc.Rows[0]["U_CardCode"]);
+                Assert.Equal("Supplier One", doc.Rows[0]["U_CardName"]);
+                Assert.Equal("Mutual offset of claims", doc.Rows[0]["U_HrdTxt"]);
+            }
+        }
+
+        [Fact]
+        public void Factoring_refuses_missing_accounts_and_an_empty_list_and_rolls_back_when_the_factor_has_no_account()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                h.Query("INSERT INTO OCRD (CardCode, CardName, CardType) VALUES ('F2', 'Factor Without Account', 'C')");
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FPPAC = NULL");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                h.PermitModul("FAKTOR");
+                h.OpenMenu("CALLAZA_KB_Faktor");
+                Form fakt = h.Form("CALLAZA_FDFAKT");
+                int entries = h.Query("SELECT TransId FROM OJDT").Rows.Count;
+                ProgramHost.Within(() =>
+                {
+                    int from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("CALLAZA_BADD").Click();
+                    Assert.Contains("The factoring accounts are not set in the settings.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.DoesNotContain(h.App.Forms.Cast<Form>(), f => f.TypeEx == "CALLAZA_FVFAKT");
+                    h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FPPAC = '379100'");
+                    h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings();
+                    from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("1").Click();
+                    Assert.Contains("No invoice is selected for factoring!", ProgramHost.Output.ToString().Substring(from));
+                    // a factor without a receivable account: no journal entry, the document is not added
+                    h.App.PlayChooseFromList(fakt.UniqueID, "CALLAZA_ECC", "", -1, new[] { "F2" });
+                    fakt.Items.Item("CALLAZA_BADD").Click();
+                    Form sel = h.Form("CALLAZA_FVFAKT");
+                    sel.Items.Item("CALLAZA_BFIL").Click();
+                    ((Matrix)sel.Items.Item("CALLAZA_MDOC").Specific).Columns.Item("Col2").Cells.Item(1).Click();
+                    sel.Items.Item("CALLAZA_BNEXT").Click();
+                    from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("1").Click();
+                    Assert.Contains("The factor has no receivable account.", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal(BoFormMode.fm_ADD_MODE, fakt.Mode);
+                });
+                Assert.Equal(entries, h.Query("SELECT TransId FROM OJDT").Rows.Count);
+                Assert.Equal(0, h.Query("SELECT DocEntry FROM \"@WELRILIO_BFAKT\"").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Factoring_lines_are_reconciled_in_bulk_through_the_progress_form()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FHIV = 'Y'");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                Form fakt = AddFactoring(h);
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1291");
+                    var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
+                    m.Columns.Item("Col9").Cells.Item(1).Click();
+                    m.Columns.Item("Col9").Cells.Item(2).Click();
+                    int from = ProgramHost.Output.ToString().Length;
+                    fakt.Items.Item("CALLAZA_BHIV").Click();
+                    Assert.Contains("The selected lines were reconciled.", ProgramHost.Output.ToString().Substring(from));
+                }, 120);
+                string reconNum = h.Query("SELECT ReconNum FROM OITR WHERE Canceled = 'N'").Rows[0][0].ToString();
+                DataTable lines = h.Query("SELECT U_ReconNum FROM \"@WELRILIO_BFAKT1\" ORDER BY LineId");
+                Assert.Equal(reconNum, lines.Rows[0][0].ToString());
+                Assert.Equal("N", h.Query("SELECT U_Blk FROM \"@WELRILIO_BFAKT\"").Rows[0][0]);
             }
         }
     }

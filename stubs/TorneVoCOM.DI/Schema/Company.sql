@@ -165,3 +165,4 @@ CREATE TABLE OCPI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), 
 CREATE TABLE CPI6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
 CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
 ALTER TABLE OINV ADD COLUMN CtlAccount nvarchar(15);
+CREATE TABLE OPDT (TextCode nvarchar(20) PRIMARY KEY, Text ntext);
