@@ -310,6 +310,11 @@ namespace CALLAZA.Tests
                 OpenProposal(h, Tomorrow);
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
                 Assert.Equal("S001", FirstPartner(d));
+                // a document's link arrow opens it in the client's form
+                ProgramHost.Within(() => ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).Columns.Item("Col6").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                SAPbouiCOM.Form inv = h.Form("141");
+                Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+                ProgramHost.Within(() => inv.Close());
                 // the client's sort menu opens the add-on's sort dialog: partner name descending
                 ProgramHost.Within(() => h.App.ActivateMenuItem("4869"));
                 SAPbouiCOM.Form s = h.Form("CALLAZA_FD996");
