@@ -267,14 +267,14 @@ namespace CALLAZA.Tests
                     Assert.Contains("CardCode", File.ReadAllText(pdf));
                 }
 
-                // the same grouped batch written by each domestic format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
+                // the same grouped batch written by each format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
                 int series = 1;
-                foreach (string format in new[] { "A01O", "K01O", "G01O", "V01O", "M01O", "M03O", "C01O", "D01O", "G02O", "C02O", "D02O", "C03O" })
+                foreach (string format in new[] { "A01O", "K01O", "G01O", "V01O", "M01O", "M03O", "C01O", "D01O", "G02O", "G03O", "G04O", "V02O", "C02O", "D02O", "C03O", "S01O", "S02O", "C06O", "C07O", "S03O", "M02O", "M04O", "C04O", "C05O" })
                 {
                     series++;
-                    h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Finished\") " +
+                    h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Charges\", \"U_WELRILIO_Finished\") " +
                             "SELECT CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), CAST(" + (series * 10) + " + \"DocEntry\" AS VARCHAR(20)), " + series + ", \"CardCode\", \"CardName\", \"NumAtCard\", '0008', '0000000000', " +
-                            "CASE \"CardCode\" WHEN 'S001' THEN '0100|CZ' ELSE '0300|CZ' END, CASE \"CardCode\" WHEN 'S001' THEN '1000000005' ELSE '1000000013' END, CASE \"CardCode\" WHEN 'S001' THEN 'CZ6501000000001000000005' ELSE 'CZ3803000000001000000013' END, 'EUR', CAST(\"DocNum\" AS VARCHAR(20)), \"DocTotal\", \"DocTotal\", 'FA', 1, '2000145399/0800', '" + Tomorrow + "', \"DocEntry\", 1, 'PRIKAZ', 0 FROM \"OPCH\"");
+                            "CASE \"CardCode\" WHEN 'S001' THEN '0100|CZ' ELSE '0300|CZ' END, CASE \"CardCode\" WHEN 'S001' THEN '1000000005' ELSE '1000000013' END, CASE \"CardCode\" WHEN 'S001' THEN 'CZ6501000000001000000005' ELSE 'CZ3803000000001000000013' END, 'EUR', CAST(\"DocNum\" AS VARCHAR(20)), \"DocTotal\", \"DocTotal\", 'FA', 1, '2000145399/0800', '" + Tomorrow + "', \"DocEntry\", 1, 'PRIKAZ', 'SHA', 0 FROM \"OPCH\"");
                     int before = Directory.GetFiles(outDir).Length;
                     bool done = false, soft;
                     ProgramHost.Within(() => done = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", true, "PLN", format, series.ToString(), "", out soft));
