@@ -204,5 +204,26 @@ namespace CALLAZA.Tests
                 Assert.Equal("CALLAZA_AB=1|WELRILIO_B=3", string.Join("|", h.Query("SELECT \"U_CALLAZA_ADNCODE\", \"U_CALLAZA_VAL\" FROM \"@CALLAZA_XXPAR\" WHERE \"U_CALLAZA_PAR\" = 'DBEXEC' ORDER BY \"U_CALLAZA_ADNCODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "=" + r[1])));
             }
         }
+
+        [Fact]
+        public void After_the_client_language_changes_to_Slovak_the_forms_and_menu_of_both_parts_come_from_the_Slovak_files()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                int from = ProgramHost.Output.ToString().Length;
+                // the client rebuilds its menu in the new language without the add-on's entries; the add-on loads them again
+                h.App.Menus.Item("43523").SubMenus.RemoveEx("CALLAZA_AB_AddOnA");
+                h.App.Menus.Item("43520").SubMenus.RemoveEx("CALLAZA_KB_Banka");
+                h.App.Language = SAPbouiCOM.BoLanguages.ln_Slovak_Sk;
+                ProgramHost.Within(() => h.App.PlayAppEvent(SAPbouiCOM.BoAppEventTypes.aet_LanguageChanged));
+                Assert.Equal("SK", h.Q.CALLAZA_p_MessagesLng);
+                Assert.EndsWith("SK", h.Q.CALLAZA_p_FormsDirectoryPath.TrimEnd('\\', '/'));
+                Assert.True(h.App.Menus.Exists("CALLAZA_AB_NastaveniaX"));
+                Assert.True(h.App.Menus.Exists("CALLAZA_KB_NastaveniaS"));
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaX"));
+                Assert.Equal("", V(h.Form("CALLAZA_FDNASX"), "CALLAZA_ESUPE"));
+                Assert.DoesNotContain("[MessageBox]", ProgramHost.Output.ToString().Substring(from));
+            }
+        }
     }
 }
