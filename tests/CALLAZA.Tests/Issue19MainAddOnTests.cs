@@ -225,5 +225,50 @@ namespace CALLAZA.Tests
                 Assert.DoesNotContain("[MessageBox]", ProgramHost.Output.ToString().Substring(from));
             }
         }
+
+        [Fact]
+        public void Ticking_a_segment_whose_database_is_not_upgraded_is_refused_and_the_box_stays_empty()
+        {
+            using (ProgramHost h = new ProgramHost())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                int from = ProgramHost.Output.ToString().Length;
+                Click(f, "CALLAZA_OS1R");
+                Assert.Contains("The database of this segment is not up to date.", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal("N", V(f, "CALLAZA_OS1R"));
+            }
+        }
+
+        [Fact]
+        public void Licence_request_by_mail_enables_the_server_fields_with_their_boxes_and_asks_for_missing_credentials()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "callaza_lr_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                Click(f, "CALLAZA_OS1R");
+                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
+                Click(f, "CALLAZA_BLR");
+                SAPbouiCOM.Form r = h.Form("CALLAZA_FDLICRX");
+                Click(r, "CALLAZA_BS1M");
+                Click(h.Form("CALLAZA_FDLICMX"), "CALLAZA_BREG");
+                Click(r, "CALLAZA_HSMYN");
+                Assert.True(r.Items.Item("CALLAZA_ESMHO").Enabled);
+                Assert.False(r.Items.Item("CALLAZA_ESMUS").Enabled);
+                Click(r, "CALLAZA_HSMDC");
+                Assert.True(r.Items.Item("CALLAZA_ESMUS").Enabled);
+                Set(r, "CALLAZA_EPARN|Partner s.r.o.", "CALLAZA_ETELF|+421 2 1234", "CALLAZA_EODO|Jan Novak", "CALLAZA_EEMO|jan@example.test",
+                    "CALLAZA_ETELO|+421 900 1", "CALLAZA_EEMP|partner@example.test", "CALLAZA_EOD|" + dir, "CALLAZA_ESMHO|127.0.0.1", "CALLAZA_ESMUS|jan");
+                Click(r, "CALLAZA_BOBJ");
+                Click(h.Form("CALLAZA_FDLICPX"), "CALLAZA_BYES");
+                int from = ProgramHost.Output.ToString().Length;
+                Click(r, "CALLAZA_BDFLR");
+                WaitFor("Fill in the user name and the password of the mail server.", from);
+                Assert.Empty(Directory.GetFiles(dir));
+            }
+        }
     }
 }
