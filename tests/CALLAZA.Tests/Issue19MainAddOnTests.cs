@@ -155,12 +155,15 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form f = h.Form("CALLAZA_DBGENERX");
                 Click(f, "CALLAZA_BS1A");
                 SAPbouiCOM.Form m = h.Form("CALLAZA_DBGENERXM");
-                // row 1 is the first module by code (CENSPEC); a click in its read-only "Enabled" cell toggles it
+                // a click in the read-only "Enabled" cell of row 1 toggles that module
                 ProgramHost.Within(() => ((SAPbouiCOM.Matrix)m.Items.Item("CALLAZA_MMOD").Specific).Columns.Item("CALLAZA_ENBL").Cells.Item(1).Click());
                 Click(m, "1");
                 Assert.Equal(SAPbouiCOM.BoFormMode.fm_UPDATE_MODE, f.Mode);
                 Click(f, "1");
-                Assert.Equal("N|Y", string.Join("|", h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+                // the first module row (by its key, as the form lists them) is switched off, the others stay on
+                string[] enabled = h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" ORDER BY \"Code\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
+                Assert.Equal("N", enabled[0]);
+                Assert.All(enabled.Skip(1), e => Assert.Equal("Y", e));
             }
         }
 
