@@ -155,12 +155,15 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form f = h.Form("CALLAZA_DBGENERX");
                 Click(f, "CALLAZA_BS1A");
                 SAPbouiCOM.Form m = h.Form("CALLAZA_DBGENERXM");
-                // row 1 is the first module by code (CENSPEC); a click in its read-only "Enabled" cell toggles it
+                // a click in the read-only "Enabled" cell of row 1 toggles that module
                 ProgramHost.Within(() => ((SAPbouiCOM.Matrix)m.Items.Item("CALLAZA_MMOD").Specific).Columns.Item("CALLAZA_ENBL").Cells.Item(1).Click());
                 Click(m, "1");
                 Assert.Equal(SAPbouiCOM.BoFormMode.fm_UPDATE_MODE, f.Mode);
                 Click(f, "1");
-                Assert.Equal("N|Y", string.Join("|", h.Query("SELECT MIN(\"U_CALLAZA_ENBL\") FROM \"@WELRILIO_BMODUL\" WHERE \"U_CALLAZA_CODE\" IN ('CENSPEC', 'PLPR') GROUP BY \"U_CALLAZA_CODE\" ORDER BY \"U_CALLAZA_CODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+                // the first module row (by its key, as the form lists them) is switched off, the others stay on
+                string[] enabled = h.Query("SELECT \"U_CALLAZA_ENBL\" FROM \"@WELRILIO_BMODUL\" ORDER BY \"Code\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
+                Assert.Equal("N", enabled[0]);
+                Assert.All(enabled.Skip(1), e => Assert.Equal("Y", e));
             }
         }
 
@@ -202,6 +205,72 @@ namespace CALLAZA.Tests
                 Assert.Contains("sp_CALLAZA_KB_BatchActions", procs);
                 // the main add-on has one step, the segment three (CALLAZA_DBEXEC)
                 Assert.Equal("CALLAZA_AB=1|WELRILIO_B=3", string.Join("|", h.Query("SELECT \"U_CALLAZA_ADNCODE\", \"U_CALLAZA_VAL\" FROM \"@CALLAZA_XXPAR\" WHERE \"U_CALLAZA_PAR\" = 'DBEXEC' ORDER BY \"U_CALLAZA_ADNCODE\"").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "=" + r[1])));
+            }
+        }
+
+        [Fact]
+        public void After_the_client_language_changes_to_Slovak_the_forms_and_menu_of_both_parts_come_from_the_Slovak_files()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                int from = ProgramHost.Output.ToString().Length;
+                // the client rebuilds its menu in the new language without the add-on's entries; the add-on loads them again
+                h.App.Menus.Item("43523").SubMenus.RemoveEx("CALLAZA_AB_AddOnA");
+                h.App.Menus.Item("43520").SubMenus.RemoveEx("CALLAZA_KB_Banka");
+                h.App.Language = SAPbouiCOM.BoLanguages.ln_Slovak_Sk;
+                ProgramHost.Within(() => h.App.PlayAppEvent(SAPbouiCOM.BoAppEventTypes.aet_LanguageChanged));
+                Assert.Equal("SK", h.Q.CALLAZA_p_MessagesLng);
+                Assert.EndsWith("SK", h.Q.CALLAZA_p_FormsDirectoryPath.TrimEnd('\\', '/'));
+                Assert.True(h.App.Menus.Exists("CALLAZA_AB_NastaveniaX"));
+                Assert.True(h.App.Menus.Exists("CALLAZA_KB_NastaveniaS"));
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaX"));
+                Assert.Equal("", V(h.Form("CALLAZA_FDNASX"), "CALLAZA_ESUPE"));
+                Assert.DoesNotContain("[MessageBox]", ProgramHost.Output.ToString().Substring(from));
+            }
+        }
+
+        [Fact]
+        public void Ticking_a_segment_whose_database_is_not_upgraded_is_refused_and_the_box_stays_empty()
+        {
+            using (ProgramHost h = new ProgramHost())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                int from = ProgramHost.Output.ToString().Length;
+                Click(f, "CALLAZA_OS1R");
+                Assert.Contains("The database of this segment is not up to date.", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal("N", V(f, "CALLAZA_OS1R"));
+            }
+        }
+
+        [Fact]
+        public void Licence_request_by_mail_enables_the_server_fields_with_their_boxes_and_asks_for_missing_credentials()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "callaza_lr_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+                Click(f, "CALLAZA_OS1R");
+                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
+                Click(f, "CALLAZA_BLR");
+                SAPbouiCOM.Form r = h.Form("CALLAZA_FDLICRX");
+                Click(r, "CALLAZA_BS1M");
+                Click(h.Form("CALLAZA_FDLICMX"), "CALLAZA_BREG");
+                Click(r, "CALLAZA_HSMYN");
+                Assert.True(r.Items.Item("CALLAZA_ESMHO").Enabled);
+                Assert.False(r.Items.Item("CALLAZA_ESMUS").Enabled);
+                Click(r, "CALLAZA_HSMDC");
+                Assert.True(r.Items.Item("CALLAZA_ESMUS").Enabled);
+                Set(r, "CALLAZA_EPARN|Partner s.r.o.", "CALLAZA_ETELF|+421 2 1234", "CALLAZA_EODO|Jan Novak", "CALLAZA_EEMO|jan@example.test",
+                    "CALLAZA_ETELO|+421 900 1", "CALLAZA_EEMP|partner@example.test", "CALLAZA_EOD|" + dir, "CALLAZA_ESMHO|127.0.0.1", "CALLAZA_ESMUS|jan");
+                Click(r, "CALLAZA_BOBJ");
+                Click(h.Form("CALLAZA_FDLICPX"), "CALLAZA_BYES");
+                int from = ProgramHost.Output.ToString().Length;
+                Click(r, "CALLAZA_BDFLR");
+                WaitFor("Fill in the user name and the password of the mail server.", from);
+                Assert.Empty(Directory.GetFiles(dir));
             }
         }
     }
