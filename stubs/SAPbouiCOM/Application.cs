@@ -280,8 +280,9 @@ namespace SAPbouiCOM
             return bubble;
         }
 
-        /// <summary>Plays a right click on a form item (or a matrix cell): raises the right-click event before and after.</summary>
-        public bool PlayRightClick(string FormUID, string ItemUID, string ColUID = "", int Row = -1)
+        /// <summary>Plays a right click on a form item (or a matrix cell): raises the right-click event before and after; with
+        /// PickMenuUID, the user picks that entry of the context menu in between (as the client raises the menu event before the after-event).</summary>
+        public bool PlayRightClick(string FormUID, string ItemUID, string ColUID = "", int Row = -1, string PickMenuUID = null)
         {
             var h = RightClickEvent;
             if (h == null) return true;
@@ -289,6 +290,7 @@ namespace SAPbouiCOM
             foreach (bool before in new[] { true, false })
             {
                 if (!before && !bubble) break;
+                if (!before && PickMenuUID != null) ActivateMenuItem(PickMenuUID);
                 var e = new ContextMenuInfo { FormUID = FormUID, ItemUID = ItemUID ?? "", ColUID = ColUID ?? "", Row = Row, BeforeAction = before, ActionSuccess = !before };
                 OnUi(() =>
                 {

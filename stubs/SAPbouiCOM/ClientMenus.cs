@@ -57,7 +57,7 @@ namespace SAPbouiCOM
         internal static readonly Dictionary<string, string> FormOfMenu = new Dictionary<string, string>
         {
             { "257", "999999" }, { "1537", "804" }, { "1540", "392" }, { "2058", "184" }, { "2330", "65309" }, { "2561", "134" }, { "8194", "136" }, { "8199", "138" }, { "15872", "155" },
-            { "2817", "170" }, { "2818", "426" }, { "9459", "120060803" },
+            { "2817", "170" }, { "2818", "426" }, { "9459", "120060803" }, { "2308", "141" },
         };
 
         /// <summary>Client buttons that open another client form: "formType|itemUID" -> form type.</summary>
@@ -325,6 +325,14 @@ namespace SAPbouiCOM
             }
             foreach (Item it in f.Items.List)
                 if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
+            // the form's UDF side form shows the same record (its data sources of the main table)
+            Form u = f.UDFFormUID != "" ? f.App.Forms.Find(f.UDFFormUID) : null;
+            if (u != null)
+                foreach (DBDataSource ud in u.DataSources.DBDataSources.List.Where(o => o.TableName == d.TableName))
+                {
+                    var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+                    ud.Query(c);
+                }
             f.Mode = BoFormMode.fm_OK_MODE;
             f.App.RaiseFormData(f, BoEventTypes.et_FORM_DATA_LOAD, false, key);
             return true;

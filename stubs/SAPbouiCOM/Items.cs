@@ -373,7 +373,13 @@ namespace SAPbouiCOM
             {
                 if (!value) { if (H.DataBind.DataBound) { if (H.Raw == H.P.ValOn) H.Raw = H.P.ValOff; } H.P.Selected = false; return; }
                 foreach (var other in Groups.Members(H.Form, H.ItemUID))
-                    if (other != H.ItemUID) H.Form.Items.Find(other).P.Selected = false;
+                    if (other != H.ItemUID)
+                    {
+                        // the other buttons of the group are no longer selected: their bound data sources take their ValOff
+                        var o = H.Form.Items.Find(other);
+                        o.P.Selected = false;
+                        if (o.DataBind.DataBound) o.Raw = o.P.ValOff;
+                    }
                 H.P.Selected = true;
                 if (H.DataBind.DataBound) Controls.UserSet(H, H.P.ValOn, false);
             }

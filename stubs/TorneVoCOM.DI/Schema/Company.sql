@@ -150,3 +150,6 @@ CREATE TABLE DRF6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal floa
 CREATE TABLE OCPI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
 CREATE TABLE CPI6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
 CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
+
+-- Issue 14: the draft key of the marketing documents (OINV and its copies), read by the payment-order history of a document
+ALTER TABLE OINV ADD COLUMN draftKey int;

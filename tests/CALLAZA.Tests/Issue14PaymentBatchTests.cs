@@ -1,0 +1,166 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace CALLAZA.Tests
+{
+    /// <summary>Issue 14: the payment batch overview (menu CALLAZA_KB_PrehlPlatNavrh: CALLAZA_FVPPLN, CALLAZA_FZPPLN, CALLAZA_FDPPLN)
+    /// and the payment-order history of a document (right-click menu 1296 on U_WELRILIO_BAmP of a client document form).</summary>
+    [Collection("program")]
+    public class Issue14PaymentBatchTests
+    {
+        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
+
+        /// <summary>
+        /// A company as issue 12's tests make it (settings, a payment method with its bank-file settings, two suppliers with bank
+        /// accounts and one open A/P invoice each), module PLPR opened in memory, and one batch paid through the proposal
+        /// (menu CALLAZA_KB_PlatNavrh, all documents, OK): batch 1 with both invoices.
+        /// </summary>
+        private static ProgramHost PaidBatch(string outDir)
+        {
+            ProgramHost h = ProgramHost.Activated();
+            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
+                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
+            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
+            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
+                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
+            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
+            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
+                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
+            h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") VALUES " +
+                    "(1, 101, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026101', 'EUR', 1, 150.5, 0, 0, 0), " +
+                    "(2, 102, '18', 'I', '20261201', '" + Tomorrow + "', 'S002', 'Supplier Two', '2026102', 'EUR', 1, 99.9, 0, 0, 0)");
+            h.Start();
+            h.PermitModul("PLPR");
+            Assert.Equal(2, Proposal(h).RowCount);
+            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+            ProgramHost.Within(() =>
+            {
+                d.Items.Item("5").Click();
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                d.Items.Item("3").Click();
+            });
+            Assert.Equal("1", h.Query("SELECT MIN(\"U_WELRILIO_Finished\") FROM \"@WELRILIO_BABO1\"").Rows[0][0].ToString());
+            return h;
+        }
+
+        /// <summary>The proposal for the payment method from its menu: the documents it offers.</summary>
+        private static SAPbouiCOM.Matrix Proposal(ProgramHost h)
+        {
+            h.OpenMenu("CALLAZA_KB_PlatNavrh");
+            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+            ProgramHost.Within(() =>
+            {
+                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMet").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
+                f.Items.Item("3").Click();
+            });
+            return (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_MFakt").Specific;
+        }
+
+        /// <summary>The overview from its menu for the payment method, with one of its options (CALLAZA_O, CALLAZA_OP, CALLAZA_OS): the batch list.</summary>
+        private static SAPbouiCOM.Form Overview(ProgramHost h, string option)
+        {
+            h.OpenMenu("CALLAZA_KB_PrehlPlatNavrh");
+            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPPLN");
+            ProgramHost.Within(() =>
+            {
+                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMET").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
+                f.Items.Item(option).Click();
+                f.Items.Item("3").Click();
+            });
+            return h.Form("CALLAZA_FZPPLN");
+        }
+
+        private static string Cell(SAPbouiCOM.Matrix m, string col, int row) { return ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value; }
+
+        private static string Since(int from) { return ProgramHost.Output.ToString().Substring(from); }
+
+        [Fact]
+        public void Overview_lists_the_batch_shows_its_lines_and_its_storno_offers_the_documents_again()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = PaidBatch(outDir))
+            {
+                // the batches sent to the bank: batch 1, two rows, its total
+                SAPbouiCOM.Form z = Overview(h, "CALLAZA_O");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific;
+                Assert.Equal(1, m.RowCount);
+                Assert.Equal("1", Cell(m, "Col3", 1));
+                Assert.Equal("2", Cell(m, "Col5", 1));
+                Assert.Equal(250.4, double.Parse(Cell(m, "Col6", 1), System.Globalization.CultureInfo.InvariantCulture), 2);
+
+                // double-click: the batch's lines with the documents they pay
+                ProgramHost.Within(() => m.Columns.Item("Col3").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Double));
+                SAPbouiCOM.Matrix l = (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPPLN").Items.Item("CALLAZA_MPLN1").Specific;
+                Assert.Equal(2, l.RowCount);
+                Assert.Equal("S001", Cell(l, "Col2", 1));
+                Assert.Equal("FA", Cell(l, "Col6", 1).Substring(0, 2));
+                Assert.Equal("1", Cell(l, "Col6_1", 1));
+
+                // storno of the chosen batch (confirmed): the marks are cleared, the batch is cancelled and listed as such
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    z.Items.Item("CALLAZA_BS").Click();
+                });
+                Assert.True(Since(from).Contains("The batch was cancelled."), Since(from));
+                Assert.Equal(0, m.RowCount);
+                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 9").Rows[0][0]));
+                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" <> 0").Rows[0][0]));
+                z = Overview(h, "CALLAZA_OS");
+                Assert.Equal(1, ((SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific).RowCount);
+                Assert.False(z.Items.Item("CALLAZA_BS").Enabled);
+
+                // the next proposal offers both documents again
+                Assert.Equal(2, Proposal(h).RowCount);
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+
+        /// <summary>The user right-clicks the field U_WELRILIO_BAmP of the A/P invoice's UDF side form and picks menu 1296: what the program printed.</summary>
+        private static string History(ProgramHost h, SAPbouiCOM.Form udf)
+        {
+            int from = ProgramHost.Output.ToString().Length;
+            ProgramHost.Within(() =>
+            {
+                udf.Select();
+                h.App.PlayRightClick(udf.UniqueID, "U_WELRILIO_BAmP", "", -1, "1296");
+            });
+            return Since(from);
+        }
+
+        [Fact]
+        public void History_of_a_paid_invoice_names_its_batch_and_an_unpaid_one_shows_nothing()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = PaidBatch(outDir))
+            {
+                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") " +
+                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0)");
+                // the A/P invoice from the client's menu shows the first invoice; its UDF side form shows the same record
+                ProgramHost.Within(() => h.App.ActivateMenuItem("2308"));
+                SAPbouiCOM.Form inv = h.Form("141");
+                SAPbouiCOM.Form udf = h.Form("-141");
+                Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+
+                string paid = History(h, udf);
+                Assert.Contains("[MessageBox] ", paid);
+                Assert.Contains("Payment order 1", paid);
+                Assert.Matches("150[.,]50", paid);
+
+                // the unpaid third invoice: no batch, no message
+                ProgramHost.Within(() => { inv.Select(); h.App.ActivateMenuItem("1291"); });
+                Assert.Equal("103", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+                Assert.DoesNotContain("[MessageBox]", History(h, udf));
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+    }
+}
