@@ -23,6 +23,10 @@ namespace CALLAZA.Tests
             ProgramHost h = ProgramHost.Activated();
             h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
                     "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
+            // the reports log on with integrated security (global settings of the main add-on)
+            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
+                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\") VALUES ('1', '1')");
+            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET \"U_CALLAZA_RPTIS\" = 'Y'");
             h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
             h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
                     "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
@@ -119,6 +123,64 @@ namespace CALLAZA.Tests
 
                 // the next proposal offers both documents again
                 Assert.Equal(2, Proposal(h).RowCount);
+            }
+            try { Directory.Delete(outDir, true); } catch (Exception) { }
+        }
+
+        [Fact]
+        public void Overview_needs_a_criterion_and_a_chosen_batch_storno_can_be_declined_advices_only_of_a_grouped_batch()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outDir);
+            using (ProgramHost h = PaidBatch(outDir))
+            {
+                // no criterion at all: refused, no list
+                h.OpenMenu("CALLAZA_KB_PrehlPlatNavrh");
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => h.Form("CALLAZA_FVPPLN").Items.Item("3").Click());
+                Assert.Contains("Fill in at least one of", Since(from));
+                Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FZPPLN");
+
+                // the buttons of the list without a chosen batch
+                SAPbouiCOM.Form z = Overview(h, "CALLAZA_O");
+                SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific;
+                foreach (string b in new[] { "CALLAZA_BT", "CALLAZA_BTA", "CALLAZA_BS" })
+                {
+                    from = ProgramHost.Output.ToString().Length;
+                    ProgramHost.Within(() => z.Items.Item(b).Click());
+                    Assert.Contains("Choose a batch first", Since(from));
+                }
+
+                // the batch chosen: storno declined changes nothing; advices of a batch not grouped per partner are refused
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
+                    z.Items.Item("CALLAZA_BS").Click();
+                    z.Items.Item("CALLAZA_BTA").Click();
+                });
+                Assert.DoesNotContain("The batch was cancelled.", Since(from));
+                Assert.Contains("Payment advices exist only for a batch grouped per partner.", Since(from));
+                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Finished\" = 1").Rows[0][0]));
+                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+
+                // a grouped batch: its advices exported again, one per partner
+                h.Query("UPDATE \"@WELRILIO_BABO1\" SET \"U_WELRILIO_Grouped\" = 1");
+                z = Overview(h, "CALLAZA_O");
+                m = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific;
+                Assert.Equal("Y", Cell(m, "Col9", 1));
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(1).Click();
+                    z.Items.Item("CALLAZA_BTA").Click();
+                });
+                foreach (string card in new[] { "S001", "S002" })
+                {
+                    string pdf = h.B.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_1_" + card + ".pdf";
+                    for (int i = 0; i < 100 && !File.Exists(pdf); i++) System.Threading.Thread.Sleep(100);
+                    Assert.Contains("CardCode", File.ReadAllText(pdf));
+                }
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
