@@ -182,10 +182,10 @@ namespace SAPbouiCOM
             return "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><" + root + "><" + kf + ">" + System.Security.SecurityElement.Escape(key) + "</" + kf + "></" + root + ">";
         }
 
-        /// <summary>The client form that shows an object (linked buttons): 1 -> 804, 2 -> 134, 24 -> 170, 30 -> 392, 46 -> 426.</summary>
+        /// <summary>The client form that shows an object (linked buttons): 1 -> 804, 2 -> 134, 18 -> 141, 24 -> 170, 30 -> 392, 46 -> 426.</summary>
         internal static string FormOfObject(string type)
         {
-            switch (type) { case "1": return "804"; case "2": return "134"; case "24": return "170"; case "30": return "392"; case "46": return "426"; default: return null; }
+            switch (type) { case "1": return "804"; case "2": return "134"; case "18": return "141"; case "24": return "170"; case "30": return "392"; case "46": return "426"; default: return null; }
         }
 
         /// <summary>What the client does for a linked button: opens the object's form showing the record with this key.</summary>

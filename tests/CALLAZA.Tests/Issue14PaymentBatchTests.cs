@@ -104,6 +104,9 @@ namespace CALLAZA.Tests
                 Assert.Equal("S001", Cell(l, "Col2", 1));
                 Assert.Equal("FA", Cell(l, "Col6", 1).Substring(0, 2));
                 Assert.Equal("1", Cell(l, "Col6_1", 1));
+                // its document link opens the A/P invoice it pays
+                ProgramHost.Within(() => l.Columns.Item("Col6").Cells.Item(1).Click(SAPbouiCOM.BoCellClickType.ct_Linked));
+                Assert.Equal("101", ((SAPbouiCOM.EditText)h.Form("141").Items.Item("8").Specific).Value);
 
                 // storno of the chosen batch (confirmed): the marks are cleared, the batch is cancelled and listed as such
                 int from = ProgramHost.Output.ToString().Length;
