@@ -131,7 +131,7 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
-        public void Overview_needs_a_criterion_and_a_chosen_batch_storno_can_be_declined_advices_only_of_a_grouped_batch()
+        public void Overview_needs_a_criterion_and_a_chosen_batch_storno_can_be_declined_order_reprinted_advices_only_of_a_grouped_batch()
         {
             string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
@@ -167,6 +167,19 @@ namespace CALLAZA.Tests
                 Assert.Contains("Payment advices exist only for a batch grouped per partner.", Since(from));
                 Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Finished\" = 1").Rows[0][0]));
                 Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+
+                // the payment order printed again: the report viewer shows PrikazT (payment type T of the method) for the batch
+                ProgramHost.Within(() => z.Items.Item("CALLAZA_BT").Click());
+                System.Windows.Forms.Form viewer = null;
+                for (int i = 0; i < 100 && viewer == null; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    try { viewer = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Name == "PrikazT"); } catch (InvalidOperationException) { }
+                }
+                Assert.NotNull(viewer);
+                var rpt = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().ReportSource;
+                Assert.Equal("1", ((CrystalDecisions.Shared.ParameterDiscreteValue)rpt.ParameterFields["Series"].CurrentValues.Cast<object>().Single()).Value.ToString());
+                viewer.BeginInvoke((Action)viewer.Close);
 
                 // a grouped batch: its advices exported again, one per partner
                 h.Query("UPDATE \"@WELRILIO_BABO1\" SET \"U_WELRILIO_Grouped\" = 1");
