@@ -214,7 +214,7 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
-        public void History_of_a_paid_invoice_names_its_batch_and_an_unpaid_one_shows_nothing()
+        public void History_of_a_paid_invoice_names_its_batch_an_unpaid_one_shows_nothing_a_cancelled_batch_is_named_so()
         {
             string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
@@ -237,6 +237,19 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() => { inv.Select(); h.App.ActivateMenuItem("1291"); });
                 Assert.Equal("103", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
                 Assert.DoesNotContain("[MessageBox]", History(h, udf));
+
+                // the batch cancelled in the overview: the first invoice's history names it as cancelled
+                SAPbouiCOM.Form z = Overview(h, "CALLAZA_O");
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific).Columns.Item("Col0").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    z.Items.Item("CALLAZA_BS").Click();
+                    inv.Select();
+                    h.App.ActivateMenuItem("1290");
+                });
+                Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
+                Assert.Contains("Cancelled payment order 1", History(h, udf));
             }
             try { Directory.Delete(outDir, true); } catch (Exception) { }
         }
