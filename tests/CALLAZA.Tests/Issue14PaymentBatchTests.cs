@@ -144,6 +144,20 @@ namespace CALLAZA.Tests
                 Assert.Contains("Fill in at least one of", Since(from));
                 Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FZPPLN");
 
+                // the criteria date of creation, batch and bank file narrow the list
+                foreach (var c in new[] { Tuple.Create("CALLAZA_EDAT", DateTime.Today.ToString("yyyyMMdd"), 1), Tuple.Create("CALLAZA_EDAT", Tomorrow, 0),
+                    Tuple.Create("CALLAZA_ESER", "1", 1), Tuple.Create("CALLAZA_ESER", "2", 0), Tuple.Create("CALLAZA_EOUTF", "x.txt", 0) })
+                {
+                    h.OpenMenu("CALLAZA_KB_PrehlPlatNavrh");
+                    SAPbouiCOM.Form v = h.Form("CALLAZA_FVPPLN");
+                    ProgramHost.Within(() =>
+                    {
+                        ((SAPbouiCOM.EditText)v.Items.Item(c.Item1).Specific).Value = c.Item2;
+                        v.Items.Item("3").Click();
+                    });
+                    Assert.True(c.Item3 == ((SAPbouiCOM.Matrix)h.Form("CALLAZA_FZPPLN").Items.Item("CALLAZA_MPLN").Specific).RowCount, c.Item1 + " " + c.Item2);
+                }
+
                 // the buttons of the list without a chosen batch
                 SAPbouiCOM.Form z = Overview(h, "CALLAZA_O");
                 SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific;
