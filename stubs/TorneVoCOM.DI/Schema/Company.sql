@@ -166,3 +166,6 @@ CREATE TABLE CPI6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal floa
 CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
 ALTER TABLE OINV ADD COLUMN CtlAccount nvarchar(15);
 CREATE TABLE OPDT (TextCode nvarchar(20) PRIMARY KEY, Text ntext);
+
+-- Issue 14: the draft key of the marketing documents (OINV and its copies), read by the payment-order history of a document
+ALTER TABLE OINV ADD COLUMN draftKey int;
