@@ -101,10 +101,9 @@ namespace CALLAZA.Tests
         [Fact]
         public void Licence_request_file_holds_the_segment_and_its_modules_once_the_order_is_accepted()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "callaza_lr_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
             using (ProgramHost h = ProgramHost.Activated())
             {
+                string dir = Directory.CreateDirectory(Path.Combine(h.Dir, "request")).FullName;
                 ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
                 Click(f, "CALLAZA_OS1R");
@@ -246,10 +245,9 @@ namespace CALLAZA.Tests
         [Fact]
         public void Licence_request_by_mail_enables_the_server_fields_with_their_boxes_and_asks_for_missing_credentials()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "callaza_lr_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
             using (ProgramHost h = ProgramHost.Activated())
             {
+                string dir = Directory.CreateDirectory(Path.Combine(h.Dir, "request")).FullName;
                 ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
                 Click(f, "CALLAZA_OS1R");
