@@ -293,11 +293,11 @@ namespace CALLAZA.BANKA
                 }
                 bool bNext = false;
                 string sFile;
-                if (sStamp.LastIndexOf("\\") > -1)
+                if (sStamp.LastIndexOf(Path.DirectorySeparatorChar) > -1)
                 {
                     try
                     {
-                        sFile = sStamp.Substring(sStamp.LastIndexOf("\\") + 1);
+                        sFile = sStamp.Substring(sStamp.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     }
                     catch
                     {

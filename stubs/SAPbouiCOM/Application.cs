@@ -138,6 +138,7 @@ namespace SAPbouiCOM
             else if (Keys.IndexOfAny(new[] { '{', '^', '%', '+', '~' }) < 0 && (it.Type == BoFormItemTypes.it_EDIT || it.Type == BoFormItemTypes.it_EXTEDIT || it.Type == BoFormItemTypes.it_MATRIX))
             {
                 h.Raw = Controls.FromDisplay(h, Keys);
+                (h as Cell)?.NewRowAfterLast();
                 if (h.AffectsFormMode && f.Mode == BoFormMode.fm_OK_MODE) f.Mode = BoFormMode.fm_UPDATE_MODE;
             }
         }

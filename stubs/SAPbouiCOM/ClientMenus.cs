@@ -150,7 +150,12 @@ namespace SAPbouiCOM
                 foreach (Item it in f.Items.List) if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
             }
             else if (f.Mode == BoFormMode.fm_OK_MODE && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
-            f.Select();
+            else if (f.Mode == BoFormMode.fm_ADD_MODE) ClientActions.ClearData(f);
+            // the new form is the active one: the one before it is deactivated, the new one activated
+            var prev = app.Forms.List.LastOrDefault(x => x != f && x != u && x.Visible && x.TypeEx != "169");
+            if (prev != null) app.RaiseItem(prev, BoEventTypes.et_FORM_DEACTIVATE, false);
+            app.Forms.Activate(f);
+            app.RaiseItem(f, BoEventTypes.et_FORM_ACTIVATE, false);
             return f;
         }
 
@@ -169,7 +174,7 @@ namespace SAPbouiCOM
         {
             foreach (DBDataSource d in f.DataSources.DBDataSources.List) { d.Clear(); d.InsertRecord(0); }
             foreach (Item it in f.Items.List)
-                if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).Clear();
+                if (it.Type == BoFormItemTypes.it_MATRIX) { var m = (Matrix)it.Specific; m.Clear(); if (m.KeepsNewRow) m.AddRow(1, -1); }
         }
 
         /// <summary>The form-data event's ObjectKey as the client gives it (XML with the record's key).</summary>
@@ -241,6 +246,7 @@ namespace SAPbouiCOM
         /// DB data sources with a DocEntry column are its lines (rewritten with LineId/VisOrder). Returns the record's key.</summary>
         internal static string Save(Form f, bool add)
         {
+            if (add && f.BusinessObjectType == "" && ClientDocuments.TryAdd(f, out string added)) return added;
             var d = Main(f);
             if (d == null || f.BusinessObjectType == "" || d.Size == 0) return Key(f);
             var di = f.App.Company.DI;

@@ -173,6 +173,7 @@ namespace SAPbouiCOM
             {
                 var m = (Matrix)it.Specific;
                 m.SelectionMode = (BoMatrixSelect)I(sp, "SelectionMode", (int)m.SelectionMode);
+                m.KeepsNewRow = B(sp, "NewRow", m.KeepsNewRow);
                 foreach (XmlNode cx in sp.SelectNodes("columns/action/column"))
                 {
                     var c = m.Columns.Add(A(cx, "uid"), En(cx, "type", BoFormItemTypes.it_EDIT));

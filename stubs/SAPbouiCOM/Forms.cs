@@ -137,11 +137,15 @@ namespace SAPbouiCOM
             if (Closed) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, true)) return;
             if (!App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, true)) return;
+            bool active = App.Forms.ActiveFormOrNull == this;
             Closed = true;
             App.Forms.List.Remove(this);
             App.RaiseItem(this, BoEventTypes.et_FORM_UNLOAD, false);
             App.RaiseItem(this, BoEventTypes.et_FORM_CLOSE, false);
             if (UDFFormUID != "") App.Forms.Find(UDFFormUID)?.Close();
+            // closing the active form activates the one beneath it
+            var next = active ? App.Forms.ActiveFormOrNull : null;
+            if (next != null && next.TypeEx != "169") App.RaiseItem(next, BoEventTypes.et_FORM_ACTIVATE, false);
         }
 
         /// <summary>The client's action behind button "1": OK closes, update/add raise the form-data events, find loads the first match.</summary>
@@ -166,8 +170,9 @@ namespace SAPbouiCOM
                         if (!managed) return true;
                         if (!App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_ADD, true, "")) return false;
                         string key = ClientActions.Save(this, true);
+                        if (key == null) return false;
                         App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_ADD, false, key);
-                        if (BusinessObjectType != "") ClientActions.ClearData(this);
+                        if (BusinessObjectType != "" || ClientDocuments.Saves(this)) ClientActions.ClearData(this);
                         return true;
                     }
                 case BoFormMode.fm_FIND_MODE:

@@ -252,6 +252,7 @@ namespace SAPbouiCOM
             h.Raw = v;
             string now = h.Raw;
             if (old == now) return;
+            (h as Cell)?.NewRowAfterLast();
             Form f = h.Form;
             if (h.AffectsFormMode && f.Mode == BoFormMode.fm_OK_MODE) f.Mode = BoFormMode.fm_UPDATE_MODE;
             if (!events) return;

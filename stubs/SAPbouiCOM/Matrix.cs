@@ -36,6 +36,8 @@ namespace SAPbouiCOM
         internal int Rows;
         internal readonly List<int> Selection = new List<int>();
         internal int FocusRow = 1, FocusCol = 1;
+        /// <summary>Stand-in attribute NewRow="1" of a client form's matrix (the journal entry's lines): the client keeps one empty row at its end.</summary>
+        internal bool KeepsNewRow;
         internal Matrix(Item it) { Owner = it; Columns = new Columns(this); CommonSetting = new CommonSetting(this); }
 
         internal Form Form { get { return Owner.Owner; } }
@@ -323,6 +325,11 @@ namespace SAPbouiCOM
         private readonly Column _c;
         private readonly int _row;
         internal Cell(Column c, int row) { _c = c; _row = row; }
+        /// <summary>A value entered in the last row of a matrix that keeps an empty row at its end: the client adds the next empty row.</summary>
+        internal void NewRowAfterLast()
+        {
+            if (_c.M.KeepsNewRow && _row == _c.M.RowCount && _c.Cell(_row) != "") _c.M.AddRow(1, -1);
+        }
         public object Specific
         {
             get

@@ -143,3 +143,10 @@ CREATE TABLE CINF (EnbSgmnAct char(1), LawsSet nvarchar(2), Version int);
 INSERT INTO CINF VALUES ('N', 'SK', 1000110);
 CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
+
+-- Journal-entry import (multi-dimension settings of the company, dimensions) and reversal of a cash invoice (its payment)
+ALTER TABLE OADM ADD COLUMN UseMltDims char(1);
+ALTER TABLE OADM ADD COLUMN MDStyle char(1);
+CREATE TABLE ODIM (DimCode smallint PRIMARY KEY, DimName nvarchar(30), DimDesc nvarchar(30), DimActive char(1));
+ALTER TABLE OINV ADD COLUMN ReceiptNum int;
+ALTER TABLE OINV ADD COLUMN LastPmnTyp char(1);
