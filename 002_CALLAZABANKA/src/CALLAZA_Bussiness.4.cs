@@ -357,7 +357,7 @@ namespace CALLAZA.BANKA
             try
             {
                 string callaza_l_sPathData = CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath;
-                string callaza_l_sDomain = "https://report.financnasprava.sk/";
+                string callaza_l_sDomain = _drNastavenia["U_WELRILIO_OBUDL"].ToString().Trim();
                 string callaza_l_sNameIBAN = "ds_dph_iban";
                 string callaza_l_sNameOUD = "ds_dph_oud";
                 string callaza_l_sDay = System.DateTime.Now.ToString("yyyyMMdd");
@@ -367,11 +367,11 @@ namespace CALLAZA.BANKA
 
                 WebClient callaza_l_wcDownload = new WebClient();
                 
-                if (!File.Exists(callaza_l_sPathData + callaza_l_sNameIBAN + callaza_l_sDay + ".zip"))
+                if (callaza_l_sDomain != "" && !File.Exists(callaza_l_sPathData + callaza_l_sNameIBAN + callaza_l_sDay + ".zip"))
                 {
                     callaza_l_wcDownload.DownloadFile(callaza_l_sDomain + callaza_l_sNameIBAN + ".zip", callaza_l_sPathData + callaza_l_sNameIBAN + callaza_l_sDay + ".zip");
                 }
-                if (!File.Exists(callaza_l_sPathData + callaza_l_sNameOUD + callaza_l_sDay + ".zip"))
+                if (callaza_l_sDomain != "" && !File.Exists(callaza_l_sPathData + callaza_l_sNameOUD + callaza_l_sDay + ".zip"))
                 {
                     callaza_l_wcDownload.DownloadFile(callaza_l_sDomain + callaza_l_sNameOUD + ".zip", callaza_l_sPathData + callaza_l_sNameOUD + callaza_l_sDay + ".zip");
                 }

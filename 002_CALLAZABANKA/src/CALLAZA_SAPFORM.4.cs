@@ -414,10 +414,10 @@ namespace CALLAZA.BANKA
                                     decimal callaza_l_dDocTotal = CALLAZA_m_ParseDecimal(callaza_l_objOINV.GetValue("DocTotal", 0));
                                     if (callaza_l_dDocTotal != decimal.Zero)
                                     {
-                                        string callaza_l_sSQLU = CALLAZA_p_Bussiness.p_Nastavenia["U_KELAR_SQLU"].ToString();
-                                        string callaza_l_sSQLP = CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", CALLAZA_p_Bussiness.p_Nastavenia["U_KELAR_SQLP"].ToString());
-                                        string callaza_l_sSAPU = CALLAZA_p_Bussiness.p_Nastavenia["U_KELAR_SAPU"].ToString();
-                                        string callaza_l_sSAPP = CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", CALLAZA_p_Bussiness.p_Nastavenia["U_KELAR_SAPP"].ToString());
+                                        string callaza_l_sSQLU = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_SQLU"].ToString();
+                                        string callaza_l_sSQLP = CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_SQLP"].ToString());
+                                        string callaza_l_sSAPU = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_SAPU"].ToString();
+                                        string callaza_l_sSAPP = CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_SAPP"].ToString());
                                         if (callaza_l_sSQLU != "" && callaza_l_sSQLP != "" && callaza_l_sSAPU != "" && callaza_l_sSAPP != "")
                                         {
                                             callaza_i_htParamsHOTP.Add("FormUID", callaza_l_objSAP.UniqueID);

@@ -106,6 +106,9 @@ public class CompanyClass : Company
     public object GetBusinessObject(BoObjectTypes Object)
     {
         Need();
+        // the user's authorization for the object (USR3, PermId = the object's name): "N" refuses it
+        if (Object != BoObjectTypes.BoRecordset && Convert.ToString(Db.Scalar("SELECT Permission FROM USR3 WHERE UserLink=@p0 AND PermId=@p1", null, userSign, Object.ToString())) == "N")
+            throw new COMException("No authorization for " + Object, -1029);
         switch (Object)
         {
             case BoObjectTypes.BoRecordset: return new RecordsetImpl(this);

@@ -155,4 +155,195 @@ namespace CALLAZA.Tests
             finally { CancelFileDialogs(); }
         }
     }
+    /// <summary>Issue 18: reversal of a cash invoice with its payment on the client's form 60090 (module HOTP).</summary>
+    [Collection("program")]
+    public class Issue18CashInvoiceReversalTests
+    {
+        [Fact]
+        public void Reversal_adds_the_corrective_invoice_and_the_outgoing_payment_through_a_second_connection_and_then_refuses_a_second_one()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("HOTP");
+                h.Query("INSERT INTO OCRD (CardCode, CardName, CardType) VALUES ('C001', 'Customer One', 'C')");
+                h.Query("INSERT INTO OINV (DocEntry, DocNum, Series, ObjType, CardCode, CardName, DocDate, DocDueDate, TaxDate, DocCur, DocTotal, PaidToDate, DocStatus, ReceiptNum, LastPmnTyp) "
+                    + "VALUES (1, 1, 1, '13', 'C001', 'Customer One', '20261201', '20261201', '20261201', 'EUR', 120, 120, 'C', 1, 'R')");
+                h.Query("INSERT INTO INV1 (DocEntry, LineNum, Dscription, Quantity, Price, LineTotal, AcctCode) VALUES (1, 0, 'Service', 2, 60, 120, '604000')");
+                h.Query("INSERT INTO ORCT (DocEntry, DocNum, Series, DocType, CardCode, CardName, DocDate, DocDueDate, TaxDate, DocCurr, CashAcct, CashSum, DocTotal, Canceled) "
+                    + "VALUES (1, 1, 7, 'C', 'C001', 'Customer One', '20261201', '20261201', '20261201', 'EUR', '211000', 120, 120, 'N')");
+                h.Query("INSERT INTO RCT2 (DocNum, InvoiceId, DocEntry, InvType, SumApplied) VALUES (1, 0, 1, '13', 120)");
+                h.Query("UPDATE NNM1 SET NextNumber = 2 WHERE Series IN (1, 7)");
+                // the user of the client may not add invoices: the reversal connects as the user stored in the settings
+                h.Query("INSERT INTO OUSR (USERID, USER_CODE, U_NAME, SUPERUSER) VALUES (2, 'storno', 'storno', 'Y')");
+                h.Query("INSERT INTO USR3 (UserLink, PermId, Permission) VALUES (1, 'oInvoices', 'N')");
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_SQLU) VALUES ('1', '1', '')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+
+                SAPbouiCOM.Form f = null;
+                ProgramHost.Within(() => f = h.App.OpenClientForm("60090"));
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
+                Assert.Contains("users and passwords for the reversal are not set", ProgramHost.Output.ToString().Substring(from));
+
+                // the settings form stores the users and the encrypted passwords under U_WELRILIO_SQLU/SQLP/SAPU/SAPP
+                var crypt = h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting;
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_SQLU = 'sa', U_WELRILIO_SQLP = '" + crypt.CALLAZA_m_EncryptDataG("A", "sql-secret")
+                    + "', U_WELRILIO_SAPU = 'storno', U_WELRILIO_SAPP = '" + crypt.CALLAZA_m_EncryptDataG("A", "sap-secret") + "'");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
+                SAPbouiCOM.Form get = h.Form("CALLAZA_FDGET");
+                Assert.Equal(1, get.PaneLevel);
+                ProgramHost.Within(() => get.Items.Item("CALLAZA_OPD").Click());   // the dates of the invoice and its payment
+                ProgramHost.Within(() => get.Items.Item("CALLAZA_BDO").Click());
+                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", ProgramHost.Output.ToString().Substring(from));
+
+                DataTable inv = h.Query("SELECT DocEntry, DocNum, CardCode, DocTotal, DocDate, CANCELED, Comments, UserSign FROM OINV ORDER BY DocEntry");
+                Assert.Equal(2, inv.Rows.Count);
+                Assert.Equal("Y", inv.Rows[0]["CANCELED"].ToString());
+                DataRow corr = inv.Rows[1];
+                Assert.Equal("C001", corr["CardCode"].ToString());
+                Assert.Equal(-120.0, Convert.ToDouble(corr["DocTotal"]));
+                Assert.Equal("C", corr["CANCELED"].ToString());
+                Assert.Equal("Reversal of invoice no. 1", corr["Comments"].ToString());
+                Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(corr["DocDate"]));
+                Assert.Equal(1, Convert.ToInt32(corr["UserSign"]));   // the user who started the reversal
+                DataTable pay = h.Query("SELECT p.CardCode, p.CashAcct, p.CashSum, p.DocDate, l.DocEntry FROM OVPM p JOIN VPM2 l ON l.DocNum = p.DocEntry");
+                Assert.Equal(1, pay.Rows.Count);
+                Assert.Equal("C001", pay.Rows[0]["CardCode"].ToString());
+                Assert.Equal("211000", pay.Rows[0]["CashAcct"].ToString());
+                Assert.Equal(120.0, Convert.ToDouble(pay.Rows[0]["CashSum"]));
+                Assert.Equal(2, Convert.ToInt32(pay.Rows[0]["DocEntry"]));
+
+                // the reversed invoice, shown again, cannot be reversed twice
+                ProgramHost.Within(() => h.App.ActivateMenuItem("1304"));
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
+                Assert.Contains("The invoice is already cancelled.", ProgramHost.Output.ToString().Substring(from));
+            }
+        }
+    }
+    /// <summary>Issue 18: bank-account verification (module OBU) against registers and a register web service served on this machine.</summary>
+    [Collection("program")]
+    public class Issue18BankAccountVerificationTests
+    {
+        const string Ok = "SK3111000000002611111111", NotOk = "SK6909000000005022222222", Oud = "SK8181800000007000333333";
+
+        /// <summary>A register as the financial administration publishes it: a zip with the XML and its schema.</summary>
+        static byte[] Register(string name, string root, params string[][] items)
+        {
+            string xsd = "<?xml version=\"1.0\" encoding=\"utf-8\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"><xs:element name=\"" + root + "\"><xs:complexType>"
+                + "<xs:sequence><xs:element name=\"ITEM\" minOccurs=\"0\" maxOccurs=\"unbounded\"><xs:complexType><xs:sequence>"
+                + string.Concat(new[] { "IC_DPH", "ICO", "NAZOV_SUBJEKTU", "IBAN" }.Select(c => "<xs:element name=\"" + c + "\" type=\"xs:string\" minOccurs=\"0\" />"))
+                + "</xs:sequence></xs:complexType></xs:element></xs:sequence><xs:attribute name=\"DatumAktualizacieZoznamu\" type=\"xs:string\" /></xs:complexType></xs:element></xs:schema>";
+            string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + root + " DatumAktualizacieZoznamu=\"12122026\">"
+                + string.Concat(items.Select(i => "<ITEM><IC_DPH>" + i[0] + "</IC_DPH><ICO>" + i[1] + "</ICO><NAZOV_SUBJEKTU>" + i[2] + "</NAZOV_SUBJEKTU><IBAN>" + i[3] + "</IBAN></ITEM>")) + "</" + root + ">";
+            using (var ms = new MemoryStream())
+            {
+                using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+                    foreach (var f in new[] { new[] { name + ".xsd", xsd }, new[] { name + ".xml", xml } })
+                        using (var w = new StreamWriter(zip.CreateEntry(f[0]).Open())) w.Write(f[1]);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>A small HTTP server on 127.0.0.1: path -> content; every request is noted.</summary>
+        sealed class Server : IDisposable
+        {
+            readonly System.Net.HttpListener _l = new System.Net.HttpListener();
+            public readonly string Url;
+            public readonly List<string> Asked = new List<string>();
+            public Server(Dictionary<string, byte[]> files)
+            {
+                int port = new Random().Next(20000, 40000);
+                Url = "http://127.0.0.1:" + port + "/";
+                _l.Prefixes.Add(Url);
+                _l.Start();
+                new Thread(() =>
+                {
+                    while (_l.IsListening)
+                    {
+                        System.Net.HttpListenerContext c;
+                        try { c = _l.GetContext(); } catch (Exception) { return; }
+                        string path = c.Request.Url.AbsolutePath.TrimStart('/');
+                        lock (Asked) Asked.Add(path + c.Request.Url.Query);
+                        byte[] b;
+                        if (files.TryGetValue(path, out b)) c.Response.OutputStream.Write(b, 0, b.Length); else c.Response.StatusCode = 404;
+                        c.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+            public void Dispose() { try { _l.Stop(); _l.Close(); } catch (Exception) { } }
+        }
+
+        static string Flags(ProgramHost h)
+        {
+            return string.Join(" ", h.Query("SELECT IBAN, U_CALLAZA_OVER, U_CALLAZA_TYPU, BankCode FROM OCRB WHERE CardCode = 'S001' ORDER BY AbsEntry").Rows.Cast<DataRow>()
+                .Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
+        }
+
+        [Fact]
+        public void Registers_downloaded_here_verify_the_suppliers_accounts_which_the_grids_and_the_partner_form_show_and_check_again()
+        {
+            var files = new Dictionary<string, byte[]>
+            {
+                { "ds_dph_iban.zip", Register("ds_dph_iban", "ZoznamPlatitDPHIBAN", new[] { "SK2020000099", "20000099", "Supplier One", Ok }, new[] { "SK2020000555", "20000555", "Someone Else", "SK0000000000000000000001" }) },
+                { "ds_dph_oud.zip", Register("ds_dph_oud", "ZoznamPlatitDPHsOUD", new[] { "SK2020000099", "20000099", "Supplier One", Oud }) },
+                { "api/ds_dph_iban/search", System.Text.Encoding.UTF8.GetBytes("{\"data\":[{\"ic_dph\":\"SK2020000099\",\"iban\":\"" + NotOk + "\"}]}") },
+            };
+            using (var web = new Server(files))
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("OBU");
+                h.Query("INSERT INTO OCRD (CardCode, CardName, CardType, LicTradNum, validFor) VALUES ('S001', 'Supplier One', 'S', 'SK2020000099', 'Y')");
+                h.Query("INSERT INTO OCRB (AbsEntry, CardCode, Country, BankCode, Account, IBAN) VALUES (1, 'S001', 'SK', '1100', '2611111111', '" + Ok + "'), (2, 'S001', 'SK', '0900', '5022222222', '" + NotOk + "')");
+                h.Query("INSERT INTO ODSC (AbsEntry, BankCode, BankName, CountryCod, SwiftNum) VALUES (1, '8180', 'Statna pokladnica', 'SK', 'SPSRSKBA')");
+                // no address of the registers in the settings: nothing is downloaded
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_OBUDL, U_WELRILIO_OBUWS) VALUES ('1', '1', '', '" + web.Url + "api/')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                int from = ProgramHost.Output.ToString().Length;
+                h.OpenMenu("CALLAZA_KB_HOBU");
+                Issue18JournalImportTests.WaitFor("CALLAZA_m_LoadBankAccountsFilesThread ::", from);
+                Assert.Empty(web.Asked);
+
+                // the addresses of the registers and of the register web service, as the settings form stores them
+                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_OBUDL = '" + web.Url + "'");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+
+                from = ProgramHost.Output.ToString().Length;
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);   // download and verify
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);   // write the log
+                h.OpenMenu("CALLAZA_KB_HOBU");
+                Issue18JournalImportTests.WaitFor("Special accounts added: 1", from, 60);
+                Assert.Equal(Ok + ":Y::1100 " + NotOk + ":N::0900 " + Oud + ":Y:OUD:8180", Flags(h));
+                Assert.Contains("ds_dph_iban.zip", web.Asked);
+                // the log the user asked for (written once the box is answered)
+                string log = Path.Combine(h.Dir, "BANKA", "Reports", "HOBU_000.txt");
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (!(File.Exists(log) && File.ReadAllText(log).Contains(NotOk)) && DateTime.Now < end) Thread.Sleep(100);
+                Assert.Contains(NotOk, File.ReadAllText(log));
+
+                // the grids: the IBAN register of the suppliers, the overview of their accounts
+                h.OpenMenu("CALLAZA_KB_OBUIban");
+                var iban = (SAPbouiCOM.Grid)h.Form("CALLAZA_FZOBU").Items.Item("CALLAZA_GIBAN").Specific;
+                Assert.Equal(1, iban.RowCount);
+                Assert.Equal(Ok, iban.DataTable.GetValue("IBAN", 0).ToString());
+                h.OpenMenu("CALLAZA_KB_OBUPrehlad");
+                Assert.Equal(3, ((SAPbouiCOM.Grid)h.Form("CALLAZA_FZOBU").Items.Item("CALLAZA_GOCRB").Specific).RowCount);
+
+                // the partner's form: verified today already, then (a day later) checked against the web service
+                SAPbouiCOM.Form bp = null;
+                ProgramHost.Within(() => { h.App.ActivateMenuItem("2561"); bp = h.Form("134"); ((SAPbouiCOM.EditText)bp.Items.Item("5").Specific).Value = "S001"; bp.Items.Item("1").Click(); });
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => bp.Items.Item("CALLAZA_BOBUKB").Click());
+                Assert.Contains("already verified today", ProgramHost.Output.ToString().Substring(from));
+                h.Query("UPDATE OCRB SET U_CALLAZA_DOV = '20261201'");
+                from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => bp.Items.Item("CALLAZA_BOBUKB").Click());
+                Assert.Contains("Accounts checked: 2, registered: 1, not registered: 1.", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal(Ok + ":N::1100 " + NotOk + ":Y::0900 " + Oud + ":Y:OUD:8180", Flags(h));
+                Assert.Contains("api/ds_dph_iban/search?page=1&column=ic_dph&search=SK2020000099", web.Asked);
+            }
+        }
+    }
 }

@@ -150,3 +150,5 @@ ALTER TABLE OADM ADD COLUMN MDStyle char(1);
 CREATE TABLE ODIM (DimCode smallint PRIMARY KEY, DimName nvarchar(30), DimDesc nvarchar(30), DimActive char(1));
 ALTER TABLE OINV ADD COLUMN ReceiptNum int;
 ALTER TABLE OINV ADD COLUMN LastPmnTyp char(1);
+-- Authorizations of the users for the DI objects (a user refused an object gets no business object of it)
+CREATE TABLE USR3 (UserLink int, PermId nvarchar(50), Permission char(1), PRIMARY KEY (UserLink, PermId));
