@@ -204,7 +204,7 @@ namespace CALLAZA.BANKA
                                 // The caller form is set before the choose-from-list is rebuilt,
                                 // so the CFL result comes back to this form.
                                 CALLAZA_p_CallerForm = this;
-                                _sboCFL_BPPL = CALLAZA_p_Bussiness.CALLAZA_m_ReSetCFL_Item(CALLAZA_p_SboForm, "CALLAZA_ECFL", "CALLAZA_CFL_BPPL", "KELAR_BPPL", "Code",
+                                _sboCFL_BPPL = CALLAZA_p_Bussiness.CALLAZA_m_ReSetCFL_Item(CALLAZA_p_SboForm, "CALLAZA_ECFL", "CALLAZA_CFL_BPPL", "WELRILIO_BPPL", "Code",
                                 SAPbouiCOM.BoConditionOperation.co_EQUAL, strValueCfl);
                                 // Focusing CALLAZA_ECFL and sending TAB makes the UI validate the
                                 // field and open the CFL, which is now filtered to Code equal to

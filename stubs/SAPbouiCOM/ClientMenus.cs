@@ -158,7 +158,7 @@ namespace SAPbouiCOM
                     f.ParentUid = parent.UniqueID;
                 }
             }
-            else if (f.Mode == BoFormMode.fm_ADD_MODE) ClientActions.NewDocument(f);
+            else if (f.Mode == BoFormMode.fm_ADD_MODE) { ClientActions.ClearData(f); ClientActions.NewDocument(f); }
             string udf = Path.Combine(Folder, "-" + type + ".srf");
             Form u = null;
             if (File.Exists(udf))
@@ -205,7 +205,7 @@ namespace SAPbouiCOM
         {
             foreach (DBDataSource d in f.DataSources.DBDataSources.List) { d.Clear(); d.InsertRecord(0); }
             foreach (Item it in f.Items.List)
-                if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).Clear();
+                if (it.Type == BoFormItemTypes.it_MATRIX) { var m = (Matrix)it.Specific; m.Clear(); if (m.KeepsNewRow) m.AddRow(1, -1); }
         }
 
         /// <summary>A new document on a client form in add mode: its dates (DocDate, DocDueDate, TaxDate) start as today.</summary>
@@ -403,6 +403,7 @@ namespace SAPbouiCOM
         /// main record back on Update the same way. Returns the record's key.</summary>
         internal static string Save(Form f, bool add)
         {
+            if (add && f.BusinessObjectType == "" && ClientDocuments.TryAdd(f, out string added)) return added;
             var d = Main(f);
             if (d == null || (f.BusinessObjectType == "" && !(f.SaveRecord && !add)) || d.Size == 0) return Key(f);
             var di = f.App.Company.DI;

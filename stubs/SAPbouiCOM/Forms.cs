@@ -104,10 +104,16 @@ namespace SAPbouiCOM
             get { return ActiveItemUid ?? ""; }
             set { if (!HasItem(value)) throw new InvalidOperationException("Item - The item does not exist [" + value + "]"); FocusTo(value); }
         }
+        /// <summary>The form's mode; a shown client or user-object form switched to find mode is emptied, as the client does.</summary>
         public BoFormMode Mode
         {
             get { return _mode; }
-            set { _mode = value; }
+            set
+            {
+                bool find = value == BoFormMode.fm_FIND_MODE && _mode != value && Visible && (BusinessObjectType != "" || UniqueID.StartsWith("F_"));
+                _mode = value;
+                if (find) ClientActions.ClearData(this);
+            }
         }
 
         internal bool HasItem(string uid) { return uid != null && Items.Find(uid) != null; }
@@ -182,7 +188,7 @@ namespace SAPbouiCOM
                         string key = ClientActions.Payment(this) ? ClientActions.AddPayment(this) : ClientActions.Save(this, true);
                         if (key == null) return false;
                         App.RaiseFormData(this, BoEventTypes.et_FORM_DATA_ADD, false, key);
-                        if (BusinessObjectType != "") ClientActions.ClearData(this);
+                        if (BusinessObjectType != "" || ClientDocuments.Saves(this)) ClientActions.ClearData(this);
                         else if (ClientActions.Payment(this)) { ClientActions.ClearData(this); ClientActions.NewDocument(this); }
                         return true;
                     }

@@ -263,6 +263,7 @@ namespace SAPbouiCOM
             string now = h.Raw;
             if (old == now) return;
             if (h.ItemUID == "71" && h.ColUID != "") ClientActions.Totals(h.Form);
+            (h as Cell)?.NewRowAfterLast();
             Form f = h.Form;
             if (h.AffectsFormMode && f.Mode == BoFormMode.fm_OK_MODE) f.Mode = BoFormMode.fm_UPDATE_MODE;
             if (!events) return;

@@ -186,7 +186,7 @@ namespace CALLAZA.Tests
                 });
                 PickFolder(f, "CALLAZA_EOUT", dir);
                 ProgramHost.Within(() => f.Items.Item("1").Click());
-                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_KELAR_SQLU, U_KELAR_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_KELAR_SQLP FROM \"@WELRILIO_BNAS\"");
+                System.Data.DataTable t = h.Query("SELECT U_WELRILIO_PPDPM, U_WELRILIO_ZDS, U_WELRILIO_SQLU, U_WELRILIO_SAPU, U_WELRILIO_FPPAC, U_CALLAZA_OUT, U_WELRILIO_SQLP FROM \"@WELRILIO_BNAS\"");
                 Assert.Equal(1, t.Rows.Count);
                 Assert.Equal(new object[] { "PRIKAZ", "3", "sa", "manager", "315000", dir }, t.Rows[0].ItemArray.Take(6).ToArray());
                 // the passwords are kept encrypted; the reports folder follows the output folder
@@ -341,7 +341,7 @@ namespace CALLAZA.Tests
                 Assert.Contains("The password and its confirmation differ.", shown);
                 Assert.Contains("The last payment advice must not be lower than the first.", shown);
                 Assert.Contains("The two SQL passwords differ.", shown);
-                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_CALLAZA_OUT, '') || IFNULL(U_KELAR_SQLU, '') FROM \"@WELRILIO_BNAS\""));
+                Assert.Equal("", Scalar(h, "SELECT IFNULL(U_CALLAZA_OUT, '') || IFNULL(U_WELRILIO_SQLU, '') FROM \"@WELRILIO_BNAS\""));
             }
         }
     }

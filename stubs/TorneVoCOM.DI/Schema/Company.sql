@@ -169,3 +169,10 @@ CREATE TABLE OPDT (TextCode nvarchar(20) PRIMARY KEY, Text ntext);
 
 -- Issue 14: the draft key of the marketing documents (OINV and its copies), read by the payment-order history of a document
 ALTER TABLE OINV ADD COLUMN draftKey int;
+-- Journal-entry import (multi-dimension settings of the company, dimensions) and reversal of a cash invoice (its payment)
+ALTER TABLE OADM ADD COLUMN UseMltDims char(1);
+ALTER TABLE OADM ADD COLUMN MDStyle char(1);
+ALTER TABLE OINV ADD COLUMN ReceiptNum int;
+ALTER TABLE OINV ADD COLUMN LastPmnTyp char(1);
+-- Authorizations of the users for the DI objects (a user refused an object gets no business object of it)
+CREATE TABLE USR3 (UserLink int, PermId nvarchar(50), Permission char(1), PRIMARY KEY (UserLink, PermId));
