@@ -1,5 +1,6 @@
 using System.Linq;
 using Xunit;
+using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
@@ -12,13 +13,6 @@ namespace CALLAZA.Tests
         {
             System.Data.DataTable t = h.Query(sql);
             return t.Rows.Count > 0 ? t.Rows[0][0].ToString() : null;
-        }
-
-        /// <summary>A payment definition of the code list PYM as rows of its user table (input of the payment-method job).</summary>
-        private static void Definition(ProgramHost h, int key, string format, string bank)
-        {
-            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") "
-                + "VALUES ('" + key.ToString("D8") + "', '" + key.ToString("D8") + "', " + key + ", 'O', '" + format + "', 'format " + format + "', '" + bank + "', 'T')");
         }
 
         /// <summary>The user picks a folder in the program's own folder dialog (CALLAZA_m_FolderDialog: a WinForms FolderBrowserDialog
@@ -53,10 +47,10 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 h.PermitModul("PLPR");
-                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
-                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount, Active) VALUES ('PRIKAZ', 'Bank order', 'O', '1100', '2620000001', 'Y')");
-                Definition(h, 1, "S01", "1100");
-                Definition(h, 2, "K01", "0900");
+                Bank(h, "1100", "Tatra banka", "SK", 1);
+                PaymentMethod(h, "PRIKAZ", "Bank order", "1100", "2620000001");
+                Definition(h, 1, "S01", "format S01", "1100");
+                Definition(h, 2, "K01", "format K01", "0900");
                 string dir = System.IO.Path.Combine(h.Dir, "bankfiles");
                 System.IO.Directory.CreateDirectory(dir);
 
@@ -99,13 +93,25 @@ namespace CALLAZA.Tests
             });
         }
 
+        /// <summary>A row of the list clicked, "5" (delete) and its question confirmed.</summary>
+        private static void Delete(SAPbouiCOM.Form list, SAPbouiCOM.Matrix m, int row)
+        {
+            ProgramHost.Within(() =>
+            {
+                m.Columns.Item("Col0").Cells.Item(row).Click();
+                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                list.Items.Item("5").Click();
+            });
+        }
+
         [Fact]
         public void Payment_definitions_PYM_are_added_changed_and_deleted_from_the_menu_and_listed()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 h.PermitModul("PLPR");
-                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1), ('0900', 'Slovenska sporitelna', 'SK', 2)");
+                Bank(h, "1100", "Tatra banka", "SK", 1);
+                Bank(h, "0900", "Slovenska sporitelna", "SK", 2);
                 h.OpenMenu("CALLAZA_KB_DefABO");
                 SAPbouiCOM.Form list = h.Form("CALLAZA_FZCIS");
                 // the code lists of direction and currency type, imported by the upgrade
@@ -139,12 +145,7 @@ namespace CALLAZA.Tests
                 Assert.Equal("SEPA Tatra", ((SAPbouiCOM.EditText)m.Columns.Item("Col4").Cells.Item(2).Specific).Value);
 
                 // delete: click the row, "5", confirm
-                ProgramHost.Within(() =>
-                {
-                    m.Columns.Item("Col0").Cells.Item(1).Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    list.Items.Item("5").Click();
-                });
+                Delete(list, m, 1);
                 Assert.Equal("1", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\""));
                 Assert.Equal(1, m.RowCount);
             }
@@ -159,7 +160,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 foreach (string modul in new[] { "PLPR", "HOTP", "FAKTOR" }) h.PermitModul(modul);
-                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, Active) VALUES ('PRIKAZ', 'Bank order', 'O', 'Y')");
+                PaymentMethod(h, "PRIKAZ", "Bank order", null, null);
                 h.Query("INSERT INTO OACT (AcctCode, AcctName, Postable) VALUES ('315000', 'Factoring receivables', 'Y')");
                 string dir = System.IO.Path.Combine(h.Dir, "reports");
                 System.IO.Directory.CreateDirectory(dir);
@@ -209,16 +210,14 @@ namespace CALLAZA.Tests
             }
         }
 
-        private static string Since(int from) { return ProgramHost.Output.ToString().Substring(from); }
-
         [Fact]
         public void Payment_definition_checks_refuse_duplicates_missing_banks_and_unlicensed_formats_and_deletion_keeps_payment_methods_consistent()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 h.PermitModul("PLPR");
-                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
-                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount, U_WELRILIO_BStr) VALUES ('PRIKAZ', 'Bank order', 'O', '1100', '2620000001', 'S01;1100')");
+                Bank(h, "1100", "Tatra banka", "SK", 1);
+                PaymentMethod(h, "PRIKAZ", "Bank order", "1100", "2620000001", false, null, "S01;1100");
                 // a definition delivered with the add-on (mark CALLAZA)
                 h.Query("INSERT INTO \"@WELRILIO_BPYM\" (Code, Name, U_WELRILIO_PYM, U_WELRILIO_DIR, U_WELRILIO_FC, U_WELRILIO_FD, U_WELRILIO_BC, U_WELRILIO_CALLAZA) VALUES ('00000001', '00000001', 1, 'O', 'C06', 'Citibank', '1100', 'CALLAZA')");
                 h.OpenMenu("CALLAZA_KB_DefABO");
@@ -257,22 +256,12 @@ namespace CALLAZA.Tests
                 Assert.Contains("Select the definition to delete first.", Since(from));
                 // a definition that a payment method uses: the user is warned; deleted, the method loses its format
                 from = ProgramHost.Output.ToString().Length;
-                ProgramHost.Within(() =>
-                {
-                    m.Columns.Item("Col0").Cells.Item(2).Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    list.Items.Item("5").Click();
-                });
+                Delete(list, m, 2);
                 Assert.Contains("The definition is used by a payment method. Delete it anyway?", Since(from));
                 Assert.Equal("0", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_FC = 'S01'"));
                 Assert.Equal("", Scalar(h, "SELECT U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'"));
                 // a delivered definition is only marked deleted and leaves the list; added again, the same row comes back
-                ProgramHost.Within(() =>
-                {
-                    m.Columns.Item("Col0").Cells.Item(1).Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    list.Items.Item("5").Click();
-                });
+                Delete(list, m, 1);
                 Assert.Equal("DFD", Scalar(h, "SELECT U_WELRILIO_CALLAZA FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_PYM = 1"));
                 Assert.Equal(0, m.RowCount);
                 AddDefinition(h, list, "C06", "1100");
@@ -287,9 +276,10 @@ namespace CALLAZA.Tests
             using (ProgramHost h = ProgramHost.Activated())
             {
                 h.PermitModul("PLPR");
-                h.Query("INSERT INTO ODSC (BankCode, BankName, CountryCod, AbsEntry) VALUES ('1100', 'Tatra banka', 'SK', 1)");
-                h.Query("INSERT INTO OPYM (PayMethCod, Descript, Type, BnkDflt, DflAccount) VALUES ('A-NOBANK', 'No bank', 'O', '', ''), ('B-PRIKAZ', 'Bank order', 'O', '1100', '2620000001')");
-                Definition(h, 1, "S01", "1100");
+                Bank(h, "1100", "Tatra banka", "SK", 1);
+                PaymentMethod(h, "A-NOBANK", "No bank", "", "", false);
+                PaymentMethod(h, "B-PRIKAZ", "Bank order", "1100", "2620000001", false);
+                Definition(h, 1, "S01", "format S01", "1100");
                 SAPbouiCOM.Form f505 = null;
                 int from = ProgramHost.Output.ToString().Length;
                 ProgramHost.Within(() => { f505 = h.App.OpenClientForm("505"); h.App.ActivateMenuItem("1290"); f505.Items.Item("CALLAZA_BABO").Click(); });

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
@@ -10,77 +11,19 @@ namespace CALLAZA.Tests
     [Collection("program")]
     public class Issue12PaymentProposalTests
     {
-        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
-
-        /// <summary>
-        /// A company with settings of the segment, a payment method with its bank-file settings (OPYM fields of issue 11, set by SQL here),
-        /// two suppliers with bank accounts and one open A/P invoice each; the program started again on it, module PLPR opened in memory.
-        /// </summary>
-        private static ProgramHost Company(string outDir)
-        {
-            ProgramHost h = ProgramHost.Activated();
-            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
-                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
-            // the reports log on with integrated security (global settings of the main add-on)
-            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
-                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\") VALUES ('1', '1')");
-            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET \"U_CALLAZA_RPTIS\" = 'Y'");
-            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
-            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
-                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
-            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
-            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
-                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
-            h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") VALUES " +
-                    "(1, 101, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026101', 'EUR', 1, 150.5, 0, 0, 0), " +
-                    "(2, 102, '18', 'I', '20261201', '" + Tomorrow + "', 'S002', 'Supplier Two', '2026102', 'EUR', 1, 99.9, 0, 0, 0)");
-            h.Start();
-            h.PermitModul("PLPR");
-            return h;
-        }
-
-        private static SAPbouiCOM.Form OpenProposal(ProgramHost h, string date)
-        {
-            h.OpenMenu("CALLAZA_KB_PlatNavrh");
-            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
-            ProgramHost.Within(() =>
-            {
-                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMet").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
-                ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = date;
-                f.Items.Item("3").Click();
-            });
-            return f;
-        }
-
-
-        /// <summary>The client activates the form below when a child form closes (the stand-in leaves that to the test).</summary>
-        private static void Activate(ProgramHost h, SAPbouiCOM.Form f)
-        {
-            ProgramHost.Within(() => h.App.PlayItemEvent(new SAPbouiCOM.ItemEvent { FormUID = f.UniqueID, FormTypeEx = f.TypeEx, EventType = SAPbouiCOM.BoEventTypes.et_FORM_ACTIVATE, ActionSuccess = true }));
-        }
-
-        private static int Count(ProgramHost h, string where)
-        {
-            return Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE " + where).Rows[0][0]);
-        }
+        private static int Count(ProgramHost h, string where) { return PaymentTestData.Count(h, "@WELRILIO_BABO1", where); }
 
         [Fact]
         public void Proposal_from_its_menu_writes_the_bank_file_stores_the_batch_and_marks_the_documents()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
-            using (ProgramHost h = Company(outDir))
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
                 SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific;
                 Assert.Equal(2, m.RowCount);
-                ProgramHost.Within(() =>
-                {
-                    d.Items.Item("5").Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    d.Items.Item("3").Click();
-                });
+                TickAllAndConfirm(d);
                 // the ABO file (format A01 of the payment method): one payment per document with the partner's account and the amount in cents
                 string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
                 Assert.Contains("1000000005 15050 0002026101 000100", text);
@@ -95,25 +38,17 @@ namespace CALLAZA.Tests
                 Assert.Equal(150.5, Convert.ToDouble(docs.Rows[0][0]), 2);
                 Assert.Equal(99.9, Convert.ToDouble(docs.Rows[1][0]), 2);
                 // the next proposal no longer offers them
-                OpenProposal(h, Tomorrow);
-                m = (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_MFakt").Specific;
-                Assert.Equal(0, m.RowCount);
+                Assert.Equal(0, ProposedDocuments(h).RowCount);
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         /// <summary>In the document list: all rows ticked and saved as a preliminary batch (confirmed).</summary>
         private static void SavePreliminary(ProgramHost h, SAPbouiCOM.Form f)
         {
             SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
-            ProgramHost.Within(() =>
-            {
-                d.Items.Item("5").Click();
-                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                d.Items.Item("CALLAZA_BPDS").Click();
-            });
+            TickAllAndConfirm(d, "CALLAZA_BPDS");
             Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPLN");
-            Activate(h, f);
         }
 
         /// <summary>The preliminary batch of the first row of CALLAZA_FZPP ticked and returned to the selection, which then opens the document list.</summary>
@@ -128,7 +63,6 @@ namespace CALLAZA.Tests
                 pm.Columns.Item("Col2").Cells.Item(1).Click();
                 z.Items.Item("1").Click();
             });
-            Activate(h, f);
             // the selection takes the batch's method, currency and date
             Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPD").Specific).Value);
             Assert.Equal(Tomorrow, ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value);
@@ -142,16 +76,15 @@ namespace CALLAZA.Tests
         [Fact]
         public void Preliminary_batch_is_saved_reloaded_from_its_list_deleted_or_paid()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
-            using (ProgramHost h = Company(outDir))
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
             {
                 // saved as preliminary (status 8): no file, no document marked
                 SAPbouiCOM.Form f = OpenProposal(h, Tomorrow);
                 SavePreliminary(h, f);
                 Assert.Equal(2, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 8"));
                 Assert.Empty(Directory.GetFiles(outDir));
-                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+                Assert.Equal(0, PaymentTestData.Count(h, "OPCH", "\"U_WELRILIO_BAmP\" > 0"));
 
                 // its detail opens from the list by double-click, and a row's link arrow opens the client's A/P invoice
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BPD").Click());
@@ -165,7 +98,6 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form inv = h.Form("141");
                 Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
                 ProgramHost.Within(() => { inv.Close(); dd.Close(); z.Close(); });
-                Activate(h, f);
 
                 // reloaded and deleted
                 SAPbouiCOM.Form d = Reload(h, f);
@@ -175,7 +107,6 @@ namespace CALLAZA.Tests
                     d.Items.Item("CALLAZA_BPDC").Click();
                 });
                 Assert.Equal(0, Count(h, "1 = 1"));
-                Activate(h, f);
 
                 // saved again, reloaded and paid: its rows become the finished batch and the file holds both payments
                 ProgramHost.Within(() =>
@@ -196,21 +127,19 @@ namespace CALLAZA.Tests
                 Assert.Contains("1000000005 15050 ", text);
                 Assert.Contains("1000000013 9990 ", text);
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         [Fact]
         public void Payment_date_in_the_past_is_refused_grouped_payments_are_one_per_partner_in_every_format()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
-            using (ProgramHost h = Company(outDir))
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
             {
                 // a company with branches; the third invoice (of the first supplier) is of the first branch, the others of the second
                 h.Query("UPDATE \"OADM\" SET \"MltpBrnchs\" = 'Y'");
                 h.Query("INSERT INTO \"OBPL\" (\"BPLId\", \"BPLName\", \"Disabled\", \"MainBPL\") VALUES (1, 'Main', 'N', 'Y'), (2, 'East', 'N', 'N')");
-                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\", \"BPLId\") " +
-                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0, 1)");
+                Invoice(h, 3, "S001", 20, 1);
                 h.Query("UPDATE \"OPCH\" SET \"BPLId\" = 2 WHERE \"DocEntry\" < 3");
                 // a payment date before today: the selection refuses it and no document list opens
                 int from = ProgramHost.Output.ToString().Length;
@@ -229,7 +158,6 @@ namespace CALLAZA.Tests
                     bm.Columns.Item("Col7").Cells.Item(1).Click();
                     b.Items.Item("CALLAZA_B1").Click();
                 });
-                Activate(h, f);
                 Assert.Equal("1", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EPob").Specific).Value);
                 ProgramHost.Within(() =>
                 {
@@ -249,23 +177,13 @@ namespace CALLAZA.Tests
                     f.Items.Item("3").Click();
                 });
                 d = h.Form("CALLAZA_FDPLN");
-                ProgramHost.Within(() =>
-                {
-                    d.Items.Item("5").Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    d.Items.Item("3").Click();
-                });
+                TickAllAndConfirm(d);
                 string abo = File.ReadAllText(Directory.GetFiles(outDir).Single());
                 Assert.Contains("1000000005 17050 0000000001 000100", abo);
                 Assert.Contains("1000000013 9990 0000000001 000300", abo);
                 Assert.Equal(3, Count(h, "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Grouped\" = 1 AND \"U_WELRILIO_Finished\" = 1"));
                 // with payment advices chosen, one advice per partner of the batch is exported by the report viewer
-                foreach (string card in new[] { "S001", "S002" })
-                {
-                    string pdf = h.B.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_1_" + card + ".pdf";
-                    for (int i = 0; i < 100 && !File.Exists(pdf); i++) System.Threading.Thread.Sleep(100);
-                    Assert.Contains("CardCode", File.ReadAllText(pdf));
-                }
+                AssertAdvices(h);
 
                 // the same grouped batch written by each format of CALLAZA_m_CreateFileToBank: one payment of the first supplier per file
                 int series = 1;
@@ -291,7 +209,7 @@ namespace CALLAZA.Tests
                 Assert.False(unknown);
                 Assert.Contains("Unknown bank file format.", ProgramHost.Output.ToString());
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         private static string FirstPartner(SAPbouiCOM.Form d)
@@ -303,9 +221,8 @@ namespace CALLAZA.Tests
         [Fact]
         public void Documents_are_sorted_in_the_sort_dialog_the_sorting_is_saved_by_name_and_chosen_again()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i12_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
-            using (ProgramHost h = Company(outDir))
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
@@ -335,7 +252,6 @@ namespace CALLAZA.Tests
                     ((SAPbouiCOM.EditText)g.Items.Item("CALLAZA_ESort").Specific).Value = "By name";
                     g.Items.Item("CALLAZA_BDO").Click();
                 });
-                Activate(h, d);
                 DataTable srt = h.Query("SELECT \"U_CALLAZA_NAME\", \"U_CALLAZA_COLS\", \"U_CALLAZA_FORM\" FROM \"@CALLAZA_XXSRT\"");
                 Assert.Equal(1, srt.Rows.Count);
                 Assert.Equal("By name", srt.Rows[0][0].ToString());
@@ -366,10 +282,9 @@ namespace CALLAZA.Tests
                     t.Close();
                 });
                 Assert.Equal(0, h.Query("SELECT * FROM \"@CALLAZA_XXSRT\"").Rows.Count);
-                Activate(h, d);
                 Assert.DoesNotContain(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
@@ -10,35 +11,18 @@ namespace CALLAZA.Tests
     [Collection("program")]
     public class Issue13DirectAndPreparedPaymentTests
     {
-        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
-
         /// <summary>
-        /// A company with settings of the segment, the banks, a payment method with its bank-file settings (ABO, OPYM fields of issue 11, set
-        /// by SQL here) and two suppliers with bank accounts; the program started again on it, module PLPR (and <paramref name="modul"/>) opened in memory.
+        /// A company with settings of the segment (no payment advices), the banks, the payment method PRIKAZ with its bank-file settings
+        /// and two suppliers with bank accounts; the program started again on it, module PLPR (and <paramref name="modul"/>) opened in memory.
         /// </summary>
         private static ProgramHost Company(string outDir, string modul = null)
         {
             ProgramHost h = ProgramHost.Activated();
-            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_KELAR_PPDS\") " +
-                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'N', 'N', 'N')");
-            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1), " +
-                    "('0100', 'Komercni banka', 'CZ', 'KOMBCZPP', 2), ('0300', 'CSOB', 'CZ', 'CEKOCZPP', 3)");
-            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
-                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
-            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
-            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
-                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
-            h.Start();
-            h.PermitModul("PLPR");
-            if (modul != null) h.PermitModul(modul);
-            return h;
-        }
-
-        private static string NewDir()
-        {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i13_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
-            return outDir;
+            Settings(h, outDir, false);
+            BankOrder(h, outDir);
+            Bank(h, "0100", "Komercni banka", "CZ", 2, "KOMBCZPP");
+            Bank(h, "0300", "CSOB", "CZ", 3, "CEKOCZPP");
+            return modul == null ? Start(h) : Start(h, modul);
         }
 
         /// <summary>Opens the direct payment from its menu, chooses the method and the date and goes on to the payment lines.</summary>
@@ -71,7 +55,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Direct_payment_from_its_menu_writes_the_bank_file_of_the_entered_lines()
         {
-            string outDir = NewDir();
+            string outDir = NewDir("i13");
             using (ProgramHost h = Company(outDir))
             {
                 SAPbouiCOM.Form d = OpenDirectPayment(h);
@@ -108,16 +92,16 @@ namespace CALLAZA.Tests
                 Assert.All(rows.Rows.Cast<DataRow>(), r => { Assert.Equal("1", r[0].ToString()); Assert.Equal("XX", r[1].ToString()); });
                 Assert.DoesNotContain(h.App.Forms.Cast<SAPbouiCOM.Form>(), x => x.TypeEx == "CALLAZA_FDPZP");
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         [Fact]
         public void Prepared_payments_from_their_menu_go_to_the_bank_file_and_are_marked_done()
         {
-            string outDir = NewDir();
+            string outDir = NewDir("i13");
             using (ProgramHost h = Company(outDir, "PRIPRPL"))
             {
-                Assert.Equal(1, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OUDO\" WHERE \"Code\" = 'WELRILIO_BPPL' AND \"TableName\" = 'WELRILIO_BPPL'").Rows[0][0]));
+                Assert.Equal(1, Count(h, "OUDO", "\"Code\" = 'WELRILIO_BPPL' AND \"TableName\" = 'WELRILIO_BPPL'"));
                 // two prepared payments as the client's form of the user object WELRILIO_BPPL saves them; one with a negative amount in orders that the selection corrects
                 h.Query("INSERT INTO \"@WELRILIO_BPPL\" (\"Code\", \"Name\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_Amount\", \"U_WELRILIO_BAmP\") VALUES " +
                         "('1', '1', 'S001', 'Supplier One', '0100|CZ', '1000000005', '3001', '0308', 'EUR', '" + Tomorrow + "', 120.25, -5), " +
@@ -153,12 +137,7 @@ namespace CALLAZA.Tests
                 SAPbouiCOM.Form d = h.Form("CALLAZA_FDPPL");
                 SAPbouiCOM.Matrix m = (SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFAKT").Specific;
                 Assert.Equal(2, m.RowCount);
-                ProgramHost.Within(() =>
-                {
-                    d.Items.Item("5").Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    d.Items.Item("3").Click();
-                });
+                TickAllAndConfirm(d);
                 string text = File.ReadAllText(Directory.GetFiles(outDir).Single());
                 Assert.Contains("1000000005 12025 0000003001 000100", text);
                 Assert.Contains("1000000013 8000 0000003002 000300", text);
@@ -166,21 +145,20 @@ namespace CALLAZA.Tests
                 DataTable pp = h.Query("SELECT \"U_WELRILIO_BAmP\" FROM \"@WELRILIO_BPPL\" ORDER BY \"Code\"");
                 Assert.Equal(120.25, Convert.ToDouble(pp.Rows[0][0]), 2);
                 Assert.Equal(80.0, Convert.ToDouble(pp.Rows[1][0]), 2);
-                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Finished\" = 1 AND \"U_WELRILIO_InvType\" = 'YY'").Rows[0][0]));
+                Assert.Equal(2, Count(h, "@WELRILIO_BABO1", "\"U_WELRILIO_Finished\" = 1 AND \"U_WELRILIO_InvType\" = 'YY'"));
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         [Fact]
         public void Direct_payment_line_with_an_IBAN_not_in_the_register_is_reported_and_not_paid_when_refused()
         {
-            string outDir = NewDir();
+            string outDir = NewDir("i13");
             using (ProgramHost h = Company(outDir))
             {
                 // a foreign-payment method (format G02, currency type Z); the partner's IBAN differs from the one the register of published accounts holds for his VAT number
-                h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
-                        "VALUES ('ZAHR', 'Foreign order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'G02;0800')");
-                h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('2', '2', 2, 'O', 'G02', 'Gemini', '0800', 'Z')");
+                PaymentMethod(h, "ZAHR", "Foreign order", "0800", "2000145399", true, outDir, "G02;0800");
+                Definition(h, 2, "G02", "Gemini", "0800", "Z");
                 h.Query("UPDATE \"OCRD\" SET \"DflIBAN\" = 'CZ6501000000001000000005', \"LicTradNum\" = 'CZ12345678' WHERE \"CardCode\" = 'S001'");
                 h.Query("INSERT INTO \"@CALLAZA_XXFSIBAN\" (\"Code\", \"Name\", \"U_CALLAZA_ICDPH\", \"U_CALLAZA_IBAN\", \"U_CALLAZA_DTA\") VALUES ('1', '1', 'CZ12345678', 'CZ5501000000002000000009', '" + DateTime.Today.ToString("yyyyMMdd") + "')");
                 h.OpenMenu("CALLAZA_KB_PriamaPlatba");
@@ -204,12 +182,12 @@ namespace CALLAZA.Tests
                     d.Items.Item("3").Click();
                 });
                 // the code's message names the register's date, the IBAN is marked red; the user refuses the orders: no batch, no file
-                Assert.Contains("Some IBANs are not in the register of " + DateTime.Today.ToString("dd.MM.yyyy") + ".", ProgramHost.Output.ToString().Substring(from));
+                Assert.Contains("Some IBANs are not in the register of " + DateTime.Today.ToString("dd.MM.yyyy") + ".", Since(from));
                 Assert.NotEqual(0, m.CommonSetting.GetCellFontColor(1, 6));
-                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\"").Rows[0][0]));
+                Assert.Equal(0, Count(h, "@WELRILIO_BABO1", "1 = 1"));
                 Assert.Empty(Directory.GetFiles(outDir));
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
     }
 }

@@ -1,8 +1,7 @@
 using System;
-using System.Data;
-using System.IO;
 using System.Linq;
 using Xunit;
+using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
@@ -11,57 +10,17 @@ namespace CALLAZA.Tests
     [Collection("program")]
     public class Issue14PaymentBatchTests
     {
-        private static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
-
         /// <summary>
-        /// A company as issue 12's tests make it (settings, a payment method with its bank-file settings, two suppliers with bank
-        /// accounts and one open A/P invoice each), module PLPR opened in memory, and one batch paid through the proposal
+        /// The company of issue 12's tests (<see cref="PaymentTestData.ProposalCompany"/>) and one batch paid through the proposal
         /// (menu CALLAZA_KB_PlatNavrh, all documents, OK): batch 1 with both invoices.
         /// </summary>
         private static ProgramHost PaidBatch(string outDir)
         {
-            ProgramHost h = ProgramHost.Activated();
-            h.Query("INSERT INTO \"@WELRILIO_BNAS\" (\"Code\", \"Name\", \"U_WELRILIO_NAS\", \"U_WELRILIO_ZDS\", \"U_WELRILIO_PD\", \"U_WELRILIO_DP\", \"U_WELRILIO_JE\", \"U_WELRILIO_JEX\", \"U_WELRILIO_PPDZP\", \"U_WELRILIO_PPDVF\", \"U_WELRILIO_PPDTP\", \"U_WELRILIO_PPDTA\", \"U_WELRILIO_PNAK\", \"U_WELRILIO_TAS\", \"U_WELRILIO_ZPPD\", \"U_CALLAZA_OUT\") " +
-                    "VALUES ('1', '1', 1, '0', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'Y', 'Y', 'N', '" + Directory.CreateDirectory(Path.Combine(outDir, "reports")).FullName + "')");
-            // the reports log on with integrated security (global settings of the main add-on)
-            if (h.Query("SELECT COUNT(*) FROM \"@CALLAZA_XXNAS\"").Rows[0][0].ToString() == "0")
-                h.Query("INSERT INTO \"@CALLAZA_XXNAS\" (\"Code\", \"Name\") VALUES ('1', '1')");
-            h.Query("UPDATE \"@CALLAZA_XXNAS\" SET \"U_CALLAZA_RPTIS\" = 'Y'");
-            h.Query("INSERT INTO \"ODSC\" (\"BankCode\", \"BankName\", \"CountryCod\", \"SwiftNum\", \"AbsEntry\") VALUES ('0800', 'Ceska sporitelna', 'CZ', 'GIBACZPX', 1)");
-            h.Query("INSERT INTO \"OPYM\" (\"PayMethCod\", \"Descript\", \"Type\", \"BnkDflt\", \"DflAccount\", \"Active\", \"U_WELRILIO_BOut\", \"U_WELRILIO_BExt\", \"U_WELRILIO_BStr\") " +
-                    "VALUES ('PRIKAZ', 'Bank order', 'O', '0800', '2000145399', 'Y', '" + outDir + "', 'txt', 'A01;0800')");
-            h.Query("INSERT INTO \"@WELRILIO_BPYM\" (\"Code\", \"Name\", \"U_WELRILIO_PYM\", \"U_WELRILIO_DIR\", \"U_WELRILIO_FC\", \"U_WELRILIO_FD\", \"U_WELRILIO_BC\", \"U_WELRILIO_CT\") VALUES ('1', '1', 1, 'O', 'A01', 'ABO', '0800', 'T')");
-            h.Query("INSERT INTO \"OCRD\" (\"CardCode\", \"CardName\", \"CardType\", \"GroupCode\", \"BankCode\", \"BankCountr\", \"DflAccount\", \"DebPayAcct\") VALUES " +
-                    "('S001', 'Supplier One', 'S', 101, '0100', 'CZ', '1000000005', '321000'), ('S002', 'Supplier Two', 'S', 101, '0300', 'CZ', '1000000013', '321000')");
-            h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") VALUES " +
-                    "(1, 101, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026101', 'EUR', 1, 150.5, 0, 0, 0), " +
-                    "(2, 102, '18', 'I', '20261201', '" + Tomorrow + "', 'S002', 'Supplier Two', '2026102', 'EUR', 1, 99.9, 0, 0, 0)");
-            h.Start();
-            h.PermitModul("PLPR");
-            Assert.Equal(2, Proposal(h).RowCount);
-            SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
-            ProgramHost.Within(() =>
-            {
-                d.Items.Item("5").Click();
-                SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                d.Items.Item("3").Click();
-            });
+            ProgramHost h = ProposalCompany(outDir);
+            Assert.Equal(2, ProposedDocuments(h).RowCount);
+            TickAllAndConfirm(h.Form("CALLAZA_FDPLN"));
             Assert.Equal("1", h.Query("SELECT MIN(\"U_WELRILIO_Finished\") FROM \"@WELRILIO_BABO1\"").Rows[0][0].ToString());
             return h;
-        }
-
-        /// <summary>The proposal for the payment method from its menu: the documents it offers.</summary>
-        private static SAPbouiCOM.Matrix Proposal(ProgramHost h)
-        {
-            h.OpenMenu("CALLAZA_KB_PlatNavrh");
-            SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
-            ProgramHost.Within(() =>
-            {
-                ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMet").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
-                ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_EDSpl").Specific).Value = Tomorrow;
-                f.Items.Item("3").Click();
-            });
-            return (SAPbouiCOM.Matrix)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_MFakt").Specific;
         }
 
         /// <summary>The overview from its menu for the payment method, with one of its options (CALLAZA_O, CALLAZA_OP, CALLAZA_OS): the batch list.</summary>
@@ -80,13 +39,10 @@ namespace CALLAZA.Tests
 
         private static string Cell(SAPbouiCOM.Matrix m, string col, int row) { return ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value; }
 
-        private static string Since(int from) { return ProgramHost.Output.ToString().Substring(from); }
-
         [Fact]
         public void Overview_lists_the_batch_shows_its_lines_and_its_storno_offers_the_documents_again()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
+            string outDir = NewDir("i14");
             using (ProgramHost h = PaidBatch(outDir))
             {
                 // the batches sent to the bank: batch 1, two rows, its total
@@ -118,23 +74,22 @@ namespace CALLAZA.Tests
                 });
                 Assert.True(Since(from).Contains("The batch was cancelled."), Since(from));
                 Assert.Equal(0, m.RowCount);
-                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 9").Rows[0][0]));
-                Assert.Equal(0, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" <> 0").Rows[0][0]));
+                Assert.Equal(2, Count(h, "@WELRILIO_BABO1", "\"U_WELRILIO_Series\" = 1 AND \"U_WELRILIO_Finished\" = 9"));
+                Assert.Equal(0, Count(h, "OPCH", "\"U_WELRILIO_BAmP\" <> 0"));
                 z = Overview(h, "CALLAZA_OS");
                 Assert.Equal(1, ((SAPbouiCOM.Matrix)z.Items.Item("CALLAZA_MPLN").Specific).RowCount);
                 Assert.False(z.Items.Item("CALLAZA_BS").Enabled);
 
                 // the next proposal offers both documents again
-                Assert.Equal(2, Proposal(h).RowCount);
+                Assert.Equal(2, ProposedDocuments(h).RowCount);
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         [Fact]
         public void Overview_needs_a_criterion_and_a_chosen_batch_storno_can_be_declined_order_reprinted_advices_only_of_a_grouped_batch()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
+            string outDir = NewDir("i14");
             using (ProgramHost h = PaidBatch(outDir))
             {
                 // no criterion at all: refused, no list
@@ -179,8 +134,8 @@ namespace CALLAZA.Tests
                 });
                 Assert.DoesNotContain("The batch was cancelled.", Since(from));
                 Assert.Contains("Payment advices exist only for a batch grouped per partner.", Since(from));
-                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Finished\" = 1").Rows[0][0]));
-                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM \"OPCH\" WHERE \"U_WELRILIO_BAmP\" > 0").Rows[0][0]));
+                Assert.Equal(2, Count(h, "@WELRILIO_BABO1", "\"U_WELRILIO_Finished\" = 1"));
+                Assert.Equal(2, Count(h, "OPCH", "\"U_WELRILIO_BAmP\" > 0"));
 
                 // the payment order printed again: the report viewer shows PrikazT (payment type T of the method) for the batch
                 ProgramHost.Within(() => z.Items.Item("CALLAZA_BT").Click());
@@ -205,14 +160,9 @@ namespace CALLAZA.Tests
                     m.Columns.Item("Col0").Cells.Item(1).Click();
                     z.Items.Item("CALLAZA_BTA").Click();
                 });
-                foreach (string card in new[] { "S001", "S002" })
-                {
-                    string pdf = h.B.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_1_" + card + ".pdf";
-                    for (int i = 0; i < 100 && !File.Exists(pdf); i++) System.Threading.Thread.Sleep(100);
-                    Assert.Contains("CardCode", File.ReadAllText(pdf));
-                }
+                AssertAdvices(h);
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
 
         /// <summary>The user right-clicks the field U_WELRILIO_BAmP of the A/P invoice's UDF side form and picks menu 1296: what the program printed.</summary>
@@ -230,12 +180,10 @@ namespace CALLAZA.Tests
         [Fact]
         public void History_of_a_paid_invoice_names_its_batch_an_unpaid_one_shows_nothing_a_cancelled_batch_is_named_so()
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_i14_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(outDir);
+            string outDir = NewDir("i14");
             using (ProgramHost h = PaidBatch(outDir))
             {
-                h.Query("INSERT INTO \"OPCH\" (\"DocEntry\", \"DocNum\", \"ObjType\", \"DocType\", \"DocDate\", \"DocDueDate\", \"CardCode\", \"CardName\", \"NumAtCard\", \"DocCur\", \"DocRate\", \"DocTotal\", \"DocTotalFC\", \"PaidToDate\", \"PaidFC\") " +
-                        "VALUES (3, 103, '18', 'I', '20261201', '" + Tomorrow + "', 'S001', 'Supplier One', '2026103', 'EUR', 1, 20, 0, 0, 0)");
+                Invoice(h, 3, "S001", 20);
                 // the A/P invoice from the client's menu shows the first invoice; its UDF side form shows the same record
                 ProgramHost.Within(() => h.App.ActivateMenuItem("2308"));
                 SAPbouiCOM.Form inv = h.Form("141");
@@ -265,7 +213,7 @@ namespace CALLAZA.Tests
                 Assert.Equal("101", ((SAPbouiCOM.EditText)inv.Items.Item("8").Specific).Value);
                 Assert.Contains("Cancelled payment order 1", History(h, udf));
             }
-            try { Directory.Delete(outDir, true); } catch (Exception) { }
+            DeleteDir(outDir);
         }
     }
 }
