@@ -35,8 +35,8 @@ namespace SAPbouiCOM
                 if (n++ > 0) je.Lines.Add();
                 // a business partner's code goes in as the line's short name (posted to its control account), a G/L account as the account
                 if (di.ExecuteTable("SELECT 1 FROM OCRD WHERE CardCode = " + Fmt.Quote(acct)).Rows.Count > 0) je.Lines.ShortName = acct; else je.Lines.AccountCode = acct;
-                je.Lines.Debit = Num(l.GetValue("Debit", r));
-                je.Lines.Credit = Num(l.GetValue("Credit", r));
+                je.Lines.Debit = Fmt.Num(l.GetValue("Debit", r));
+                je.Lines.Credit = Fmt.Num(l.GetValue("Credit", r));
                 je.Lines.LineMemo = l.GetValue("LineMemo", r);
                 je.Lines.ProjectCode = l.GetValue("Project", r);
                 je.Lines.CostingCode = l.GetValue("ProfitCode", r);
@@ -54,12 +54,6 @@ namespace SAPbouiCOM
         static bool Date(string v, out DateTime d)
         {
             return DateTime.TryParseExact(v ?? "", "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
-        }
-
-        static double Num(string v)
-        {
-            double x;
-            return double.TryParse(Fmt.NormNumber(v), NumberStyles.Float, CultureInfo.InvariantCulture, out x) ? x : 0;
         }
     }
 }

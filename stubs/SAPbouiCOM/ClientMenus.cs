@@ -269,14 +269,12 @@ namespace SAPbouiCOM
             return f.BusinessObjectType == "" && d != null && (d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase) || d.TableName.Equals("OVPM", StringComparison.OrdinalIgnoreCase));
         }
 
-        static double Num(string v) { double.TryParse(Fmt.NormNumber(v), System.Globalization.NumberStyles.Float, Fmt.Inv, out double n); return n; }
-
         /// <summary>The client keeps a payment's total (item 77, local currency) up to date as its lines change, shown as the company writes numbers.</summary>
         internal static void Totals(Form f)
         {
             if (!Payment(f) || !f.HasItem("77")) return;
             string sep = Convert.ToString(f.App.Company.DI.ExecuteTable("SELECT DecSep FROM OADM").Rows.Cast<System.Data.DataRow>().Select(r => r[0]).FirstOrDefault());
-            ((IHost)f.Items.Item("77")).Raw = PaymentLines(f).Sum(l => Num(l["SumApplied"])).ToString("0.00", Fmt.Inv).Replace(".", sep == "" ? "." : sep);
+            ((IHost)f.Items.Item("77")).Raw = PaymentLines(f).Sum(l => Fmt.Num(l["SumApplied"])).ToString("0.00", Fmt.Inv).Replace(".", sep == "" ? "." : sep);
         }
 
         /// <summary>The lines of a payment on account (matrix 71): account (column "1", else "8"), description, VAT group, amount (local "5", else foreign
@@ -290,11 +288,11 @@ namespace SAPbouiCOM
             for (int r = 1; r <= m.RowCount; r++)
             {
                 string acct = cell("1", r) != "" ? cell("1", r) : cell("8", r);
-                string sum = cell("5", r) != "" && Num(cell("5", r)) != 0 ? cell("5", r) : cell("10000024", r);
-                if (acct == "" || Num(sum) == 0) continue;
+                string sum = cell("5", r) != "" && Fmt.Num(cell("5", r)) != 0 ? cell("5", r) : cell("10000024", r);
+                if (acct == "" || Fmt.Num(sum) == 0) continue;
                 var l = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
                 {
-                    { "AcctCode", acct }, { "Descrip", cell("3", r) }, { "VatGroup", cell("4", r) }, { "SumApplied", Num(sum).ToString("R", Fmt.Inv) },
+                    { "AcctCode", acct }, { "Descrip", cell("3", r) }, { "VatGroup", cell("4", r) }, { "SumApplied", Fmt.Num(sum).ToString("R", Fmt.Inv) },
                     { "OcrCode", cell("10000012", r) != "" ? cell("10000012", r) : cell("10000044", r) }, { "OcrCode2", cell("10000036", r) }, { "OcrCode3", cell("10000038", r) },
                     { "OcrCode4", cell("10000040", r) }, { "OcrCode5", cell("10000042", r) }, { "Project", cell("10000010", r) },
                 };
@@ -309,10 +307,10 @@ namespace SAPbouiCOM
         {
             Form f = means.App.Forms.Find(means.ParentUid);
             if (f == null) return "0";
-            double total = PaymentLines(f).Sum(l => Num(l["SumApplied"]));
+            double total = PaymentLines(f).Sum(l => Fmt.Num(l["SumApplied"]));
             var d = Main(f);
             foreach (string k in new[] { "CashSum", "CheckSum", "TrsfrSum", "CreditSum" })
-                if (d.Size > 0 && d.Fields.Has(k)) total -= Num(d.GetValue(k, 0));
+                if (d.Size > 0 && d.Fields.Has(k)) total -= Fmt.Num(d.GetValue(k, 0));
             return Math.Max(0, total).ToString("R", Fmt.Inv);
         }
 
@@ -327,8 +325,8 @@ namespace SAPbouiCOM
             bool incoming = d.TableName.Equals("ORCT", StringComparison.OrdinalIgnoreCase);
             var rec = d.Records[0];
             var lines = PaymentLines(f);
-            double total = lines.Sum(l => Num(l["SumApplied"]));
-            double cash = Num(d.GetValue("CashSum", 0));
+            double total = lines.Sum(l => Fmt.Num(l["SumApplied"]));
+            double cash = Fmt.Num(d.GetValue("CashSum", 0));
             if (lines.Count == 0 || d.GetValue("CashAcct", 0) == "" || Math.Abs(cash - total) > 0.005)
             {
                 f.App.StatusBar.SetText("Payment means total must equal the document total", BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Error);
@@ -366,7 +364,7 @@ namespace SAPbouiCOM
                 l["AcctName"] = Convert.ToString(di.ExecuteTable("SELECT AcctName FROM OACT WHERE AcctCode = " + Fmt.Quote(l["AcctCode"])).Rows.Cast<System.Data.DataRow>().Select(r => r[0]).FirstOrDefault());
                 var lc = l.Keys.Where(k => ltCols.Contains(k, StringComparer.OrdinalIgnoreCase)).ToList();
                 di.ExecuteTable("INSERT INTO " + lt + " (" + string.Join(", ", lc.Select(Fmt.N)) + ") VALUES (" + string.Join(", ", lc.Select(c => Fmt.Quote(l[c]))) + ")");
-                double a = Num(l["SumApplied"]);
+                double a = Fmt.Num(l["SumApplied"]);
                 je.Add(jl(i + 1, l["AcctCode"], incoming ? 0 : a, incoming ? a : 0, l["OcrCode"], l["Project"]));
             }
             di.ExecuteTable("INSERT INTO OJDT (TransId, Number, RefDate, DueDate, TaxDate, Memo, TransType, BaseRef, LocTotal) VALUES (" + trans + ", " + trans + ", " + Fmt.Quote(date) + ", "

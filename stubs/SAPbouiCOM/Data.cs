@@ -42,6 +42,11 @@ namespace SAPbouiCOM
             if (double.TryParse(t, NumberStyles.Float, Inv, out double d)) return t;
             return s;
         }
+        /// <summary>A number as the client shows or a user types it (either decimal separator); 0 when it is none.</summary>
+        internal static double Num(string s)
+        {
+            return double.TryParse(NormNumber(s), NumberStyles.Float, Inv, out double d) ? d : 0;
+        }
         internal static string Norm(BoDataType t, string s)
         {
             if (s == null) s = "";
