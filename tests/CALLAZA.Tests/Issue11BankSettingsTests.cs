@@ -210,6 +210,57 @@ namespace CALLAZA.Tests
             }
         }
 
+        /// <summary>Issue 22: each folder's switches (check boxes CALLAZA_H...) and values (edits), with the column the segment reads.</summary>
+        private static readonly (string folder, string[] switches, string[] values)[] Settings =
+        {
+            ("CALLAZA_FPLPR", new[] { "TAS", "PNAK", "PPDTA", "PPDTP", "PPDVF", "PPDZP", "PPDS", "PZD", "PD", "DP", "JE", "JEX", "ZPPD" }, new[] { "AVI1", "AVI2", "AVI", "OBUDL", "OBUWS" }),
+            ("CALLAZA_FZAP", new[] { "JTZ" }, new string[0]),
+            ("CALLAZA_FFAKT", new[] { "FHIV", "FDAT", "FOZD" }, new[] { "FPPR", "FOPR" }),
+        };
+        private static string Column(string setting) { return (setting == "FOZD" || setting == "PPDS" ? "U_KELAR_" : "U_WELRILIO_") + setting; }
+        private static string Value(string setting) { return setting.StartsWith("AVI") ? setting.Length.ToString() : "v-" + setting; }
+
+        [Fact]
+        public void Settings_switches_and_values_set_on_the_form_are_kept_read_by_the_segment_and_open_the_factoring_bulk_reconciliation()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                foreach (string modul in new[] { "PLPR", "ZAP", "FAKTOR" }) h.PermitModul(modul);
+                h.OpenMenu("CALLAZA_KB_NastaveniaS");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDNAS");
+                ProgramHost.Within(() =>
+                {
+                    Type(f, "CALLAZA_EOUT", h.Dir);
+                    foreach (var s in Settings)
+                    {
+                        f.Items.Item(s.folder).Click();
+                        foreach (string c in s.switches) f.Items.Item("CALLAZA_H" + c).Click();
+                        foreach (string v in s.values) Type(f, "CALLAZA_E" + v, Value(v));
+                    }
+                    f.Items.Item("1").Click();
+                    f.Close();
+                    h.App.ActivateMenuItem("CALLAZA_KB_NastaveniaS");
+                });
+                f = h.Form("CALLAZA_FDNAS");
+                System.Data.DataRow read = h.B.CALLAZA_p_Bussiness.p_Nastavenia;
+                foreach (var s in Settings)
+                {
+                    foreach (string c in s.switches)
+                    {
+                        Assert.True(((SAPbouiCOM.CheckBox)f.Items.Item("CALLAZA_H" + c).Specific).Checked, c);
+                        Assert.Equal("Y", read[Column(c)].ToString());
+                    }
+                    foreach (string v in s.values)
+                    {
+                        Assert.Equal(Value(v), Text(f, "CALLAZA_E" + v));
+                        Assert.Equal(Value(v), read[Column(v)].ToString());
+                    }
+                }
+                h.OpenMenu("CALLAZA_KB_Faktor");
+                Assert.True(h.Form("CALLAZA_FDFAKT").Items.Item("CALLAZA_BHIV").Visible);
+            }
+        }
+
         [Fact]
         public void Payment_definition_checks_refuse_duplicates_missing_banks_and_unlicensed_formats_and_deletion_keeps_payment_methods_consistent()
         {
