@@ -73,7 +73,7 @@ namespace CALLAZA.QUAMEZO {
                         callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_resStatus.CALLAZA_p_ErrorDescription, 1, "", "", "");
                     }
                     CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshDataSupply();
-                    CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
+                    CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshCurrentItemsValues();
                     CALLAZA_m_DecryptPassword();
                 }
             } catch (Exception ex) {

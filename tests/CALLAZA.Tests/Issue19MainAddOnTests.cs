@@ -184,13 +184,18 @@ namespace CALLAZA.Tests
                 Set(x, "CALLAZA_ERPTN|rptuser", "CALLAZA_ERPTP|s3cret");
                 Click(x, "CALLAZA_HRPTIS");
                 Click(x, "1");
+                int from = ProgramHost.Output.ToString().Length;
+                Set(x, "CALLAZA_ERPTP|s3cret2");   // a second change saved in the same form
+                Click(x, "1");
+                Assert.DoesNotContain("[MessageBox]", ProgramHost.Output.ToString().Substring(from));
+                Assert.Equal("s3cret2", V(x, "CALLAZA_ERPTP"));
                 Click(x, "2");
                 System.Data.DataRow r = h.Query("SELECT \"U_CALLAZA_RPTN\", \"U_CALLAZA_RPTP\", \"U_CALLAZA_RPTIS\" FROM \"@CALLAZA_XXNAS\"").Rows[0];
                 Assert.Equal("rptuser|Y", r[0] + "|" + r[2]);
-                Assert.NotEqual("s3cret", r[1].ToString());   // stored encrypted, as the report viewer reads it
+                Assert.NotEqual("s3cret2", r[1].ToString());   // stored encrypted, as the report viewer reads it
                 ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_NastaveniaXX"));
                 x = h.Form("CALLAZA_FDNASXX");
-                Assert.Equal("rptuser|s3cret|Y", V(x, "CALLAZA_ERPTN") + "|" + V(x, "CALLAZA_ERPTP") + "|" + V(x, "CALLAZA_HRPTIS"));
+                Assert.Equal("rptuser|s3cret2|Y", V(x, "CALLAZA_ERPTN") + "|" + V(x, "CALLAZA_ERPTP") + "|" + V(x, "CALLAZA_HRPTIS"));
             }
         }
 
