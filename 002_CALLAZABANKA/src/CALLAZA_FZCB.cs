@@ -83,26 +83,20 @@ namespace CALLAZA.BANKA
             {
                 switch (pVal.ItemUID)
                 {
-                    // Button "1" in add mode collects the ticks and then closes the form itself;
+                    // Button "1" collects the ticks and then closes the form itself;
                     // the flag tells the caller that a selection was confirmed.
                     case "1":
-                        if (CALLAZA_p_SboForm.Mode == BoFormMode.fm_ADD_MODE)
-                        {
-                            // The matrix must be read before Close(), because the cells can no
-                            // longer be read once the form is gone.
-                            m_GetMatrix();
-                            _clsFVPLN.CALLAZA_p_ActiveFZCB = true;
+                        // The matrix must be read before Close(), because the cells can no
+                        // longer be read once the form is gone.
+                        m_GetMatrix();
+                        _clsFVPLN.CALLAZA_p_ActiveFZCB = true;
 
-                            CALLAZA_p_SboForm.Close();
-                        }
+                        CALLAZA_p_SboForm.Close();
                         break;
                     // Button "2" only clears the flag, so the caller's DATA table keeps its
                     // previous contents.
                     case "2":
-                        if (CALLAZA_p_SboForm.Mode == BoFormMode.fm_ADD_MODE)
-                        {
-                            _clsFVPLN.CALLAZA_p_ActiveFZCB = false;
-                        }
+                        _clsFVPLN.CALLAZA_p_ActiveFZCB = false;
                         break;
                 }
             }

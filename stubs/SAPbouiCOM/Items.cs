@@ -123,7 +123,7 @@ namespace SAPbouiCOM
         public void Refresh() { }
 
         /// <summary>Plays a click on the item: et_CLICK, then for buttons, check boxes, option buttons and folders et_ITEM_PRESSED and the client's action
-        /// (a check box changes before et_ITEM_PRESSED and changes back when its before-event is cancelled).</summary>
+        /// (a check box changes after et_CLICK (before), so et_CLICK (after) reads the new value, and changes back when et_ITEM_PRESSED (before) is cancelled).</summary>
         public void Click(BoCellClickType ClickType = BoCellClickType.ct_Regular)
         {
             var app = Owner.App;
@@ -140,6 +140,11 @@ namespace SAPbouiCOM
             if (!Visible || !Enabled) throw new InvalidOperationException("Item - Can't be clicked, it is " + (Visible ? "disabled" : "invisible") + " [" + UniqueID + "]");
             Owner.FocusTo(UniqueID);
             if (!app.RaiseItem(Owner, BoEventTypes.et_CLICK, true, UniqueID)) return;
+            // a check box takes its new value after et_CLICK (before), as et_CLICK (after) and et_ITEM_PRESSED read it, and gets the old one back
+            // when et_ITEM_PRESSED (before) is cancelled
+            string was = Raw; BoFormMode mode = Owner.Mode;
+            if (Type == BoFormItemTypes.it_CHECK_BOX) ((CheckBox)Specific).Checked = !((CheckBox)Specific).Checked;
+            bool changed = Raw != was;
             app.RaiseItem(Owner, BoEventTypes.et_CLICK, false, UniqueID);
             switch (Type)
             {
@@ -148,10 +153,6 @@ namespace SAPbouiCOM
                     break;
                 default: return;
             }
-            // a check box takes its new value before et_ITEM_PRESSED (before) and gets the old one back when that is cancelled
-            string was = Raw; BoFormMode mode = Owner.Mode;
-            if (Type == BoFormItemTypes.it_CHECK_BOX) ((CheckBox)Specific).Checked = !((CheckBox)Specific).Checked;
-            bool changed = Raw != was;
             if (!app.RaiseItem(Owner, BoEventTypes.et_ITEM_PRESSED, true, UniqueID, changed: changed))
             {
                 if (Type == BoFormItemTypes.it_CHECK_BOX) { Raw = was; Owner.Mode = mode; }

@@ -340,7 +340,7 @@ namespace SAPbouiCOM
                 return Controls.Create(t, this, false);
             }
         }
-        /// <summary>Plays a click on the cell (et_CLICK and et_ITEM_PRESSED, editable check-box cells toggle before the latter; ct_Double et_DOUBLE_CLICK;
+        /// <summary>Plays a click on the cell (et_CLICK and et_ITEM_PRESSED, editable check-box cells toggle between et_CLICK's before and after; ct_Double et_DOUBLE_CLICK;
         /// ct_Linked et_MATRIX_LINK_PRESSED).</summary>
         public void Click(BoCellClickType ClickType = BoCellClickType.ct_Regular, int Modifiers = 0)
         {
@@ -351,16 +351,17 @@ namespace SAPbouiCOM
             if (!app.RaiseItem(f, t, true, item, _c.UniqueID, _row)) return;
             if (t == BoEventTypes.et_CLICK && _c.M.SelectionMode != BoMatrixSelect.ms_None && (_c.UniqueID == "#" || _c.UniqueID == "V_-1" || _c.UniqueID == "0"))
                 _c.M.SelectRow(_row, true, Modifiers != 0);
+            // an editable check-box cell takes its new value after et_CLICK (before), as et_CLICK (after) and et_ITEM_PRESSED read it, and gets the
+            // old one back when et_ITEM_PRESSED (before) is cancelled; any cell raises et_ITEM_PRESSED
+            IHost h = this; string was = h.Raw; BoFormMode mode = f.Mode;
+            if (t == BoEventTypes.et_CLICK && _c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable) { var cb = (CheckBox)Specific; cb.Checked = !cb.Checked; }
+            bool changed = h.Raw != was;
             app.RaiseItem(f, t, false, item, _c.UniqueID, _row);
             if (t == BoEventTypes.et_MATRIX_LINK_PRESSED) { ClientActions.OpenLinked(app, _c.P.LinkedObject, _c.Cell(_row)); return; }
             if (t == BoEventTypes.et_DOUBLE_CLICK && ClientMenus.FormOfDoubleClick.TryGetValue(f.TypeEx + "|" + item, out string next)) { ClientForms.Open(app, next); return; }
             if (t == BoEventTypes.et_DOUBLE_CLICK && ClientChooseFromList.Pick(f, new[] { _row })) return;
             if (t == BoEventTypes.et_CLICK)
             {
-                // any cell raises et_ITEM_PRESSED; an editable check-box cell takes its new value before it and gets the old one back when it is cancelled
-                IHost h = this; string was = h.Raw; BoFormMode mode = f.Mode;
-                if (_c.Type == BoFormItemTypes.it_CHECK_BOX && _c.Editable) { var cb = (CheckBox)Specific; cb.Checked = !cb.Checked; }
-                bool changed = h.Raw != was;
                 if (!app.RaiseItem(f, BoEventTypes.et_ITEM_PRESSED, true, item, _c.UniqueID, _row, changed))
                 {
                     if (changed) { h.Raw = was; f.Mode = mode; }

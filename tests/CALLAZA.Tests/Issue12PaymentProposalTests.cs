@@ -43,6 +43,53 @@ namespace CALLAZA.Tests
             DeleteDir(outDir);
         }
 
+        [Fact]
+        public void Two_documents_ticked_in_the_list_show_their_sum()
+        {
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                SAPbouiCOM.Matrix m = ProposedDocuments(h);
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col12").Cells.Item(1).Click();
+                    m.Columns.Item("Col12").Cells.Item(2).Click();
+                });
+                Assert.Equal(250.4, double.Parse(((SAPbouiCOM.EditText)h.Form("CALLAZA_FDPLN").Items.Item("CALLAZA_ESumar").Specific).Value, System.Globalization.CultureInfo.InvariantCulture), 2);
+            }
+            DeleteDir(outDir);
+        }
+
+        [Fact]
+        public void Proposal_filtered_by_one_supplier_group_offers_only_that_groups_documents()
+        {
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                // the second supplier in a group of its own
+                h.Query("INSERT INTO \"OCRG\" (\"GroupCode\", \"GroupName\", \"GroupType\") VALUES (102, 'Foreign', 'S')");
+                h.Query("UPDATE \"OCRD\" SET \"GroupCode\" = 102 WHERE \"CardCode\" = 'S002'");
+                // the group chosen in CALLAZA_FZCB (CALLAZA_BSkup) and confirmed
+                OpenProposal(h, Tomorrow, f =>
+                {
+                    ProgramHost.Within(() => f.Items.Item("CALLAZA_BSkup").Click());
+                    SAPbouiCOM.Form g = h.Form("CALLAZA_FZCB");
+                    SAPbouiCOM.Matrix gm = (SAPbouiCOM.Matrix)g.Items.Item("CALLAZA_M").Specific;
+                    Assert.Equal(2, gm.RowCount);
+                    ProgramHost.Within(() =>
+                    {
+                        gm.Columns.Item("Col3").Cells.Item(2).Click();
+                        g.Items.Item("1").Click();
+                    });
+                    Assert.Equal("102", ((SAPbouiCOM.EditText)f.Items.Item("CALLAZA_ESkup").Specific).Value);
+                });
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                Assert.Equal(1, ((SAPbouiCOM.Matrix)d.Items.Item("CALLAZA_MFakt").Specific).RowCount);
+                Assert.Equal("S002", FirstPartner(d));
+            }
+            DeleteDir(outDir);
+        }
+
         /// <summary>In the document list: all rows ticked and saved as a preliminary batch (confirmed).</summary>
         private static void SavePreliminary(ProgramHost h, SAPbouiCOM.Form f)
         {

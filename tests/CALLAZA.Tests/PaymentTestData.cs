@@ -117,11 +117,13 @@ namespace CALLAZA.Tests
             return h;
         }
 
-        /// <summary>The proposal from its menu for method PRIKAZ and the payment date: its selection form (the document list opens on success).</summary>
-        internal static SAPbouiCOM.Form OpenProposal(ProgramHost h, string date)
+        /// <summary>The proposal from its menu for method PRIKAZ and the payment date, after the steps <paramref name="choose"/> on the selection
+        /// form: its selection form (the document list opens on success).</summary>
+        internal static SAPbouiCOM.Form OpenProposal(ProgramHost h, string date, Action<SAPbouiCOM.Form> choose = null)
         {
             h.OpenMenu("CALLAZA_KB_PlatNavrh");
             SAPbouiCOM.Form f = h.Form("CALLAZA_FVPLN");
+            choose?.Invoke(f);
             ProgramHost.Within(() =>
             {
                 ((SAPbouiCOM.ComboBox)f.Items.Item("CALLAZA_CMet").Specific).Select("PRIKAZ", SAPbouiCOM.BoSearchKey.psk_ByValue);
