@@ -493,6 +493,18 @@ namespace SAPbouiCOM
             Loaded(f, d, false);
         }
 
+        /// <summary>A double click on a row of a list form that opens another form from it (155 -> 608): the list form's DB data
+        /// sources hold the record of that row, the one the opened form works on.</summary>
+        internal static void RowRecord(Form f, int row)
+        {
+            foreach (DBDataSource d in f.DataSources.DBDataSources.List)
+            {
+                d.Query(null);
+                if (row < 1 || row > d.Size) continue;
+                var r = d.Records[row - 1]; d.Records.Clear(); d.Records.Add(r);
+            }
+        }
+
         static bool Loaded(Form f, DBDataSource d, bool before = true)
         {
             string key = Key(f);

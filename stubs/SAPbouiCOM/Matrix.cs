@@ -349,6 +349,7 @@ namespace SAPbouiCOM
             f.FocusTo(item);
             BoEventTypes t = ClickType == BoCellClickType.ct_Double ? BoEventTypes.et_DOUBLE_CLICK : ClickType == BoCellClickType.ct_Linked ? BoEventTypes.et_MATRIX_LINK_PRESSED : BoEventTypes.et_CLICK;
             if (!app.RaiseItem(f, t, true, item, _c.UniqueID, _row)) return;
+            if (t == BoEventTypes.et_DOUBLE_CLICK && ClientMenus.FormOfDoubleClick.ContainsKey(f.TypeEx + "|" + item)) ClientActions.RowRecord(f, _row);
             if (t == BoEventTypes.et_CLICK && _c.M.SelectionMode != BoMatrixSelect.ms_None && (_c.UniqueID == "#" || _c.UniqueID == "V_-1" || _c.UniqueID == "0"))
                 _c.M.SelectRow(_row, true, Modifiers != 0);
             app.RaiseItem(f, t, false, item, _c.UniqueID, _row);

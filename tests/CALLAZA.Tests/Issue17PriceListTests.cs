@@ -20,7 +20,7 @@ namespace CALLAZA.Tests
         }
 
         /// <summary>From the client's price lists: a double click on the list, the add-on's button on 608, FDCENS with the list's prices.</summary>
-        private static SAPbouiCOM.Form OpenPriceList(ProgramHost h)
+        private static SAPbouiCOM.Form OpenPriceList(ProgramHost h, int row = 1)
         {
             SAPbouiCOM.Form f155 = null;
             ProgramHost.Within(() =>
@@ -28,7 +28,7 @@ namespace CALLAZA.Tests
                 h.App.ActivateMenuItem("15872");
                 f155 = h.Form("155");
                 f155.Items.Item("9").Click();
-                M(f155, "3").Columns.Item("1").Cells.Item(1).Click(BoCellClickType.ct_Double);
+                M(f155, "3").Columns.Item("1").Cells.Item(row).Click(BoCellClickType.ct_Double);
                 h.Form("608").Items.Item("CALLAZA_BOK").Click();
             });
             return h.Form("CALLAZA_FDCENS");
@@ -59,6 +59,26 @@ namespace CALLAZA.Tests
                 Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
             }
         }
+        [Fact]
+        public void With_two_price_lists_the_double_clicked_second_list_is_edited()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.Query("INSERT INTO OPLN VALUES (2, 'Wholesale', 1, 1, 'N', 'EUR', 'Y')");
+                h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel')");
+                h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('A1', 2, 8, 'EUR')");
+                h.PermitModul("CENSPEC");
+                SAPbouiCOM.Form f = OpenPriceList(h, 2);
+                Assert.Equal("Wholesale", f.Title);
+                ProgramHost.Within(() =>
+                {
+                    ((SAPbouiCOM.EditText)M(f, "CALLAZA_M3").Columns.Item("Col5").Cells.Item(1).Specific).Value = "7";
+                    f.Items.Item("1").Click();
+                });
+                Assert.Equal(new[] { "1 10", "2 7" }, h.Query("SELECT PriceList, Price FROM ITM1 ORDER BY PriceList").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).ToArray());
+            }
+        }
+
         /// <summary>An event the user causes without a stand-in action of its own (a header double click, a key press), before and after.</summary>
         private static void Play(ProgramHost h, SAPbouiCOM.Form f, BoEventTypes type, string item, string col, int row, int key = 0)
         {
