@@ -94,6 +94,30 @@ namespace CALLAZA.Tests
             }
         }
         [Fact]
+        public void Repricing_of_the_items_bought_in_a_period_is_shown_after_Add_with_their_period_price()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecDop"))
+            {
+                h.Query("INSERT INTO OPCH (DocEntry, DocNum, Series, ObjType, DocDate, CardCode, DocCur) VALUES (7, 107, 3, '18', '20260110', 'S1', 'EUR')");
+                h.Query("INSERT INTO PCH1 (DocEntry, LineNum, ItemCode, Dscription, Quantity, Price, Currency) VALUES (7, 0, 'A1', 'Apple', 5, 11.8, 'EUR'), (7, 1, 'B2', 'Pear', 2, 16, 'EUR')");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                Func<string[]> shown = () => Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col4", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray();
+                ProgramHost.Within(() =>
+                {
+                    ((ComboBox)f.Items.Item("CALLAZA_CCEN").Specific).Select("1", BoSearchKey.psk_ByValue);
+                    ((EditText)f.Items.Item("CALLAZA_EDOD").Specific).Value = "20260101";
+                    ((EditText)f.Items.Item("CALLAZA_EDDO").Specific).Value = "20260131";
+                    SetCell(M(f), "U_WELRILIO_AC", 1, "15");
+                    M(f).Columns.Item("Col1").Cells.Item(1).Click();
+                    Assert.Equal(new[] { "A1 11.8 3,2 21,33", "B2 16 4 20" }, shown());
+                    f.Items.Item("1").Click();
+                });
+                Assert.Equal(new[] { "A1 10 11.8 15" }, Rows(h, "SELECT U_WELRILIO_IC, U_WELRILIO_PC, U_WELRILIO_DC, U_WELRILIO_AC FROM \"@WELRILIO_BPREC1\""));
+                // the added document shows the line's price in the period, and its difference and margin from it, as the entry form did
+                Assert.Equal(new[] { "A1 11.8 3.2 21.33" }, shown());
+            }
+        }
+        [Fact]
         public void A_repricing_document_is_found_through_the_client_list_of_matches_and_shown_with_its_lines()
         {
             using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
