@@ -105,7 +105,7 @@ namespace SAPbouiCOM
             }
             switch (uid)
             {
-                case "1281": f.Mode = BoFormMode.fm_FIND_MODE; ClientActions.ClearData(f); break;
+                case "1281": if (f.Mode != BoFormMode.fm_FIND_MODE) { f.Mode = BoFormMode.fm_FIND_MODE; ClientActions.ClearData(f); } break;
                 case "1282": f.Mode = BoFormMode.fm_ADD_MODE; ClientActions.ClearData(f); ClientActions.NewDocument(f); break;
                 case "1286": f.Close(); break;
                 case "1288": ClientActions.Browse(f, +1); break;

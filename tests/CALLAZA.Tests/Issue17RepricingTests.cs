@@ -118,7 +118,7 @@ namespace CALLAZA.Tests
             }
         }
         [Fact]
-        public void A_repricing_document_is_found_through_the_client_list_of_matches_and_shown_with_its_lines()
+        public void A_repricing_document_is_found_through_the_client_list_of_matches_and_shown_with_its_lines_and_previous_shows_the_one_before()
         {
             using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
             {
@@ -139,6 +139,11 @@ namespace CALLAZA.Tests
                     Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
                     Assert.Equal("Primary", ((EditText)f.Items.Item("CALLAZA_ESERN").Specific).Value);
                     Assert.Equal(new[] { "B2 5 20", "C3 -3 -11.11" }, Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray());
+                    // "previous" shows the first document with its lines
+                    h.App.ActivateMenuItem("1289");
+                    Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+                    Assert.Equal("1", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
+                    Assert.Equal(new[] { "A1 1 9.09" }, Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray());
                 });
             }
         }
