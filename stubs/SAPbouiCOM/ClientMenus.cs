@@ -105,7 +105,7 @@ namespace SAPbouiCOM
             }
             switch (uid)
             {
-                case "1281": f.Mode = BoFormMode.fm_FIND_MODE; ClientActions.ClearData(f); break;
+                case "1281": if (f.Mode != BoFormMode.fm_FIND_MODE) { f.Mode = BoFormMode.fm_FIND_MODE; ClientActions.ClearData(f); } break;
                 case "1282": f.Mode = BoFormMode.fm_ADD_MODE; ClientActions.ClearData(f); ClientActions.NewDocument(f); break;
                 case "1286": f.Close(); break;
                 case "1288": ClientActions.Browse(f, +1); break;
@@ -491,6 +491,18 @@ namespace SAPbouiCOM
             var c = new Conditions(); var x = c.Add(); x.Alias = key; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = keys[n];
             d.Query(c);
             Loaded(f, d, false);
+        }
+
+        /// <summary>A double click on a row of a list form that opens another form from it (155 -> 608): the list form's DB data
+        /// sources hold the record of that row, the one the opened form works on.</summary>
+        internal static void RowRecord(Form f, int row)
+        {
+            foreach (DBDataSource d in f.DataSources.DBDataSources.List)
+            {
+                d.Query(null);
+                if (row < 1 || row > d.Size) continue;
+                var r = d.Records[row - 1]; d.Records.Clear(); d.Records.Add(r);
+            }
         }
 
         static bool Loaded(Form f, DBDataSource d, bool before = true)
