@@ -1016,6 +1016,26 @@ namespace CALLAZA.BANKA
 
         #endregion
 
+        #region Print on add
+        /// <summary>
+        /// Cislo dokladu pokladne na formulari, ktory sa tlaci po pridani: posledny pridany doklad jej pokladne
+        /// (170 prijem ORCT, 426 vydaj OVPM); prazdne, ak ziadny nie je.
+        /// </summary>
+        public static string CALLAZA_m_HandleFormPokladna_PrintOnAdd(Form callaza_a_sboForm)
+        {
+            try
+            {
+                string sQuery = callaza_i_sSelectSetPrintOnAdd.Replace("callaza_parameter0", callaza_a_sboForm.TypeEx == "170" ? "ORCT" : "OVPM");
+                sQuery = sQuery.Replace("callaza_parameter1", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sboForm, "sTypPokl").ToString().Trim()));
+                return callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(sQuery);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
         #region Recod move
         /// <summary>
         /// Moves to the first, previous, next or last document of the current desk, using modes F,

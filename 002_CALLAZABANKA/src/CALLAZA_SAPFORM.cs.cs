@@ -916,10 +916,36 @@ namespace CALLAZA.BANKA
         }
 
         /// <summary>
-        /// Tlac pokladnicneho dokladu po pridani (170 prijem, 426 vydaj).
+        /// Tlac pokladnicneho dokladu po pridani (170 prijem, 426 vydaj). Layout typu dokladu (SQL 15) sa nastavi
+        /// ako predvoleny (SQL 16), pridany doklad pokladne sa zobrazi hladanim (ako pri pohybe po dokladoch
+        /// pokladne), klient ho vytlaci (menu 520) a formular sa vrati na novy doklad. Bez layoutu sa netlaci.
         /// </summary>
         private void CALLAZA_m_HandlePrinting(string callaza_a_sFormTypeEx)
         {
+            #region try
+            try
+            {
+                SAPbouiCOM.Form sboForm = CALLAZA_p_SboApplication.Forms.ActiveForm;
+                // typ layoutu: prijem RCT2 (ORCT), vydaj VPM2 (OVPM)
+                string sTypeCode = callaza_a_sFormTypeEx == "170" ? "RCT2" : "VPM2";
+                string sDocNum = CALLAZA_Pokladna.CALLAZA_m_HandleFormPokladna_PrintOnAdd(sboForm);
+                string sLayout = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectLayoutSAP.Replace("callaza_parameter1", sTypeCode));
+                if (sDocNum != "" && sLayout != "")
+                {
+                    CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_i_sSelectSetDefaultLayoutSAP.Replace("callaza_parameter1", sTypeCode).Replace("callaza_parameter2", sLayout.Replace("'", "''")));
+                    callaza_i_sFindKey = sDocNum;
+                    CALLAZA_p_SboApplication.ActivateMenuItem("1281");
+                    CALLAZA_p_SboApplication.ActivateMenuItem("520");
+                    CALLAZA_p_SboApplication.ActivateMenuItem("1282");
+                }
+            }
+            #endregion try
+            #region catch
+            catch (System.Exception ex)
+            {
+                throw ex;
+            }
+            #endregion catch
         }
 
         /// <summary>

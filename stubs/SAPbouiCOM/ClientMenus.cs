@@ -113,6 +113,7 @@ namespace SAPbouiCOM
                 case "1290": ClientActions.Browse(f, int.MinValue); break;
                 case "1291": ClientActions.Browse(f, int.MaxValue); break;
                 case "1304": ClientActions.Browse(f, 0); break;
+                case "520": ClientPrinting.PrintShown(f); break;
                 case "1292": case "1293":
                     {
                         // the row menus work on the form's settings matrix, else its first matrix: add a row / delete the focused (selected) row

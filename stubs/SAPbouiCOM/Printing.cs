@@ -2,6 +2,8 @@
 // the document type (item 3, "<object> --"), the number range (11, 13) and the posting dates (10000080, 10000081); the document
 // form (191) lists the documents in that range (matrix 3: tick column 0, number column 1) and, on OK, prints the ticked ones:
 // the stand-in writes one line per document to standard output ("[Print] <object> <number>").
+// Print (menu 520) on a client form prints the payment it shows with the default layout of its report type (RTYP.DEFLT_REP, which the
+// client keeps per report type): "[Print] <object> <number> <layout>".
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,6 +50,19 @@ namespace SAPbouiCOM
                 m.Columns.Item("1").Values[m.RowCount - 1] = Fmt.FromDb(r[0]);
             }
             Types[f.UniqueID] = type;
+        }
+
+        /// <summary>Print (menu 520) on a payment form: the payment it shows, with the default layout of its report type (incoming RCT2, outgoing VPM2).</summary>
+        internal static void PrintShown(Form f)
+        {
+            var d = f.DataSources.DBDataSources.List.FirstOrDefault();
+            if (d == null || d.Size == 0 || d.GetValue("DocNum", 0).Trim() == "") return;
+            string table = d.TableName.ToUpperInvariant();
+            if (table != "ORCT" && table != "OVPM") return;
+            var t = f.App.Company.DI.ExecuteTable("SELECT DEFLT_REP FROM RTYP WHERE CODE = " + Fmt.Quote(table == "ORCT" ? "RCT2" : "VPM2"));
+            string layout = t.Rows.Count > 0 ? Fmt.FromDb(t.Rows[0][0]) : "";
+            Console.Out.WriteLine("[Print] " + (table == "ORCT" ? "24" : "46") + " " + d.GetValue("DocNum", 0).Trim() + " " + layout);
+            Console.Out.Flush();
         }
 
         /// <summary>OK on the document form: the ticked documents are printed.</summary>

@@ -142,20 +142,26 @@ namespace CALLAZA.Tests
 
         private static string Row(ProgramHost h, string sql) { return string.Join("|", h.Query(sql).Rows[0].ItemArray.Select(Convert.ToString)); }
 
+        /// <summary>Cash desk P01 (rounding to tenths, voucher series PDP1/PDV1 numbered from 501/801) with a disbursement and a receipt operation.</summary>
+        private static void CashDesk(ProgramHost h)
+        {
+            Accounts(h);
+            h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Postable, ActCurr, LocManTran) VALUES ('668000', 'Rounding', '668000', 'Y', '##', 'N')");
+            h.Query("INSERT INTO OVTG (Code, Name, Rate, Category) VALUES ('V20', 'Input VAT 20', 20, 'I'), ('O20', 'Output VAT 20', 20, 'O')");
+            h.Query("INSERT INTO NNM1 (ObjectCode, Series, SeriesName, InitialNum, NextNumber, Locked, Indicator) VALUES ('24', 30, 'PDP1', 1, 501, 'N', 'Default'), ('46', 31, 'PDV1', 1, 801, 'N', 'Default')");
+            h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\", \"U_SposZaokr\", \"U_ZaokrNa\", \"U_UcetZaokrV\") " +
+                "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211000', 'PD', 'UP', '10', '668000')");
+            h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\", \"U_KodDPH\") " +
+                "VALUES ('00000001', '00000001', 1, 'P01', 'V', 'SLU', 'Services', '518000', 'V20'), ('00000002', '00000002', 2, '*', 'P', 'TRZ', 'Sales in cash', '604000', 'O20')");
+            h.PermitModul("POKL");
+        }
+
         [Fact]
         public void Cash_disbursement_and_cash_receipt_are_added_through_the_clients_payment_forms_with_the_cash_desks_fields()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                Accounts(h);
-                h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Postable, ActCurr, LocManTran) VALUES ('668000', 'Rounding', '668000', 'Y', '##', 'N')");
-                h.Query("INSERT INTO OVTG (Code, Name, Rate, Category) VALUES ('V20', 'Input VAT 20', 20, 'I'), ('O20', 'Output VAT 20', 20, 'O')");
-                h.Query("INSERT INTO NNM1 (ObjectCode, Series, SeriesName, InitialNum, NextNumber, Locked, Indicator) VALUES ('24', 30, 'PDP1', 1, 501, 'N', 'Default'), ('46', 31, 'PDV1', 1, 801, 'N', 'Default')");
-                h.Query("INSERT INTO \"@WELRILIO_BCISPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_CISPOKL\", \"U_KodPokl\", \"U_NazPokl\", \"U_UcetPokl\", \"U_DruhDokl\", \"U_SposZaokr\", \"U_ZaokrNa\", \"U_UcetZaokrV\") " +
-                    "VALUES ('00000001', '00000001', 1, 'P01', 'Main cash desk', '211000', 'PD', 'UP', '10', '668000')");
-                h.Query("INSERT INTO \"@WELRILIO_BOPERPOKL\" (\"Code\", \"Name\", \"U_WELRILIO_OPERPOKL\", \"U_KodPokl\", \"U_TypPokl\", \"U_KodPoklOper\", \"U_NazPoklO\", \"U_UcetPO\", \"U_KodDPH\") " +
-                    "VALUES ('00000001', '00000001', 1, 'P01', 'V', 'SLU', 'Services', '518000', 'V20'), ('00000002', '00000002', 2, '*', 'P', 'TRZ', 'Sales in cash', '604000', 'O20')");
-                h.PermitModul("POKL");
+                CashDesk(h);
                 h.OpenMenu("CALLAZA_KB_Pokladna");
                 SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
                 // without a chosen cash desk no payment form opens
@@ -208,6 +214,55 @@ namespace CALLAZA.Tests
                 Assert.Equal("604000|Sales in cash|O20|100|TRZ", Row(h, "SELECT AcctCode, Descrip, VatGroup, SumApplied, U_WELRILIO_PoklOp FROM RCT4"));
                 Assert.Equal("74.4", f.DataSources.UserDataSources.Item("UDZusPkl").ValueEx);
                 Assert.Equal("74.4", Row(h, "SELECT ROUND(SUM(Debit - Credit), 2) FROM JDT1 WHERE Account = '211000'"));
+            }
+        }
+
+        [Fact]
+        public void Cash_voucher_is_printed_after_it_is_added_with_the_layout_of_its_type_and_a_payment_not_of_a_cash_desk_is_not()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                CashDesk(h);
+                // the client's outgoing-payment report type, no default layout yet, and its layout
+                h.Query("INSERT INTO RTYP (CODE, NAME) VALUES ('VPM2', 'Outgoing Payments'), ('RCT2', 'Incoming Payments')");
+                h.Query("INSERT INTO RDOC (DocCode, DocName, TypeCode) VALUES ('VPM20002', 'Cash disbursement', 'VPM2'), ('RCT20001', 'Cash receipt', 'RCT2')");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+                ProgramHost.Within(() =>
+                {
+                    Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
+                    list.Items.Item("CALLAZA_BOP").Click();
+                });
+                SAPbouiCOM.Form f = h.Form("426");
+                int from = Mark();
+                Voucher(h, f, "37.42");
+                Assert.Equal("801|37.42", Row(h, "SELECT DocNum, CashSum FROM OVPM"));
+                Assert.Contains("[Print] 46 801 VPM20002", Out(from));
+                Assert.Equal("VPM20002", Row(h, "SELECT DEFLT_REP FROM RTYP WHERE CODE = 'VPM2'"));
+                // the form is back on a new voucher
+                Assert.Equal(SAPbouiCOM.BoFormMode.fm_ADD_MODE, f.Mode);
+
+                // an outgoing payment on the client's own form (not a cash desk's): added, printed by nobody
+                from = Mark();
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("2818");
+                    SAPbouiCOM.Form p = h.Form("426");
+                    Assert.NotEqual(f.UniqueID, p.UniqueID);
+                    p.Items.Item("58").Click();
+                    h.App.ActivateMenuItem("1292");
+                    SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(p, "71");
+                    ((SAPbouiCOM.EditText)m.Columns.Item("1").Cells.Item(1).Specific).Value = "518000";
+                    ((SAPbouiCOM.EditText)m.Columns.Item("5").Cells.Item(1).Specific).Value = "12";
+                    p.Items.Item("234000001").Click();
+                    SAPbouiCOM.Form means = h.Form("196");
+                    Set(means, "32", "211000");
+                    Set(means, "12", "12");
+                    means.Items.Item("1").Click();
+                    p.Items.Item("1").Click();
+                });
+                Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM OVPM").Rows[0][0]));
+                Assert.DoesNotContain("[Print]", Out(from));
             }
         }
 
