@@ -11,6 +11,8 @@ namespace CALLAZA.Tests
     {
         private static SAPbouiCOM.Matrix M(SAPbouiCOM.Form f, string uid = "CALLAZA_MRIAD") { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
         private static string Cell(SAPbouiCOM.Matrix m, string col, int row) { return ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value; }
+        /// <summary>The lines the form shows: each row's item and the given columns, separated by spaces.</summary>
+        private static string[] Lines(SAPbouiCOM.Form f, params string[] cols) { return Enumerable.Range(1, M(f).RowCount).Select(r => string.Join(" ", new[] { "U_WELRILIO_IC" }.Concat(cols).Select(c => Cell(M(f), c, r)))).ToArray(); }
         private static void SetCell(SAPbouiCOM.Matrix m, string col, int row, string v) { ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value = v; }
 
         private static string[] Rows(ProgramHost h, string sql)
@@ -101,7 +103,6 @@ namespace CALLAZA.Tests
                 h.Query("INSERT INTO OPCH (DocEntry, DocNum, Series, ObjType, DocDate, CardCode, DocCur) VALUES (7, 107, 3, '18', '20260110', 'S1', 'EUR')");
                 h.Query("INSERT INTO PCH1 (DocEntry, LineNum, ItemCode, Dscription, Quantity, Price, Currency) VALUES (7, 0, 'A1', 'Apple', 5, 11.8, 'EUR'), (7, 1, 'B2', 'Pear', 2, 16, 'EUR')");
                 SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
-                Func<string[]> shown = () => Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col4", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray();
                 ProgramHost.Within(() =>
                 {
                     ((ComboBox)f.Items.Item("CALLAZA_CCEN").Specific).Select("1", BoSearchKey.psk_ByValue);
@@ -109,12 +110,12 @@ namespace CALLAZA.Tests
                     ((EditText)f.Items.Item("CALLAZA_EDDO").Specific).Value = "20260131";
                     SetCell(M(f), "U_WELRILIO_AC", 1, "15");
                     M(f).Columns.Item("Col1").Cells.Item(1).Click();
-                    Assert.Equal(new[] { "A1 11.8 3,2 21,33", "B2 16 4 20" }, shown());
+                    Assert.Equal(new[] { "A1 11.8 3,2 21,33", "B2 16 4 20" }, Lines(f, "Col4", "Col2", "Col3"));
                     f.Items.Item("1").Click();
                 });
                 Assert.Equal(new[] { "A1 10 11.8 15" }, Rows(h, "SELECT U_WELRILIO_IC, U_WELRILIO_PC, U_WELRILIO_DC, U_WELRILIO_AC FROM \"@WELRILIO_BPREC1\""));
                 // the added document shows the line's price in the period, and its difference and margin from it, as the entry form did
-                Assert.Equal(new[] { "A1 11.8 3.2 21.33" }, shown());
+                Assert.Equal(new[] { "A1 11.8 3.2 21.33" }, Lines(f, "Col4", "Col2", "Col3"));
             }
         }
         [Fact]
@@ -138,12 +139,12 @@ namespace CALLAZA.Tests
                     Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
                     Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
                     Assert.Equal("Primary", ((EditText)f.Items.Item("CALLAZA_ESERN").Specific).Value);
-                    Assert.Equal(new[] { "B2 5 20", "C3 -3 -11.11" }, Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray());
+                    Assert.Equal(new[] { "B2 5 20", "C3 -3 -11.11" }, Lines(f, "Col2", "Col3"));
                     // "previous" shows the first document with its lines
                     h.App.ActivateMenuItem("1289");
                     Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
                     Assert.Equal("1", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
-                    Assert.Equal(new[] { "A1 1 9.09" }, Enumerable.Range(1, M(f).RowCount).Select(r => Cell(M(f), "U_WELRILIO_IC", r) + " " + Cell(M(f), "Col2", r) + " " + Cell(M(f), "Col3", r)).ToArray());
+                    Assert.Equal(new[] { "A1 1 9.09" }, Lines(f, "Col2", "Col3"));
                 });
             }
         }
