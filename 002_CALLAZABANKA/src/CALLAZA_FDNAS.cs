@@ -629,9 +629,9 @@ namespace CALLAZA.BANKA
                 base.CALLAZA_m_SwitchToolBarIcons(false, false, false, false, false, false);
 
                 this.CALLAZA_p_FormDataSupply.CALLAZA_m_GetDataSupply(this.callaza_i_sSelectNastavenia);
-                // An empty table means first use. A new record is established, and its key becomes
-                // the form's primary key. If this fails, only a message is shown and the form
-                // continues without a key.
+                // An empty table means first use. A new record is established, its key becomes
+                // the form's primary key, and the row is read back and shown as on a reopened form.
+                // If this fails, only a message is shown and the form continues without a key.
                 if (this.CALLAZA_p_FormDataSupply.CALLAZA_p_RecordCount == 0)
                 {
                     string sValue = "";
@@ -640,6 +640,8 @@ namespace CALLAZA.BANKA
                     if (recordResult.CALLAZA_p_IsError == false)
                     {
                         this.CALLAZA_p_PrimaryKeyItem.CALLAZA_p_ValueConverted = sValue;
+                        this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshDataSupply();
+                        this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
                     }
                     else
                     {

@@ -195,15 +195,22 @@ namespace CALLAZA.Tests
                 Assert.Equal("sql-secret", h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", t.Rows[0][6].ToString()));
                 Assert.Equal(dir + "\\", h.B.CALLAZA_p_ReportsDirectoryPath);
                 Assert.Equal("PRIKAZ", h.B.CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_PPDPM"].ToString());
+                // issue 27: a second change saved in the same form on a new database is not refused; the passwords still decrypt to what was typed
+                int from = ProgramHost.Output.ToString().Length;
+                ProgramHost.Within(() => { Type(f, "CALLAZA_EZDS", "4"); f.Items.Item("1").Click(); });
+                Assert.DoesNotContain("[MessageBox]", Since(from));
+                System.Data.DataRow r = h.Query("SELECT U_WELRILIO_ZDS, U_WELRILIO_SQLP, U_WELRILIO_SAPP FROM \"@WELRILIO_BNAS\"").Rows[0];
+                CALLAZA.Base.GlobalCrypting.CALLAZA_GlobalCrypting c = h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting;
+                Assert.Equal("4|sql-secret|sap-secret", r[0] + "|" + c.CALLAZA_m_DecryptDataG("A", r[1].ToString()) + "|" + c.CALLAZA_m_DecryptDataG("A", r[2].ToString()));
 
                 // re-opened, the form shows the saved values; an emptied mandatory field is refused with the code's message
                 ProgramHost.Within(() => { f.Close(); h.App.ActivateMenuItem("CALLAZA_KB_NastaveniaS"); });
                 f = h.Form("CALLAZA_FDNAS");
-                Assert.Equal("3", Text(f, "CALLAZA_EZDS"));
+                Assert.Equal("4", Text(f, "CALLAZA_EZDS"));
                 Assert.Equal("sql-secret", Text(f, "CALLAZA_ESQLP"));
                 Assert.Equal("315000", Text(f, "CALLAZA_EFPPAC"));
                 Assert.Equal(dir, Text(f, "CALLAZA_EOUT"));
-                int from = ProgramHost.Output.ToString().Length;
+                from = ProgramHost.Output.ToString().Length;
                 ProgramHost.Within(() => { Type(f, "CALLAZA_EOUT", ""); f.Items.Item("1").Click(); });
                 Assert.Contains("Fill in the mandatory fields:  Output folder", ProgramHost.Output.ToString().Substring(from));
                 Assert.Equal(dir, Scalar(h, "SELECT U_CALLAZA_OUT FROM \"@WELRILIO_BNAS\""));
