@@ -590,6 +590,13 @@ namespace CALLAZA.BANKA
                         callaza_i_tFHIVThread.Start();
                     }
 
+                    // The last line's thread is waited for as the loop waits for the others, so its
+                    // reconciliation or message is written before the progress form is closed.
+                    while (callaza_i_tFHIVThread != null && callaza_i_tFHIVThread.IsAlive)
+                    {
+                        Thread.Sleep(100);
+                    }
+
                     // The progress form is closed before the summary message, so the message does
                     // not appear over it.
                     callaza_i_clsFDBGND.CALLAZA_p_SboForm.Close();
@@ -630,8 +637,8 @@ namespace CALLAZA.BANKA
 
                 callaza_i_bFHIVCanceled = false;
 
-                // The loop waits only for the threads before the last one. The last started thread
-                // may still be alive when the method ends, and it is aborted here.
+                // The last started thread is waited for after the loop. It can still be alive here
+                // only when an exception ended the run before that wait, and it is aborted then.
                 if (callaza_i_tFHIVThread != null)
                 {
                     if (callaza_i_tFHIVThread.IsAlive)

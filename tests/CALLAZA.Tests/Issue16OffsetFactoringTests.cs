@@ -371,29 +371,53 @@ namespace CALLAZA.Tests
             }
         }
 
+        /// <summary>Bulk reconciliation set in the settings (FHIV), the factoring document added, both its lines ticked and reconciled in bulk (BHIV).</summary>
+        private static void ReconcileInBulk(ProgramHost h)
+        {
+            h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FHIV = 'Y'");
+            ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+            Form fakt = AddFactoring(h);
+            ProgramHost.Within(() =>
+            {
+                h.App.ActivateMenuItem("1291");
+                var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
+                m.Columns.Item("Col9").Cells.Item(1).Click();
+                m.Columns.Item("Col9").Cells.Item(2).Click();
+                int from = ProgramHost.Output.ToString().Length;
+                fakt.Items.Item("CALLAZA_BHIV").Click();
+                Assert.Contains("The selected lines were reconciled.", ProgramHost.Output.ToString().Substring(from));
+            }, 120);
+        }
+
         [Fact]
         public void Factoring_lines_are_reconciled_in_bulk_through_the_progress_form()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
                 FactoringData(h);
-                h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_FHIV = 'Y'");
-                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
-                Form fakt = AddFactoring(h);
-                ProgramHost.Within(() =>
-                {
-                    h.App.ActivateMenuItem("1291");
-                    var m = (Matrix)fakt.Items.Item("CALLAZA_MRIAD").Specific;
-                    m.Columns.Item("Col9").Cells.Item(1).Click();
-                    m.Columns.Item("Col9").Cells.Item(2).Click();
-                    int from = ProgramHost.Output.ToString().Length;
-                    fakt.Items.Item("CALLAZA_BHIV").Click();
-                    Assert.Contains("The selected lines were reconciled.", ProgramHost.Output.ToString().Substring(from));
-                }, 120);
+                ReconcileInBulk(h);
                 string reconNum = h.Query("SELECT ReconNum FROM OITR WHERE Canceled = 'N'").Rows[0][0].ToString();
                 DataTable lines = h.Query("SELECT U_ReconNum FROM \"@WELRILIO_BFAKT1\" ORDER BY LineId");
                 Assert.Equal(reconNum, lines.Rows[0][0].ToString());
                 Assert.Equal("N", h.Query("SELECT U_Blk FROM \"@WELRILIO_BFAKT\"").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void Factoring_document_of_two_lines_reconciled_in_bulk_has_both_lines_reconciled()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                FactoringData(h);
+                // the posting of the second invoice: its open 200 (250 less 50 paid)
+                Journal(h, new[] { "C2", "604000" }, 200);
+                h.Query("UPDATE OJDT SET TransType = '13', BaseRef = '102', CreatedBy = 2 WHERE TransId = 2");
+                h.Query("UPDATE JDT1 SET TransType = '13', Ref1 = '102' WHERE TransId = 2");
+                h.Query("UPDATE OINV SET TransId = 2 WHERE DocEntry = 2");
+                ReconcileInBulk(h);
+                var recons = h.Query("SELECT ReconNum FROM OITR WHERE Canceled = 'N' ORDER BY ReconNum").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString());
+                Assert.Equal(2, recons.Count());
+                Assert.Equal(recons, h.Query("SELECT U_ReconNum FROM \"@WELRILIO_BFAKT1\" ORDER BY LineId").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
             }
         }
     }
