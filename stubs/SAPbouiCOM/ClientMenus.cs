@@ -140,7 +140,7 @@ namespace SAPbouiCOM
         internal static string Folder { get { return Path.Combine(Path.GetDirectoryName(typeof(Application).Assembly.Location), "ClientForms"); } }
 
         /// <summary>Opens a client form from its form XML file; its UDF side form (type -type) too when there is a file for it.
-        /// A form opened from another client form (payment means of a payment) works on that form's DB data sources of the same tables; it is then that form's child (ParentUid);
+        /// A form opened from another client form (payment means of a payment) works on that form's DB data sources of the same tables; it is then that form's child (ParentUid) and is not browsed to a record;
         /// <paramref name="show"/>, when given, loads the record the form shows before it comes to the front.</summary>
         internal static Form Open(Application app, string type, Form parent = null, Action<Form> show = null)
         {
@@ -184,7 +184,7 @@ namespace SAPbouiCOM
                 foreach (DBDataSource d in f.DataSources.DBDataSources.List) d.Query(null);
                 foreach (Item it in f.Items.List) if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
             }
-            else if (f.Mode == BoFormMode.fm_OK_MODE && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
+            else if (f.Mode == BoFormMode.fm_OK_MODE && f.ParentUid == "" && f.DataSources.DBDataSources.Count > 0) ClientActions.Browse(f, int.MinValue);
             // the new form comes to the front: the one before loses the focus, the new one gets it
             if (prev != null && prev != f) app.RaiseItem(prev, BoEventTypes.et_FORM_DEACTIVATE, false);
             if (!f.Closed) { app.Forms.Activate(f); app.RaiseItem(f, BoEventTypes.et_FORM_ACTIVATE, false); }

@@ -226,14 +226,7 @@ namespace CALLAZA.Tests
                 // the client's outgoing-payment report type, no default layout yet, and its layout
                 h.Query("INSERT INTO RTYP (CODE, NAME) VALUES ('VPM2', 'Outgoing Payments'), ('RCT2', 'Incoming Payments')");
                 h.Query("INSERT INTO RDOC (DocCode, DocName, TypeCode) VALUES ('VPM20002', 'Cash disbursement', 'VPM2'), ('RCT20001', 'Cash receipt', 'RCT2')");
-                h.OpenMenu("CALLAZA_KB_Pokladna");
-                SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
-                ProgramHost.Within(() =>
-                {
-                    Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
-                    list.Items.Item("CALLAZA_BOP").Click();
-                });
-                SAPbouiCOM.Form f = h.Form("426");
+                SAPbouiCOM.Form f = Disbursement(h);
                 int from = Mark();
                 Voucher(h, f, "37.42");
                 Assert.Equal("801|37.42", Row(h, "SELECT DocNum, CashSum FROM OVPM"));
@@ -244,25 +237,57 @@ namespace CALLAZA.Tests
 
                 // an outgoing payment on the client's own form (not a cash desk's): added, printed by nobody
                 from = Mark();
-                ProgramHost.Within(() =>
-                {
-                    h.App.ActivateMenuItem("2818");
-                    SAPbouiCOM.Form p = h.Form("426");
-                    Assert.NotEqual(f.UniqueID, p.UniqueID);
-                    p.Items.Item("58").Click();
-                    h.App.ActivateMenuItem("1292");
-                    SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(p, "71");
-                    ((SAPbouiCOM.EditText)m.Columns.Item("1").Cells.Item(1).Specific).Value = "518000";
-                    ((SAPbouiCOM.EditText)m.Columns.Item("5").Cells.Item(1).Specific).Value = "12";
-                    p.Items.Item("234000001").Click();
-                    SAPbouiCOM.Form means = h.Form("196");
-                    Set(means, "32", "211000");
-                    Set(means, "12", "12");
-                    means.Items.Item("1").Click();
-                    p.Items.Item("1").Click();
-                });
+                Assert.NotEqual(f.UniqueID, OwnPayment(h).UniqueID);
                 Assert.Equal(2, Convert.ToInt32(h.Query("SELECT COUNT(*) FROM OVPM").Rows[0][0]));
                 Assert.DoesNotContain("[Print]", Out(from));
+            }
+        }
+
+        /// <summary>The cash desks' list opened and its first cash desk's disbursement button pressed: the client's 426 of that cash desk.</summary>
+        private static SAPbouiCOM.Form Disbursement(ProgramHost h)
+        {
+            h.OpenMenu("CALLAZA_KB_Pokladna");
+            SAPbouiCOM.Form list = h.Form("CALLAZA_FVPOKL");
+            ProgramHost.Within(() =>
+            {
+                Col(list, "CALLAZA_MPOKL", "Col0").Cells.Item(1).Click();
+                list.Items.Item("CALLAZA_BOP").Click();
+            });
+            return h.Form("426");
+        }
+
+        /// <summary>An outgoing payment of 12 on account added on the client's own 426 (menu 2818), its cash entered on the payment means (196).</summary>
+        private static SAPbouiCOM.Form OwnPayment(ProgramHost h)
+        {
+            SAPbouiCOM.Form p = null;
+            ProgramHost.Within(() =>
+            {
+                h.App.ActivateMenuItem("2818");
+                p = h.Form("426");
+                p.Items.Item("58").Click();
+                h.App.ActivateMenuItem("1292");
+                SAPbouiCOM.Matrix m = Spec<SAPbouiCOM.Matrix>(p, "71");
+                ((SAPbouiCOM.EditText)m.Columns.Item("1").Cells.Item(1).Specific).Value = "518000";
+                ((SAPbouiCOM.EditText)m.Columns.Item("5").Cells.Item(1).Specific).Value = "12";
+                p.Items.Item("234000001").Click();
+                SAPbouiCOM.Form means = h.Form("196");
+                Set(means, "32", "211000");
+                Set(means, "12", "12");
+                means.Items.Item("1").Click();
+                p.Items.Item("1").Click();
+            });
+            return p;
+        }
+
+        [Fact]
+        public void Payment_on_the_clients_own_form_after_a_cash_voucher_is_stored_without_a_cash_desk()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                CashDesk(h);
+                Voucher(h, Disbursement(h), "37.42");
+                OwnPayment(h);
+                Assert.Equal("|12", Row(h, "SELECT U_WELRILIO_Pokl, CashSum FROM OVPM WHERE DocEntry = 2"));
             }
         }
 
