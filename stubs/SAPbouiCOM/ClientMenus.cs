@@ -242,11 +242,7 @@ namespace SAPbouiCOM
             ClientForms.Open(app, ft, null, f =>
             {
                 var d = Main(f);
-                if (d == null) return;
-                var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
-                d.Query(c);
-                if (d.Size == 0) d.InsertRecord(0);
-                else Loaded(f, d);
+                if (d != null && !ShowRecord(f, key)) d.InsertRecord(0);
             });
         }
 
@@ -467,13 +463,21 @@ namespace SAPbouiCOM
             return Loaded(f, d);
         }
 
-        /// <summary>Shows the record of the main table with this key (the one chosen in the client's list of matches).</summary>
-        internal static void ShowRecord(Form f, string key)
+        /// <summary>Shows the record of the main table with this key (a linked object's, the one chosen in the client's list of matches); false when there is none.</summary>
+        internal static bool ShowRecord(Form f, string key)
         {
             var d = Main(f);
-            var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
+            QueryBy(d, KeyField(d), key);
+            if (d.Size == 0) return false;
+            Loaded(f, d);
+            return true;
+        }
+
+        /// <summary>Loads the records of a DB data source whose field holds the value.</summary>
+        internal static void QueryBy(DBDataSource d, string field, string value)
+        {
+            var c = new Conditions(); var x = c.Add(); x.Alias = field; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = value;
             d.Query(c);
-            if (d.Size > 0) Loaded(f, d);
         }
 
         /// <summary>Record navigation over the main table by its first column (the key): step +1/-1, first, last, or 0 = reload.</summary>
@@ -489,8 +493,7 @@ namespace SAPbouiCOM
             int i = keys.IndexOf(cur);
             int n = step == int.MinValue ? 0 : step == int.MaxValue ? keys.Count - 1 : i < 0 ? (step < 0 ? keys.Count - 1 : 0) : Math.Max(0, Math.Min(keys.Count - 1, i + step));
             if (!f.App.RaiseFormData(f, BoEventTypes.et_FORM_DATA_LOAD, true, keys[n])) return;
-            var c = new Conditions(); var x = c.Add(); x.Alias = key; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = keys[n];
-            d.Query(c);
+            QueryBy(d, key, keys[n]);
             Loaded(f, d, false);
         }
 
@@ -511,20 +514,13 @@ namespace SAPbouiCOM
             string key = Key(f);
             if (before && !f.App.RaiseFormData(f, BoEventTypes.et_FORM_DATA_LOAD, true, key)) return false;
             foreach (DBDataSource other in f.DataSources.DBDataSources.List.Where(o => o != d))
-            {
-                var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
-                try { other.Query(c); } catch (Exception) { other.Clear(); }
-            }
+                try { QueryBy(other, KeyField(d), key); } catch (Exception) { other.Clear(); }
             foreach (Item it in f.Items.List)
                 if (it.Type == BoFormItemTypes.it_MATRIX) ((Matrix)it.Specific).LoadFromDataSource();
             // the form's UDF side form shows the same record (its data sources of the main table)
             Form u = f.UDFFormUID != "" ? f.App.Forms.Find(f.UDFFormUID) : null;
             if (u != null)
-                foreach (DBDataSource ud in u.DataSources.DBDataSources.List.Where(o => o.TableName == d.TableName))
-                {
-                    var c = new Conditions(); var x = c.Add(); x.Alias = KeyField(d); x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = key;
-                    ud.Query(c);
-                }
+                foreach (DBDataSource ud in u.DataSources.DBDataSources.List.Where(o => o.TableName == d.TableName)) QueryBy(ud, KeyField(d), key);
             f.Mode = BoFormMode.fm_OK_MODE;
             f.App.RaiseFormData(f, BoEventTypes.et_FORM_DATA_LOAD, false, key);
             return true;

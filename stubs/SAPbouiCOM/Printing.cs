@@ -49,7 +49,6 @@ namespace SAPbouiCOM
                 m.Columns.Item("0").Values[m.RowCount - 1] = "N";
                 m.Columns.Item("1").Values[m.RowCount - 1] = Fmt.FromDb(r[0]);
             }
-            Types[f.UniqueID] = type;
         }
 
         /// <summary>Print (menu 520) on a payment form: the payment it shows, with the default layout of its report type (incoming RCT2, outgoing VPM2).</summary>

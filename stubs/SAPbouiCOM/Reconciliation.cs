@@ -30,8 +30,7 @@ namespace SAPbouiCOM
                 di.ExecuteTable("UPDATE JDT1 SET BalDueDeb = IFNULL(BalDueDeb, 0) + " + (Fmt.FromDb(r[3]) == "C" ? "0" : Fmt.FromDb(r[2])) + ", BalDueCred = IFNULL(BalDueCred, 0) + "
                     + (Fmt.FromDb(r[3]) == "C" ? Fmt.FromDb(r[2]) : "0") + ", IntrnMatch = 0 WHERE TransId = " + Fmt.FromDb(r[0]) + " AND Line_ID = " + Fmt.FromDb(r[1]));
             di.ExecuteTable("UPDATE OITR SET Canceled = 'Y' WHERE ReconNum = " + num);
-            var c = new Conditions(); var x = c.Add(); x.Alias = "ReconNum"; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = num;
-            d.Query(c);
+            ClientActions.QueryBy(d, "ReconNum", num);
             return true;
         }
 
@@ -125,8 +124,7 @@ namespace SAPbouiCOM
                 di.ExecuteTable("UPDATE JDT1 SET BalDueDeb = 0, BalDueCred = 0, BalFcDeb = 0, BalFcCred = 0, IntrnMatch = " + num + " WHERE TransId = " + l[0] + " AND Line_ID = " + l[1]);
             }
             var d = f.DataSources.DBDataSources.Item("OITR");
-            var c = new Conditions(); var x = c.Add(); x.Alias = "ReconNum"; x.Operation = BoConditionOperation.co_EQUAL; x.CondVal = num.ToString(CultureInfo.InvariantCulture);
-            d.Query(c);
+            ClientActions.QueryBy(d, "ReconNum", num.ToString(CultureInfo.InvariantCulture));
             f.Mode = BoFormMode.fm_OK_MODE;
             return true;
         }
