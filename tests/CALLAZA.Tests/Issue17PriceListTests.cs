@@ -19,9 +19,18 @@ namespace CALLAZA.Tests
             return -1;
         }
 
-        /// <summary>From the client's price lists: a double click on the list, the add-on's button on 608, FDCENS with the list's prices.</summary>
+        /// <summary>Three items with their prices on the first price list.</summary>
+        private static ProgramHost ThreeItems(ProgramHost h)
+        {
+            h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel'), ('B2', 'Pear', 'Birne'), ('C3', 'Plum', 'Pflaume')");
+            h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('B2', 1, 20, 'EUR'), ('C3', 1, 30, 'EUR')");
+            return h;
+        }
+
+        /// <summary>The module permitted, from the client's price lists: a double click on the list, the add-on's button on 608, FDCENS with the list's prices.</summary>
         private static SAPbouiCOM.Form OpenPriceList(ProgramHost h, int row = 1)
         {
+            h.PermitModul("CENSPEC");
             SAPbouiCOM.Form f155 = null;
             ProgramHost.Within(() =>
             {
@@ -39,10 +48,7 @@ namespace CALLAZA.Tests
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel'), ('B2', 'Pear', 'Birne'), ('C3', 'Plum', 'Pflaume')");
-                h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('B2', 1, 20, 'EUR'), ('C3', 1, 30, 'EUR')");
-                h.PermitModul("CENSPEC");
-                SAPbouiCOM.Form f = OpenPriceList(h);
+                SAPbouiCOM.Form f = OpenPriceList(ThreeItems(h));
                 SAPbouiCOM.Matrix m = M(f, "CALLAZA_M3");
                 Assert.Equal(3, m.RowCount);
                 Assert.Equal("Zakladny cennik", f.Title);
@@ -67,7 +73,6 @@ namespace CALLAZA.Tests
                 h.Query("INSERT INTO OPLN VALUES (2, 'Wholesale', 1, 1, 'N', 'EUR', 'Y')");
                 h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel')");
                 h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('A1', 2, 8, 'EUR')");
-                h.PermitModul("CENSPEC");
                 SAPbouiCOM.Form f = OpenPriceList(h, 2);
                 Assert.Equal("Wholesale", f.Title);
                 ProgramHost.Within(() =>
@@ -91,10 +96,7 @@ namespace CALLAZA.Tests
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                h.Query("INSERT INTO OITM (ItemCode, ItemName, FrgnName) VALUES ('A1', 'Apple', 'Apfel'), ('B2', 'Pear', 'Birne'), ('C3', 'Plum', 'Pflaume')");
-                h.Query("INSERT INTO ITM1 (ItemCode, PriceList, Price, Currency) VALUES ('A1', 1, 10, 'EUR'), ('B2', 1, 20, 'EUR'), ('C3', 1, 30, 'EUR')");
-                h.PermitModul("CENSPEC");
-                SAPbouiCOM.Form f = OpenPriceList(h);
+                SAPbouiCOM.Form f = OpenPriceList(ThreeItems(h));
                 SAPbouiCOM.Matrix m = M(f, "CALLAZA_M3");
                 ProgramHost.Within(() =>
                 {

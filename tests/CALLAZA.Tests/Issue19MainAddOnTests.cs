@@ -98,19 +98,26 @@ namespace CALLAZA.Tests
             }
         }
 
+        /// <summary>The licence overview with the segment's row ticked and dated, and its request (CALLAZA_BLR) opened; <paramref name="dir"/> is the folder for the request.</summary>
+        private static SAPbouiCOM.Form OpenRequest(ProgramHost h, out string dir)
+        {
+            dir = Directory.CreateDirectory(Path.Combine(h.Dir, "request")).FullName;
+            ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
+            SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
+            Click(f, "CALLAZA_OS1R");
+            Assert.Equal("Y", V(f, "CALLAZA_OS1R"));
+            Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
+            Click(f, "CALLAZA_BLR");
+            return h.Form("CALLAZA_FDLICRX");
+        }
+
         [Fact]
         public void Licence_request_file_holds_the_segment_and_its_modules_once_the_order_is_accepted()
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                string dir = Directory.CreateDirectory(Path.Combine(h.Dir, "request")).FullName;
-                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
-                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
-                Click(f, "CALLAZA_OS1R");
-                Assert.Equal("Y", V(f, "CALLAZA_OS1R"));
-                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
-                Click(f, "CALLAZA_BLR");
-                SAPbouiCOM.Form r = h.Form("CALLAZA_FDLICRX");
+                string dir;
+                SAPbouiCOM.Form r = OpenRequest(h, out dir);
 
                 // the modules of the segment, as offered (all requested)
                 Click(r, "CALLAZA_BS1M");
@@ -252,13 +259,8 @@ namespace CALLAZA.Tests
         {
             using (ProgramHost h = ProgramHost.Activated())
             {
-                string dir = Directory.CreateDirectory(Path.Combine(h.Dir, "request")).FullName;
-                ProgramHost.Within(() => h.App.ActivateMenuItem("CALLAZA_AB_Licencie"));
-                SAPbouiCOM.Form f = h.Form("CALLAZA_FDLICX");
-                Click(f, "CALLAZA_OS1R");
-                Set(f, "CALLAZA_ES1L21|20270101", "CALLAZA_ES1L22|20271231");
-                Click(f, "CALLAZA_BLR");
-                SAPbouiCOM.Form r = h.Form("CALLAZA_FDLICRX");
+                string dir;
+                SAPbouiCOM.Form r = OpenRequest(h, out dir);
                 Click(r, "CALLAZA_BS1M");
                 Click(h.Form("CALLAZA_FDLICMX"), "CALLAZA_BREG");
                 Click(r, "CALLAZA_HSMYN");
