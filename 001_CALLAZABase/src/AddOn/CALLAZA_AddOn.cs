@@ -3070,7 +3070,7 @@ namespace CALLAZA.Base.AddOn
                     }
                     callaza_i_clsCurrentFormCALLAZA.CALLAZA_m_HandleFormEvent(ref pVal, out BubbleEvent);
                 }
-                else if (pVal.FormUID.ToUpper().IndexOf("F_") != -1)
+                else if (pVal.FormUID.ToUpper().IndexOf("F_") != -1 && callaza_i_clsCurrentFormSAP != null)
                 {
                     callaza_i_clsCurrentFormSAP.CALLAZA_m_HandleFormEvent(ref pVal, out BubbleEvent);
                     callaza_i_clsCurrentForm = callaza_i_clsCurrentFormSAP;
@@ -3095,7 +3095,7 @@ namespace CALLAZA.Base.AddOn
                     callaza_i_clsCurrentFormCALLAZA = (CALLAZA_Form)callaza_i_htFormsCollection[BusinessObjectInfo.FormUID];
                     callaza_i_clsCurrentFormCALLAZA.CALLAZA_m_HandleFormDataEvent(ref BusinessObjectInfo, out BubbleEvent);
                 }
-                else if (BusinessObjectInfo.FormUID.ToUpper().IndexOf("F_") != -1)
+                else if (BusinessObjectInfo.FormUID.ToUpper().IndexOf("F_") != -1 && callaza_i_clsCurrentFormSAP != null)
                 {
                     callaza_i_clsCurrentFormSAP.CALLAZA_m_HandleFormDataEvent(ref BusinessObjectInfo, out BubbleEvent);
                 }
