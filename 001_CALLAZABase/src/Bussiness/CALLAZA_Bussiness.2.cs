@@ -232,13 +232,17 @@ namespace CALLAZA.Base.Bussiness
                             break;
 
                         case "dt_DDMonthYYYY":
-                        // The month stays numeric here, so the output shows no month name even
-                        // though the matching parse expects one.
+                        // The month is written as its name in the client language's culture, as
+                        // the matching parse expects.
                         case "5":
+                        {
+                            BoLanguages sboLanguage = this.CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Language;
+                            string sCulture = ((sboLanguage == BoLanguages.ln_English) || (sboLanguage == BoLanguages.ln_English_Sg) || (sboLanguage == BoLanguages.ln_English_Gb) || (sboLanguage == BoLanguages.ln_English_Cy)) ? "en-US" : ((sboLanguage == BoLanguages.ln_Czech) ? "cs-CZ" : "sk-SK");
                             str2 = str5;
-                            str3 = str6;
+                            str3 = new CultureInfo(sCulture, false).DateTimeFormat.MonthNames[int.Parse(str6) - 1];
                             str4 = str7;
                             break;
+                        }
                     }
                 }
                 // Runs even for empty input, so an empty date returns two separators, such as
@@ -774,9 +778,9 @@ namespace CALLAZA.Base.Bussiness
 
         public string CALLAZA_m_TransformNumberToString(decimal callaza_a_dValue, int callaza_a_iDecimals, bool callaza_a_bSAP)
         {
-            // The rounded value's ToString follows the current thread culture. The "." search
-            // below assumes that culture writes "." as the decimal point.
-            string str = this.CALLAZA_m_ZaokruhliMatematicky(callaza_a_dValue, callaza_a_iDecimals).ToString();
+            // The rounded value is written with the invariant culture, so the "." search below
+            // always finds "." as the decimal point.
+            string str = this.CALLAZA_m_ZaokruhliMatematicky(callaza_a_dValue, callaza_a_iDecimals).ToString(CultureInfo.InvariantCulture);
             // With zero decimals the rounded text is returned as is, with no separator swap.
             if (callaza_a_iDecimals != 0)
             {
