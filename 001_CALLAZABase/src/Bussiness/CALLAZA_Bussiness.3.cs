@@ -358,7 +358,7 @@ namespace CALLAZA.Base.Bussiness
                         ((EditText)callaza_l_sboCells.Item(callaza_a_iRow).Specific).String = callaza_a_oValue.ToString();
                         break;
                     case BoFormItemTypes.it_CHECK_BOX:
-                        ((CheckBox)callaza_l_sboCells.Item(callaza_a_iRow).Specific).Checked = (bool)callaza_a_oValue;
+                        ((CheckBox)callaza_l_sboCells.Item(callaza_a_iRow).Specific).Checked = Convert.ToBoolean(callaza_a_oValue);
                         break;
                     case BoFormItemTypes.it_COMBO_BOX:
                         ComboBox callaza_l_sboComboBox = null;
@@ -382,7 +382,7 @@ namespace CALLAZA.Base.Bussiness
                         }
                         break;
                     case BoFormItemTypes.it_OPTION_BUTTON:
-                        ((OptionBtn)callaza_l_sboCells.Item(callaza_a_iRow).Specific).Selected = (bool)callaza_a_oValue;
+                        ((OptionBtn)callaza_l_sboCells.Item(callaza_a_iRow).Specific).Selected = Convert.ToBoolean(callaza_a_oValue);
                         break;
                     case BoFormItemTypes.it_STATIC:
                         ((StaticText)callaza_l_sboCells.Item(callaza_a_iRow).Specific).Caption = callaza_a_oValue.ToString();
