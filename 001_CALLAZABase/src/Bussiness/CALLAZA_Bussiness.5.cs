@@ -211,7 +211,7 @@ namespace CALLAZA.Base.Bussiness
                 // form of type 804. This relies on that menu opening form type 804 before the
                 // lookup.
                 CALLAZA_p_AddOn.CALLAZA_p_SboApplication.ActivateMenuItem("1537");
-                callaza_l_sboFormDetailAccount = CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(804, 0);
+                callaza_l_sboFormDetailAccount = CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(804, 1);
                 
                 callaza_l_sboFormDetailAccount.Freeze(true);
                 // Find mode is needed so that writing the code into item 13 and clicking item 1
@@ -875,7 +875,7 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iForm, 0).Items.Item(callaza_a_sItemName).Enabled = false;
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iForm, 1).Items.Item(callaza_a_sItemName).Enabled = false;
             }
             catch(Exception ex)
             {
@@ -887,7 +887,7 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iForm, 0).Items.Item(callaza_a_sItemName).Click(BoCellClickType.ct_Regular);
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iForm, 1).Items.Item(callaza_a_sItemName).Click(BoCellClickType.ct_Regular);
             }
             catch(Exception ex)
             {
