@@ -384,6 +384,12 @@ namespace CALLAZA.Base.DBGenerSql
 
                             // A table already present is only updated when its description
                             // differs. Its table type is never changed after creation.
+                            if (oUserTablesMD != null)
+                            {
+                                if (Marshal.IsComObject(oUserTablesMD)) Marshal.ReleaseComObject(oUserTablesMD);
+                                oUserTablesMD = null;
+                            }
+                            oUserTablesMD = (UserTablesMD)this.callaza_i_sboCompany.GetBusinessObject(BoObjectTypes.oUserTables);
                             if (!oUserTablesMD.GetByKey(lsTableName))
                             {
                                 oUserTablesMD.TableName = lsTableName;
@@ -1269,7 +1275,7 @@ namespace CALLAZA.Base.DBGenerSql
         {
             bool bRelease = false;
             string lsSQLQuery = "SELECT COUNT(*) AS cnt FROM dbo.sysobjects WHERE id=OBJECT_ID(N'[dbo].[callaza_parameter]') AND OBJECTPROPERTY(id, N'IsProcedure')=1";
-            string lsSQLQueryF = "SELECT COUNT(*) AS cnt FROM dbo.sysobjects WHERE id=OBJECT_ID(N'[dbo].[callaza_parameter]') AND OBJECTPROPERTY(id, N'IsScalarFunction')=1";
+            string lsSQLQueryF = "SELECT COUNT(*) AS cnt FROM dbo.sysobjects WHERE id=OBJECT_ID(N'[dbo].[callaza_parameter]') AND (OBJECTPROPERTY(id, N'IsScalarFunction')=1 OR OBJECTPROPERTY(id, N'IsTableFunction')=1)";
             // Index existence is checked by name alone across every table, case-insensitively. An
             // index with the same name on another table counts as existing and triggers the drop
             // against this table.
