@@ -23,6 +23,10 @@ namespace CALLAZA.Base.DataSupply
 
             int iRecordCount = this.callaza_i_clsDataSupply.CALLAZA_p_Recordset.RecordCount;
             this.callaza_i_iLastRecord = iRecordCount - 1;
+            if (iRecordCount > 0)
+            {
+                this.callaza_i_clsDataSupply.CALLAZA_p_Recordset.MoveFirst();
+            }
             // For an empty result the last record is -1 and pre-last -2; for one row they are 0
             // and -1.
             this.callaza_i_iPreLastRecord = iRecordCount - 2;
