@@ -240,6 +240,8 @@ namespace CALLAZA.Base.Form
             // The US culture is set before building the DataSupply, so values read from the query
             // use that culture's number and date format.
             callaza_i_clsDataSupply = new DataSupply.CALLAZA_DataSupply(this.callaza_i_sboCompany, callaza_a_sDataSupplySelect);
+            // A new result has no painted row yet, so the next move always repaints.
+            callaza_i_iLastSelectedRecord = -1;
 
 
             // The row count is captured once per load, and all navigation clamps against it.
