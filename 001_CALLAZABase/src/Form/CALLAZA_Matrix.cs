@@ -193,7 +193,6 @@ namespace CALLAZA.Base.Form
 		public int CALLAZA_m_GetRowContainValue(object callaza_a_oColumnIndex, string callaza_a_sValue)
 		{
 			int iRowMtx	  = 0;
-			int iValLen  = 0;
 			CALLAZA_ColumnMtx callaza_columnMtx = null;
 			
 			try
@@ -212,14 +211,9 @@ namespace CALLAZA.Base.Form
 				for (int i = 1; i <= iRowCount; i++)
 				{
 					callaza_i_sboMatrix.GetLineData(i);
-					// The search length is capped at the shorter of the two strings, because
-					// IndexOf with a start and count throws if the count runs past the cell text.
-					// For example, a cell of 3 characters and a search of 5 gives a count of 3.
-					if (callaza_columnMtx.CALLAZA_p_Value.Length <= callaza_a_sValue.Length)
-						iValLen = callaza_columnMtx.CALLAZA_p_Value.Length;
-					else
-						iValLen = callaza_a_sValue.Length;
-					if (callaza_columnMtx.CALLAZA_p_Value.ToUpper().IndexOf(callaza_a_sValue.ToUpper(),0,iValLen) != -1)
+					// The whole cell text is searched, so a match at any position in the cell is
+					// found.
+					if (callaza_columnMtx.CALLAZA_p_Value.ToUpper().IndexOf(callaza_a_sValue.ToUpper()) != -1)
 					{
 						iRowMtx = i;
 						break;
