@@ -212,7 +212,7 @@ namespace CALLAZA.Base.GlobalCrypting
 						//===============================================================      
 						//- Write the data to the stream to encrypt it.
 						//===============================================================      
-						callaza_l_sw.Write(callaza_l_stream);
+						callaza_l_stream.CopyTo(callaza_l_cstream);
 
 						//===============================================================      
 						//- Flush the StreamWriter
@@ -233,7 +233,7 @@ namespace CALLAZA.Base.GlobalCrypting
 						//- Return an encrypted string of the encrypted memory stream
 						//===============================================================      
 						StreamReader callaza_l_sr = new StreamReader(callaza_l_encrypted);
-						callaza_l_encData = callaza_l_sr.ReadToEnd();
+						callaza_l_encData = System.Convert.ToBase64String(callaza_l_encrypted.ToArray());
 
 						callaza_l_sr.Close();
 						callaza_l_sw.Close();
