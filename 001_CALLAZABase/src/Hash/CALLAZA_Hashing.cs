@@ -6,8 +6,14 @@ namespace CALLAZA.Base.Hash
 	public class CALLAZA_Hashing
 	{
 		#region Private Variable
-		// -: default KEY, 8 character (placeholder):
-		private byte[] key = {0, 0, 0, 0, 0, 0, 0, 0};
+		// -: default KEY, 8 random bytes per instance:
+		private byte[] key = CreateDefaultKey();
+		private static byte[] CreateDefaultKey()
+		{
+			byte[] k = new byte[8];
+			new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(k);
+			return k;
+		}
 		private System.Text.Encoding enCoding = System.Text.Encoding.Unicode;
 		#endregion
 		#region Construktor
