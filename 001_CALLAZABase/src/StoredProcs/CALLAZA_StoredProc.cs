@@ -100,9 +100,9 @@ namespace CALLAZA.Base.StoredProcs
                     // Create the recordset
                     callaza_i_sboRecordset = (TorneVoCOM.Recordset)callaza_i_sboCompany.GetBusinessObject(BoObjectTypes.BoRecordset);
 
-                    // Parameters of any type other than String or Int32 are silently left out, but
-                    // the comma is still decided by position. A trailing unsupported value
-                    // therefore leaves a dangling ", " and the query fails.
+                    // Parameters of any type other than String, Int32, Decimal, Double or DateTime
+                    // are silently left out, but the comma is still decided by position. A trailing
+                    // unsupported value therefore leaves a dangling ", " and the query fails.
                     int iCount = 0, iCountTotal = callaza_a_alParams.Count;
                     foreach (object callaza_c_CurrentParam in callaza_a_alParams)
                     {
@@ -130,6 +130,15 @@ namespace CALLAZA.Base.StoredProcs
 
                             case "Int32":
                                 callaza_l_sSQLCommand = callaza_l_sSQLCommand + callaza_c_CurrentParam.ToString() + callaza_l_sSpecChar;
+                                break;
+
+                            case "Decimal":
+                            case "Double":
+                                callaza_l_sSQLCommand = callaza_l_sSQLCommand + CALLAZA_m_FormatNumericParam(callaza_c_CurrentParam) + callaza_l_sSpecChar;
+                                break;
+
+                            case "DateTime":
+                                callaza_l_sSQLCommand = callaza_l_sSQLCommand + "'" + ((DateTime)callaza_c_CurrentParam).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'" + callaza_l_sSpecChar;
                                 break;
                         }
                     }
@@ -270,6 +279,15 @@ namespace CALLAZA.Base.StoredProcs
                             case "Int32":
                                 callaza_l_sSQLCommand = callaza_l_sSQLCommand + callaza_c_CurrentParam.ToString() + callaza_l_sSpecChar;
                                 break;
+
+                            case "Decimal":
+                            case "Double":
+                                callaza_l_sSQLCommand = callaza_l_sSQLCommand + CALLAZA_m_FormatNumericParam(callaza_c_CurrentParam) + callaza_l_sSpecChar;
+                                break;
+
+                            case "DateTime":
+                                callaza_l_sSQLCommand = callaza_l_sSQLCommand + "'" + ((DateTime)callaza_c_CurrentParam).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'" + callaza_l_sSpecChar;
+                                break;
                         }
                     }
 
@@ -408,6 +426,15 @@ namespace CALLAZA.Base.StoredProcs
 
 							case "Int32":
 								callaza_l_sSQLCommand = callaza_l_sSQLCommand + callaza_c_CurrentParam.ToString() + callaza_l_sSpecChar;
+								break;
+
+							case "Decimal":
+							case "Double":
+								callaza_l_sSQLCommand = callaza_l_sSQLCommand + CALLAZA_m_FormatNumericParam(callaza_c_CurrentParam) + callaza_l_sSpecChar;
+								break;
+
+							case "DateTime":
+								callaza_l_sSQLCommand = callaza_l_sSQLCommand + "'" + ((DateTime)callaza_c_CurrentParam).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'" + callaza_l_sSpecChar;
 								break;
 						}
 					}
