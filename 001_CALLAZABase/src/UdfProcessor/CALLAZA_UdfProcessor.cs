@@ -537,8 +537,16 @@ namespace CALLAZA.Base.UdfProcessor
                     }
 
 
-                    callaza_l_sboValidValuesMD = null;
-                    callaza_l_sboUserFieldsMD = null;
+                    if (callaza_l_sboValidValuesMD != null)
+                    {
+                        if (Marshal.IsComObject(callaza_l_sboValidValuesMD)) Marshal.ReleaseComObject(callaza_l_sboValidValuesMD);
+                        callaza_l_sboValidValuesMD = null;
+                    }
+                    if (callaza_l_sboUserFieldsMD != null)
+                    {
+                        if (Marshal.IsComObject(callaza_l_sboUserFieldsMD)) Marshal.ReleaseComObject(callaza_l_sboUserFieldsMD);
+                        callaza_l_sboUserFieldsMD = null;
+                    }
                 }
 
                 callaza_l_bResult = true;
