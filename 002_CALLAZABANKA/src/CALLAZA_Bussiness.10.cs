@@ -175,6 +175,9 @@ namespace CALLAZA.BANKA
                         case "SHA":
                             sVal = "3";
                             break;
+                        default:
+                            sVal = "";
+                            break;
                     }
 
                     sFileData += sVal + sSeparator;
