@@ -600,7 +600,10 @@ namespace CALLAZA.BANKA
 				callaza_i_sLastDocEntry = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim();
 				BubbleEvent = true;
 			}
-			base.CALLAZA_m_Close_BeforeActionTRUE(ref callaza_a_sboForm, ref pVal, out BubbleEvent);
+			if(BubbleEvent)
+			{
+				base.CALLAZA_m_Close_BeforeActionTRUE(ref callaza_a_sboForm, ref pVal, out BubbleEvent);
+			}
 		}
 
 		/// <summary>
