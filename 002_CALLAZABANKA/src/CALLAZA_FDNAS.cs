@@ -840,6 +840,15 @@ namespace CALLAZA.BANKA
                         // settings are reloaded so that other forms see the new values.
                         this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshDataSupply();
                         this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
+                        if (this.CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("HOTP", CALLAZA_DEMO.CALLAZA_p_UseDemo, false) == true)
+                        {
+                            string sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted);
+                            this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted = sSW;
+                            this.CALLAZA_p_Items["CALLAZA_ESQLP1"].CALLAZA_p_ValueConverted = sSW;
+                            sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted);
+                            this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted = sSW;
+                            this.CALLAZA_p_Items["CALLAZA_ESAPP1"].CALLAZA_p_ValueConverted = sSW;
+                        }
                         this.CALLAZA_p_Bussiness.m_GetAddOnSettings();
                     }
                 }
