@@ -2621,7 +2621,7 @@ namespace CALLAZA.BANKA
                     bTest = this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 2, this.CALLAZA_p_Bussiness.CALLAZA_p_MessageYes, this.CALLAZA_p_Bussiness.CALLAZA_p_MessageNo, "") == 1;
                 }
 
-                if (callaza_sCodeErrors1 != "")
+                if (bTest && callaza_sCodeErrors1 != "")
                 {
                     this.callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, this.callaza_i_sFormName, "CALLAZA_m_Test_02");
                     this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n" + callaza_sCodeErrors1.Substring(1) + "\r\n");
@@ -2703,7 +2703,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception e)
             {
-                throw e;
+                this.CALLAZA_p_SboApplication.MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + e.Message, 1, "", "", "");
             }
             finally
             {
