@@ -523,8 +523,10 @@ namespace CALLAZA.BANKA
 						break;
 				}
 			}
-			catch
+			catch(Exception e)
 			{
+				BubbleEvent = false;
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(e.Message, 1, "OK", "", "");
 			}
 
 			// volání funkce od předka
@@ -957,6 +959,12 @@ namespace CALLAZA.BANKA
 																break;
 															}
 														}
+														else
+														{
+															callaza_t_bTransactionCommit = false;
+															CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_sRecordResUpdate.CALLAZA_p_ErrorDescription, 1, "", "", "");
+															break;
+														}
 													}
 												}
 											}
@@ -1177,8 +1185,13 @@ namespace CALLAZA.BANKA
 				if(callaza_a_alConditions != null)
 				{
 					// podmínky v arraylistu: 1. alias, 2. conditions operation, 3. konstanta
-					for (int i = 0; i < (callaza_a_alConditions.Count / 3); i += 3)
+					for (int i = 0; i + 2 < callaza_a_alConditions.Count; i += 3)
 					{
+						// předchozí podmínka se s novou spojí přes AND
+						if (callaza_l_sboCFLConditions.Count > 0)
+						{
+							callaza_l_sboCFLConditions.Item(callaza_l_sboCFLConditions.Count - 1).Relationship = BoConditionRelationship.cr_AND;
+						}
 						SAPbouiCOM.Condition callaza_l_sboCFLCondition = callaza_l_sboCFLConditions.Add();
 						callaza_l_sboCFLCondition.Alias = callaza_a_alConditions[i].ToString();
 						callaza_l_sboCFLCondition.Operation = (BoConditionOperation)callaza_a_alConditions[i + 1];
@@ -1247,8 +1260,13 @@ namespace CALLAZA.BANKA
 				if(callaza_a_alConditions != null)
 				{
 					// podmínky v arraylistu: 1. alias, 2. conditions operation, 3. konstanta
-					for (int i = 0; i < (callaza_a_alConditions.Count / 3); i += 3)
+					for (int i = 0; i + 2 < callaza_a_alConditions.Count; i += 3)
 					{
+						// předchozí podmínka se s novou spojí přes AND
+						if (callaza_l_sboCFLConditions.Count > 0)
+						{
+							callaza_l_sboCFLConditions.Item(callaza_l_sboCFLConditions.Count - 1).Relationship = BoConditionRelationship.cr_AND;
+						}
 						SAPbouiCOM.Condition callaza_l_sboCFLCondition = callaza_l_sboCFLConditions.Add();
 						callaza_l_sboCFLCondition.Alias = callaza_a_alConditions[i].ToString();
 						callaza_l_sboCFLCondition.Operation = (BoConditionOperation)callaza_a_alConditions[i + 1];
