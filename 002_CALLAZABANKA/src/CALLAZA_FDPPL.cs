@@ -1733,7 +1733,7 @@ namespace CALLAZA.BANKA {
 		private void CALLAZA_m_ThreadTlac() {
 
 			// This runs on the print thread and reads the form fields set just before Start. An
-			// exception rethrown here is not caught by the UI thread.
+			// exception is reported here, because the UI thread does not catch it.
 			CALLAZA_ReportView callaza_l_clsReportView = null;
 
 			try {
@@ -1741,7 +1741,7 @@ namespace CALLAZA.BANKA {
 				callaza_l_clsReportView.CALLAZA_m_ShowReport( callaza_i_sRptName, callaza_i_sRptLocation, callaza_i_htRptParams, _sRptExportFile);
 			}
 			catch ( Exception exc ) {
-					throw exc;
+					callaza_i_sboApplication.MessageBox( base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + exc.Message, 1, "", "", "" );
 			}
 			finally {
 				if ( callaza_l_clsReportView != null ) {
