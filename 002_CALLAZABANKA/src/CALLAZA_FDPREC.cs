@@ -576,10 +576,6 @@ namespace CALLAZA.BANKA
                                            if (BubbleEvent = CALLAZA_m_CompleteITM1(out sErrHead))
                                            {
                                                callaza_i_bUpdated = pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE;
-                                               if (base.CALLAZA_p_SboCompany.InTransaction)
-                                               {
-                                                   base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
-                                               }
                                            }
                                        }
                                        catch(Exception ex)
@@ -664,6 +660,10 @@ namespace CALLAZA.BANKA
                         {
                             if (pVal.ActionSuccess)
                             {
+                                if (base.CALLAZA_p_SboCompany.InTransaction)
+                                {
+                                    base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
+                                }
                                 string sLastDocEntry = callaza_i_sSelectLastDoc.Replace("callaza_parameter1", callaza_i_sKodCiselnika);
                                 sLastDocEntry = sLastDocEntry.Replace("callaza_parameter2", base.CALLAZA_p_SboCompany.UserSignature.ToString());
                                 callaza_i_sLastDocEntry = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(sLastDocEntry);
@@ -675,6 +675,10 @@ namespace CALLAZA.BANKA
                                 {
                                     CALLAZA_m_AddFormInit(); 
                                 }
+                            }
+                            else if (base.CALLAZA_p_SboCompany.InTransaction)
+                            {
+                                base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
                             }
                         }
                         else if (pVal.FormMode == (int)BoFormMode.fm_OK_MODE && callaza_i_bUpdated)
@@ -689,6 +693,11 @@ namespace CALLAZA.BANKA
                         else if (pVal.FormMode == (int)BoFormMode.fm_OK_MODE && !callaza_i_bUpdated)
                         {
                             CALLAZA_m_FindReset(2);
+                        }
+                        else if (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE && !pVal.ActionSuccess)
+                        {
+                            base.CALLAZA_p_SboForm.Freeze(false);
+                            base.CALLAZA_p_SboForm.Update();
                         }
                         else if (pVal.FormMode == (int)BoFormMode.fm_FIND_MODE && callaza_i_bFindActivated && !pVal.Action_Success)
                         {
@@ -1393,7 +1402,7 @@ namespace CALLAZA.BANKA
             callaza_i_bEndCFL = false;
             callaza_i_bMoveActivated = false;
             callaza_i_bMoveSelected = false;
-            callaza_i_bAddMode = true;
+            callaza_i_bAddMode = callaza_a_bAdd;
             callaza_i_iCFLRow = 0;
             callaza_i_sLastDocEntry = "";
         }
