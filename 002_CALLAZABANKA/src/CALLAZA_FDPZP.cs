@@ -539,8 +539,10 @@ namespace CALLAZA.BANKA
                         break;
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                CALLAZA_p_SboApplication.MessageBox(ex.Message);
+            }
 
             base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
         }
@@ -1409,7 +1411,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception ex)
             {
-                throw ex;
+                CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message);
             }
             finally
             {
