@@ -215,6 +215,15 @@ namespace CALLAZA.BANKA
 				this.CALLAZA_p_FormDataSupply.CALLAZA_m_GetDataSupply(l_sConsulta);
 				this.CALLAZA_p_FormDataSupply.CALLAZA_m_MoveFirst();
 
+				// The combo's valid values are filtered by bank; with no bank code passed in, the
+				// combo keeps its designed values and the bank name stays empty.
+				if(callaza_i_sBankCode != "")
+				{
+					string l_sConsultaVV = callaza_i_sSelectVV_FormCodeO.Replace("callaza_parameter", CALLAZA_m_EscapeSql(callaza_i_sBankCode));
+					this.CALLAZA_m_SetItemValidValuesDB((SAPbouiCOM.ComboBox)this.CALLAZA_p_SboForm.Items.Item("CALLAZA_CFrmOu").Specific, l_sConsultaVV, false);
+					this.CALLAZA_p_Items["CALLAZA_EBank"].CALLAZA_p_ValueConverted = callaza_i_sBankName;
+				}
+
 				if(this.CALLAZA_p_FormDataSupply.CALLAZA_p_RecordCount > 0)
 				{
 					// The stored output format code is read from the loaded row and copied into
@@ -225,15 +234,6 @@ namespace CALLAZA.BANKA
 					{
 						this.CALLAZA_p_Items["CALLAZA_CFrmOu"].CALLAZA_p_ValueConverted = l_sFormCodeO;
 					}
-				}
-
-				// The combo's valid values are filtered by bank; with no bank code passed in, the
-				// combo keeps its designed values and the bank name stays empty.
-				if(callaza_i_sBankCode != "")
-				{
-					l_sConsulta = callaza_i_sSelectVV_FormCodeO.Replace("callaza_parameter", CALLAZA_m_EscapeSql(callaza_i_sBankCode));
-					this.CALLAZA_m_SetItemValidValuesDB((SAPbouiCOM.ComboBox)this.CALLAZA_p_SboForm.Items.Item("CALLAZA_CFrmOu").Specific, l_sConsulta, false);
-					this.CALLAZA_p_Items["CALLAZA_EBank"].CALLAZA_p_ValueConverted = callaza_i_sBankName;
 				}
 
 				if(!this.CALLAZA_p_SboForm.Selected)
