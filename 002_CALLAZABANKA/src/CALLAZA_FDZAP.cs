@@ -600,7 +600,7 @@ namespace CALLAZA.BANKA
         {
             BubbleEvent = true;
 
-            if (CALLAZA_m_ManageSeries(true, out callaza_i_sErrMsg))
+            if (CALLAZA_m_ManageSeries(false, out callaza_i_sErrMsg))
             {
                 if (this.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE)
                 {
@@ -1186,7 +1186,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception callaza_s_oException)
             {
-                throw callaza_s_oException;
+                CALLAZA_p_SboApplication.MessageBox(this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + callaza_s_oException.Message, 1, "", "", "");
             }
         }
 
