@@ -183,6 +183,11 @@ namespace CALLAZA.BANKA
             catch (Exception err)
             {
                 string errMess = err.Message;
+                if (pVal.ItemUID == "1")
+                {
+                    BubbleEvent = false;
+                    this.CALLAZA_p_SboApplication.MessageBox(errMess, 1);
+                }
             }
 
             // The base handler runs only when validation did not cancel the event. The base call
