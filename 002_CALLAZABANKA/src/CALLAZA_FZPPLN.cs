@@ -615,7 +615,9 @@ namespace CALLAZA.BANKA
             }
             catch (Exception e)
             {
-                throw e;
+                this.CALLAZA_p_SboApplication.MessageBox(
+                  this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " +
+                  e.Message);
             }
             finally
             {
