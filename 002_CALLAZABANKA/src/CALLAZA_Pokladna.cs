@@ -469,6 +469,7 @@ namespace CALLAZA.BANKA
                             if (callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(ofrmDocForm, "38").ToString() == "")
                                 callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(ofrmDocForm, "38", sDocNumber);
                             
+                            callaza_i_bF146_196OK = true;
                             ofrmDocForm.Items.Item("1").Click();
                         }
                         else
@@ -477,7 +478,6 @@ namespace CALLAZA.BANKA
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
                             ofrmDocForm.Close();
                         }
-                        callaza_i_bF146_196OK = true;
                     }
                 }
             }
@@ -1909,7 +1909,7 @@ namespace CALLAZA.BANKA
                         // which rounds away from zero to 4. For 3.00 the sum is 3.49, which gives
                         // 3.
                         case ZaokruhlitAko.Hore: callaza_loc_dvol = ((decimal)0.49); break;
-                        case ZaokruhlitAko.Dole:  callaza_loc_dvol = -(((decimal)0.49)); break;
+                        case ZaokruhlitAko.Dole:  callaza_loc_dvol = Math.Floor(callaza_loc_dValue) - callaza_loc_dValue; break;
                         case ZaokruhlitAko.Normal:; break;
                     }
                     callaza_loc_dValue = callaza_loc_dValue + callaza_loc_dvol;
