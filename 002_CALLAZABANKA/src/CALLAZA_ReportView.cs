@@ -273,6 +273,10 @@ namespace CALLAZA.BANKA
 						callaza_i_crCrystalReportViewer.ToolPanelView = ToolPanelViewType.None;
 
 						CALLAZA_m_CrystalReportViewer(callaza_a_sNameRpt);
+
+						callaza_i_crCrystalReportViewer.ReportSource = null;
+						cryRpt.Close();
+						cryRpt.Dispose();
 					}
 				}
                 else
