@@ -467,12 +467,14 @@ namespace CALLAZA.BANKA {
 				sboItem_Button.Left = sboForm.Items.Item("2").Left + sboForm.Items.Item("2").Left - sboForm.Items.Item("1").Left;
 				((SAPbouiCOM.Button)sboItem_Button.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_CreateABODefButton_01");	
 				// Clicking items 9 and then 12 moves focus after the button is added. Any
-				// exception is swallowed here, and in that case the form stays frozen.
+				// exception is swallowed here, and the form is unfrozen in the finally block.
 				sboForm.Items.Item("9").Click(BoCellClickType.ct_Regular);
 				sboForm.Items.Item("12").Click(BoCellClickType.ct_Regular);
-				sboForm.Freeze(false);
 			}
 			catch {
+			}
+			finally {
+				sboForm.Freeze(false);
 			}
 		}
 
