@@ -252,8 +252,10 @@ namespace CALLAZA.BANKA
                 ((SAPbouiCOM.Button)itemImp.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, System.Reflection.MethodBase.GetCurrentMethod().Name + "_01");
                 sboForm.Freeze(false);
             }
-            catch
+            catch (Exception ex)
             {
+                sboForm.Freeze(false);
+                base.CALLAZA_p_SboApplication.MessageBox(ex.Message, 1, "", "", "");
             }
         }
         private void CALLAZA_m_GetFile()
