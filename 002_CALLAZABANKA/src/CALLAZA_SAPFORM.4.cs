@@ -252,10 +252,10 @@ namespace CALLAZA.BANKA
                                       callaza_a_sLine + "| ";
                     callaza_l_sQuestion = callaza_l_sQuestion + " (" + callaza_l_sErrBP + ")";
 
-                    // A wrong field count shows the message but does not return null, so the
-                    // values object is returned with all its fields unset; the cancel flag stays
-                    // false.
+                    // A wrong field count shows the message and returns null; the cancel flag
+                    // stays false.
                     CALLAZA_p_SboApplication.MessageBox(callaza_l_sQuestion, 1, "", "", "");
+                    return null;
                 }
             }
             catch (Exception ex)
