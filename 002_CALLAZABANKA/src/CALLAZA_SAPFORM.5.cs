@@ -390,9 +390,10 @@ namespace CALLAZA.BANKA
 					callaza_l_sboPaymentDst.TransferSum = callaza_l_sboPaymentSrc.TransferSum;
 					callaza_l_sboPaymentDst.CheckAccount = callaza_l_sboPaymentSrc.CheckAccount;
 					// Line 0 already exists on a new object, so Add is called only from the second
-					// line on. Source and destination are positioned on the same index before
-					// copying.
-					if (callaza_l_sboPaymentSrc.Checks != null && callaza_l_sboPaymentSrc.Checks.Count > 1)
+					// line on. A payment without checks or cards still has that empty line 0 (sum 0),
+					// which is not copied. Source and destination are positioned on the same index
+					// before copying.
+					if (callaza_l_sboPaymentSrc.Checks != null && (callaza_l_sboPaymentSrc.Checks.Count > 1 || callaza_l_sboPaymentSrc.Checks.CheckSum != 0))
 					{
 						for (int callaza_l_iCount1 = 0; callaza_l_iCount1 < callaza_l_sboPaymentSrc.Checks.Count; callaza_l_iCount1++)
 						{
@@ -404,7 +405,7 @@ namespace CALLAZA.BANKA
 							callaza_l_sboPaymentDst.Checks.CheckSum = callaza_l_sboPaymentSrc.Checks.CheckSum;
 						}
 					}
-					if (callaza_l_sboPaymentSrc.CreditCards != null && callaza_l_sboPaymentSrc.CreditCards.Count > 1)
+					if (callaza_l_sboPaymentSrc.CreditCards != null && (callaza_l_sboPaymentSrc.CreditCards.Count > 1 || callaza_l_sboPaymentSrc.CreditCards.CreditSum != 0))
 					{
 						for (int callaza_l_iCount1 = 0; callaza_l_iCount1 < callaza_l_sboPaymentSrc.CreditCards.Count; callaza_l_iCount1++)
 						{
