@@ -71,10 +71,11 @@ namespace CALLAZA.BANKA {
                                 }
                             }
                         }
-                        // The caller link is always cleared after the first handled event, even
-                        // when confirmation was refused. A later event on this form is then
-                        // ignored.
-                        CALLAZA_p_CallerForm = null;
+                        // The caller link is cleared only once a confirmation is let through.
+                        // Other events and refused confirmations keep it, so the check runs again.
+                        if (bOK && BubbleEvent) {
+                            CALLAZA_p_CallerForm = null;
+                        }
                         break;
                 }
             }
