@@ -165,6 +165,8 @@ namespace CALLAZA.BANKA
 
                 CALLAZA_m_DeleteMenus();
 
+                CALLAZA_p_MenuUserExtended = false;
+
                 callaza_i_htMenus.Clear();
             }
             catch (Exception exc)
@@ -2494,7 +2496,7 @@ namespace CALLAZA.BANKA
                 callaza_l_clsReportView.CALLAZA_m_ShowReport(callaza_i_sRptName, callaza_i_sRptLocation, callaza_i_htRptParams);
             }
             catch (Exception exc) {
-                throw exc;
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sFormName + ".CALLAZA_m_ThreadTlac: " + exc.Message, 1, "", "", "");
             }
         }
     }
