@@ -88,6 +88,27 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
+        public void Numbers_are_written_with_a_dot_under_a_comma_culture()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("sk-SK");
+            Assert.Equal("1234.50", Buss.CALLAZA_m_TransformNumberToString(1234.5m, 2));
+            Assert.Equal("1234,50", Buss.CALLAZA_m_TransformNumberToString(1234.5m, 2, true));
+        }
+
+        [Fact]
+        public void Dates_of_a_company_showing_month_names_convert_back_to_the_same_date()
+        {
+            using (ProgramHost h = new ProgramHost())
+            {
+                h.Query("UPDATE OADM SET DateFormat = '5'");
+                h.Start();
+                CALLAZA_Bussiness b = h.Q.CALLAZA_p_Bussiness;
+                Assert.Equal("05.March.2024", b.CALLAZA_m_ConvertDateSqlToSap("20240305"));
+                Assert.Equal("20240305", b.CALLAZA_m_ConvertDateSapToSql(b.CALLAZA_m_ConvertDateSqlToSap("20240305"), "", h.Q.CALLAZA_p_SboCompany));
+            }
+        }
+
+        [Fact]
         public void Sql_source_is_found_by_uid_in_plain_and_encrypted_files()
         {
             string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><CALLAZA_Bussiness>"
