@@ -588,7 +588,7 @@ namespace CALLAZA.BANKA {
 							            // dropped, left-padded to 10 digits. For example,
 							            // "19-123456/0100" becomes "0000123456". This needs a "/"
 							            // in the account. Without one, Substring fails and the
-							            // catch below swallows it.
+							            // catch below shows the error.
 							            if (callaza_i_sStrOut == "C04O" || callaza_i_sStrOut == "C05O")
 							            {
 							                callaza_l_sStrN = base.CALLAZA_p_Items["CALLAZA_EUCET"].CALLAZA_p_ValueConverted;
@@ -759,7 +759,8 @@ namespace CALLAZA.BANKA {
 				}
 
 			}
-			catch {
+			catch ( Exception exc ) {
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox( exc.Message, 1, "", "", "" );
 			}
 			base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
 
