@@ -896,8 +896,9 @@ namespace CALLAZA.BANKA
                         break;
                 }
             }
-            catch
+            catch (Exception e)
             {
+                this.CALLAZA_p_SboApplication.MessageBox(e.Message, 1, "", "", "");
             }
 
             base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
