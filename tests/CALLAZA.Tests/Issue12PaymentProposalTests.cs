@@ -44,6 +44,54 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
+        public void No_to_the_unpayable_documents_creates_no_bank_order()
+        {
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                // the first document's variable symbol is corrected (cut at the slash), the second one cannot be paid
+                h.Query("UPDATE \"OPCH\" SET \"NumAtCard\" = CASE \"DocEntry\" WHEN 1 THEN '2026101/A' ELSE 'X2026102' END");
+                OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                int from = ProgramHost.Output.ToString().Length;
+                try
+                {
+                    ProgramHost.Within(() =>
+                    {
+                        d.Items.Item("5").Click();
+                        // No to go on without the unpayable row; the Yes answers are not asked for
+                        foreach (int answer in new[] { 2, 1, 1 }) SAPbouiCOM.Application.QueueMessageBoxAnswer(answer);
+                        d.Items.Item("3").Click();
+                    });
+                }
+                finally { SAPbouiCOM.Application.ClearMessageBoxAnswers(); }
+                Assert.Contains("These rows cannot be paid", Since(from));
+                Assert.DoesNotContain("was corrected", Since(from));
+                Assert.Empty(Directory.GetFiles(outDir));
+                Assert.Equal(0, Count(h, "1 = 1"));
+            }
+            DeleteDir(outDir);
+        }
+
+        [Fact]
+        public void Foreign_CDF_file_writes_no_charge_code_for_a_payment_without_one()
+        {
+            string outDir = NewDir("i12");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                Bank(h, "0100", "Komercni banka", "CZ", 2, "KOMBCZPP");
+                h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Charges\", \"U_WELRILIO_Finished\") " +
+                        "VALUES ('1', '1', 1, 'S001', 'Supplier One', '2026101', '0008', '0000000000', '0100|CZ', '1000000005', 'CZ6501000000001000000005', 'EUR', '101', 150.5, 150.5, 'FA', 0, '2000145399/0800', '" + Tomorrow + "', 1, 1, 'PRIKAZ', '', 0)");
+                bool done = false, soft;
+                ProgramHost.Within(() => done = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", false, "PLN", "C03O", "1", "", out soft));
+                Assert.True(done);
+                // constant symbol, country of the partner's bank, charge code (empty), transfer type
+                Assert.Contains(",008,CZ,,1,", File.ReadAllText(Directory.GetFiles(outDir).Single()));
+            }
+            DeleteDir(outDir);
+        }
+
+        [Fact]
         public void Two_documents_ticked_in_the_list_show_their_sum()
         {
             string outDir = NewDir("i12");
