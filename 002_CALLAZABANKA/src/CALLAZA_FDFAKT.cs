@@ -2915,7 +2915,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(Exception ex)
 			{
-				throw ex;
+				((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
 			}
 		}
 
