@@ -1136,10 +1136,6 @@ namespace CALLAZA.BANKA
 												{
 													//aktualizacia hlavneho datasource-u - Ak je mod update
 													callaza_i_bUpdated = (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE);
-													if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
-													{
-														((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
-													}
 												}
 											}
 											catch(Exception ex)
@@ -1222,6 +1218,11 @@ namespace CALLAZA.BANKA
 						{
 							if(pVal.ActionSuccess)
 							{
+								if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+								{
+									((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
+								}
+
 								// After a successful add, the newest document of the current user
 								// is loaded again. A result of "0" or an empty result means
 								// nothing was found, and the form starts a new blank record.
@@ -1239,6 +1240,10 @@ namespace CALLAZA.BANKA
 								{
 									CALLAZA_m_AddFormInit();
 								}
+							}
+							else if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+							{
+								((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 							}
 						}
 
@@ -1260,6 +1265,13 @@ namespace CALLAZA.BANKA
 						else if ((pVal.FormMode == (int)BoFormMode.fm_OK_MODE) && (!callaza_i_bUpdated))
 						{
 							CALLAZA_m_FindReset(FORM_FIND_MODE_OK);
+						}
+
+						//neuspesny update - vypni freeze
+						else if ((pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE) && (!pVal.ActionSuccess))
+						{
+							((Form)base.CALLAZA_p_SboForm).Freeze(false);
+							((Form)base.CALLAZA_p_SboForm).Update();
 						}
 
 						//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
