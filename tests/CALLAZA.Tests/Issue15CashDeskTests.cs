@@ -118,6 +118,25 @@ namespace CALLAZA.Tests
             }
         }
 
+        [Fact]
+        public void Cash_desk_account_is_chosen_only_from_postable_accounts_open_to_manual_entries()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                Accounts(h);
+                h.Query("INSERT INTO OACT (AcctCode, AcctName, FormatCode, Postable, ActCurr, LocManTran) VALUES ('221000', 'Bank', '221000', 'Y', '##', 'Y')");
+                h.PermitModul("POKL");
+                h.OpenMenu("CALLAZA_KB_Pokladna");
+                ProgramHost.Within(() => h.Form("CALLAZA_FVPOKL").Items.Item("CALLAZA_BADD").Click());
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPOKL");
+                // an account closed to manual entries is not offered, a postable open one is
+                ProgramHost.Within(() => h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_EUCT", "", -1, new[] { "221000" }));
+                Assert.Equal("", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_EUCT").Value);
+                ProgramHost.Within(() => h.App.PlayChooseFromList(d.UniqueID, "CALLAZA_EUCT", "", -1, new[] { "211000" }));
+                Assert.Equal("211000", Spec<SAPbouiCOM.EditText>(d, "CALLAZA_EUCT").Value);
+            }
+        }
+
         /// <summary>A cash voucher entered on the client's payment form that the cash desk opened: default cash operation, a line on account, the
         /// payment means (the add-on fills them) and Add.</summary>
         private static void Voucher(ProgramHost h, SAPbouiCOM.Form f, string amount, bool round = false)
@@ -288,6 +307,19 @@ namespace CALLAZA.Tests
                 Voucher(h, Disbursement(h), "37.42");
                 OwnPayment(h);
                 Assert.Equal("|12", Row(h, "SELECT U_WELRILIO_Pokl, CashSum FROM OVPM WHERE DocEntry = 2"));
+            }
+        }
+
+        [Fact]
+        public void Cash_desk_rounding_down_to_whole_units_keeps_the_whole_part_of_the_total()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                CashDesk(h);
+                h.Query("UPDATE \"@WELRILIO_BCISPOKL\" SET \"U_SposZaokr\" = 'DOWN', \"U_ZaokrNa\" = '00'");
+                Voucher(h, Disbursement(h), "25.99", true);
+                Assert.Equal("25", Row(h, "SELECT CashSum FROM OVPM"));
+                Assert.Equal("668000|-0.99", Row(h, "SELECT AcctCode, ROUND(SumApplied, 2) FROM VPM4 WHERE LineId = 1"));
             }
         }
 

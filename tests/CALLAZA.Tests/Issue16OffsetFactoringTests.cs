@@ -331,6 +331,36 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
+        public void Add_record_cancelled_on_a_changed_offset_keeps_the_offsets_number()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                TwoPartnersWithOpenLines(h);
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_JTZ) VALUES ('1', '1', 'N')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+                h.PermitModul("ZAP");
+                ProgramHost.Within(() => Reconcile(h).Close());
+                h.OpenMenu("CALLAZA_KB_Zapocty");
+                Form zap = h.Form("CALLAZA_FDZAP");
+                string number = null;
+                ProgramHost.Within(() =>
+                {
+                    ((EditText)zap.Items.Item("CALLAZA_ENUMO").Specific).Value = "1";
+                    zap.Items.Item("1").Click();
+                    number = h.Query("SELECT DocNum FROM \"@WELRILIO_BZAPOCTY\"").Rows[0][0].ToString();
+                    h.App.PlayChooseFromList(zap.UniqueID, "CALLAZA_ECC", "", -1, new[] { "S1" });
+                    // Add Record on the changed offset, its question answered with Cancel; the change is then saved
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
+                    h.App.ActivateMenuItem("1282");
+                    Assert.Equal(BoFormMode.fm_UPDATE_MODE, zap.Mode);
+                    zap.Items.Item("1").Click();
+                });
+                DataTable doc = h.Query("SELECT DocNum, U_CardCode FROM \"@WELRILIO_BZAPOCTY\"");
+                Assert.Equal(number + "|S1", doc.Rows[0][0] + "|" + doc.Rows[0][1]);
+            }
+        }
+
+        [Fact]
         public void Factoring_refuses_missing_accounts_and_an_empty_list_and_rolls_back_when_the_factor_has_no_account()
         {
             using (ProgramHost h = ProgramHost.Activated())

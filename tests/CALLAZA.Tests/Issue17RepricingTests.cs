@@ -149,6 +149,30 @@ namespace CALLAZA.Tests
             }
         }
         [Fact]
+        public void A_search_cancelled_from_a_shown_repricing_document_shows_that_document_again()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                string series = Rows(h, "SELECT DfltSeries FROM ONNM WHERE ObjectCode = 'WELRILIO_BPREC'")[0];
+                h.Query("INSERT INTO \"@WELRILIO_BPREC\" (DocEntry, DocNum, Series, Object, UserSign, U_WELRILIO_TYP, U_WELRILIO_PL, U_WELRILIO_DAT) VALUES (1, 1, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260105'), (2, 2, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260106')");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1281");
+                    f.Items.Item("1").Click();
+                    SAPbouiCOM.Matrix lm = M(h.Form("9999"), "7");
+                    lm.Columns.Item("DocNum").Cells.Item(Enumerable.Range(1, 2).First(r => Cell(lm, "DocNum", r) == "2")).Click(BoCellClickType.ct_Double);
+                    Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
+                    // a new search, its list of matches cancelled: the document shown before comes back, not a new one
+                    h.App.ActivateMenuItem("1281");
+                    f.Items.Item("1").Click();
+                    h.Form("9999").Items.Item("2").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+                    Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
+                });
+            }
+        }
+        [Fact]
         public void A_typed_bar_code_fills_its_line_and_an_unknown_or_shared_one_is_refused()
         {
             using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
