@@ -62,8 +62,9 @@ namespace CALLAZA.Tests
             h.Query("UPDATE \"@CALLAZA_XXNAS\" SET U_CALLAZA_RPTIS = 'Y'");
         }
 
-        /// <summary>The report window the program opened on its own thread (named after the report), its report; the window is closed.</summary>
-        private static CrystalDecisions.CrystalReports.Engine.ReportDocument Viewer(string report)
+        /// <summary>The report window the program opened on its own thread (named after the report): what is read of its report while it is shown; the window
+        /// is closed then (and the program closes the report).</summary>
+        private static T Viewer<T>(string report, Func<CrystalDecisions.CrystalReports.Engine.ReportDocument, T> read)
         {
             System.Windows.Forms.Form viewer = null;
             for (int i = 0; i < 100 && viewer == null; i++)
@@ -73,8 +74,9 @@ namespace CALLAZA.Tests
             }
             Assert.NotNull(viewer);
             var crv = viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+            T shown = read(Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource));
             viewer.BeginInvoke((Action)viewer.Close);
-            return Assert.IsType<CrystalDecisions.CrystalReports.Engine.ReportDocument>(crv.ReportSource);
+            return shown;
         }
 
         private static string Parameter(CrystalDecisions.CrystalReports.Engine.ReportDocument r, string name)
@@ -107,15 +109,15 @@ namespace CALLAZA.Tests
                     zap.Items.Item("CALLAZA_BTNAV").Click();
                 });
                 // the draft print of the offset: Zapocet88 (no report set in the settings) for the reconciliation
-                var draft = Viewer("Zapocet88");
+                var draft = Viewer("Zapocet88", r => new[] { Parameter(r, "DocKey@"), Parameter(r, "Draft"), Parameter(r, "Lng") });
                 DataTable recon = h.Query("SELECT ReconNum FROM OITR");
                 Assert.Equal(1, recon.Rows.Count);
                 DataTable doc = h.Query("SELECT DocNum, U_NumOsdh, U_CardCode, U_CardName, U_Address, U_HrdTxt FROM \"@WELRILIO_BZAPOCTY\"");
                 Assert.Equal(1, doc.Rows.Count);
                 Assert.Equal(recon.Rows[0][0].ToString(), doc.Rows[0]["U_NumOsdh"].ToString());
-                Assert.Equal(recon.Rows[0][0].ToString(), Parameter(draft, "DocKey@"));
-                Assert.Equal(true.ToString(), Parameter(draft, "Draft"));
-                Assert.Equal("EN", Parameter(draft, "Lng"));
+                Assert.Equal(recon.Rows[0][0].ToString(), draft[0]);
+                Assert.Equal(true.ToString(), draft[1]);
+                Assert.Equal("EN", draft[2]);
                 Assert.Equal("C1", doc.Rows[0]["U_CardCode"]);
                 Assert.Equal("Customer One", doc.Rows[0]["U_CardName"]);
                 Assert.Equal("Main 1 Block A\r\n81101 Bratislava", doc.Rows[0]["U_Address"]);
@@ -231,7 +233,7 @@ namespace CALLAZA.Tests
                     Assert.Equal(2, m.RowCount);
                     fakt.Items.Item("CALLAZA_BZOZ").Click();
                     // the list printed with the report Faktor (the factor has no layout of its own)
-                    Assert.Equal(h.Query("SELECT DocNum FROM \"@WELRILIO_BFAKT\"").Rows[0][0].ToString(), Parameter(Viewer("Faktor"), "DocNum"));
+                    Assert.Equal(h.Query("SELECT DocNum FROM \"@WELRILIO_BFAKT\"").Rows[0][0].ToString(), Viewer("Faktor", r => Parameter(r, "DocNum")));
                     m.Columns.Item("Col0").Cells.Item(1).Click();
                     h.App.PlayRightClick(fakt.UniqueID, "CALLAZA_MRIAD", "Col0", 1, "CALLAZA_1294");
                     fakt.Select();
@@ -271,7 +273,7 @@ namespace CALLAZA.Tests
                 h.PermitModul("FAKTOR");
                 h.OpenMenu("CALLAZA_KB_FaktVratDokl");
                 Assert.Equal(new[] { "@WELRILIO_BFAKT", "@WELRILIO_BFAKT1" },
-                    Viewer("FaktVrat").Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name));
+                    Viewer("FaktVrat", r => r.Database.Tables.Cast<CrystalDecisions.CrystalReports.Engine.Table>().Select(t => t.Name).ToArray()));
             }
         }
 
@@ -309,9 +311,9 @@ namespace CALLAZA.Tests
                     // the final print in the language the user picks (the settings ask for it): CZ
                     SAPbouiCOM.Application.QueueMessageBoxAnswer(2);
                     zap.Items.Item("CALLAZA_BTZAP").Click();
-                    var final = Viewer("Zapocet88");
-                    Assert.Equal(false.ToString(), Parameter(final, "Draft"));
-                    Assert.Equal("CZ", Parameter(final, "Lng"));
+                    var final = Viewer("Zapocet88", r => new[] { Parameter(r, "Draft"), Parameter(r, "Lng") });
+                    Assert.Equal(false.ToString(), final[0]);
+                    Assert.Equal("CZ", final[1]);
                     // a second offset of the same reconciliation is refused
                     h.App.ActivateMenuItem("1282");
                     Assert.Equal(BoFormMode.fm_ADD_MODE, zap.Mode);
