@@ -72,6 +72,35 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
+        public void A_shared_bar_code_chosen_from_the_client_list_is_asked_about_each_time()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    ((ComboBox)f.Items.Item("CALLAZA_CCEN").Specific).Select("1", BoSearchKey.psk_ByValue);
+                    f.Items.Item("6").Click();
+                    SAPbouiCOM.Form list = h.App.OpenChooseFromList(f.UniqueID, "CALLAZA_MRIAD", "U_WELRILIO_EA", 1);
+                    SAPbouiCOM.Matrix lm = M(list, "7");
+                    // C3 selected in the list and "Choose": its bar code is shared with D4, the user refuses it
+                    int from = ProgramHost.Output.ToString().Length;
+                    lm.Columns.Item("0").Cells.Item(Enumerable.Range(1, lm.RowCount).First(r => Cell(lm, "ItemCode", r) == "C3")).Click();
+                    Application.QueueMessageBoxAnswer(2);
+                    list.Items.Item("1").Click();
+                    Assert.Contains("Several items have this bar code. Use it anyway?", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal("", Cell(M(f), "U_WELRILIO_IC", 1));
+                    // D4 of the same bar code double-clicked: asked again, the user accepts it
+                    from = ProgramHost.Output.ToString().Length;
+                    Application.QueueMessageBoxAnswer(1);
+                    lm.Columns.Item("Substitute").Cells.Item(Enumerable.Range(1, lm.RowCount).First(r => Cell(lm, "ItemCode", r) == "D4")).Click(BoCellClickType.ct_Double);
+                    Assert.Contains("Several items have this bar code. Use it anyway?", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal("D4", Cell(M(f), "U_WELRILIO_IC", 1));
+                });
+            }
+        }
+
+        [Fact]
         public void Repricing_from_the_lines_of_an_AP_invoice_changes_the_prices_of_its_items()
         {
             using (ProgramHost h = Host("CALLAZA_KB_PrecDok"))

@@ -152,6 +152,26 @@ namespace CALLAZA.Tests
             }
             finally { CancelFileDialogs(); }
         }
+
+        [Fact]
+        public void A_line_with_a_wrong_number_of_fields_is_refused_and_nothing_is_written()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "callaza_impd_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string csv = Path.Combine(folder, "short.csv");
+            File.WriteAllText(csv, "05.12.2026;501000;321000;10;10;;;X\r\n06.12.2026;211000;321000;20;20\r\n");
+            using (ProgramHost h = Host(folder))
+            try
+            {
+                int from = Issue18JournalImportTests.Out().Length;
+                SAPbouiCOM.Form f = Import(h, csv);
+                WaitFor("The file was not imported: a line of it was refused.", from);
+                Assert.Contains("wrong number of fields", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Equal(1, ((SAPbouiCOM.Matrix)f.Items.Item("76").Specific).RowCount);
+                Assert.DoesNotContain("written into the journal entry", Issue18JournalImportTests.Out().Substring(from));
+            }
+            finally { CancelFileDialogs(); }
+        }
     }
     /// <summary>Issue 18: reversal of a cash invoice with its payment on the client's form 60090 (module HOTP).</summary>
     [Collection("program")]
@@ -218,6 +238,45 @@ namespace CALLAZA.Tests
                 from = Issue18JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
                 Assert.Contains("The invoice is already cancelled.", Issue18JournalImportTests.Out().Substring(from));
+            }
+        }
+
+        [Fact]
+        public void Reversal_of_an_invoice_paid_with_one_check_pays_the_check_back()
+        {
+            using (ProgramHost h = ProgramHost.Activated())
+            {
+                h.PermitModul("HOTP");
+                h.Query("INSERT INTO OCRD (CardCode, CardName, CardType) VALUES ('C001', 'Customer One', 'C')");
+                h.Query("INSERT INTO OINV (DocEntry, DocNum, Series, ObjType, CardCode, CardName, DocDate, DocDueDate, TaxDate, DocCur, DocTotal, PaidToDate, DocStatus, ReceiptNum, LastPmnTyp) "
+                    + "VALUES (1, 1, 1, '13', 'C001', 'Customer One', '20261201', '20261201', '20261201', 'EUR', 120, 120, 'C', 1, 'R')");
+                h.Query("INSERT INTO INV1 (DocEntry, LineNum, Dscription, Quantity, Price, LineTotal, AcctCode) VALUES (1, 0, 'Service', 2, 60, 120, '604000')");
+                h.Query("INSERT INTO ORCT (DocEntry, DocNum, Series, DocType, CardCode, CardName, DocDate, DocDueDate, TaxDate, DocCurr, CheckAcct, CheckSum, DocTotal, Canceled) "
+                    + "VALUES (1, 1, 7, 'C', 'C001', 'Customer One', '20261201', '20261201', '20261201', 'EUR', '213000', 120, 120, 'N')");
+                h.Query("INSERT INTO RCT1 (DocNum, LineID, CheckNum, BankCode, CountryCod, CheckSum) VALUES (1, 0, 77, '1100', 'SK', 120)");
+                h.Query("INSERT INTO RCT2 (DocNum, InvoiceId, DocEntry, InvType, SumApplied) VALUES (1, 0, 1, '13', 120)");
+                h.Query("UPDATE NNM1 SET NextNumber = 2 WHERE Series IN (1, 7)");
+                var crypt = h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting;
+                h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_SQLU, U_WELRILIO_SQLP, U_WELRILIO_SAPU, U_WELRILIO_SAPP) VALUES ('1', '1', 'sa', '"
+                    + crypt.CALLAZA_m_EncryptDataG("A", "sql-secret") + "', 'manager', '" + crypt.CALLAZA_m_EncryptDataG("A", "sap-secret") + "')");
+                ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
+
+                SAPbouiCOM.Form f = null;
+                ProgramHost.Within(() => f = h.App.OpenClientForm("60090"));
+                int from = Issue18JournalImportTests.Out().Length;
+                ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
+                SAPbouiCOM.Form get = h.Form("CALLAZA_FDGET");
+                ProgramHost.Within(() => get.Items.Item("CALLAZA_OPD").Click());
+                ProgramHost.Within(() => get.Items.Item("CALLAZA_BDO").Click());
+                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", Issue18JournalImportTests.Out().Substring(from));
+
+                // the outgoing payment pays the check back: its one check line, no empty check or card line
+                Assert.Equal(120.0, Convert.ToDouble(h.Query("SELECT DocTotal FROM OVPM").Rows[0][0]));
+                DataTable checks = h.Query("SELECT BankCode, CountryCod, CheckSum FROM VPM1");
+                Assert.Equal(1, checks.Rows.Count);
+                Assert.Equal("1100", checks.Rows[0]["BankCode"].ToString());
+                Assert.Equal(120.0, Convert.ToDouble(checks.Rows[0]["CheckSum"]));
+                Assert.Equal(0, h.Query("SELECT * FROM VPM3").Rows.Count);
             }
         }
     }
