@@ -314,7 +314,7 @@ namespace CALLAZA.BANKA
             try
             {
                 // Freezing stops the form from redrawing while the item is added. If anything
-                // throws before the unfreeze, the empty catch leaves the form frozen.
+                // throws before the unfreeze, the catch unfreezes the form.
                 callaza_l_objSAP.Freeze(true);
 
                 SAPbouiCOM.Item callaza_l_oNewItem = callaza_l_objSAP.Items.Add("CALLAZA_BZAP", SAPbouiCOM.BoFormItemTypes.it_BUTTON);
@@ -338,7 +338,7 @@ namespace CALLAZA.BANKA
                 // exists; if the button creation fails, this value is not refreshed.
                 callaza_i_sNumOsdh = callaza_l_objSAP.DataSources.DBDataSources.Item("OITR").GetValue("ReconNum", 0);
             }
-            catch { }
+            catch { callaza_l_objSAP.Freeze(false); }
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace CALLAZA.BANKA
 
                     callaza_l_objSAP.Freeze(false);
                 }
-                catch { }
+                catch { callaza_l_objSAP.Freeze(false); }
             }
         }
 
