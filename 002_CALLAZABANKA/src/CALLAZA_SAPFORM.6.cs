@@ -267,6 +267,7 @@ namespace CALLAZA.BANKA {
                 }
             }
             catch {
+                frmSboForm.Freeze(false);
             }
         }
 
