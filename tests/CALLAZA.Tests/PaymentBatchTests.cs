@@ -5,10 +5,10 @@ using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 14: the payment batch overview (menu CALLAZA_KB_PrehlPlatNavrh: CALLAZA_FVPPLN, CALLAZA_FZPPLN, CALLAZA_FDPPLN)
+    /// <summary>The payment batch overview (menu CALLAZA_KB_PrehlPlatNavrh: CALLAZA_FVPPLN, CALLAZA_FZPPLN, CALLAZA_FDPPLN)
     /// and the payment-order history of a document (right-click menu 1296 on U_WELRILIO_BAmP of a client document form).</summary>
     [Collection("program")]
-    public class Issue14PaymentBatchTests
+    public class PaymentBatchTests
     {
         /// <summary>
         /// The company of issue 12's tests (<see cref="PaymentTestData.ProposalCompany"/>) and one batch paid through the proposal

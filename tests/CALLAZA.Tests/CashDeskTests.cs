@@ -5,9 +5,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 15: cash desks (FVPOKL/FDPOKL), cash vouchers on the client's payment forms 170/426, cash book and bank statement print, account-separator sync.</summary>
+    /// <summary>Cash desks (FVPOKL/FDPOKL), cash vouchers on the client's payment forms 170/426, cash book and bank statement print, account-separator sync.</summary>
     [Collection("program")]
-    public class Issue15CashDeskTests
+    public class CashDeskTests
     {
         private static T Spec<T>(SAPbouiCOM.Form f, string uid) { return (T)f.Items.Item(uid).Specific; }
 

@@ -8,9 +8,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 18: journal-entry import on the client's form 392 (module IMPD).</summary>
+    /// <summary>Journal-entry import on the client's form 392 (module IMPD).</summary>
     [Collection("program")]
-    public class Issue18JournalImportTests
+    public class JournalImportTests
     {
         /// <summary>Answers the program's own file dialog as a user does: types the path into its file name box and presses Open.</summary>
         internal static void AnswerFileDialog(string path)
@@ -60,9 +60,9 @@ namespace CALLAZA.Tests
         internal static void WaitFor(string text, int from, int seconds = 30)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!Issue18JournalImportTests.Out().Substring(from).Contains(text))
+            while (!JournalImportTests.Out().Substring(from).Contains(text))
             {
-                if (DateTime.Now > end) throw new TimeoutException("'" + text + "' did not show; output:\n" + Issue18JournalImportTests.Out().Substring(from));
+                if (DateTime.Now > end) throw new TimeoutException("'" + text + "' did not show; output:\n" + JournalImportTests.Out().Substring(from));
                 Thread.Sleep(100);
             }
         }
@@ -99,7 +99,7 @@ namespace CALLAZA.Tests
             using (ProgramHost h = Host(folder))
             try
             {
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 SAPbouiCOM.Form f = Import(h, csv);
                 WaitFor("written into the journal entry", from);
                 var m = (SAPbouiCOM.Matrix)f.Items.Item("76").Specific;
@@ -132,23 +132,23 @@ namespace CALLAZA.Tests
             using (ProgramHost h = Host(folder))
             try
             {
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 SAPbouiCOM.Form f = Import(h, date);
                 // the date of the first line goes to the header: the program shows why it cannot take it and writes nothing
                 WaitFor("[MessageBox] Year, Month, and Day", from);
                 var m = (SAPbouiCOM.Matrix)f.Items.Item("76").Specific;
                 Assert.Equal(1, m.RowCount);
                 Assert.Equal("", ((SAPbouiCOM.EditText)f.Items.Item("10").Specific).Value);
-                Assert.DoesNotContain("written into the journal entry", Issue18JournalImportTests.Out().Substring(from));
+                Assert.DoesNotContain("written into the journal entry", JournalImportTests.Out().Substring(from));
 
                 // the form is still empty: the next file goes into it; its second line's amount is no number
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BIMPD").Click());
                 AnswerFileDialog(amount);
                 WaitFor("12x", from);
                 Thread.Sleep(500);
                 Assert.Equal(1, m.RowCount);
-                Assert.DoesNotContain("written into the journal entry", Issue18JournalImportTests.Out().Substring(from));
+                Assert.DoesNotContain("written into the journal entry", JournalImportTests.Out().Substring(from));
             }
             finally { CancelFileDialogs(); }
         }
@@ -163,19 +163,19 @@ namespace CALLAZA.Tests
             using (ProgramHost h = Host(folder))
             try
             {
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 SAPbouiCOM.Form f = Import(h, csv);
                 WaitFor("The file was not imported: a line of it was refused.", from);
-                Assert.Contains("wrong number of fields", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("wrong number of fields", JournalImportTests.Out().Substring(from));
                 Assert.Equal(1, ((SAPbouiCOM.Matrix)f.Items.Item("76").Specific).RowCount);
-                Assert.DoesNotContain("written into the journal entry", Issue18JournalImportTests.Out().Substring(from));
+                Assert.DoesNotContain("written into the journal entry", JournalImportTests.Out().Substring(from));
             }
             finally { CancelFileDialogs(); }
         }
     }
-    /// <summary>Issue 18: reversal of a cash invoice with its payment on the client's form 60090 (module HOTP).</summary>
+    /// <summary>Reversal of a cash invoice with its payment on the client's form 60090 (module HOTP).</summary>
     [Collection("program")]
-    public class Issue18CashInvoiceReversalTests
+    public class CashInvoiceReversalTests
     {
         [Fact]
         public void Reversal_adds_the_corrective_invoice_and_the_outgoing_payment_through_a_second_connection_and_then_refuses_a_second_one()
@@ -199,22 +199,22 @@ namespace CALLAZA.Tests
 
                 SAPbouiCOM.Form f = null;
                 ProgramHost.Within(() => f = h.App.OpenClientForm("60090"));
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
-                Assert.Contains("users and passwords for the reversal are not set", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("users and passwords for the reversal are not set", JournalImportTests.Out().Substring(from));
 
                 // the settings form stores the users and the encrypted passwords under U_WELRILIO_SQLU/SQLP/SAPU/SAPP
                 var crypt = h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting;
                 h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_SQLU = 'sa', U_WELRILIO_SQLP = '" + crypt.CALLAZA_m_EncryptDataG("A", "sql-secret")
                     + "', U_WELRILIO_SAPU = 'storno', U_WELRILIO_SAPP = '" + crypt.CALLAZA_m_EncryptDataG("A", "sap-secret") + "'");
                 ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
                 SAPbouiCOM.Form get = h.Form("CALLAZA_FDGET");
                 Assert.Equal(1, get.PaneLevel);
                 ProgramHost.Within(() => get.Items.Item("CALLAZA_OPD").Click());   // the dates of the invoice and its payment
                 ProgramHost.Within(() => get.Items.Item("CALLAZA_BDO").Click());
-                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", JournalImportTests.Out().Substring(from));
 
                 DataTable inv = h.Query("SELECT DocEntry, DocNum, CardCode, DocTotal, DocDate, CANCELED, Comments, UserSign FROM OINV ORDER BY DocEntry");
                 Assert.Equal(2, inv.Rows.Count);
@@ -235,9 +235,9 @@ namespace CALLAZA.Tests
 
                 // the reversed invoice, shown again, cannot be reversed twice
                 ProgramHost.Within(() => h.App.ActivateMenuItem("1304"));
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
-                Assert.Contains("The invoice is already cancelled.", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("The invoice is already cancelled.", JournalImportTests.Out().Substring(from));
             }
         }
 
@@ -263,12 +263,12 @@ namespace CALLAZA.Tests
 
                 SAPbouiCOM.Form f = null;
                 ProgramHost.Within(() => f = h.App.OpenClientForm("60090"));
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => f.Items.Item("CALLAZA_BSTF").Click());
                 SAPbouiCOM.Form get = h.Form("CALLAZA_FDGET");
                 ProgramHost.Within(() => get.Items.Item("CALLAZA_OPD").Click());
                 ProgramHost.Within(() => get.Items.Item("CALLAZA_BDO").Click());
-                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("Outgoing payment created for the corrective invoice number: 2", JournalImportTests.Out().Substring(from));
 
                 // the outgoing payment pays the check back: its one check line, no empty check or card line
                 Assert.Equal(120.0, Convert.ToDouble(h.Query("SELECT DocTotal FROM OVPM").Rows[0][0]));
@@ -280,9 +280,9 @@ namespace CALLAZA.Tests
             }
         }
     }
-    /// <summary>Issue 18: bank-account verification (module OBU) against registers and a register web service served on this machine.</summary>
+    /// <summary>Bank-account verification (module OBU) against registers and a register web service served on this machine.</summary>
     [Collection("program")]
-    public class Issue18BankAccountVerificationTests
+    public class BankAccountVerificationTests
     {
         const string Ok = "SK3111000000002611111111", NotOk = "SK6909000000005022222222", Oud = "SK8181800000007000333333";
 
@@ -358,20 +358,20 @@ namespace CALLAZA.Tests
                 // no address of the registers in the settings: nothing is downloaded
                 h.Query("INSERT INTO \"@WELRILIO_BNAS\" (Code, Name, U_WELRILIO_OBUDL, U_WELRILIO_OBUWS) VALUES ('1', '1', '', '" + web.Url + "api/')");
                 ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
-                int from = Issue18JournalImportTests.Out().Length;
+                int from = JournalImportTests.Out().Length;
                 h.OpenMenu("CALLAZA_KB_HOBU");
-                Issue18JournalImportTests.WaitFor("CALLAZA_m_LoadBankAccountsFilesThread ::", from);
+                JournalImportTests.WaitFor("CALLAZA_m_LoadBankAccountsFilesThread ::", from);
                 Assert.Empty(web.Asked);
 
                 // the addresses of the registers and of the register web service, as the settings form stores them
                 h.Query("UPDATE \"@WELRILIO_BNAS\" SET U_WELRILIO_OBUDL = '" + web.Url + "'");
                 ProgramHost.Within(() => h.B.CALLAZA_p_Bussiness.m_GetAddOnSettings());
 
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 SAPbouiCOM.Application.QueueMessageBoxAnswer(1);   // download and verify
                 SAPbouiCOM.Application.QueueMessageBoxAnswer(1);   // write the log
                 h.OpenMenu("CALLAZA_KB_HOBU");
-                Issue18JournalImportTests.WaitFor("Special accounts added: 1", from, 60);
+                JournalImportTests.WaitFor("Special accounts added: 1", from, 60);
                 Assert.Equal(Ok + ":Y::1100 " + NotOk + ":N::0900 " + Oud + ":Y:OUD:8180", Flags(h));
                 Assert.Contains("ds_dph_iban.zip", web.Asked);
                 // the log the user asked for (written once the box is answered)
@@ -391,13 +391,13 @@ namespace CALLAZA.Tests
                 // the partner's form: verified today already, then (a day later) checked against the web service
                 SAPbouiCOM.Form bp = null;
                 ProgramHost.Within(() => { h.App.ActivateMenuItem("2561"); bp = h.Form("134"); ((SAPbouiCOM.EditText)bp.Items.Item("5").Specific).Value = "S001"; bp.Items.Item("1").Click(); });
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => bp.Items.Item("CALLAZA_BOBUKB").Click());
-                Assert.Contains("already verified today", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("already verified today", JournalImportTests.Out().Substring(from));
                 h.Query("UPDATE OCRB SET U_CALLAZA_DOV = '20261201'");
-                from = Issue18JournalImportTests.Out().Length;
+                from = JournalImportTests.Out().Length;
                 ProgramHost.Within(() => bp.Items.Item("CALLAZA_BOBUKB").Click());
-                Assert.Contains("Accounts checked: 2, registered: 1, not registered: 1.", Issue18JournalImportTests.Out().Substring(from));
+                Assert.Contains("Accounts checked: 2, registered: 1, not registered: 1.", JournalImportTests.Out().Substring(from));
                 Assert.Equal(Ok + ":N::1100 " + NotOk + ":Y::0900 " + Oud + ":Y:OUD:8180", Flags(h));
                 Assert.Contains("api/ds_dph_iban/search?page=1&column=ic_dph&search=SK2020000099", web.Asked);
             }

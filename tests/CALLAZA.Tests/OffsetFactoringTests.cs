@@ -6,9 +6,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 16: offsets (module ZAP), factoring (module FAKTOR) and the report of returned factoring documents.</summary>
+    /// <summary>Offsets (module ZAP), factoring (module FAKTOR) and the report of returned factoring documents.</summary>
     [Collection("program")]
-    public class Issue16OffsetFactoringTests
+    public class OffsetFactoringTests
     {
         /// <summary>Two partners (a customer and a supplier) with one open journal line each, of opposite sign.</summary>
         private static void TwoPartnersWithOpenLines(ProgramHost h)

@@ -7,9 +7,9 @@ using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 13: the direct payment order (CALLAZA_FVPZP, CALLAZA_FDPZP) and payment orders from prepared payments (CALLAZA_FVPPL, CALLAZA_FDPPL) to the bank file.</summary>
+    /// <summary>The direct payment order (CALLAZA_FVPZP, CALLAZA_FDPZP) and payment orders from prepared payments (CALLAZA_FVPPL, CALLAZA_FDPPL) to the bank file.</summary>
     [Collection("program")]
-    public class Issue13DirectAndPreparedPaymentTests
+    public class DirectAndPreparedPaymentTests
     {
         /// <summary>
         /// A company with settings of the segment (no payment advices), the banks, the payment method PRIKAZ with its bank-file settings

@@ -4,10 +4,10 @@ using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 11: the segment's settings (CALLAZA_FDNAS), the bank file of a payment method (client form 505, CALLAZA_FDSPPL)
+    /// <summary>The segment's settings (CALLAZA_FDNAS), the bank file of a payment method (client form 505, CALLAZA_FDSPPL)
     /// and the payment definitions code list PYM (CALLAZA_FZCIS / CALLAZA_FDCIS), each from its start on an activated database.</summary>
     [Collection("program")]
-    public class Issue11BankSettingsTests
+    public class BankSettingsTests
     {
         private static string Scalar(ProgramHost h, string sql)
         {

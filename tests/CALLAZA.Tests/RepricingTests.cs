@@ -5,9 +5,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 17: repricing (module PREC), form CALLAZA_FDPREC on the user object WELRILIO_BPREC/BPREC1, from its menus.</summary>
+    /// <summary>Repricing (module PREC), form CALLAZA_FDPREC on the user object WELRILIO_BPREC/BPREC1, from its menus.</summary>
     [Collection("program")]
-    public class Issue17RepricingTests
+    public class RepricingTests
     {
         private static SAPbouiCOM.Matrix M(SAPbouiCOM.Form f, string uid = "CALLAZA_MRIAD") { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
         private static string Cell(SAPbouiCOM.Matrix m, string col, int row) { return ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value; }

@@ -7,9 +7,9 @@ using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 12: the payment proposal (menu CALLAZA_KB_PlatNavrh, forms CALLAZA_FVPLN and CALLAZA_FDPLN) to the bank file.</summary>
+    /// <summary>The payment proposal (menu CALLAZA_KB_PlatNavrh, forms CALLAZA_FVPLN and CALLAZA_FDPLN) to the bank file.</summary>
     [Collection("program")]
-    public class Issue12PaymentProposalTests
+    public class PaymentProposalTests
     {
         private static int Count(ProgramHost h, string where) { return PaymentTestData.Count(h, "@WELRILIO_BABO1", where); }
 

@@ -6,9 +6,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 17: price-list editing (module CENSPEC) from the client's price lists (155) and selection criteria (608).</summary>
+    /// <summary>Price-list editing (module CENSPEC) from the client's price lists (155) and selection criteria (608).</summary>
     [Collection("program")]
-    public class Issue17PriceListTests
+    public class PriceListTests
     {
         private static SAPbouiCOM.Matrix M(SAPbouiCOM.Form f, string uid) { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
 

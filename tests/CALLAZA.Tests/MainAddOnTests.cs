@@ -6,9 +6,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 19: the main add-on's licence, settings, database and language jobs, each from its menu.</summary>
+    /// <summary>The main add-on's licence, settings, database and language jobs, each from its menu.</summary>
     [Collection("program")]
-    public class Issue19MainAddOnTests
+    public class MainAddOnTests
     {
         private static string V(SAPbouiCOM.Form f, string uid)
         {
