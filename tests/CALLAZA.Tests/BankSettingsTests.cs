@@ -195,7 +195,7 @@ namespace CALLAZA.Tests
                 Assert.Equal("sql-secret", h.B.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", t.Rows[0][6].ToString()));
                 Assert.Equal(dir + "\\", h.B.CALLAZA_p_ReportsDirectoryPath);
                 Assert.Equal("PRIKAZ", h.B.CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_PPDPM"].ToString());
-                // issue 27: a second change saved in the same form on a new database is not refused; the passwords still decrypt to what was typed
+                // A second change saved in the same form on a new database is not refused; the passwords still decrypt to what was typed
                 int from = ProgramHost.Output.ToString().Length;
                 ProgramHost.Within(() => { Type(f, "CALLAZA_EZDS", "4"); f.Items.Item("1").Click(); });
                 Assert.DoesNotContain("[MessageBox]", Since(from));
@@ -217,7 +217,7 @@ namespace CALLAZA.Tests
             }
         }
 
-        /// <summary>Issue 22: each folder's switches (check boxes CALLAZA_H...) and values (edits), with the column the segment reads.</summary>
+        /// <summary>Each folder's switches (check boxes CALLAZA_H...) and values (edits), with the column the segment reads.</summary>
         private static readonly (string folder, string[] switches, string[] values)[] Settings =
         {
             ("CALLAZA_FPLPR", new[] { "TAS", "PNAK", "PPDTA", "PPDTP", "PPDVF", "PPDZP", "PPDS", "PZD", "PD", "DP", "JE", "JEX", "ZPPD" }, new[] { "AVI1", "AVI2", "AVI", "OBUDL", "OBUWS" }),

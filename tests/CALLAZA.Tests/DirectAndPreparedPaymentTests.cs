@@ -55,7 +55,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Direct_payment_from_its_menu_writes_the_bank_file_of_the_entered_lines()
         {
-            string outDir = NewDir("i13");
+            string outDir = NewDir("payment");
             using (ProgramHost h = Company(outDir))
             {
                 SAPbouiCOM.Form d = OpenDirectPayment(h);
@@ -98,7 +98,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Prepared_payments_from_their_menu_go_to_the_bank_file_and_are_marked_done()
         {
-            string outDir = NewDir("i13");
+            string outDir = NewDir("payment");
             using (ProgramHost h = Company(outDir, "PRIPRPL"))
             {
                 Assert.Equal(1, Count(h, "OUDO", "\"Code\" = 'WELRILIO_BPPL' AND \"TableName\" = 'WELRILIO_BPPL'"));
@@ -153,7 +153,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Direct_payment_line_with_an_IBAN_not_in_the_register_is_reported_and_not_paid_when_refused()
         {
-            string outDir = NewDir("i13");
+            string outDir = NewDir("payment");
             using (ProgramHost h = Company(outDir))
             {
                 // a foreign-payment method (format G02, currency type Z); the partner's IBAN differs from the one the register of published accounts holds for his VAT number

@@ -11,7 +11,7 @@ namespace CALLAZA.Tests
     public class PaymentBatchTests
     {
         /// <summary>
-        /// The company of issue 12's tests (<see cref="PaymentTestData.ProposalCompany"/>) and one batch paid through the proposal
+        /// The company of the payment proposal tests (<see cref="PaymentTestData.ProposalCompany"/>) and one batch paid through the proposal
         /// (menu CALLAZA_KB_PlatNavrh, all documents, OK): batch 1 with both invoices.
         /// </summary>
         private static ProgramHost PaidBatch(string outDir)
@@ -42,7 +42,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Overview_lists_the_batch_shows_its_lines_and_its_storno_offers_the_documents_again()
         {
-            string outDir = NewDir("i14");
+            string outDir = NewDir("batch");
             using (ProgramHost h = PaidBatch(outDir))
             {
                 // the batches sent to the bank: batch 1, two rows, its total
@@ -89,7 +89,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Overview_needs_a_criterion_and_a_chosen_batch_storno_can_be_declined_order_reprinted_advices_only_of_a_grouped_batch()
         {
-            string outDir = NewDir("i14");
+            string outDir = NewDir("batch");
             using (ProgramHost h = PaidBatch(outDir))
             {
                 // no criterion at all: refused, no list
@@ -180,7 +180,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void History_of_a_paid_invoice_names_its_batch_an_unpaid_one_shows_nothing_a_cancelled_batch_is_named_so()
         {
-            string outDir = NewDir("i14");
+            string outDir = NewDir("batch");
             using (ProgramHost h = PaidBatch(outDir))
             {
                 Invoice(h, 3, "S001", 20);

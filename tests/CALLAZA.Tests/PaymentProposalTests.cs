@@ -16,7 +16,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Proposal_from_its_menu_writes_the_bank_file_stores_the_batch_and_marks_the_documents()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);
@@ -46,7 +46,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void No_to_the_unpayable_documents_creates_no_bank_order()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // the first document's variable symbol is corrected (cut at the slash), the second one cannot be paid
@@ -76,7 +76,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Foreign_CDF_file_writes_no_charge_code_for_a_payment_without_one()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 Bank(h, "0100", "Komercni banka", "CZ", 2, "KOMBCZPP");
@@ -94,7 +94,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Two_documents_ticked_in_the_list_show_their_sum()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 SAPbouiCOM.Matrix m = ProposedDocuments(h);
@@ -111,7 +111,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Proposal_filtered_by_one_supplier_group_offers_only_that_groups_documents()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // the second supplier in a group of its own
@@ -171,7 +171,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Preliminary_batch_is_saved_reloaded_from_its_list_deleted_or_paid()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // saved as preliminary (status 8): no file, no document marked
@@ -228,7 +228,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Payment_date_in_the_past_is_refused_grouped_payments_are_one_per_partner_in_every_format()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // a company with branches; the third invoice (of the first supplier) is of the first branch, the others of the second
@@ -316,7 +316,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Documents_are_sorted_in_the_sort_dialog_the_sorting_is_saved_by_name_and_chosen_again()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);

@@ -7,17 +7,17 @@ using Xunit;
 namespace CALLAZA.Tests
 {
     /// <summary>
-    /// The company data and steps the payment tests (issues 11 to 14) share: banks, payment methods with their bank-file settings
-    /// (OPYM fields of issue 11, set by SQL), PYM definitions, suppliers with bank accounts, open A/P invoices, the proposal.
+    /// The company data and steps the payment tests share: banks, payment methods with their bank-file settings
+    /// (OPYM fields, set by SQL), PYM definitions, suppliers with bank accounts, open A/P invoices, the proposal.
     /// </summary>
     internal static class PaymentTestData
     {
         internal static string Tomorrow { get { return DateTime.Today.AddDays(1).ToString("yyyyMMdd"); } }
 
         /// <summary>A new empty folder for the bank files (<see cref="DeleteDir"/> removes it).</summary>
-        internal static string NewDir(string issue)
+        internal static string NewDir(string prefix)
         {
-            string outDir = Path.Combine(Path.GetTempPath(), "callaza_" + issue + "_" + Guid.NewGuid().ToString("N"));
+            string outDir = Path.Combine(Path.GetTempPath(), "callaza_" + prefix + "_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
             return outDir;
         }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 7: the program's own start, as the README starts it, on a new company database.</summary>
+    /// <summary>The program's own start, as the README starts it, on a new company database.</summary>
     public class ProgramStartTests
     {
         [Fact]
@@ -36,7 +36,7 @@ namespace CALLAZA.Tests
         }
     }
 
-    /// <summary>Issue 7: the main add-on built as Main does, behind the gate (test mode of the test's own start-up folder).</summary>
+    /// <summary>The main add-on built as Main does, behind the gate (test mode of the test's own start-up folder).</summary>
     [Collection("program")]
     public class ProgramBehindGateTests
     {
@@ -62,7 +62,7 @@ namespace CALLAZA.Tests
         }
     }
 
-    /// <summary>Issue 8: the segment BANKA built as Main does, behind the gate, on a database where the program's own upgrade and activation ran.</summary>
+    /// <summary>The segment BANKA built as Main does, behind the gate, on a database where the program's own upgrade and activation ran.</summary>
     [Collection("program")]
     public class SegmentTests
     {

@@ -144,7 +144,7 @@ INSERT INTO CINF VALUES ('N', 'SK', 1000110);
 CREATE TABLE OCFL (ObjectName nvarchar(20) PRIMARY KEY);
 CREATE TABLE CFL1 (ObjectName nvarchar(20), LineNum int, FieldNo nvarchar(50), DispName nvarchar(100), ShowType char(1), VisIndex int, PRIMARY KEY (ObjectName, LineNum));
 
--- Cash desk (issue 15): payment-on-account lines of incoming/outgoing payments, dimensions, distribution rules, period indicator
+-- Cash desk: payment-on-account lines of incoming/outgoing payments, dimensions, distribution rules, period indicator
 CREATE TABLE RCT4 (DocNum int, LineId int, AcctCode nvarchar(15), AcctName nvarchar(100), Descrip nvarchar(254), SumApplied float, AppliedFC float,
   VatGroup nvarchar(8), GrossAmnt float, OcrCode nvarchar(8), OcrCode2 nvarchar(8), OcrCode3 nvarchar(8), OcrCode4 nvarchar(8), OcrCode5 nvarchar(8), Project nvarchar(20),
   PRIMARY KEY (DocNum, LineId));
@@ -158,7 +158,7 @@ ALTER TABLE OFPR ADD COLUMN Indicator nvarchar(10) DEFAULT 'Default';
 ALTER TABLE OCRD ADD COLUMN Block nvarchar(100);
 ALTER TABLE OITM ADD COLUMN CardCode nvarchar(15);
 ALTER TABLE OITM ADD COLUMN FrgnName nvarchar(100);
--- Issue 12 (payment proposal): the installment tables and the documents whose payment-order fields the finished batch marks
+-- Payment proposal: the installment tables and the documents whose payment-order fields the finished batch marks
 CREATE TABLE PCH6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
 CREATE TABLE DRF6 (DocEntry int, InstlmntID int, DueDate datetime, InsTotal float, InsTotalFC float, PaidToDate float, PaidFC float, PRIMARY KEY (DocEntry, InstlmntID));
 CREATE TABLE OCPI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), DocCur nvarchar(3), DocTotal float, PaidToDate float, DocStatus char(1));
@@ -167,7 +167,7 @@ CREATE TABLE OCSI (DocEntry int PRIMARY KEY, DocNum int, CardCode nvarchar(15), 
 ALTER TABLE OINV ADD COLUMN CtlAccount nvarchar(15);
 CREATE TABLE OPDT (TextCode nvarchar(20) PRIMARY KEY, Text ntext);
 
--- Issue 14: the draft key of the marketing documents (OINV and its copies), read by the payment-order history of a document
+-- Payment batches: the draft key of the marketing documents (OINV and its copies), read by the payment-order history of a document
 ALTER TABLE OINV ADD COLUMN draftKey int;
 -- Journal-entry import (multi-dimension settings of the company, dimensions) and reversal of a cash invoice (its payment)
 ALTER TABLE OADM ADD COLUMN UseMltDims char(1);
