@@ -24,7 +24,6 @@ namespace CALLAZA.BANKA
 				int callaza_l_iRecordCountTotal = 0;
 				string callaza_l_sDateSQL;
 				string text;
-				DataTable dataTable = new DataTable();
 				DataTable dataTable2 = new DataTable();
 				if (callaza_a_bGroupPayments)
 				{
@@ -47,7 +46,7 @@ namespace CALLAZA.BANKA
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text2);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
-					result = bool.Parse(bool.FalseString);
+					result = false;
 					return result;
 				}
 				// Gets the next free file name for the series; on failure nothing has been written
@@ -252,7 +251,7 @@ namespace CALLAZA.BANKA
 				// Made read-only once complete, so a finished payment file is not edited by
 				// mistake before upload.
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
-				result = bool.Parse(bool.TrueString);
+				result = true;
 			}
 			catch (Exception ex)
 			{
@@ -317,7 +316,7 @@ namespace CALLAZA.BANKA
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
-					result = bool.Parse(bool.FalseString);
+					result = false;
 					return result;
 				}
 				if (!this.CALLAZA_m_GetNextFileNameDB(callaza_a_sStrOut, callaza_a_sPathOut, callaza_a_sFileName, callaza_a_sExt, callaza_a_iLength, callaza_a_sSeries, out callaza_a_sFileName))
@@ -340,7 +339,7 @@ namespace CALLAZA.BANKA
 					num++;
 					// The amount is converted to whole hundredths, for example 123.45 becomes
 					// 12345; the running total is an int, so very large batch totals overflow.
-					num2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * (decimal)100, 0));
+					num2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * 100, 0));
 					num3 += num2;
 					input = "11";
 					string text = input;
@@ -396,7 +395,7 @@ namespace CALLAZA.BANKA
 				streamWriter.Flush();
 				streamWriter.Close();
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
-				result = bool.Parse(bool.TrueString);
+				result = true;
 			}
 			catch (Exception ex)
 			{
@@ -457,7 +456,7 @@ namespace CALLAZA.BANKA
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text2);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
-					result = bool.Parse(bool.FalseString);
+					result = false;
 					return result;
 				}
 				if (!this.CALLAZA_m_GetNextFileNameDB(callaza_a_sStrOut, callaza_a_sPathOut, callaza_a_sFileName, callaza_a_sExt, callaza_a_iLength, callaza_a_sSeries, out callaza_a_sFileName))
@@ -496,7 +495,7 @@ namespace CALLAZA.BANKA
 					input = text + text2;
 					streamWriter.WriteLine(input);
 					text = "06:";
-					text2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * (decimal)100, 0)).ToString();
+					text2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * 100, 0)).ToString();
 					input = text + text2;
 					streamWriter.WriteLine(input);
 					text = "07:";
@@ -650,7 +649,7 @@ namespace CALLAZA.BANKA
 				streamWriter.Flush();
 				streamWriter.Close();
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
-				result = bool.Parse(bool.TrueString);
+				result = true;
 			}
 			catch (Exception ex)
 			{
