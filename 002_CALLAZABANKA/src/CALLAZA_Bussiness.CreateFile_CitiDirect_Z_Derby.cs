@@ -13,7 +13,7 @@ namespace CALLAZA.BANKA
 		{
 			bool result = false;
 			callaza_a_sOutputFile = "";
-			StreamWriter streamWriter = null;
+			StreamWriter callaza_l_swFile = null;
 			// The extension passed in is always replaced, so this format is written as .IMP
 			// whatever the caller supplies; the file-name lookup and the delete on failure both
 			// use this value.
@@ -24,25 +24,25 @@ namespace CALLAZA.BANKA
 				int callaza_l_iRecordCountTotal = 0;
 				string callaza_l_sDateSQL;
 				string text;
-				DataTable dataTable2 = new DataTable();
+				DataTable callaza_l_dtPayments = new DataTable();
 				if (callaza_a_bGroupPayments)
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "1");
-					dataTable2 = this.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = this.CALLAZA_m_GetDataTable(input);
 				}
 				else
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "0");
-					dataTable2 = this.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = this.CALLAZA_m_GetDataTable(input);
 				}
 				// A single-row, single-column result named ERR is an error code from the query
 				// rather than payment data; it is turned into a localized message and no file is
 				// created.
-				if (dataTable2 != null && dataTable2.Rows.Count == 1 && dataTable2.Columns.Count == 1 && dataTable2.Columns[0].ColumnName == "ERR")
+				if (callaza_l_dtPayments != null && callaza_l_dtPayments.Rows.Count == 1 && callaza_l_dtPayments.Columns.Count == 1 && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
 				{
-					string text2 = dataTable2.Rows[0][0].ToString();
+					string text2 = callaza_l_dtPayments.Rows[0][0].ToString();
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text2);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
@@ -58,196 +58,196 @@ namespace CALLAZA.BANKA
 				string text3 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
 				// The file is written as ASCII, so any character outside that range is replaced by
 				// the encoder; text fields pass through CALLAZA_m_PrekodujRetazec before writing.
-				streamWriter = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
+				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
 				callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
-				Hashtable hashtable = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+				Hashtable callaza_l_htMyBank = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 				// Each payment is a block of alternating lines, a numeric tag followed by its
 				// value, and the block ends with "-1".
-				foreach (DataRow dataRow in dataTable2.Rows)
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows)
 				{
 					callaza_l_iRecordCountTotal++;
-					Hashtable callaza_a_htCardInfo = this.CALLAZA_m_GetBPInfo(dataRow["CardCode"].ToString());
-					Hashtable hashtable2 = this.CALLAZA_m_GetBPBankInfo(dataRow);
+					Hashtable callaza_a_htCardInfo = this.CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
+					Hashtable callaza_l_htBPBank = this.CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 					text = "0";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "CITIBANK BRATISLAVA";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "1";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "TT";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "3";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					// Pad then cut caps the value at 16 characters without throwing on short
 					// input; Trim then drops the padding, so short codes are written unpadded.
-					input = dataRow["CardCode"].ToString().PadRight(16, ' ').Substring(0, 16).Trim();
-					streamWriter.WriteLine(input);
+					input = callaza_l_drPayment["CardCode"].ToString().PadRight(16, ' ').Substring(0, 16).Trim();
+					callaza_l_swFile.WriteLine(input);
 					text = "4";
-					streamWriter.WriteLine(text);
-					input = dataRow["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(text);
+					input = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3);
+					callaza_l_swFile.WriteLine(input);
 					text = "5";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					// JPY amounts are written with no decimal places; every other currency uses
 					// two.
-					input = base.CALLAZA_m_TransformNumberToString(this.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()), (!(dataRow["DocCur"].ToString() == "JPY")) ? 2 : 0, false);
-					streamWriter.WriteLine(input);
+					input = base.CALLAZA_m_TransformNumberToString(this.CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()), (!(callaza_l_drPayment["DocCur"].ToString() == "JPY")) ? 2 : 0, false);
+					callaza_l_swFile.WriteLine(input);
 					text = "6";
-					streamWriter.WriteLine(text);
-					callaza_l_sDateSQL = dataRow["DueDate"].ToString();
+					callaza_l_swFile.WriteLine(text);
+					callaza_l_sDateSQL = callaza_l_drPayment["DueDate"].ToString();
 					// DueDate is read as yyyyMMdd and rewritten as dd/MM/yy, for example 20240315
 					// becomes 15/03/24; a value shorter than 8 characters throws and fails the
 					// whole batch.
 					input = callaza_l_sDateSQL.Substring(6, 2) + "/" + callaza_l_sDateSQL.Substring(4, 2) + "/" + callaza_l_sDateSQL.Substring(2, 2);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "7";
-					streamWriter.WriteLine(text);
-					input = this.CALLAZA_m_GetAccountOnlyFromAccount(hashtable["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(text);
+					input = this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					callaza_l_swFile.WriteLine(input);
 					text = "8";
-					streamWriter.WriteLine(text);
-					input = dataRow["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(text);
+					input = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
+					callaza_l_swFile.WriteLine(input);
 					text = "9";
-					streamWriter.WriteLine(text);
-					callaza_l_sDateSQL = dataRow["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_swFile.WriteLine(text);
+					callaza_l_sDateSQL = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					// Tag 9 always takes four value lines: the name plus up to three address
 					// lines, with blank lines added for any missing ones.
-					int num = 1;
+					int callaza_l_iNameLines = 1;
 					callaza_l_sDateSQL = callaza_a_htCardInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
 					callaza_l_sDateSQL = callaza_a_htCardInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
 					callaza_l_sDateSQL = callaza_a_htCardInfo["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
 					// Pads with empty lines up to four so the next tag stays in a fixed place;
-					// with num 2 the loop writes lines 3 and 4.
-					if (num < 4)
+					// with callaza_l_iNameLines at 2 the loop writes lines 3 and 4.
+					if (callaza_l_iNameLines < 4)
 					{
-						for (int num2 = num + 1; num2 <= 4; num2++)
+						for (int callaza_l_iLine = callaza_l_iNameLines + 1; callaza_l_iLine <= 4; callaza_l_iLine++)
 						{
-							streamWriter.WriteLine("");
+							callaza_l_swFile.WriteLine("");
 						}
 					}
 					text = "10";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					// Unlike tag 9, the count starts at 0 because the bank name is itself
 					// optional, but the block is still padded to four lines.
-					num = 0;
-					callaza_l_sDateSQL = hashtable2["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_iNameLines = 0;
+					callaza_l_sDateSQL = callaza_l_htBPBank["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
-					callaza_l_sDateSQL = hashtable2["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_sDateSQL = callaza_l_htBPBank["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
-					callaza_l_sDateSQL = hashtable2["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_sDateSQL = callaza_l_htBPBank["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
-					callaza_l_sDateSQL = hashtable2["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_sDateSQL = callaza_l_htBPBank["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					if (callaza_l_sDateSQL != "")
 					{
 						input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-						streamWriter.WriteLine(input);
-						num++;
+						callaza_l_swFile.WriteLine(input);
+						callaza_l_iNameLines++;
 					}
-					if (num < 4)
+					if (callaza_l_iNameLines < 4)
 					{
-						for (int num3 = num + 1; num3 <= 4; num3++)
+						for (int callaza_l_iLine = callaza_l_iNameLines + 1; callaza_l_iLine <= 4; callaza_l_iLine++)
 						{
-							streamWriter.WriteLine("");
+							callaza_l_swFile.WriteLine("");
 						}
 					}
 					text = "11";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "N";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "13";
-					streamWriter.WriteLine(text);
-					input = dataRow["Charges"].ToString().PadRight(3, ' ').Substring(0, 3);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(text);
+					input = callaza_l_drPayment["Charges"].ToString().PadRight(3, ' ').Substring(0, 3);
+					callaza_l_swFile.WriteLine(input);
 					text = "15";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "4";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "16";
-					streamWriter.WriteLine(text);
-					input = dataRow["DocNum"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(text);
+					input = callaza_l_drPayment["DocNum"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_swFile.WriteLine(input);
 					text = "17";
-					streamWriter.WriteLine(text);
-					if (dataRow["Avizo"].ToString() != "")
+					callaza_l_swFile.WriteLine(text);
+					if (callaza_l_drPayment["Avizo"].ToString() != "")
 					{
-						input = dataRow["Avizo"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+						input = callaza_l_drPayment["Avizo"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					}
 					else
 					{
-						input = dataRow["VarSym"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+						input = callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					}
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "18";
-					streamWriter.WriteLine(text);
-					callaza_l_sDateSQL = dataRow["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					callaza_l_swFile.WriteLine(text);
+					callaza_l_sDateSQL = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "19";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "20";
-					streamWriter.WriteLine(text);
-					if (dataRow["ConsSym"].ToString() != "")
+					callaza_l_swFile.WriteLine(text);
+					if (callaza_l_drPayment["ConsSym"].ToString() != "")
 					{
 						// The code is padded to four digits and its last three are kept, for
 						// example "308" becomes "0308" and then "308", and "12345" becomes "234";
 						// without a code "120" is written.
-						input = dataRow["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3);
+						input = callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3);
 					}
 					else
 					{
 						input = "120";
 					}
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "21";
-					streamWriter.WriteLine(text);
+					callaza_l_swFile.WriteLine(text);
 					input = "IS";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "22";
-					streamWriter.WriteLine(text);
-					input = hashtable2["swift"].ToString().PadRight(11, ' ').Substring(0, 11).Trim();
-					streamWriter.WriteLine(input);
-					streamWriter.WriteLine("-1");
+					callaza_l_swFile.WriteLine(text);
+					input = callaza_l_htBPBank["swift"].ToString().PadRight(11, ' ').Substring(0, 11).Trim();
+					callaza_l_swFile.WriteLine(input);
+					callaza_l_swFile.WriteLine("-1");
 				}
-				streamWriter.Flush();
-				streamWriter.Close();
+				callaza_l_swFile.Flush();
+				callaza_l_swFile.Close();
 				// Made read-only once complete, so a finished payment file is not edited by
 				// mistake before upload.
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
@@ -257,11 +257,11 @@ namespace CALLAZA.BANKA
 			{
 				// Only when the writer exists is there a partial file to delete; the path is
 				// rebuilt because the exception may occur before callaza_a_sOutputFile is set.
-				if (streamWriter != null)
+				if (callaza_l_swFile != null)
 				{
 					try
 					{
-						streamWriter.Close();
+						callaza_l_swFile.Close();
 						File.Delete(callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt);
 					}
 					catch
@@ -290,29 +290,29 @@ namespace CALLAZA.BANKA
 		{
 			bool result = false;
 			callaza_a_sOutputFile = "";
-			StreamWriter streamWriter = null;
+			StreamWriter callaza_l_swFile = null;
 			string input;
 			try
 			{
-				int num = 0;
-				int num2;
-				int num3 = 0;
-				DataTable dataTable = new DataTable();
+				int callaza_l_iRecord = 0;
+				int callaza_l_iAmountCents;
+				int callaza_l_iTotalCents = 0;
+				DataTable callaza_l_dtPayments = new DataTable();
 				if (callaza_a_bGroupPayments)
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "1");
-					dataTable = base.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = base.CALLAZA_m_GetDataTable(input);
 				}
 				else
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "0");
-					dataTable = base.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = base.CALLAZA_m_GetDataTable(input);
 				}
-				if (dataTable != null && dataTable.Rows.Count == 1 && dataTable.Columns.Count == 1 && dataTable.Columns[0].ColumnName == "ERR")
+				if (callaza_l_dtPayments != null && callaza_l_dtPayments.Rows.Count == 1 && callaza_l_dtPayments.Columns.Count == 1 && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
 				{
-					string text = dataTable.Rows[0][0].ToString();
+					string text = callaza_l_dtPayments.Rows[0][0].ToString();
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
@@ -324,86 +324,86 @@ namespace CALLAZA.BANKA
 					return result;
 				}
 				string text2 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
-				streamWriter = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
+				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
 				callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
-				Hashtable hashtable = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+				Hashtable callaza_l_htMyBank = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 				// Header record: type 00, a fixed sequence 000001, today's date and the company
 				// name cut or padded to exactly 20 characters.
 				input = "00";
 				input += "000001";
 				input += this.CALLAZA_m_Date1To2(base.CALLAZA_m_GetCurrentDateForSQL(false), "", false);
 				input += this.CALLAZA_p_SboCompany.CompanyName.PadRight(20, ' ').Substring(0, 20);
-				streamWriter.WriteLine(input);
-				foreach (DataRow dataRow in dataTable.Rows)
+				callaza_l_swFile.WriteLine(input);
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows)
 				{
-					num++;
+					callaza_l_iRecord++;
 					// The amount is converted to whole hundredths, for example 123.45 becomes
 					// 12345; the running total is an int, so very large batch totals overflow.
-					num2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * 100, 0));
-					num3 += num2;
+					callaza_l_iAmountCents = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()) * 100, 0));
+					callaza_l_iTotalCents += callaza_l_iAmountCents;
 					input = "11";
 					string text = input;
 					// Each detail line has type 11, the due date and an 8-digit record number
 					// starting at 00000001.
-					input = text + this.CALLAZA_m_Date1To2(dataRow["DueDate"].ToString(), "", false) + num.ToString().PadLeft(8, '0');
+					input = text + this.CALLAZA_m_Date1To2(callaza_l_drPayment["DueDate"].ToString(), "", false) + callaza_l_iRecord.ToString().PadLeft(8, '0');
 					// Each account is written as a 6-digit prefix and a 10-digit number,
 					// zero-padded on the left, so the payer and payee fields are always 16
 					// characters.
-					text = this.CALLAZA_m_GetPrefixOnlyFromAccount(hashtable["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
-					text += this.CALLAZA_m_GetAccountOnlyFromAccount(hashtable["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					text = this.CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+					text += this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					input += text;
-					text = this.CALLAZA_m_GetPrefixOnlyFromAccount(dataRow["Account"].ToString()).PadLeft(6, '0').Substring(0, 6);
-					text += this.CALLAZA_m_GetAccountOnlyFromAccount(dataRow["Account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					text = this.CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_drPayment["Account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+					text += this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_drPayment["Account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					input += text;
 					// The bank code is written as 7 characters: "000" followed by the 4-digit
 					// code.
-					input = input + "000" + this.CALLAZA_m_GetPureBankCode(dataRow["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
-					input += num2.ToString().PadLeft(15, '0');
-					input += dataRow["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3);
+					input = input + "000" + this.CALLAZA_m_GetPureBankCode(callaza_l_drPayment["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
+					input += callaza_l_iAmountCents.ToString().PadLeft(15, '0');
+					input += callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3);
 					// The specific symbol fills two consecutive 10-digit fields.
-					input += dataRow["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
-					input += dataRow["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+					input += callaza_l_drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+					input += callaza_l_drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
 					// Avizo takes the place of the variable symbol when it is not empty; the same
 					// rule applies in the other two formats.
-					if (dataRow["Avizo"].ToString() != "")
+					if (callaza_l_drPayment["Avizo"].ToString() != "")
 					{
-						input += dataRow["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
+						input += callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
 					}
 					else
 					{
-						input += dataRow["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+						input += callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
 					}
-					input += dataRow["ConsSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+					input += callaza_l_drPayment["ConsSym"].ToString().PadLeft(10, '0').Substring(0, 10);
 					// The 20-character note field falls back to the document number when Pozn is
 					// empty.
-					if (dataRow["Pozn"].ToString() != "")
+					if (callaza_l_drPayment["Pozn"].ToString() != "")
 					{
-						input += dataRow["Pozn"].ToString().PadRight(20, ' ').Substring(0, 20);
+						input += callaza_l_drPayment["Pozn"].ToString().PadRight(20, ' ').Substring(0, 20);
 					}
 					else
 					{
-						input += dataRow["DocNum"].ToString().PadRight(20, ' ').Substring(0, 20);
+						input += callaza_l_drPayment["DocNum"].ToString().PadRight(20, ' ').Substring(0, 20);
 					}
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 				}
 				// Trailer record: type 51, the record count in 5 digits and the total in
 				// hundredths in 20 digits; more than 99999 records would widen the count field.
 				input = "51";
-				input += num.ToString().PadLeft(5, '0');
-				input += num3.ToString().PadLeft(20, '0');
-				streamWriter.WriteLine(input);
-				streamWriter.Flush();
-				streamWriter.Close();
+				input += callaza_l_iRecord.ToString().PadLeft(5, '0');
+				input += callaza_l_iTotalCents.ToString().PadLeft(20, '0');
+				callaza_l_swFile.WriteLine(input);
+				callaza_l_swFile.Flush();
+				callaza_l_swFile.Close();
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
 				result = true;
 			}
 			catch (Exception ex)
 			{
-				if (streamWriter != null)
+				if (callaza_l_swFile != null)
 				{
 					try
 					{
-						streamWriter.Close();
+						callaza_l_swFile.Close();
 						File.Delete(callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt);
 					}
 					catch
@@ -430,29 +430,29 @@ namespace CALLAZA.BANKA
 		{
 			bool result = false;
 			callaza_a_sOutputFile = "";
-			StreamWriter streamWriter = null;
+			StreamWriter callaza_l_swFile = null;
 			string input;
 			try
 			{
-				int num = 0;
+				int callaza_l_iRecord = 0;
 				string text;
 				string text2;
-				DataTable dataTable = new DataTable();
+				DataTable callaza_l_dtPayments = new DataTable();
 				if (callaza_a_bGroupPayments)
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "1");
-					dataTable = base.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = base.CALLAZA_m_GetDataTable(input);
 				}
 				else
 				{
 					input = this.callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 					input = input.Replace("callaza_parameter(Grouped)", "0");
-					dataTable = base.CALLAZA_m_GetDataTable(input);
+					callaza_l_dtPayments = base.CALLAZA_m_GetDataTable(input);
 				}
-				if (dataTable != null && dataTable.Rows.Count == 1 && dataTable.Columns.Count == 1 && dataTable.Columns[0].ColumnName == "ERR")
+				if (callaza_l_dtPayments != null && callaza_l_dtPayments.Rows.Count == 1 && callaza_l_dtPayments.Columns.Count == 1 && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
 				{
-					text2 = dataTable.Rows[0][0].ToString();
+					text2 = callaza_l_dtPayments.Rows[0][0].ToString();
 					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text2);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
@@ -464,200 +464,200 @@ namespace CALLAZA.BANKA
 					return result;
 				}
 				string text3 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
-				streamWriter = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
+				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
 				callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
-				Hashtable hashtable = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+				Hashtable callaza_l_htMyBank = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 				// Each payment is a block from "###" to "$$$" containing numbered "NN:" lines;
 				// empty fields still keep their tag line so numbering stays in order.
-				foreach (DataRow dataRow in dataTable.Rows)
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows)
 				{
-					num++;
-					Hashtable callaza_a_htCardInfo = this.CALLAZA_m_GetBPInfo(dataRow["CardCode"].ToString());
-					Hashtable hashtable2 = this.CALLAZA_m_GetBPBankInfo(dataRow);
+					callaza_l_iRecord++;
+					Hashtable callaza_a_htCardInfo = this.CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
+					Hashtable callaza_l_htBPBank = this.CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 					input = "###";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "01:" + "356";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "02:" + "www";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "03:";
 					// The reference is the current date without its first two characters followed
 					// by a 4-digit counter, so the counter widens after 9999 payments.
-					text2 = base.CALLAZA_m_GetCurrentDateForSQL(false).Substring(2) + num.ToString().PadLeft(4, '0');
+					text2 = base.CALLAZA_m_GetCurrentDateForSQL(false).Substring(2) + callaza_l_iRecord.ToString().PadLeft(4, '0');
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "04:";
-					text2 = this.CALLAZA_m_GetPrefixOnlyFromAccount(hashtable["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+					text2 = this.CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "05:";
-					text2 = this.CALLAZA_m_GetAccountOnlyFromAccount(hashtable["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					text2 = this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "06:";
-					text2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(dataRow["Amount"].ToString()) * 100, 0)).ToString();
+					text2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()) * 100, 0)).ToString();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "07:";
-					text2 = dataRow["DocCur"].ToString();
+					text2 = callaza_l_drPayment["DocCur"].ToString();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "08:";
-					text2 = dataRow["Charges"].ToString();
+					text2 = callaza_l_drPayment["Charges"].ToString();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "09:";
 					text2 = "";
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "10:" + "1";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "11:";
-					text2 = hashtable2["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_htBPBank["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "12:";
-					text2 = hashtable2["swift"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_htBPBank["swift"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "13:";
-					text2 = hashtable2["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_htBPBank["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "14:";
-					text2 = hashtable2["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_htBPBank["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "15:";
 					// Field 15 repeats the country code, cut to 2 characters and not trimmed, so
 					// an empty code becomes two spaces.
-					text2 = hashtable2["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2);
+					text2 = callaza_l_htBPBank["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2);
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "16:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "17:";
-					text2 = dataRow["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "18:";
 					text2 = callaza_a_htCardInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "19:";
 					text2 = callaza_a_htCardInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "20:";
 					text2 = callaza_a_htCardInfo["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "21:";
-					text2 = dataRow["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
+					text2 = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "22:";
-					text2 = ((!(dataRow["ConsSym"].ToString() != "")) ? "120" : dataRow["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3));
+					text2 = ((!(callaza_l_drPayment["ConsSym"].ToString() != "")) ? "120" : callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3));
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "23:";
 					// text2 is passed by ref and starts as the value left from field 22; whether
 					// the call replaces it is decided inside CALLAZA_m_GetAdminInfo.
 					this.CALLAZA_m_GetAdminInfo("PhoneNumber1", ref text2);
 					text2 = text2.PadRight(30, ' ').Substring(0, 30).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "24:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "25:";
 					text2 = ("ID/" + callaza_a_htCardInfo["id"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "26:";
-					text2 = ((!(dataRow["Avizo"].ToString() != "")) ? ("VS/" + dataRow["VarSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim() : ("VS/" + dataRow["Avizo"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim());
+					text2 = ((!(callaza_l_drPayment["Avizo"].ToString() != "")) ? ("VS/" + callaza_l_drPayment["VarSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim() : ("VS/" + callaza_l_drPayment["Avizo"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim());
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "27:";
-					text2 = ("SS/" + dataRow["SpecSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = ("SS/" + callaza_l_drPayment["SpecSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "28:";
-					text2 = dataRow["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "29:";
 					// Unlike the other formats, the due date here is converted with "." as the
 					// separator.
-					text2 = this.CALLAZA_m_Date1To2(dataRow["DueDate"].ToString(), ".", false);
+					text2 = this.CALLAZA_m_Date1To2(callaza_l_drPayment["DueDate"].ToString(), ".", false);
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "30:";
 					text2 = "0";
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "31:";
 					text2 = "0";
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "32:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "33:" + "0";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "34:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "35:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "36:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "37:";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "38:" + "0";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "39:" + "4";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "40:" + "0";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "41:";
-					text2 = dataRow["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+					text2 = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "42:";
 					text2 = callaza_a_htCardInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "43:";
 					text2 = callaza_a_htCardInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "44:";
 					text2 = callaza_a_htCardInfo["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "45:" + "1";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "46:";
 					text2 = "0";
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					text = "47:";
 					text2 = "0";
 					input = text + text2;
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 					input = "$$$";
-					streamWriter.WriteLine(input);
+					callaza_l_swFile.WriteLine(input);
 				}
-				streamWriter.Flush();
-				streamWriter.Close();
+				callaza_l_swFile.Flush();
+				callaza_l_swFile.Close();
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
 				result = true;
 			}
 			catch (Exception ex)
 			{
-				if (streamWriter != null)
+				if (callaza_l_swFile != null)
 				{
 					try
 					{
-						streamWriter.Close();
+						callaza_l_swFile.Close();
 						File.Delete(callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt);
 					}
 					catch
