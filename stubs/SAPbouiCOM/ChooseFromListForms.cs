@@ -17,7 +17,8 @@ namespace SAPbouiCOM
         static readonly Dictionary<string, string> s_formOfObject = new Dictionary<string, string> { { "73", "10072" } };
 
         sealed class Pending { public Form Caller; public string Item, Col, Cfl, Find; public int Row; public SD.DataTable Rows; }
-        static readonly Dictionary<string, Pending> s_open = new Dictionary<string, Pending>();
+        // keyed by the list form itself: a list left open by an earlier client keeps its entry apart from a later form with the same UID
+        static readonly Dictionary<Form, Pending> s_open = new Dictionary<Form, Pending>();
 
         internal static Form Open(Application app, Form f, string item, string col, int row)
         {
@@ -37,7 +38,7 @@ namespace SAPbouiCOM
                 foreach (Column c in m.Columns.List)
                     if (rows.Columns.Contains(c.UniqueID)) c.Values[m.RowCount - 1] = Fmt.FromDb(r[c.UniqueID]);
             }
-            s_open[list.UniqueID] = new Pending { Caller = f, Item = item, Col = col, Row = row, Cfl = cflUid, Rows = rows };
+            s_open[list] = new Pending { Caller = f, Item = item, Col = col, Row = row, Cfl = cflUid, Rows = rows };
             return list;
         }
 
@@ -57,14 +58,14 @@ namespace SAPbouiCOM
                     if (d.Fields.Has(c.UniqueID)) c.Values[m.RowCount - 1] = d.GetValue(c.UniqueID, i);
                 keys.Rows.Add(d.GetValue(keyField, i));
             }
-            s_open[list.UniqueID] = new Pending { Caller = f, Find = keyField, Rows = keys };
+            s_open[list] = new Pending { Caller = f, Find = keyField, Rows = keys };
             return true;
         }
 
         /// <summary>"1" on a list form: the selected rows are chosen (none selected: nothing happens).</summary>
         internal static bool PickSelected(Form list)
         {
-            if (!s_open.ContainsKey(list.UniqueID)) return false;
+            if (!s_open.ContainsKey(list)) return false;
             var m = (Matrix)list.Items.Item("7").Specific;
             Pick(list, m.Selection.OrderBy(x => x).ToArray());
             return true;
@@ -73,9 +74,9 @@ namespace SAPbouiCOM
         /// <summary>Closes the list form and returns the rows (1-based matrix rows) to the form that opened it.</summary>
         internal static bool Pick(Form list, int[] rows)
         {
-            if (!s_open.TryGetValue(list.UniqueID, out Pending p)) return false;
+            if (!s_open.TryGetValue(list, out Pending p)) return false;
             if (rows.Length == 0) return true;
-            s_open.Remove(list.UniqueID);
+            s_open.Remove(list);
             var sel = p.Rows.Clone();
             foreach (int r in rows) if (r >= 1 && r <= p.Rows.Rows.Count) sel.ImportRow(p.Rows.Rows[r - 1]);
             var app = list.App;
