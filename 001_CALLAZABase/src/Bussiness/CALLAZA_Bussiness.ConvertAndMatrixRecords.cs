@@ -15,65 +15,65 @@ namespace CALLAZA.Base.Bussiness
         /// </summary>
         public string CALLAZA_m_ConvertDateSapToSql(string callaza_a_sDate, string callaza_a_sOutputDateSeparator, TorneVoCOM.Company callaza_a_sboCompany)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
+            string callaza_l_sResult = "";
+            string callaza_l_sDay = "";
+            string callaza_l_sMonth = "";
+            string callaza_l_sYear = "";
             try
             {
                 if (callaza_a_sDate != "")
                 {
-                    string[] strArray;
-                    string str5;
-                    int num;
-                    string strDateFormat = this.CALLAZA_p_AddOn.CALLAZA_p_DateFormat;
+                    string[] callaza_l_asMonthNames;
+                    string callaza_l_sCulture;
+                    int callaza_l_iMonth;
+                    string callaza_l_sDateFormat = this.CALLAZA_p_AddOn.CALLAZA_p_DateFormat;
                     // char.Parse requires the configured separator to be exactly one character,
                     // otherwise it throws. Day and month are taken as typed, so "5.3.2024" yields
                     // "2024035" rather than a padded value.
-                    char[] chArray = new char[] { char.Parse(this.CALLAZA_p_AddOn.CALLAZA_p_DateSeparator) };
-                    string[] strArray2 = callaza_a_sDate.Split(chArray);
-                    switch (strDateFormat)
+                    char[] callaza_l_acSeparator = new char[] { char.Parse(this.CALLAZA_p_AddOn.CALLAZA_p_DateSeparator) };
+                    string[] callaza_l_asParts = callaza_a_sDate.Split(callaza_l_acSeparator);
+                    switch (callaza_l_sDateFormat)
                     {
                         case "dt_DDMMYY":
                         case "0":
-                            str2 = strArray2[0];
-                            str3 = strArray2[1];
+                            callaza_l_sDay = callaza_l_asParts[0];
+                            callaza_l_sMonth = callaza_l_asParts[1];
                             // Two-digit years are always placed in the 2000s, so "31.12.99"
                             // becomes year 2099, never 1999.
-                            str4 = "20" + strArray2[2];
+                            callaza_l_sYear = "20" + callaza_l_asParts[2];
                             break;
 
                         case "dt_DDMMCCYY":
                         case "1":
-                            str2 = strArray2[0];
-                            str3 = strArray2[1];
-                            str4 = strArray2[2];
+                            callaza_l_sDay = callaza_l_asParts[0];
+                            callaza_l_sMonth = callaza_l_asParts[1];
+                            callaza_l_sYear = callaza_l_asParts[2];
                             break;
 
                         case "dt_MMDDYY":
                         case "2":
-                            str2 = strArray2[1];
-                            str3 = strArray2[0];
-                            str4 = "20" + strArray2[2];
+                            callaza_l_sDay = callaza_l_asParts[1];
+                            callaza_l_sMonth = callaza_l_asParts[0];
+                            callaza_l_sYear = "20" + callaza_l_asParts[2];
                             break;
 
                         case "dt_MMDDCCYY":
                         case "3":
-                            str2 = strArray2[1];
-                            str3 = strArray2[0];
-                            str4 = strArray2[2];
+                            callaza_l_sDay = callaza_l_asParts[1];
+                            callaza_l_sMonth = callaza_l_asParts[0];
+                            callaza_l_sYear = callaza_l_asParts[2];
                             break;
 
                         case "dt_CCYYMMDD":
                         case "4":
-                            str2 = strArray2[2];
-                            str3 = strArray2[1];
-                            str4 = strArray2[0];
+                            callaza_l_sDay = callaza_l_asParts[2];
+                            callaza_l_sMonth = callaza_l_asParts[1];
+                            callaza_l_sYear = callaza_l_asParts[0];
                             break;
 
                         case "dt_DDMonthYYYY":
                         case "5":
-                            str2 = strArray2[0];
+                            callaza_l_sDay = callaza_l_asParts[0];
                             // The culture must match the client language because the month part is
                             // a spelled-out name. Any language not listed falls back to Slovak
                             // month names.
@@ -83,89 +83,89 @@ namespace CALLAZA.Base.Bussiness
                                 case BoLanguages.ln_English_Sg:
                                 case BoLanguages.ln_English_Gb:
                                 case BoLanguages.ln_English_Cy:
-                                    str5 = "en-US";
+                                    callaza_l_sCulture = "en-US";
                                     break;
 
                                 case BoLanguages.ln_Czech:
-                                    str5 = "cs-CZ";
+                                    callaza_l_sCulture = "cs-CZ";
                                     break;
 
                                 case BoLanguages.ln_Slovak:
-                                    str5 = "sk-SK";
+                                    callaza_l_sCulture = "sk-SK";
                                     break;
 
                                 default:
-                                    str5 = "sk-SK";
+                                    callaza_l_sCulture = "sk-SK";
                                     break;
                             }
-                            strArray = new CultureInfo(str5, false).DateTimeFormat.MonthNames;
+                            callaza_l_asMonthNames = new CultureInfo(callaza_l_sCulture, false).DateTimeFormat.MonthNames;
                             // MonthNames holds thirteen entries, the last empty, so a match yields
                             // 1..12 for a real month name. A miss gives 0, which triggers the
                             // case-insensitive retry below.
-                            num = Array.IndexOf<string>(strArray, strArray2[1]) + 1;
-                            if (num < 1)
+                            callaza_l_iMonth = Array.IndexOf<string>(callaza_l_asMonthNames, callaza_l_asParts[1]) + 1;
+                            if (callaza_l_iMonth < 1)
                             {
                                 // Upper-cases the culture's month names in place so that, for
                                 // example, "JANUARY" or "january" still matches after the second
                                 // lookup also upper-cases the input.
-                                for (int i = 0; i < strArray.Length; i++)
+                                for (int i = 0; i < callaza_l_asMonthNames.Length; i++)
                                 {
-                                    strArray.SetValue(strArray.GetValue(i).ToString().ToUpper(), i);
+                                    callaza_l_asMonthNames.SetValue(callaza_l_asMonthNames.GetValue(i).ToString().ToUpper(), i);
                                 }
-                                num = Array.IndexOf<string>(strArray, strArray2[1].ToUpper()) + 1;
+                                callaza_l_iMonth = Array.IndexOf<string>(callaza_l_asMonthNames, callaza_l_asParts[1].ToUpper()) + 1;
                             }
-                            // If neither lookup matched, num stays 0 and the month becomes "00",
+                            // If neither lookup matched, the month number stays 0 and the month becomes "00",
                             // which is passed on unchanged.
-                            str3 = num.ToString();
-                            if (str3.Length == 1)
+                            callaza_l_sMonth = callaza_l_iMonth.ToString();
+                            if (callaza_l_sMonth.Length == 1)
                             {
-                                str3 = "0" + str3;
+                                callaza_l_sMonth = "0" + callaza_l_sMonth;
                             }
-                            str4 = strArray2[2];
+                            callaza_l_sYear = callaza_l_asParts[2];
                             break;
                     }
                     // Output is year, month, day joined by the caller's separator. For example
                     // "05.03.24" in dt_DDMMYY with separator "" gives "20240305". An unrecognised
                     // format string leaves all parts empty and returns just the two separators.
-                    str = str4 + callaza_a_sOutputDateSeparator + str3 + callaza_a_sOutputDateSeparator + str2;
+                    callaza_l_sResult = callaza_l_sYear + callaza_a_sOutputDateSeparator + callaza_l_sMonth + callaza_a_sOutputDateSeparator + callaza_l_sDay;
                 }
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertDateSqlToDateTime_orig(string callaza_a_sDateYYYYMMDD)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
+            string callaza_l_sResult = "";
+            string callaza_l_sSeparator = "";
+            string callaza_l_sMonth = "";
+            string callaza_l_sDay = "";
+            string callaza_l_sYear = "";
+            string callaza_l_sMonthPart = "";
             try
             {
                 if (callaza_a_sDateYYYYMMDD != "")
                 {
-                    str2 = "/";
-                    string str7 = callaza_a_sDateYYYYMMDD.Substring(0, 4);
-                    str6 = callaza_a_sDateYYYYMMDD.Substring(4, 2);
-                    string str8 = callaza_a_sDateYYYYMMDD.Substring(6, 2);
-                    str3 = str6;
-                    str4 = str8;
-                    str5 = str7;
+                    callaza_l_sSeparator = "/";
+                    string callaza_l_sYearPart = callaza_a_sDateYYYYMMDD.Substring(0, 4);
+                    callaza_l_sMonthPart = callaza_a_sDateYYYYMMDD.Substring(4, 2);
+                    string callaza_l_sDayPart = callaza_a_sDateYYYYMMDD.Substring(6, 2);
+                    callaza_l_sMonth = callaza_l_sMonthPart;
+                    callaza_l_sDay = callaza_l_sDayPart;
+                    callaza_l_sYear = callaza_l_sYearPart;
                 }
                 // Always gives month/day/year with "/" whatever the client settings are. For
                 // example "20240305" becomes "03/05/2024". Empty input returns "//".
-                str = str3 + str2 + str4 + str2 + str5;
+                callaza_l_sResult = callaza_l_sMonth + callaza_l_sSeparator + callaza_l_sDay + callaza_l_sSeparator + callaza_l_sYear;
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         /// <summary>
@@ -174,61 +174,61 @@ namespace CALLAZA.Base.Bussiness
         /// </summary>
         public string CALLAZA_m_ConvertDateSqlToSap(string callaza_a_sDateYYYYMMDD)
         {
-            string str = "";
-            string strDateFormat = "";
-            string strDateSeparator = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
+            string callaza_l_sResult = "";
+            string callaza_l_sDateFormat = "";
+            string callaza_l_sDateSeparator = "";
+            string callaza_l_sFirst = "";
+            string callaza_l_sSecond = "";
+            string callaza_l_sThird = "";
+            string callaza_l_sDay = "";
+            string callaza_l_sMonth = "";
+            string callaza_l_sYear = "";
             try
             {
                 if (callaza_a_sDateYYYYMMDD != "")
                 {
-                    strDateFormat = this.CALLAZA_p_AddOn.CALLAZA_p_DateFormat;
-                    strDateSeparator = this.CALLAZA_p_AddOn.CALLAZA_p_DateSeparator;
-                    str7 = callaza_a_sDateYYYYMMDD.Substring(0, 4);
-                    str6 = callaza_a_sDateYYYYMMDD.Substring(4, 2);
-                    str5 = callaza_a_sDateYYYYMMDD.Substring(6, 2);
-                    switch (strDateFormat)
+                    callaza_l_sDateFormat = this.CALLAZA_p_AddOn.CALLAZA_p_DateFormat;
+                    callaza_l_sDateSeparator = this.CALLAZA_p_AddOn.CALLAZA_p_DateSeparator;
+                    callaza_l_sYear = callaza_a_sDateYYYYMMDD.Substring(0, 4);
+                    callaza_l_sMonth = callaza_a_sDateYYYYMMDD.Substring(4, 2);
+                    callaza_l_sDay = callaza_a_sDateYYYYMMDD.Substring(6, 2);
+                    switch (callaza_l_sDateFormat)
                     {
                         case "dt_DDMMYY":
                         case "0":
-                            str2 = str5;
-                            str3 = str6;
+                            callaza_l_sFirst = callaza_l_sDay;
+                            callaza_l_sSecond = callaza_l_sMonth;
                             // Two-digit formats keep only the last two year digits, so 2024
                             // becomes "24" and the century is lost.
-                            str4 = str7.Substring(2, 2);
+                            callaza_l_sThird = callaza_l_sYear.Substring(2, 2);
                             break;
 
                         case "dt_DDMMCCYY":
                         case "1":
-                            str2 = str5;
-                            str3 = str6;
-                            str4 = str7;
+                            callaza_l_sFirst = callaza_l_sDay;
+                            callaza_l_sSecond = callaza_l_sMonth;
+                            callaza_l_sThird = callaza_l_sYear;
                             break;
 
                         case "dt_MMDDYY":
                         case "2":
-                            str2 = str6;
-                            str3 = str5;
-                            str4 = str7.Substring(2, 2);
+                            callaza_l_sFirst = callaza_l_sMonth;
+                            callaza_l_sSecond = callaza_l_sDay;
+                            callaza_l_sThird = callaza_l_sYear.Substring(2, 2);
                             break;
 
                         case "dt_MMDDCCYY":
                         case "3":
-                            str2 = str6;
-                            str3 = str5;
-                            str4 = str7;
+                            callaza_l_sFirst = callaza_l_sMonth;
+                            callaza_l_sSecond = callaza_l_sDay;
+                            callaza_l_sThird = callaza_l_sYear;
                             break;
 
                         case "dt_CCYYMMDD":
                         case "4":
-                            str2 = str7;
-                            str3 = str6;
-                            str4 = str5;
+                            callaza_l_sFirst = callaza_l_sYear;
+                            callaza_l_sSecond = callaza_l_sMonth;
+                            callaza_l_sThird = callaza_l_sDay;
                             break;
 
                         case "dt_DDMonthYYYY":
@@ -238,35 +238,35 @@ namespace CALLAZA.Base.Bussiness
                         {
                             BoLanguages sboLanguage = this.CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Language;
                             string sCulture = ((sboLanguage == BoLanguages.ln_English) || (sboLanguage == BoLanguages.ln_English_Sg) || (sboLanguage == BoLanguages.ln_English_Gb) || (sboLanguage == BoLanguages.ln_English_Cy)) ? "en-US" : ((sboLanguage == BoLanguages.ln_Czech) ? "cs-CZ" : "sk-SK");
-                            str2 = str5;
-                            str3 = new CultureInfo(sCulture, false).DateTimeFormat.MonthNames[int.Parse(str6) - 1];
-                            str4 = str7;
+                            callaza_l_sFirst = callaza_l_sDay;
+                            callaza_l_sSecond = new CultureInfo(sCulture, false).DateTimeFormat.MonthNames[int.Parse(callaza_l_sMonth) - 1];
+                            callaza_l_sThird = callaza_l_sYear;
                             break;
                         }
                     }
                 }
                 // Runs even for empty input, so an empty date returns two separators, such as
                 // "..", and not an empty string.
-                str = str2 + strDateSeparator + str3 + strDateSeparator + str4;
+                callaza_l_sResult = callaza_l_sFirst + callaza_l_sDateSeparator + callaza_l_sSecond + callaza_l_sDateSeparator + callaza_l_sThird;
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertDateSqlToSqlSeparated(string callaza_a_sDateYYYYMMDD)
         {
-            string str = "";
-            string str2 = "-";
+            string callaza_l_sResult = "";
+            string callaza_l_sSeparator = "-";
             if (callaza_a_sDateYYYYMMDD != "")
             {
                 // For example "20240305" becomes "2024-03-05". Input shorter than eight characters
                 // throws.
-                str = callaza_a_sDateYYYYMMDD.Substring(0, 4) + str2 + callaza_a_sDateYYYYMMDD.Substring(4, 2) + str2 + callaza_a_sDateYYYYMMDD.Substring(6, 2);
+                callaza_l_sResult = callaza_a_sDateYYYYMMDD.Substring(0, 4) + callaza_l_sSeparator + callaza_a_sDateYYYYMMDD.Substring(4, 2) + callaza_l_sSeparator + callaza_a_sDateYYYYMMDD.Substring(6, 2);
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public System.DateTime CALLAZA_m_ConvertDateSapToDateTime(string callaza_a_sDate)
@@ -806,63 +806,63 @@ namespace CALLAZA.Base.Bussiness
 
         public string CALLAZA_m_ConvertTimeSapToSql(string callaza_a_sTime)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
+            string callaza_l_sTime = "";
+            string callaza_l_sTimeFormat = "";
+            string callaza_l_sMinutes = "";
             try
             {
                 if (callaza_a_sTime != "")
                 {
-                    str2 = this.CALLAZA_p_AddOn.CALLAZA_p_TimeFormat;
+                    callaza_l_sTimeFormat = this.CALLAZA_p_AddOn.CALLAZA_p_TimeFormat;
                     // Colons are dropped first, so "9:05" and "0905" are treated alike. In 24-hour
                     // mode "905" pads to "0905".
-                    str = callaza_a_sTime.Replace(":", "");
-                    switch (str2)
+                    callaza_l_sTime = callaza_a_sTime.Replace(":", "");
+                    switch (callaza_l_sTimeFormat)
                     {
                         case "tt_24H":
                         case "0":
-                            str = str.PadLeft(4, '0');
+                            callaza_l_sTime = callaza_l_sTime.PadLeft(4, '0');
                             break;
 
                         case "tt_12H":
                         case "1":
                         {
                             int index = 0;
-                            int num = 0;
+                            int callaza_l_iHours = 0;
                             // Only the first letter of the suffix is checked, so "AM" and "A" both
-                            // match. A lowercase "am" is not found, and then num stays 0 and the
+                            // match. A lowercase "am" is not found, and then the hour stays 0 and the
                             // result is "00".
-                            index = str.IndexOf("A");
+                            index = callaza_l_sTime.IndexOf("A");
                             if (index > -1)
                             {
-                                str = str.Substring(0, index).Trim();
-                                str = str.PadLeft(4, '0');
-                                num = int.Parse(str.Substring(0, 2));
-                                str3 = str.Substring(2, 2);
+                                callaza_l_sTime = callaza_l_sTime.Substring(0, index).Trim();
+                                callaza_l_sTime = callaza_l_sTime.PadLeft(4, '0');
+                                callaza_l_iHours = int.Parse(callaza_l_sTime.Substring(0, 2));
+                                callaza_l_sMinutes = callaza_l_sTime.Substring(2, 2);
                                 // 12 AM is midnight, so "12:30 AM" becomes "0030".
-                                if (num == 12)
+                                if (callaza_l_iHours == 12)
                                 {
-                                    num = 0;
+                                    callaza_l_iHours = 0;
                                 }
                             }
-                            index = str.IndexOf("P");
+                            index = callaza_l_sTime.IndexOf("P");
                             if (index > -1)
                             {
-                                str = str.Substring(0, index).Trim();
-                                str = str.PadLeft(4, '0');
-                                num = int.Parse(str.Substring(0, 2));
-                                str3 = str.Substring(2, 2);
+                                callaza_l_sTime = callaza_l_sTime.Substring(0, index).Trim();
+                                callaza_l_sTime = callaza_l_sTime.PadLeft(4, '0');
+                                callaza_l_iHours = int.Parse(callaza_l_sTime.Substring(0, 2));
+                                callaza_l_sMinutes = callaza_l_sTime.Substring(2, 2);
                                 // 12 PM stays 12 and other PM hours add twelve, so "1:15 PM"
                                 // becomes "1315".
-                                if (num < 12)
+                                if (callaza_l_iHours < 12)
                                 {
-                                    num += 12;
+                                    callaza_l_iHours += 12;
                                 }
                             }
                             // Hours are not zero-padded before the minutes are added. For example
                             // 5 AM gives "505", which the left pad then turns into "0505".
-                            str = num.ToString() + str3;
-                            str = str.PadLeft(4, '0');
+                            callaza_l_sTime = callaza_l_iHours.ToString() + callaza_l_sMinutes;
+                            callaza_l_sTime = callaza_l_sTime.PadLeft(4, '0');
                             break;
                         }
                     }
@@ -872,58 +872,58 @@ namespace CALLAZA.Base.Bussiness
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sTime;
         }
 
         public string CALLAZA_m_ConvertTimeSqlToSap(string callaza_a_sTimeHHMM)
         {
-            string str = "";
-            string str2 = "";
-            string strHours = "";
-            string strMinutes = "";
-            string str5 = ":";
-            string str6 = "";
+            string callaza_l_sResult = "";
+            string callaza_l_sTimeFormat = "";
+            string callaza_l_sHours = "";
+            string callaza_l_sMinutes = "";
+            string callaza_l_sSeparator = ":";
+            string callaza_l_sSuffix = "";
             try
             {
                 if (callaza_a_sTimeHHMM != "")
                 {
-                    str2 = this.CALLAZA_p_AddOn.CALLAZA_p_TimeFormat;
+                    callaza_l_sTimeFormat = this.CALLAZA_p_AddOn.CALLAZA_p_TimeFormat;
                     // Input must be at least four characters as HHMM, for example "0905". A
                     // shorter value throws.
-                    strHours = callaza_a_sTimeHHMM.Substring(0, 2);
-                    strMinutes = callaza_a_sTimeHHMM.Substring(2, 2);
-                    switch (str2)
+                    callaza_l_sHours = callaza_a_sTimeHHMM.Substring(0, 2);
+                    callaza_l_sMinutes = callaza_a_sTimeHHMM.Substring(2, 2);
+                    switch (callaza_l_sTimeFormat)
                     {
                         case "tt_24H":
                         case "0":
-                            str = strHours + str5 + strMinutes;
+                            callaza_l_sResult = callaza_l_sHours + callaza_l_sSeparator + callaza_l_sMinutes;
                             break;
 
                         case "tt_12H":
                         case "1":
                         {
-                            int num = int.Parse(strHours);
+                            int callaza_l_iHours = int.Parse(callaza_l_sHours);
                             // 24 is treated as midnight, not PM, so "2400" shows as "12:00AM". The
                             // AM/PM suffix follows without a space, and the hours are not padded,
                             // as in "9:05AM".
-                            if ((num >= 12) && (num != 24))
+                            if ((callaza_l_iHours >= 12) && (callaza_l_iHours != 24))
                             {
-                                if (num > 12)
+                                if (callaza_l_iHours > 12)
                                 {
-                                    num -= 12;
+                                    callaza_l_iHours -= 12;
                                 }
-                                str6 = "PM";
+                                callaza_l_sSuffix = "PM";
                             }
                             else
                             {
-                                if ((num == 0) || (num == 24))
+                                if ((callaza_l_iHours == 0) || (callaza_l_iHours == 24))
                                 {
-                                    num = 12;
+                                    callaza_l_iHours = 12;
                                 }
-                                str6 = "AM";
+                                callaza_l_sSuffix = "AM";
                             }
-                            strHours = num.ToString();
-                            str = strHours + str5 + strMinutes + str6;
+                            callaza_l_sHours = callaza_l_iHours.ToString();
+                            callaza_l_sResult = callaza_l_sHours + callaza_l_sSeparator + callaza_l_sMinutes + callaza_l_sSuffix;
                             break;
                         }
                     }
@@ -933,7 +933,7 @@ namespace CALLAZA.Base.Bussiness
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
     }
 }
