@@ -1500,7 +1500,7 @@ namespace CALLAZA.BANKA
                     dRozdil = Math.Round(dZaokrouhleno - dCastka, 4);//sec:15080 B1:15666422 
                 // If the difference is zero, nothing needs rounding; the method shows a status-bar
                 // message and leaves the matrix untouched.
-                if (dRozdil == (decimal)0)
+                if (dRozdil == 0m)
                 {
                     callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_01");// ref259
                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.StatusBar.SetText(callaza_i_sErrMsg, BoMessageTime.bmt_Medium, BoStatusBarMessageType.smt_Error);
@@ -1857,14 +1857,14 @@ namespace CALLAZA.BANKA
                         // Bias for rounding up to a tenth is 0.049. Example: 12.31 + 0.049 =
                         // 12.359, which rounds to 12.4. For 12.30 the sum is 12.349, which rounds
                         // back to 12.3.
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = ((decimal)4.9) / 100; break;
+                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 4.9m / 100; break;
                         // Bias for rounding down to a tenth is -0.049. Example: 12.39 - 0.049 =
                         // 12.341, which rounds to 12.3.
-                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(((decimal)4.9) / 100); break;
+                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(4.9m / 100); break;
                         case ZaokruhlitAko.Normal: ; break;
                     }
                     callaza_loc_dValue = callaza_loc_dValue + callaza_loc_dvol;
-                    callaza_loc_dValue = (decimal)Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
+                    callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
                     break;
 
                 case ZaokruhlitNa.Patdesiatniky: 
@@ -1874,8 +1874,8 @@ namespace CALLAZA.BANKA
                     int callaza_loc_iCell = (int)callaza_loc_dValue;
                     switch (callaza_a_ZaokruhlitAko)
                     {
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = ((decimal)24.9) / 100; break;
-                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(((decimal)24.9) / 100); break;
+                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 24.9m / 100; break;
+                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(24.9m / 100); break;
                         case ZaokruhlitAko.Normal:; break;
                     }
                     // This line reuses callaza_loc_dvol to hold the fraction plus the bias,
@@ -1886,17 +1886,17 @@ namespace CALLAZA.BANKA
                     // Bands: below 0.25 gives the whole part, 0.75 or more gives the next whole,
                     // anything else gives .50. With Normal: 7.24 gives 7, 7.25 gives 7.5, 7.75
                     // gives 8.
-                    if (callaza_loc_dvol < ((decimal)0.25))
+                    if (callaza_loc_dvol < 0.25m)
                     {
                         callaza_loc_dValue = callaza_loc_iCell;
                     }
-                    else if (callaza_loc_dvol >= ((decimal)0.75))
+                    else if (callaza_loc_dvol >= 0.75m)
                     {
-                        callaza_loc_dValue = callaza_loc_iCell + ((decimal)1.00);
+                        callaza_loc_dValue = callaza_loc_iCell + 1m;
                     }
                     else
                     {
-                        callaza_loc_dValue = callaza_loc_iCell + ((decimal)0.50);
+                        callaza_loc_dValue = callaza_loc_iCell + 0.5m;
                     }
 
                     break;
@@ -1908,19 +1908,19 @@ namespace CALLAZA.BANKA
                         // Bias for rounding up to a whole is 0.49. Example: 3.01 + 0.49 = 3.50,
                         // which rounds away from zero to 4. For 3.00 the sum is 3.49, which gives
                         // 3.
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = ((decimal)0.49); break;
+                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 0.49m; break;
                         case ZaokruhlitAko.Dole:  callaza_loc_dvol = Math.Floor(callaza_loc_dValue) - callaza_loc_dValue; break;
                         case ZaokruhlitAko.Normal:; break;
                     }
                     callaza_loc_dValue = callaza_loc_dValue + callaza_loc_dvol;
-                    callaza_loc_dValue = (decimal)Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
+                    callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
                     break;
             }
 
             // The final rounding to the totals accuracy is applied after every mode. If
             // TotalsAccuracy is smaller than the step's own decimals, this rounding coarsens the
             // result again.
-            callaza_loc_dValue = (decimal)Math.Round(callaza_loc_dValue, callaza_a_iDecimals, MidpointRounding.AwayFromZero);
+            callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_a_iDecimals, MidpointRounding.AwayFromZero);
 
             return callaza_loc_dValue;
         }

@@ -1307,7 +1307,7 @@ namespace CALLAZA.Base.AddOn
                         }
                         else
                         {
-                            m_return = (decimal)0;
+                            m_return = 0m;
                         }
                         break;
                     case callaza_enum_Parse.Double:
@@ -1318,7 +1318,7 @@ namespace CALLAZA.Base.AddOn
                         }
                         else
                         {
-                            m_return = (double)0;
+                            m_return = 0d;
                         }
                         break;
                     case callaza_enum_Parse.Float:
