@@ -915,15 +915,15 @@ namespace CALLAZA.BANKA
 										else
 										{
 											// zápis matice 
-											System.Data.DataTable dataTable = CALLAZA_p_Matrixes[callaza_i_sMatrix].CALLAZA_m_GetRecords();
-											if(dataTable.Rows.Count > 0)
+											System.Data.DataTable callaza_l_dtRecords = CALLAZA_p_Matrixes[callaza_i_sMatrix].CALLAZA_m_GetRecords();
+											if(callaza_l_dtRecords.Rows.Count > 0)
 											{
 												string callaza_t_sUDT;
 
-												foreach (DataRow callaza_a_sDataRow in dataTable.Rows)
+												foreach (DataRow callaza_l_drRecord in callaza_l_dtRecords.Rows)
 												{
 													// zapisují se pouze vyplněné řádky
-													if(callaza_a_sDataRow["CALLAZA_KPO"].ToString() != "")
+													if(callaza_l_drRecord["CALLAZA_KPO"].ToString() != "")
 													{
 														// The additive values are cleared for each row so
 														// values from the previous line are not written into
@@ -936,18 +936,18 @@ namespace CALLAZA.BANKA
 														callaza_l_sRecordResUpdate = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordEstablish(callaza_i_sUserTableNameLines, out callaza_t_sUDT, null, null);
 														if(!callaza_l_sRecordResUpdate.CALLAZA_p_IsError)
 														{
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KP", callaza_i_sUserTableNameLines, "U_KodPokl", callaza_a_sDataRow["CALLAZA_KP"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_TPO", callaza_i_sUserTableNameLines, "U_TypPokl", callaza_a_sDataRow["CALLAZA_TPO"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPO", callaza_i_sUserTableNameLines, "U_KodPoklOper", callaza_a_sDataRow["CALLAZA_KPO"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_NPO", callaza_i_sUserTableNameLines, "U_NazPoklO", callaza_a_sDataRow["CALLAZA_NPO"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_UPO", callaza_i_sUserTableNameLines, "U_UcetPO", callaza_a_sDataRow["CALLAZA_UPO"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KDPH", callaza_i_sUserTableNameLines, "U_KodDPH", callaza_a_sDataRow["CALLAZA_KDPH"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC", callaza_i_sUserTableNameLines, "U_ProfitCntr", callaza_a_sDataRow["CALLAZA_KPC"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC2", callaza_i_sUserTableNameLines, "U_ProfitCnt2", callaza_a_sDataRow["CALLAZA_KPC2"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC3", callaza_i_sUserTableNameLines, "U_ProfitCnt3", callaza_a_sDataRow["CALLAZA_KPC3"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC4", callaza_i_sUserTableNameLines, "U_ProfitCnt4", callaza_a_sDataRow["CALLAZA_KPC4"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC5", callaza_i_sUserTableNameLines, "U_ProfitCnt5", callaza_a_sDataRow["CALLAZA_KPC5"].ToString());
-															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPR", callaza_i_sUserTableNameLines, "U_Projekt", callaza_a_sDataRow["CALLAZA_KPR"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KP", callaza_i_sUserTableNameLines, "U_KodPokl", callaza_l_drRecord["CALLAZA_KP"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_TPO", callaza_i_sUserTableNameLines, "U_TypPokl", callaza_l_drRecord["CALLAZA_TPO"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPO", callaza_i_sUserTableNameLines, "U_KodPoklOper", callaza_l_drRecord["CALLAZA_KPO"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_NPO", callaza_i_sUserTableNameLines, "U_NazPoklO", callaza_l_drRecord["CALLAZA_NPO"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_UPO", callaza_i_sUserTableNameLines, "U_UcetPO", callaza_l_drRecord["CALLAZA_UPO"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KDPH", callaza_i_sUserTableNameLines, "U_KodDPH", callaza_l_drRecord["CALLAZA_KDPH"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC", callaza_i_sUserTableNameLines, "U_ProfitCntr", callaza_l_drRecord["CALLAZA_KPC"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC2", callaza_i_sUserTableNameLines, "U_ProfitCnt2", callaza_l_drRecord["CALLAZA_KPC2"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC3", callaza_i_sUserTableNameLines, "U_ProfitCnt3", callaza_l_drRecord["CALLAZA_KPC3"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC4", callaza_i_sUserTableNameLines, "U_ProfitCnt4", callaza_l_drRecord["CALLAZA_KPC4"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPC5", callaza_i_sUserTableNameLines, "U_ProfitCnt5", callaza_l_drRecord["CALLAZA_KPC5"].ToString());
+															CALLAZA_p_AdditiveValues.CALLAZA_m_Add("U_CALLAZA_KPR", callaza_i_sUserTableNameLines, "U_Projekt", callaza_l_drRecord["CALLAZA_KPR"].ToString());
 
 															callaza_l_sRecordResUpdate = CALLAZA_p_FormDataProcess.CALLAZA_m_RecordUpdate(callaza_i_sUserTableNameLines, callaza_t_sUDT, null, CALLAZA_p_AdditiveValues);
 															// One failed line stops the loop and makes the whole

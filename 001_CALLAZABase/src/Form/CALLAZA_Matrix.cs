@@ -792,13 +792,13 @@ namespace CALLAZA.Base.Form
 						int iColRow = 0;
 						CALLAZA_ColumnMtx		  callaza_clsColumnMtx = null; 
 						string				  callaza_l_Value	   = "";
-						foreach (DataRow dataRow in callaza_a_dtDataTable.Rows)
+						foreach (DataRow callaza_l_drRow in callaza_a_dtDataTable.Rows)
 						{
 							foreach (DataColumn dataCol in callaza_a_dtDataTable.Columns)
 							{
 								if (callaza_i_clsColumnsMtx.CALLAZA_m_Contains(dataCol.ColumnName, out callaza_clsColumnMtx))
 								{
-									callaza_l_Value = dataRow[dataCol.ColumnName].ToString();
+									callaza_l_Value = callaza_l_drRow[dataCol.ColumnName].ToString();
 									callaza_i_clsColumnsMtx[callaza_clsColumnMtx].CALLAZA_p_ValueConverted = callaza_l_Value;
 								}
 							}
@@ -840,13 +840,13 @@ namespace CALLAZA.Base.Form
 						int iColRow = 0;
 						CALLAZA_ColumnMtx		  callaza_clsColumnMtx = null; 
 						string				  callaza_l_Value	   = "";
-						foreach (System.Data.DataRow dataRow in callaza_a_drsDataRows)
+						foreach (System.Data.DataRow callaza_l_drRow in callaza_a_drsDataRows)
 						{
-							foreach (DataColumn dataCol in dataRow.Table.Columns)
+							foreach (DataColumn dataCol in callaza_l_drRow.Table.Columns)
 							{
 								if (callaza_i_clsColumnsMtx.CALLAZA_m_Contains(dataCol.ColumnName, out callaza_clsColumnMtx))
 								{
-									callaza_l_Value = dataRow[dataCol.ColumnName].ToString();
+									callaza_l_Value = callaza_l_drRow[dataCol.ColumnName].ToString();
 									callaza_i_clsColumnsMtx[callaza_clsColumnMtx].CALLAZA_p_ValueConverted = callaza_l_Value;
 								}
 							}
