@@ -53,21 +53,21 @@ namespace CALLAZA.BANKA
         /// </summary>
         public string CALLAZA_m_GetOption(string callaza_a_sModul, string callaza_a_sVariable)
         {
-            string callaza_loc_sOption = "";
+            string callaza_l_sOption = "";
 
             try
             {
-                string callaza_loc_sSql = callaza_i_sSelectOption.Replace("callaza_parameter1", (callaza_a_sModul ?? "").Replace("'", "''"));
-                callaza_loc_sSql = callaza_loc_sSql.Replace("callaza_parameter2", callaza_a_sVariable.ToUpper().Replace("'", "''"));
+                string callaza_l_sSql = callaza_i_sSelectOption.Replace("callaza_parameter1", (callaza_a_sModul ?? "").Replace("'", "''"));
+                callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter2", callaza_a_sVariable.ToUpper().Replace("'", "''"));
 
-                callaza_loc_sOption = base.CALLAZA_m_GetFirstValueFromRecord(callaza_loc_sSql);
+                callaza_l_sOption = base.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSql);
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return callaza_loc_sOption;
+            return callaza_l_sOption;
         }
 
         /// <summary>
@@ -78,31 +78,31 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                int callaza_loc_iMtxRecords = callaza_a_sboMatrix.RowCount;
+                int callaza_l_iMtxRecords = callaza_a_sboMatrix.RowCount;
 
-                if (callaza_loc_iMtxRecords > 0)
+                if (callaza_l_iMtxRecords > 0)
                 {
-                    SAPbouiCOM.UserDataSources callaza_loc_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
+                    SAPbouiCOM.UserDataSources callaza_l_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
 
-                    SAPbouiCOM.UserDataSource callaza_loc_sboUDSRowID = callaza_loc_sboUDSCollection.Item(callaza_a_sMtxRowID);
+                    SAPbouiCOM.UserDataSource callaza_l_sboUDSRowID = callaza_l_sboUDSCollection.Item(callaza_a_sMtxRowID);
 
-                    for (int callaza_loc_i = 0; callaza_loc_i < callaza_loc_iMtxRecords; callaza_loc_i++)
+                    for (int callaza_l_i = 0; callaza_l_i < callaza_l_iMtxRecords; callaza_l_i++)
                     {
                         // GetLineData loads the row into the data sources first. Columns not in
                         // the table keep their current values when SetLineData writes the row
                         // back.
-                        callaza_a_sboMatrix.GetLineData(callaza_loc_i + 1);
-                        callaza_loc_sboUDSRowID.ValueEx = Convert.ToString(callaza_loc_i + 1);
+                        callaza_a_sboMatrix.GetLineData(callaza_l_i + 1);
+                        callaza_l_sboUDSRowID.ValueEx = Convert.ToString(callaza_l_i + 1);
 
                         if (callaza_a_dtValuesUDS != null)
                         {
-                            foreach (DataColumn callaza_loc_dcColumn in callaza_a_dtValuesUDS.Columns)
+                            foreach (DataColumn callaza_l_dcColumn in callaza_a_dtValuesUDS.Columns)
                             {
-                                callaza_loc_sboUDSCollection.Item(callaza_loc_dcColumn.ColumnName).ValueEx = callaza_a_dtValuesUDS.Rows[callaza_loc_i][callaza_loc_dcColumn].ToString();
+                                callaza_l_sboUDSCollection.Item(callaza_l_dcColumn.ColumnName).ValueEx = callaza_a_dtValuesUDS.Rows[callaza_l_i][callaza_l_dcColumn].ToString();
                             }
                         }
 
-                        callaza_a_sboMatrix.SetLineData(callaza_loc_i + 1);
+                        callaza_a_sboMatrix.SetLineData(callaza_l_i + 1);
                     }
                 }
             }
@@ -122,42 +122,42 @@ namespace CALLAZA.BANKA
             {
                 callaza_a_sboMatrix.Clear();
 
-                SAPbouiCOM.Conditions callaza_loc_sboConditions = new SAPbouiCOM.Conditions();
-                SAPbouiCOM.Condition callaza_loc_sboCondition = callaza_loc_sboConditions.Add();
-                callaza_loc_sboCondition.Alias = callaza_a_sConditionAlias;
-                callaza_loc_sboCondition.Operation = callaza_a_sboConditionOperation;
+                SAPbouiCOM.Conditions callaza_l_sboConditions = new SAPbouiCOM.Conditions();
+                SAPbouiCOM.Condition callaza_l_sboCondition = callaza_l_sboConditions.Add();
+                callaza_l_sboCondition.Alias = callaza_a_sConditionAlias;
+                callaza_l_sboCondition.Operation = callaza_a_sboConditionOperation;
 
                 // A NOT NULL condition takes no value, so the value argument is ignored for it.
                 if (callaza_a_sboConditionOperation != SAPbouiCOM.BoConditionOperation.co_NOT_NULL)
                 {
-                    callaza_loc_sboCondition.CondVal = callaza_a_sConditionValue;
+                    callaza_l_sboCondition.CondVal = callaza_a_sConditionValue;
                 }
 
-                callaza_a_sboDBDataSource.Query(callaza_loc_sboConditions);
+                callaza_a_sboDBDataSource.Query(callaza_l_sboConditions);
 
                 if (callaza_a_sboDBDataSource.Size > 0)
                 {
                     callaza_a_sboMatrix.LoadFromDataSource();
 
-                    int callaza_loc_iMtxRecords = callaza_a_sboMatrix.RowCount;
-                    SAPbouiCOM.UserDataSources callaza_loc_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
+                    int callaza_l_iMtxRecords = callaza_a_sboMatrix.RowCount;
+                    SAPbouiCOM.UserDataSources callaza_l_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
 
-                    SAPbouiCOM.UserDataSource callaza_loc_sboUDSRowID = callaza_loc_sboUDSCollection.Item(callaza_a_sMtxRowID);
+                    SAPbouiCOM.UserDataSource callaza_l_sboUDSRowID = callaza_l_sboUDSCollection.Item(callaza_a_sMtxRowID);
 
-                    for (int callaza_loc_i = 0; callaza_loc_i < callaza_loc_iMtxRecords; callaza_loc_i++)
+                    for (int callaza_l_i = 0; callaza_l_i < callaza_l_iMtxRecords; callaza_l_i++)
                     {
-                        callaza_a_sboMatrix.GetLineData(callaza_loc_i + 1);
-                        callaza_loc_sboUDSRowID.ValueEx = Convert.ToString(callaza_loc_i + 1);
+                        callaza_a_sboMatrix.GetLineData(callaza_l_i + 1);
+                        callaza_l_sboUDSRowID.ValueEx = Convert.ToString(callaza_l_i + 1);
 
                         if (callaza_a_dtValuesUDS != null)
                         {
-                            foreach (DataColumn callaza_loc_dcColumn in callaza_a_dtValuesUDS.Columns)
+                            foreach (DataColumn callaza_l_dcColumn in callaza_a_dtValuesUDS.Columns)
                             {
-                                callaza_loc_sboUDSCollection.Item(callaza_loc_dcColumn.ColumnName).ValueEx = callaza_a_dtValuesUDS.Rows[callaza_loc_i][callaza_loc_dcColumn].ToString();
+                                callaza_l_sboUDSCollection.Item(callaza_l_dcColumn.ColumnName).ValueEx = callaza_a_dtValuesUDS.Rows[callaza_l_i][callaza_l_dcColumn].ToString();
                             }
                         }
 
-                        callaza_a_sboMatrix.SetLineData(callaza_loc_i + 1);
+                        callaza_a_sboMatrix.SetLineData(callaza_l_i + 1);
                     }
                 }
             }
@@ -177,9 +177,9 @@ namespace CALLAZA.BANKA
             {
                 if (callaza_a_htNamesAndValuesDBDS != null)
                 {
-                    foreach (DictionaryEntry callaza_loc_deItem in callaza_a_htNamesAndValuesDBDS)
+                    foreach (DictionaryEntry callaza_l_deItem in callaza_a_htNamesAndValuesDBDS)
                     {
-                        callaza_a_sboDBDataSource.SetValue(callaza_loc_deItem.Key.ToString(), callaza_a_iRow - 1, callaza_loc_deItem.Value.ToString());
+                        callaza_a_sboDBDataSource.SetValue(callaza_l_deItem.Key.ToString(), callaza_a_iRow - 1, callaza_l_deItem.Value.ToString());
                     }
                 }
 
@@ -187,15 +187,15 @@ namespace CALLAZA.BANKA
                 // record.
                 callaza_a_sboDBDataSource.Offset = callaza_a_iRow - 1;
 
-                SAPbouiCOM.UserDataSources callaza_loc_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
+                SAPbouiCOM.UserDataSources callaza_l_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
 
-                callaza_loc_sboUDSCollection.Item(callaza_a_sMtxRowID).ValueEx = Convert.ToString(callaza_a_iRow);
+                callaza_l_sboUDSCollection.Item(callaza_a_sMtxRowID).ValueEx = Convert.ToString(callaza_a_iRow);
 
                 if (callaza_a_htNamesAndValuesUDS != null)
                 {
-                    foreach (DictionaryEntry callaza_loc_deItem in callaza_a_htNamesAndValuesUDS)
+                    foreach (DictionaryEntry callaza_l_deItem in callaza_a_htNamesAndValuesUDS)
                     {
-                        callaza_loc_sboUDSCollection.Item(callaza_loc_deItem.Key.ToString()).ValueEx = callaza_loc_deItem.Value.ToString();
+                        callaza_l_sboUDSCollection.Item(callaza_l_deItem.Key.ToString()).ValueEx = callaza_l_deItem.Value.ToString();
                     }
                 }
 
@@ -218,65 +218,65 @@ namespace CALLAZA.BANKA
                 callaza_a_sboDBDataSource.Clear();
                 callaza_a_sboMatrix.Clear();
 
-                int callaza_loc_iNoRecords = callaza_a_dtValues.Rows.Count;
+                int callaza_l_iNoRecords = callaza_a_dtValues.Rows.Count;
 
-                if (callaza_loc_iNoRecords > 0)
+                if (callaza_l_iNoRecords > 0)
                 {
                     //Zistenie ktore pole su v UDS - Preto kvoli chybe Offset Out of Range!
-                    ArrayList callaza_loc_alFieldsInUDS = new ArrayList();
+                    ArrayList callaza_l_alFieldsInUDS = new ArrayList();
 
-                    SAPbouiCOM.UserDataSources callaza_loc_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
-                    foreach (SAPbouiCOM.UserDataSource callaza_loc_sboUDS in callaza_loc_sboUDSCollection)
+                    SAPbouiCOM.UserDataSources callaza_l_sboUDSCollection = callaza_a_sboForm.DataSources.UserDataSources;
+                    foreach (SAPbouiCOM.UserDataSource callaza_l_sboUDS in callaza_l_sboUDSCollection)
                     {
                         // The row id source is filled separately with the 1-based row number, so
                         // it is left out of the name list.
-                        if (callaza_loc_sboUDS.UID != callaza_a_sMtxRowID)
+                        if (callaza_l_sboUDS.UID != callaza_a_sMtxRowID)
                         {
-                            callaza_loc_alFieldsInUDS.Add(callaza_loc_sboUDS.UID);
+                            callaza_l_alFieldsInUDS.Add(callaza_l_sboUDS.UID);
                         }
                     }
 
                     //Zistenie DBDS properties
-                    ArrayList callaza_loc_alDBDSFields = new ArrayList();
-                    foreach (SAPbouiCOM.Field callaza_loc_sboFLD in callaza_a_sboDBDataSource.Fields)
+                    ArrayList callaza_l_alDBDSFields = new ArrayList();
+                    foreach (SAPbouiCOM.Field callaza_l_sboFLD in callaza_a_sboDBDataSource.Fields)
                     {
-                        callaza_loc_alDBDSFields.Add(callaza_loc_sboFLD.Name);
+                        callaza_l_alDBDSFields.Add(callaza_l_sboFLD.Name);
                     }
 
                     //Naplnenie hodnot
-                    SAPbouiCOM.UserDataSource callaza_loc_sboUDSRowID = callaza_loc_sboUDSCollection.Item(callaza_a_sMtxRowID);
+                    SAPbouiCOM.UserDataSource callaza_l_sboUDSRowID = callaza_l_sboUDSCollection.Item(callaza_a_sMtxRowID);
 
 
-                    string callaza_loc_sColumnName;
+                    string callaza_l_sColumnName;
 
-                    for (int callaza_loc_i = 0; callaza_loc_i < callaza_loc_iNoRecords; callaza_loc_i++)
+                    for (int callaza_l_i = 0; callaza_l_i < callaza_l_iNoRecords; callaza_l_i++)
                     {
                         // Each record is inserted and made current before the matrix row is added
                         // and filled. SetLineData then writes this record together with the user
                         // data sources into row i+1.
-                        callaza_a_sboDBDataSource.InsertRecord(callaza_loc_i);
-                        callaza_a_sboDBDataSource.Offset = callaza_loc_i;
+                        callaza_a_sboDBDataSource.InsertRecord(callaza_l_i);
+                        callaza_a_sboDBDataSource.Offset = callaza_l_i;
                         callaza_a_sboMatrix.AddRow();
-                        callaza_loc_sboUDSRowID.ValueEx = Convert.ToString(callaza_loc_i + 1);
+                        callaza_l_sboUDSRowID.ValueEx = Convert.ToString(callaza_l_i + 1);
 
-                        DataRow callaza_loc_drRow = callaza_a_dtValues.Rows[callaza_loc_i];
-                        foreach (DataColumn callaza_loc_dcColumn in callaza_a_dtValues.Columns)
+                        DataRow callaza_l_drRow = callaza_a_dtValues.Rows[callaza_l_i];
+                        foreach (DataColumn callaza_l_dcColumn in callaza_a_dtValues.Columns)
                         {
-                            callaza_loc_sColumnName = callaza_loc_dcColumn.ColumnName;
+                            callaza_l_sColumnName = callaza_l_dcColumn.ColumnName;
 
                             // A column name that exists as a user data source wins over a database
                             // field of the same name. Columns found in neither are skipped.
-                            if (callaza_loc_alFieldsInUDS.Contains(callaza_loc_sColumnName))
+                            if (callaza_l_alFieldsInUDS.Contains(callaza_l_sColumnName))
                             {
-                                callaza_loc_sboUDSCollection.Item(callaza_loc_sColumnName).ValueEx = callaza_loc_drRow[callaza_loc_sColumnName].ToString();
+                                callaza_l_sboUDSCollection.Item(callaza_l_sColumnName).ValueEx = callaza_l_drRow[callaza_l_sColumnName].ToString();
                             }
-                            else if (callaza_loc_alDBDSFields.Contains(callaza_loc_sColumnName))
+                            else if (callaza_l_alDBDSFields.Contains(callaza_l_sColumnName))
                             {
-                                callaza_a_sboDBDataSource.SetValue(callaza_loc_sColumnName, callaza_loc_i, callaza_loc_drRow[callaza_loc_sColumnName].ToString());
+                                callaza_a_sboDBDataSource.SetValue(callaza_l_sColumnName, callaza_l_i, callaza_l_drRow[callaza_l_sColumnName].ToString());
                             }
                         }
 
-                        callaza_a_sboMatrix.SetLineData(callaza_loc_i + 1);
+                        callaza_a_sboMatrix.SetLineData(callaza_l_i + 1);
                     }
                 }
             }
@@ -290,21 +290,21 @@ namespace CALLAZA.BANKA
         /// The count comes back as an integer, and the code is quote-escaped the same way as
         /// elsewhere.
         /// </summary>
-        public int CALLAZA_m_GetBarCodeDupl(string callaza_loc_sCode)
+        public int CALLAZA_m_GetBarCodeDupl(string callaza_a_sCode)
         {
-            int callaza_loc_iValue = 0;
+            int callaza_l_iValue = 0;
 
             try
             {
-                string callaza_loc_sSql = callaza_i_sSelectDuplOSCN.Replace("callaza_parameter", (callaza_loc_sCode ?? "").Replace("'", "''"));
-                callaza_loc_iValue = CALLAZA_m_ParseInt(base.CALLAZA_m_GetFirstValueFromRecord(callaza_loc_sSql));
+                string callaza_l_sSql = callaza_i_sSelectDuplOSCN.Replace("callaza_parameter", (callaza_a_sCode ?? "").Replace("'", "''"));
+                callaza_l_iValue = CALLAZA_m_ParseInt(base.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSql));
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return callaza_loc_iValue;
+            return callaza_l_iValue;
         }
 
         /// <summary>
@@ -315,19 +315,19 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                CALLAZA_Form callaza_loc_clsForm = CALLAZA_m_ConvertSboFormCallazaForm(callaza_a_sboForm);
+                CALLAZA_Form callaza_l_clsForm = CALLAZA_m_ConvertSboFormCallazaForm(callaza_a_sboForm);
 
 
-                SAPbouiCOM.Matrix callaza_loc_sboMatrix = (SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                SAPbouiCOM.Column callaza_loc_sboColumn;
+                SAPbouiCOM.Matrix callaza_l_sboMatrix = (SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                SAPbouiCOM.Column callaza_l_sboColumn;
 
-                for (int callaza_loc_i = 0; callaza_loc_i < callaza_a_alColumns.Count; callaza_loc_i++)
+                for (int callaza_l_i = 0; callaza_l_i < callaza_a_alColumns.Count; callaza_l_i++)
                 {
-                    callaza_loc_sboColumn = callaza_loc_sboMatrix.Columns.Item(callaza_a_alColumns[callaza_loc_i].ToString());
+                    callaza_l_sboColumn = callaza_l_sboMatrix.Columns.Item(callaza_a_alColumns[callaza_l_i].ToString());
 
 
 
-                    callaza_loc_clsForm.CALLAZA_p_Matrixes[callaza_a_sMatrix].CALLAZA_p_ColumnsMtx[callaza_a_alColumns[callaza_loc_i].ToString()].CALLAZA_p_MandatoryErrMsg = callaza_loc_sboColumn.TitleObject.Caption + ":";
+                    callaza_l_clsForm.CALLAZA_p_Matrixes[callaza_a_sMatrix].CALLAZA_p_ColumnsMtx[callaza_a_alColumns[callaza_l_i].ToString()].CALLAZA_p_MandatoryErrMsg = callaza_l_sboColumn.TitleObject.Caption + ":";
                 }
             }
             catch (Exception ex)
@@ -343,7 +343,7 @@ namespace CALLAZA.BANKA
         /// </summary>
         public bool CALLAZA_m_SplitValues2(string callaza_a_sValues2, out decimal callaza_a_dNumber, out string callaza_a_sCurrency, out string callaza_a_sErrMsg)
         {
-            bool callaza_loc_bOK = false;
+            bool callaza_l_bOK = false;
             callaza_a_dNumber = 0;
             callaza_a_sCurrency = "";
             callaza_a_sErrMsg = "";
@@ -352,80 +352,80 @@ namespace CALLAZA.BANKA
             {
                 // A null input throws here. The catch turns it into false, with the exception
                 // message as the error.
-                string callaza_loc_sValue = callaza_a_sValues2.Trim().ToUpper();
+                string callaza_l_sValue = callaza_a_sValues2.Trim().ToUpper();
                 // Empty input counts as valid and leaves 0 and an empty currency.
-                if (string.IsNullOrEmpty(callaza_loc_sValue))
+                if (string.IsNullOrEmpty(callaza_l_sValue))
                 {
                     return true;
                 }
 
-                ArrayList callaza_loc_alList = new ArrayList();
-                for (int callaza_loc_i = 0; callaza_loc_i < 10; callaza_loc_i++)
+                ArrayList callaza_l_alList = new ArrayList();
+                for (int callaza_l_i = 0; callaza_l_i < 10; callaza_l_i++)
                 {
-                    callaza_loc_alList.Add(callaza_loc_i.ToString());
+                    callaza_l_alList.Add(callaza_l_i.ToString());
                 }
                 // The decimal and thousand separators count as part of the number. How they are
                 // removed depends on the separators the add-on is configured with.
-                callaza_loc_alList.Add(CALLAZA_p_AddOn.CALLAZA_p_DecimalSeparator);
-                callaza_loc_alList.Add(CALLAZA_p_AddOn.CALLAZA_p_ThousandSeparator);
+                callaza_l_alList.Add(CALLAZA_p_AddOn.CALLAZA_p_DecimalSeparator);
+                callaza_l_alList.Add(CALLAZA_p_AddOn.CALLAZA_p_ThousandSeparator);
 
-                int callaza_loc_iPos = 0;
-                int callaza_loc_iPosIsNumber1 = -1;
-                int callaza_loc_iPosIsNumber2 = -1;
-                string callaza_loc_sNumberFromValue = "";
-                string callaza_loc_sCurrencyFromValue = "";
+                int callaza_l_iPos = 0;
+                int callaza_l_iPosIsNumber1 = -1;
+                int callaza_l_iPosIsNumber2 = -1;
+                string callaza_l_sNumberFromValue = "";
+                string callaza_l_sCurrencyFromValue = "";
 
                 #region Rozdelenie hodnoty na cislo a menu
-                bool callaza_loc_bIsNumber;
-                foreach (char callaza_loc_cLetter in callaza_loc_sValue.ToCharArray())
+                bool callaza_l_bIsNumber;
+                foreach (char callaza_l_cLetter in callaza_l_sValue.ToCharArray())
                 {
-                    callaza_loc_iPos++;
-                    callaza_loc_bIsNumber = callaza_loc_alList.Contains(callaza_loc_cLetter.ToString());
-                    if (callaza_loc_bIsNumber && callaza_loc_iPosIsNumber1 < 0)
+                    callaza_l_iPos++;
+                    callaza_l_bIsNumber = callaza_l_alList.Contains(callaza_l_cLetter.ToString());
+                    if (callaza_l_bIsNumber && callaza_l_iPosIsNumber1 < 0)
                     {
-                        callaza_loc_iPosIsNumber1 = callaza_loc_iPos;
-                        callaza_loc_iPosIsNumber2 = callaza_loc_iPos;
-                        callaza_loc_sNumberFromValue += callaza_loc_cLetter.ToString();
+                        callaza_l_iPosIsNumber1 = callaza_l_iPos;
+                        callaza_l_iPosIsNumber2 = callaza_l_iPos;
+                        callaza_l_sNumberFromValue += callaza_l_cLetter.ToString();
                     }
-                    else if (callaza_loc_bIsNumber && callaza_loc_iPosIsNumber2 == (callaza_loc_iPos - 1))
+                    else if (callaza_l_bIsNumber && callaza_l_iPosIsNumber2 == (callaza_l_iPos - 1))
                     {
-                        callaza_loc_iPosIsNumber2 = callaza_loc_iPos;
-                        callaza_loc_sNumberFromValue += callaza_loc_cLetter.ToString();
+                        callaza_l_iPosIsNumber2 = callaza_l_iPos;
+                        callaza_l_sNumberFromValue += callaza_l_cLetter.ToString();
                     }
-                    else if (callaza_loc_bIsNumber)
+                    else if (callaza_l_bIsNumber)
                     {
-                        callaza_loc_sCurrencyFromValue += callaza_loc_cLetter.ToString();
+                        callaza_l_sCurrencyFromValue += callaza_l_cLetter.ToString();
                         continue;
                     }
                     else
                     {
-                        callaza_loc_sCurrencyFromValue += callaza_loc_cLetter.ToString();
+                        callaza_l_sCurrencyFromValue += callaza_l_cLetter.ToString();
                         continue;
                     }
                 }
 
                 //Zbavit sa vsetkych oddelovacov
-                callaza_loc_sNumberFromValue = CALLAZA_m_ConvertNumberSapToSql(callaza_loc_sNumberFromValue.Trim());
-                callaza_loc_sCurrencyFromValue = callaza_loc_sCurrencyFromValue.Trim();
+                callaza_l_sNumberFromValue = CALLAZA_m_ConvertNumberSapToSql(callaza_l_sNumberFromValue.Trim());
+                callaza_l_sCurrencyFromValue = callaza_l_sCurrencyFromValue.Trim();
                 #endregion
 
                 #region Rozpoznanie formatu
-                decimal callaza_loc_dNumberParse;
-                bool callaza_loc_bOKNumberParse = decimal.TryParse(callaza_loc_sNumberFromValue, out callaza_loc_dNumberParse);
+                decimal callaza_l_dNumberParse;
+                bool callaza_l_bOKNumberParse = decimal.TryParse(callaza_l_sNumberFromValue, out callaza_l_dNumberParse);
 
                 // The currency is checked before the empty case below. An empty currency is then
                 // accepted as the local currency whatever this check returned.
-                bool callaza_loc_bOKCurrency = CALLAZA_m_GetFirstValueFromRecord(this.callaza_i_sSelectExistOCRN.Replace("callaza_parameter", callaza_loc_sCurrencyFromValue.Replace("'", "''"))) == "1";
+                bool callaza_l_bOKCurrency = CALLAZA_m_GetFirstValueFromRecord(this.callaza_i_sSelectExistOCRN.Replace("callaza_parameter", callaza_l_sCurrencyFromValue.Replace("'", "''"))) == "1";
 
-                if (callaza_loc_sCurrencyFromValue == "")
+                if (callaza_l_sCurrencyFromValue == "")
                 {
-                    callaza_loc_sCurrencyFromValue = CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency;
-                    callaza_loc_bOKCurrency = true;
+                    callaza_l_sCurrencyFromValue = CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency;
+                    callaza_l_bOKCurrency = true;
                 }
 
                 // A zero amount with a valid currency returns true, but the outputs stay 0 and
                 // empty, so the currency is not passed back.
-                if (callaza_loc_bOKNumberParse & callaza_loc_bOKCurrency & callaza_loc_dNumberParse == 0)
+                if (callaza_l_bOKNumberParse & callaza_l_bOKCurrency & callaza_l_dNumberParse == 0)
                 {
                     return true;
                 }
@@ -433,12 +433,12 @@ namespace CALLAZA.BANKA
 
                 // An unknown currency or a number that cannot be parsed returns false with a
                 // localized message. The outputs keep 0 and empty.
-                if (callaza_loc_bOKNumberParse & callaza_loc_bOKCurrency)
+                if (callaza_l_bOKNumberParse & callaza_l_bOKCurrency)
                 {
-                    callaza_a_dNumber = callaza_loc_dNumberParse;
-                    callaza_a_sCurrency = callaza_loc_sCurrencyFromValue;
+                    callaza_a_dNumber = callaza_l_dNumberParse;
+                    callaza_a_sCurrency = callaza_l_sCurrencyFromValue;
 
-                    callaza_loc_bOK = true;
+                    callaza_l_bOK = true;
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace CALLAZA.BANKA
                 callaza_a_sErrMsg = ex.Message;
             }
 
-            return callaza_loc_bOK;
+            return callaza_l_bOK;
         }
 
         /// <summary>
@@ -459,23 +459,23 @@ namespace CALLAZA.BANKA
         /// </summary>
         public string CALLAZA_m_JoinValues2(decimal callaza_a_dNumber, string callaza_a_sCurrency, int callaza_a_iAccuracy, bool callaza_a_bDisplayCurrencyontheRight)
         {
-            string callaza_loc_sValue = "";
+            string callaza_l_sValue = "";
 
             try
             {
                 if (callaza_a_dNumber == 0)
                 {
-                    callaza_loc_sValue = "";
+                    callaza_l_sValue = "";
                 }
                 else if (callaza_a_bDisplayCurrencyontheRight)
                 {
                     // Puts one space between the formatted number and the currency, with the
                     // currency on the side chosen by the flag.
-                    callaza_loc_sValue = CALLAZA_m_TransformNumberToString(callaza_a_dNumber, callaza_a_iAccuracy, true) + " " + callaza_a_sCurrency;
+                    callaza_l_sValue = CALLAZA_m_TransformNumberToString(callaza_a_dNumber, callaza_a_iAccuracy, true) + " " + callaza_a_sCurrency;
                 }
                 else
                 {
-                    callaza_loc_sValue = callaza_a_sCurrency + " " + CALLAZA_m_TransformNumberToString(callaza_a_dNumber, callaza_a_iAccuracy, true);
+                    callaza_l_sValue = callaza_a_sCurrency + " " + CALLAZA_m_TransformNumberToString(callaza_a_dNumber, callaza_a_iAccuracy, true);
                 }
             }
             catch (Exception ex)
@@ -483,7 +483,7 @@ namespace CALLAZA.BANKA
                 throw ex;
             }
 
-            return callaza_loc_sValue;
+            return callaza_l_sValue;
         }
 
         public void CALLAZA_m_BulkInternalReconciliations(string callaza_a_sDocEntry, string callaza_a_sDocNum, Dictionary<string, CALLAZA_s_FHIV> callaza_a_dctHIV, SAPbouiCOM.Form callaza_a_sboForm)
@@ -525,11 +525,11 @@ namespace CALLAZA.BANKA
 
                     callaza_i_clsFDBGND.CALLAZA_p_Items["CALLAZA_EDN"].CALLAZA_p_ValueConverted = callaza_a_sDocNum;
 
-                    CALLAZA_Computer callaza_loc_clsKeyState = new CALLAZA_Computer();
+                    CALLAZA_Computer callaza_l_clsKeyState = new CALLAZA_Computer();
                     callaza_i_iFHIVCounter = 0;
 
-                    CALLAZA_s_FHIV callaza_loc_sFHIV;
-                    foreach (KeyValuePair<string, CALLAZA_s_FHIV> callaza_loc_sHIV in callaza_a_dctHIV)
+                    CALLAZA_s_FHIV callaza_l_sFHIV;
+                    foreach (KeyValuePair<string, CALLAZA_s_FHIV> callaza_l_sHIV in callaza_a_dctHIV)
                     {
                         // Only one reconciliation thread runs at a time. The previous one must
                         // finish before the shared parameter table below is cleared and refilled
@@ -548,7 +548,7 @@ namespace CALLAZA.BANKA
                         // The keyboard state is checked between lines, never inside a running
                         // thread. Answering "No" in the prompt goes on with the current line, and
                         // the cancel flag stays set, so the final message still reports a cancel.
-                        callaza_i_bFHIVCanceled = callaza_loc_clsKeyState.CALLAZA_m_Keyboard();
+                        callaza_i_bFHIVCanceled = callaza_l_clsKeyState.CALLAZA_m_Keyboard();
                         if (callaza_i_bFHIVCanceled)
                         {
                             callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_BulkInternalReconciliations_06");
@@ -567,21 +567,21 @@ namespace CALLAZA.BANKA
                         // the progress text. For example, the third of ten lines shows "3/10".
                         callaza_i_iFHIVCounter++;
 
-                        callaza_loc_sFHIV = callaza_loc_sHIV.Value;
+                        callaza_l_sFHIV = callaza_l_sHIV.Value;
 
                         callaza_i_htFHIVParams.Clear();
-                        callaza_i_htFHIVParams.Add("OdberCC", callaza_loc_sFHIV.OdberCC);
-                        callaza_i_htFHIVParams.Add("BaseType", callaza_loc_sFHIV.BaseType);
-                        callaza_i_htFHIVParams.Add("Typ", callaza_loc_sFHIV.Typ);
-                        callaza_i_htFHIVParams.Add("BaseRef", callaza_loc_sFHIV.BaseRef);
-                        callaza_i_htFHIVParams.Add("BaseEntr", callaza_loc_sFHIV.BaseEntr);
-                        callaza_i_htFHIVParams.Add("Celkom", callaza_loc_sFHIV.Celkom);
-                        callaza_i_htFHIVParams.Add("Mena", callaza_loc_sFHIV.Mena);
-                        callaza_i_htFHIVParams.Add("TransId", callaza_loc_sFHIV.TransId);
-                        callaza_i_htFHIVParams.Add("Date", callaza_loc_sFHIV.Date);
+                        callaza_i_htFHIVParams.Add("OdberCC", callaza_l_sFHIV.OdberCC);
+                        callaza_i_htFHIVParams.Add("BaseType", callaza_l_sFHIV.BaseType);
+                        callaza_i_htFHIVParams.Add("Typ", callaza_l_sFHIV.Typ);
+                        callaza_i_htFHIVParams.Add("BaseRef", callaza_l_sFHIV.BaseRef);
+                        callaza_i_htFHIVParams.Add("BaseEntr", callaza_l_sFHIV.BaseEntr);
+                        callaza_i_htFHIVParams.Add("Celkom", callaza_l_sFHIV.Celkom);
+                        callaza_i_htFHIVParams.Add("Mena", callaza_l_sFHIV.Mena);
+                        callaza_i_htFHIVParams.Add("TransId", callaza_l_sFHIV.TransId);
+                        callaza_i_htFHIVParams.Add("Date", callaza_l_sFHIV.Date);
                         callaza_i_htFHIVParams.Add("ReconNum", "");
                         callaza_i_htFHIVParams.Add("DocEntry", callaza_a_sDocEntry);
-                        callaza_i_htFHIVParams.Add("LineId", callaza_loc_sHIV.Key);
+                        callaza_i_htFHIVParams.Add("LineId", callaza_l_sHIV.Key);
 
                         // The thread takes no arguments. It reads the counters and this parameter
                         // table from instance fields, so these fields must be fully set before
@@ -687,10 +687,10 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                string callaza_loc_sSql = callaza_i_sSelectUpdateBLK.Replace("callaza_parameter1", callaza_a_sKey);
-                callaza_loc_sSql = callaza_loc_sSql.Replace("callaza_parameter2", callaza_a_sBlokuj ? "Y" : "N");
+                string callaza_l_sSql = callaza_i_sSelectUpdateBLK.Replace("callaza_parameter1", callaza_a_sKey);
+                callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter2", callaza_a_sBlokuj ? "Y" : "N");
 
-                if (CALLAZA_m_ExecSQLCommand(callaza_loc_sSql, out callaza_i_sErrMsg))
+                if (CALLAZA_m_ExecSQLCommand(callaza_l_sSql, out callaza_i_sErrMsg))
                 {
                     if (callaza_a_sboForm != null)
                     {
@@ -710,11 +710,11 @@ namespace CALLAZA.BANKA
         /// </summary>
         public bool CALLAZA_m_BlokovanyFaktor(string callaza_a_sValue)
         {
-            bool callaza_loc_bOK = true;
+            bool callaza_l_bOK = true;
 
             if (callaza_a_sValue != "Y")
             {
-                callaza_loc_bOK = false;
+                callaza_l_bOK = false;
             }
             else
             {
@@ -722,24 +722,24 @@ namespace CALLAZA.BANKA
                 CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg);
             }
 
-            return callaza_loc_bOK;
+            return callaza_l_bOK;
         }
 
         public bool CALLAZA_m_IsBlokovanyFaktor()
         {
-            bool callaza_loc_bIsBlokovanyFaktor = false;
+            bool callaza_l_bIsBlokovanyFaktor = false;
 
             try
             {
                 // Any result other than "0", including an empty one, counts as blocked.
-                callaza_loc_bIsBlokovanyFaktor = (CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectBLK) != "0");
+                callaza_l_bIsBlokovanyFaktor = (CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectBLK) != "0");
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return callaza_loc_bIsBlokovanyFaktor;
+            return callaza_l_bIsBlokovanyFaktor;
         }
 
         /// <summary>
@@ -756,8 +756,8 @@ namespace CALLAZA.BANKA
                     callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(CALLAZA_p_AddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadBankAccounts_06");
                     CALLAZA_p_SboApplication.StatusBar.SetText(callaza_i_sErrMsg, BoMessageTime.bmt_Medium, BoStatusBarMessageType.smt_Warning);
 
-                    Thread callaza_loc_tThread = new Thread(CALLAZA_m_LoadBankAccountsFilesThread);
-                    callaza_loc_tThread.Start();
+                    Thread callaza_l_tThread = new Thread(CALLAZA_m_LoadBankAccountsFilesThread);
+                    callaza_l_tThread.Start();
                 }
             }
             catch (Exception ex)

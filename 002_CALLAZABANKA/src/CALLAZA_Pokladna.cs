@@ -507,17 +507,17 @@ namespace CALLAZA.BANKA
                     {
                         case "74":
                             Form oForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
-                            ComboBox callaza_loc_combo = (ComboBox)oForm.Items.Item("cmKPoklO").Specific;
+                            ComboBox callaza_l_combo = (ComboBox)oForm.Items.Item("cmKPoklO").Specific;
                             // Form type 170 means receipt (P); any other type means payment (V).
-                            string callaza_loc_sQuery = callaza_i_sSelectPoklOperVV.Replace("callaza_parameter1", (pVal.FormTypeEx == "170" ? PokladnaPohyb.P : PokladnaPohyb.V).ToString());    // ref226
-                            callaza_loc_sQuery = callaza_loc_sQuery.Replace("callaza_parameter2", EscapeQuotes(callaza_i_sKodPokladny));  //sec:6289 B1:5950427
-                            callaza_loc_sQuery = callaza_loc_sQuery.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(oForm, pVal.ItemUID).ToString()));   //sec:15082 B1:15579751 
-                            callaza_loc_sQuery = callaza_loc_sQuery.Replace("callaza_parameter4", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));   // SEC 9590 - B1:12551061
-                            callaza_i_clsAddOn.CALLAZA_p_Form.CALLAZA_m_SetItemValidValuesDB(callaza_loc_combo, callaza_loc_sQuery, true);
+                            string callaza_l_sQuery = callaza_i_sSelectPoklOperVV.Replace("callaza_parameter1", (pVal.FormTypeEx == "170" ? PokladnaPohyb.P : PokladnaPohyb.V).ToString());    // ref226
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(callaza_i_sKodPokladny));  //sec:6289 B1:5950427
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(oForm, pVal.ItemUID).ToString()));   //sec:15082 B1:15579751 
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter4", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));   // SEC 9590 - B1:12551061
+                            callaza_i_clsAddOn.CALLAZA_p_Form.CALLAZA_m_SetItemValidValuesDB(callaza_l_combo, callaza_l_sQuery, true);
 
-                            if (callaza_loc_combo.ValidValues.Count > 0)
+                            if (callaza_l_combo.ValidValues.Count > 0)
                             {
-                                callaza_loc_combo.Select(0, SAPbouiCOM.BoSearchKey.psk_Index);
+                                callaza_l_combo.Select(0, SAPbouiCOM.BoSearchKey.psk_Index);
                             }
                             else
                             {
@@ -1347,15 +1347,15 @@ namespace CALLAZA.BANKA
         /// selected when the series is already set or is missing from the combo. When the query
         /// returns no series, a message shows the prefix and indicator that were used.
         /// </summary>
-        private static void CALLAZA_m_SetSeriesForm(ref Form callaza_loc_sboForm, PokladnaPohyb callaza_a_oPokPohyb)
+        private static void CALLAZA_m_SetSeriesForm(ref Form callaza_a_sboForm, PokladnaPohyb callaza_a_oPokPohyb)
         {
             bool bFreezed = false, bFound = false;
             try
             {
-                string callaza_loc_sQuery, sDocEntryOld = "",
+                string callaza_l_sQuery, sDocEntryOld = "",
                        sDocTableName = "", sDocDate = "", sIndicator = "", sPrefix = "";
 
-                string sKodPokladny = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_loc_sboForm, "sTypPokl").ToString();
+                string sKodPokladny = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sboForm, "sTypPokl").ToString();
 
                 if (callaza_a_oPokPohyb == PokladnaPohyb.P) //sec:7285 B1:7272490
                 {
@@ -1370,23 +1370,23 @@ namespace CALLAZA.BANKA
                 // The document date is read from the header data source, so the indicator follows
                 // the date currently on the form. That is why the series is set again after the
                 // date changes (items 10 and 5).
-                sDocDate = ((SAPbouiCOM.DBDataSource)callaza_loc_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("DocDate", 0);
-                callaza_loc_sQuery = callaza_i_sSelectIndicator.Replace("callaza_parameter", EscapeQuotes(sDocDate));
-                sIndicator = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_loc_sQuery);
+                sDocDate = ((SAPbouiCOM.DBDataSource)callaza_a_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("DocDate", 0);
+                callaza_l_sQuery = callaza_i_sSelectIndicator.Replace("callaza_parameter", EscapeQuotes(sDocDate));
+                sIndicator = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
 
-                callaza_loc_sQuery = callaza_i_sSelectSeries.Replace("callaza_parameter1", EscapeQuotes(sPrefix));    //sec:6411 B1:R4:10/2012
-                callaza_loc_sQuery = callaza_loc_sQuery.Replace("callaza_parameter2", EscapeQuotes(sIndicator));
+                callaza_l_sQuery = callaza_i_sSelectSeries.Replace("callaza_parameter1", EscapeQuotes(sPrefix));    //sec:6411 B1:R4:10/2012
+                callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(sIndicator));
 
-                DataTable callaza_loc_Series = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_loc_sQuery);
-                if (callaza_loc_Series.Rows.Count > 0)
+                DataTable callaza_l_Series = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sQuery);
+                if (callaza_l_Series.Rows.Count > 0)
                 {
-                    sDocEntryOld = ((SAPbouiCOM.DBDataSource)callaza_loc_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("Series", 0);
+                    sDocEntryOld = ((SAPbouiCOM.DBDataSource)callaza_a_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("Series", 0);
                     // Only the first row of the series query is used. If several rows match, the
                     // first one in query order wins.
-                    string sDocEntryNew = callaza_loc_Series.Rows[0]["Series"].ToString();
+                    string sDocEntryNew = callaza_l_Series.Rows[0]["Series"].ToString();
                     if (sDocEntryNew != sDocEntryOld)
                     {
-                        SAPbouiCOM.ComboBox combo = (SAPbouiCOM.ComboBox)callaza_loc_sboForm.Items.Item("87").Specific;
+                        SAPbouiCOM.ComboBox combo = (SAPbouiCOM.ComboBox)callaza_a_sboForm.Items.Item("87").Specific;
                         foreach (SAPbouiCOM.ValidValue validValue in combo.ValidValues)
                         {
                             if (validValue.Value == sDocEntryNew)
@@ -1397,16 +1397,16 @@ namespace CALLAZA.BANKA
                         }
                         if (bFound)
                         {
-                            callaza_loc_sboForm.Freeze(true);
+                            callaza_a_sboForm.Freeze(true);
                             bFreezed = true;
                             combo.Select(sDocEntryNew, SAPbouiCOM.BoSearchKey.psk_ByValue);
-                            callaza_loc_sboForm.Freeze(false);
+                            callaza_a_sboForm.Freeze(false);
                             bFreezed = false;
-                            callaza_loc_sboForm.Update();
+                            callaza_a_sboForm.Update();
                         }
                         else
                         {
-                            string sDocSeries = callaza_loc_Series.Rows[0]["SeriesName"].ToString();
+                            string sDocSeries = callaza_l_Series.Rows[0]["SeriesName"].ToString();
                             callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_02");// ref266
                             callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", sDocSeries);
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
@@ -1430,7 +1430,7 @@ namespace CALLAZA.BANKA
             finally
             {
                 if (bFreezed)
-                    callaza_loc_sboForm.Freeze(false);
+                    callaza_a_sboForm.Freeze(false);
             }
         }
 
@@ -1521,14 +1521,14 @@ namespace CALLAZA.BANKA
                 ofrmDocForm.Freeze(true);
                 bFreezed = true;
 
-                string callaza_loc_sQuery = "", sUcetZaorkr = "";   //sec:6400 B1:6347446
+                string callaza_l_sQuery = "", sUcetZaorkr = "";   //sec:6400 B1:6347446
 
                 bool bStringOK = true;
 
                 if (PokladnaPohyb == PokladnaPohyb.P)//sec:6400 B1:6347446
                 {
-                    callaza_loc_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString()));
-                    sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_loc_sQuery);
+                    callaza_l_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString()));
+                    sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
 
                     // The account is accepted when the query result equals the desk currency or is
                     // "##". Any other result blocks the rounding row and shows the account next to
@@ -1554,8 +1554,8 @@ namespace CALLAZA.BANKA
                 // direction.
                 if (PokladnaPohyb == PokladnaPohyb.V)//sec:6400 B1:6347446
                 {
-                    callaza_loc_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString()));
-                    sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_loc_sQuery);
+                    callaza_l_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString()));
+                    sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
 
                     if (sUcetZaorkr == sMena || sUcetZaorkr == "##")
                     {
@@ -1839,90 +1839,90 @@ namespace CALLAZA.BANKA
         /// </summary>
         private static decimal CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa callaza_a_ZaokruhlitNa, ZaokruhlitAko callaza_a_ZaokruhlitAko, decimal callaza_a_dValue, int callaza_a_iDecimals)
         {
-            decimal callaza_loc_dValue = callaza_a_dValue,
-                    callaza_loc_dvol = 0;
-            int callaza_loc_iDecimals = callaza_a_iDecimals;
+            decimal callaza_l_dValue = callaza_a_dValue,
+                    callaza_l_dvol = 0;
+            int callaza_l_iDecimals = callaza_a_iDecimals;
 
             switch (callaza_a_ZaokruhlitNa)
             {
                 
                 case ZaokruhlitNa.Standard:
-                    callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
+                    callaza_l_dValue = Math.Round(callaza_l_dValue, callaza_l_iDecimals, MidpointRounding.AwayFromZero);  
                     break;
 
                 case ZaokruhlitNa.Desiatniky : 
-                    callaza_loc_iDecimals = 1;
+                    callaza_l_iDecimals = 1;
                     switch (callaza_a_ZaokruhlitAko)
                     {
                         // Bias for rounding up to a tenth is 0.049. Example: 12.31 + 0.049 =
                         // 12.359, which rounds to 12.4. For 12.30 the sum is 12.349, which rounds
                         // back to 12.3.
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 4.9m / 100; break;
+                        case ZaokruhlitAko.Hore: callaza_l_dvol = 4.9m / 100; break;
                         // Bias for rounding down to a tenth is -0.049. Example: 12.39 - 0.049 =
                         // 12.341, which rounds to 12.3.
-                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(4.9m / 100); break;
+                        case ZaokruhlitAko.Dole: callaza_l_dvol = -(4.9m / 100); break;
                         case ZaokruhlitAko.Normal: ; break;
                     }
-                    callaza_loc_dValue = callaza_loc_dValue + callaza_loc_dvol;
-                    callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
+                    callaza_l_dValue = callaza_l_dValue + callaza_l_dvol;
+                    callaza_l_dValue = Math.Round(callaza_l_dValue, callaza_l_iDecimals, MidpointRounding.AwayFromZero);  
                     break;
 
                 case ZaokruhlitNa.Patdesiatniky: 
                     // The whole part comes from an int cast, which truncates toward zero. An
                     // amount above int range throws OverflowException. For negative amounts the
                     // cast moves toward zero, not down.
-                    int callaza_loc_iCell = (int)callaza_loc_dValue;
+                    int callaza_l_iCell = (int)callaza_l_dValue;
                     switch (callaza_a_ZaokruhlitAko)
                     {
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 24.9m / 100; break;
-                        case ZaokruhlitAko.Dole: callaza_loc_dvol = -(24.9m / 100); break;
+                        case ZaokruhlitAko.Hore: callaza_l_dvol = 24.9m / 100; break;
+                        case ZaokruhlitAko.Dole: callaza_l_dvol = -(24.9m / 100); break;
                         case ZaokruhlitAko.Normal:; break;
                     }
-                    // This line reuses callaza_loc_dvol to hold the fraction plus the bias,
+                    // This line reuses callaza_l_dvol to hold the fraction plus the bias,
                     // measured from the whole part. Example with Hore: 7.10 + 0.249 - 7 = 0.349,
                     // which lands in the middle band, so the result is 7.50.
-                    callaza_loc_dvol = callaza_loc_dValue + callaza_loc_dvol - callaza_loc_iCell;
+                    callaza_l_dvol = callaza_l_dValue + callaza_l_dvol - callaza_l_iCell;
 
                     // Bands: below 0.25 gives the whole part, 0.75 or more gives the next whole,
                     // anything else gives .50. With Normal: 7.24 gives 7, 7.25 gives 7.5, 7.75
                     // gives 8.
-                    if (callaza_loc_dvol < 0.25m)
+                    if (callaza_l_dvol < 0.25m)
                     {
-                        callaza_loc_dValue = callaza_loc_iCell;
+                        callaza_l_dValue = callaza_l_iCell;
                     }
-                    else if (callaza_loc_dvol >= 0.75m)
+                    else if (callaza_l_dvol >= 0.75m)
                     {
-                        callaza_loc_dValue = callaza_loc_iCell + 1m;
+                        callaza_l_dValue = callaza_l_iCell + 1m;
                     }
                     else
                     {
-                        callaza_loc_dValue = callaza_loc_iCell + 0.5m;
+                        callaza_l_dValue = callaza_l_iCell + 0.5m;
                     }
 
                     break;
 
                 case ZaokruhlitNa.Cele: 
-                    callaza_loc_iDecimals = 0;
+                    callaza_l_iDecimals = 0;
                     switch (callaza_a_ZaokruhlitAko)
                     {
                         // Bias for rounding up to a whole is 0.49. Example: 3.01 + 0.49 = 3.50,
                         // which rounds away from zero to 4. For 3.00 the sum is 3.49, which gives
                         // 3.
-                        case ZaokruhlitAko.Hore: callaza_loc_dvol = 0.49m; break;
-                        case ZaokruhlitAko.Dole:  callaza_loc_dvol = Math.Floor(callaza_loc_dValue) - callaza_loc_dValue; break;
+                        case ZaokruhlitAko.Hore: callaza_l_dvol = 0.49m; break;
+                        case ZaokruhlitAko.Dole:  callaza_l_dvol = Math.Floor(callaza_l_dValue) - callaza_l_dValue; break;
                         case ZaokruhlitAko.Normal:; break;
                     }
-                    callaza_loc_dValue = callaza_loc_dValue + callaza_loc_dvol;
-                    callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_loc_iDecimals, MidpointRounding.AwayFromZero);  
+                    callaza_l_dValue = callaza_l_dValue + callaza_l_dvol;
+                    callaza_l_dValue = Math.Round(callaza_l_dValue, callaza_l_iDecimals, MidpointRounding.AwayFromZero);  
                     break;
             }
 
             // The final rounding to the totals accuracy is applied after every mode. If
             // TotalsAccuracy is smaller than the step's own decimals, this rounding coarsens the
             // result again.
-            callaza_loc_dValue = Math.Round(callaza_loc_dValue, callaza_a_iDecimals, MidpointRounding.AwayFromZero);
+            callaza_l_dValue = Math.Round(callaza_l_dValue, callaza_a_iDecimals, MidpointRounding.AwayFromZero);
 
-            return callaza_loc_dValue;
+            return callaza_l_dValue;
         }
 
         /// <summary>
@@ -1954,9 +1954,9 @@ namespace CALLAZA.BANKA
                 else
                 {
                     a_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "m_IsColumnsEditable_01") + "\n";  // ref270  //sec:17129 B1:17466289
-                    foreach (string callaza_loc_sIt in arlReadOnlyPom)
+                    foreach (string callaza_l_sIt in arlReadOnlyPom)
                     {
-                        a_sErrMsg += callaza_loc_sIt + "\n";
+                        a_sErrMsg += callaza_l_sIt + "\n";
                     }
                     a_sErrMsg = a_sErrMsg.Substring(0, a_sErrMsg.Length - 1);
                 }
