@@ -74,8 +74,8 @@ namespace CALLAZA.BANKA
                                     callaza_1_sDate = callaza_1_htParams["Date"].ToString();  
                                     CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(callaza_1_SboForm, "120000020", CALLAZA_p_Bussiness.CALLAZA_m_ConvertDateSqlToSap(callaza_1_sDate));    // Dm
 
-                                    Matrix callaza_2_Matrix = (Matrix)callaza_1_SboForm.Items.Item("120000039").Specific;
-                                    if (callaza_2_Matrix.RowCount > 0)
+                                    Matrix callaza_2_MatrixFakt = (Matrix)callaza_1_SboForm.Items.Item("120000039").Specific;
+                                    if (callaza_2_MatrixFakt.RowCount > 0)
                                     {
                                         string callaza_2_sSelSum = callaza_1_htParams["Typ"].ToString();
                                         string callaza_2_sSelBaR = callaza_1_htParams["BaseRef"].ToString();
@@ -87,34 +87,34 @@ namespace CALLAZA.BANKA
                                         // local currency and 120000016 for any other.
                                         callaza_1_bHomeMena = callaza_1_sMena == this.CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency ? true : false;
 
-                                        for (int callaza_2_iMat = 1; callaza_2_iMat <= callaza_2_Matrix.RowCount; callaza_2_iMat++)
+                                        for (int callaza_2_iMat = 1; callaza_2_iMat <= callaza_2_MatrixFakt.RowCount; callaza_2_iMat++)
                                         {
-                                            string callaza_2_sBaseType = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_Matrix, "120000005", callaza_2_iMat);
-                                            string callaza_2_sBaseRef = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_Matrix, "10000045", callaza_2_iMat);
-                                            string callaza_2_sBaseRef2 = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_Matrix, "120000011", callaza_2_iMat);
+                                            string callaza_2_sBaseType = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_MatrixFakt, "120000005", callaza_2_iMat);
+                                            string callaza_2_sRowBaseRef = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_MatrixFakt, "10000045", callaza_2_iMat);
+                                            string callaza_2_sRowBaseRef2 = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_MatrixFakt, "120000011", callaza_2_iMat);
 
                                             // A row matches either by its reference plus its type,
                                             // or, for a JE row, by its second reference. A JE row
                                             // matched that way is selected only when its amount
                                             // also equals "Celkom".
-                                            if (callaza_2_sBaseRef == callaza_2_sSelBaR && callaza_2_sBaseType == callaza_2_sSelSum)
+                                            if (callaza_2_sRowBaseRef == callaza_2_sSelBaR && callaza_2_sBaseType == callaza_2_sSelSum)
                                             {
-                                                callaza_2_Matrix.Columns.Item("120000002").Cells.Item(callaza_2_iMat).Click(); 
+                                                callaza_2_MatrixFakt.Columns.Item("120000002").Cells.Item(callaza_2_iMat).Click(); 
                                             }
-                                            else if(callaza_2_sBaseRef2 == callaza_2_sSelBaR && callaza_2_sBaseType == "JE")
+                                            else if(callaza_2_sRowBaseRef2 == callaza_2_sSelBaR && callaza_2_sBaseType == "JE")
                                             {                                                
-                                                string callaza_2_sDebCre = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_Matrix, callaza_1_bHomeMena == true ? "120000014" : "120000016", callaza_2_iMat);
+                                                string callaza_2_sRowDebCre = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_2_MatrixFakt, callaza_1_bHomeMena == true ? "120000014" : "120000016", callaza_2_iMat);
 
                                                 // The cell text must contain the currency code. The
                                                 // code is then stripped and the number converted
                                                 // from SAP format before it is compared as a
                                                 // decimal. Several rows can be clicked if several
                                                 // match.
-                                                if (callaza_2_sDebCre.IndexOf(callaza_1_sMena) > -1 &&
-                                                    this.CALLAZA_m_ParseDecimal(CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSapToSql(CALLAZA_p_Bussiness.CALLAZA_m_OdstranKodMeny(callaza_2_sDebCre)))
+                                                if (callaza_2_sRowDebCre.IndexOf(callaza_1_sMena) > -1 &&
+                                                    this.CALLAZA_m_ParseDecimal(CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSapToSql(CALLAZA_p_Bussiness.CALLAZA_m_OdstranKodMeny(callaza_2_sRowDebCre)))
                                                  == callaza_1_dCelkom)   
                                                 {
-                                                    callaza_2_Matrix.Columns.Item("120000002").Cells.Item(callaza_2_iMat).Click();
+                                                    callaza_2_MatrixFakt.Columns.Item("120000002").Cells.Item(callaza_2_iMat).Click();
                                                 }
                                             }
                                         }
@@ -232,11 +232,11 @@ namespace CALLAZA.BANKA
                                     {
                                         callaza_2_clsFDFAKT.CALLAZA_p_F120060805Activated = false;
 
-                                        Hashtable callaza_2_htParams = callaza_2_clsFDFAKT.CALLAZA_p_Params;
+                                        Hashtable callaza_2_htFaktParams = callaza_2_clsFDFAKT.CALLAZA_p_Params;
 
                                         if (pVal.ActionSuccess)
                                         {
-                                            callaza_1_sMena = callaza_2_htParams["Mena"].ToString();
+                                            callaza_1_sMena = callaza_2_htFaktParams["Mena"].ToString();
                                             string callaza_2_sSelSQL;
                                             string callaza_2_sReconNum="" ;
                                             // Local currency uses the first query. Any other
@@ -245,15 +245,15 @@ namespace CALLAZA.BANKA
                                             if (callaza_1_sMena == CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency)
                                                 callaza_2_sSelSQL = callaza_i_sSelectOITRid1;
                                             else
-                                                callaza_2_sSelSQL = callaza_i_sSelectOITRid2.Replace("callaza_parameter6", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["Mena"]));
+                                                callaza_2_sSelSQL = callaza_i_sSelectOITRid2.Replace("callaza_parameter6", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["Mena"]));
 																																											
                                             // Every value is escaped by doubling single quotes. A
                                             // null value becomes an empty string.
-                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter1", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["OdberCC"]));
-                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter2", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["BaseType"]));
-                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter3", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["BaseEntr"]));
-                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter4", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["TransId"]));
-                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter5", CALLAZA_m_QuoteSqlValue(callaza_2_htParams["Celkom"]));
+                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter1", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["OdberCC"]));
+                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter2", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["BaseType"]));
+                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter3", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["BaseEntr"]));
+                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter4", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["TransId"]));
+                                            callaza_2_sSelSQL = callaza_2_sSelSQL.Replace("callaza_parameter5", CALLAZA_m_QuoteSqlValue(callaza_2_htFaktParams["Celkom"]));
                                            
 											callaza_2_sReconNum = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_2_sSelSQL);
                                             // A result of "0" or an empty result means no
@@ -261,9 +261,9 @@ namespace CALLAZA.BANKA
                                             // marked as selected.
                                             if (callaza_2_sReconNum != "0" && callaza_2_sReconNum != "")
                                             {
-                                                callaza_2_htParams["ReconNum"] = callaza_2_sReconNum;
+                                                callaza_2_htFaktParams["ReconNum"] = callaza_2_sReconNum;
                                                 callaza_2_clsFDFAKT.CALLAZA_p_F120060805Selected = true;
-                                                callaza_2_clsFDFAKT.CALLAZA_p_Params = callaza_2_htParams;
+                                                callaza_2_clsFDFAKT.CALLAZA_p_Params = callaza_2_htFaktParams;
                                             }
 
                                         }
@@ -365,20 +365,20 @@ namespace CALLAZA.BANKA
                         {
                             if (pVal.ItemUID == "CALLAZA_BZAP")
                             {
-                                Form callaza_2_SboForm = CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
-                                string callaza_i_sNumOsdh2 = callaza_2_SboForm.DataSources.DBDataSources.Item("OITR").GetValue("ReconNum", 0);
+                                Form callaza_2_SboFormZap = CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
+                                string callaza_i_sNumOsdh2 = callaza_2_SboFormZap.DataSources.DBDataSources.Item("OITR").GetValue("ReconNum", 0);
                                 // Printing is allowed only in OK mode and only when the
                                 // reconciliation number differs from the last one printed. This
                                 // stops the same reconciliation from being printed twice.
-                                if (callaza_i_sNumOsdh2 != callaza_i_sNumOsdh && callaza_2_SboForm.Mode == BoFormMode.fm_OK_MODE)
+                                if (callaza_i_sNumOsdh2 != callaza_i_sNumOsdh && callaza_2_SboFormZap.Mode == BoFormMode.fm_OK_MODE)
                                 {
                                     // The number is recorded before the dialog is created, so a
                                     // failed attempt is not retried for the same reconciliation.
                                     callaza_i_sNumOsdh = callaza_i_sNumOsdh2;
                                     try
                                     {
-                                        string callaza_2_sUID = callaza_2_SboForm.UniqueID;
-                                        callaza_2_SboForm.Freeze(true);
+                                        string callaza_2_sUID = callaza_2_SboFormZap.UniqueID;
+                                        callaza_2_SboFormZap.Freeze(true);
                                         
                                         callaza_i_htFormParamsZAP.Clear();
                                         callaza_i_htFormParamsZAP.Add("FormSAPUID", callaza_2_sUID);
@@ -393,16 +393,16 @@ namespace CALLAZA.BANKA
                                         // The reconciliation form is hidden only after the dialog
                                         // was created. If creation throws, the catch makes it
                                         // visible again, and the freeze is always released.
-                                        callaza_2_SboForm.Visible = false;
+                                        callaza_2_SboFormZap.Visible = false;
                                     }
                                     catch (Exception ex)
                                     {
-                                        callaza_2_SboForm.Visible = true;
+                                        callaza_2_SboFormZap.Visible = true;
                                         CALLAZA_p_SboApplication.MessageBox(ex.Message, 1, "", "", "");
                                     }
                                     finally
                                     {
-                                        callaza_2_SboForm.Freeze(false);
+                                        callaza_2_SboFormZap.Freeze(false);
                                     }
                                 }
                                 else
