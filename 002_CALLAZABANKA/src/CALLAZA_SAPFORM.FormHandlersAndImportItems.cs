@@ -23,7 +23,7 @@ namespace CALLAZA.BANKA
         {
             string callaza_l_sBaseRef;
             string callaza_l_sTyp;
-            int callaza_i_iLoop1;
+            int callaza_l_iRow;
             decimal callaza_l_dCelkom;
             string callaza_l_sMena;
             bool callaza_l_bHomeMena;
@@ -160,25 +160,25 @@ namespace CALLAZA.BANKA
                                         callaza_l_sMena = callaza_l_htParams["Mena"].ToString();
                                         callaza_l_bHomeMena = callaza_l_sMena == this.CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency ? true : false;
 
-                                        for (callaza_i_iLoop1 = 1; callaza_i_iLoop1 <= callaza_l_Matrix.RowCount; callaza_i_iLoop1++)
+                                        for (callaza_l_iRow = 1; callaza_l_iRow <= callaza_l_Matrix.RowCount; callaza_l_iRow++)
                                         {
-                                            callaza_l_sItType = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "120000005", callaza_i_iLoop1);
-                                            callaza_l_sVybRef = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "10000045", callaza_i_iLoop1);
-                                            callaza_l_sVybRef2 = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "120000011", callaza_i_iLoop1);
+                                            callaza_l_sItType = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "120000005", callaza_l_iRow);
+                                            callaza_l_sVybRef = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "10000045", callaza_l_iRow);
+                                            callaza_l_sVybRef2 = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, "120000011", callaza_l_iRow);
 
                                             if (callaza_l_sVybRef == callaza_l_sBaseRef && callaza_l_sItType == callaza_l_sTyp)
                                             {
-                                                callaza_l_Matrix.Columns.Item("120000002").Cells.Item(callaza_i_iLoop1).Click();
+                                                callaza_l_Matrix.Columns.Item("120000002").Cells.Item(callaza_l_iRow).Click();
                                             }
                                             else if (callaza_l_sVybRef2 == callaza_l_sBaseRef && callaza_l_sItType == "JE")
                                             {
-                                                callaza_l_sDebCre = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, callaza_l_bHomeMena == true ? "120000014" : "120000016", callaza_i_iLoop1);
+                                                callaza_l_sDebCre = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_l_Matrix, callaza_l_bHomeMena == true ? "120000014" : "120000016", callaza_l_iRow);
 
                                                 if (callaza_l_sDebCre.IndexOf(callaza_l_sMena) > -1 &&
                                                     this.CALLAZA_m_ParseDecimal(CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSapToSql(CALLAZA_p_Bussiness.CALLAZA_m_OdstranKodMeny(callaza_l_sDebCre)))
                                                  == callaza_l_dCelkom)
                                                 {
-                                                    callaza_l_Matrix.Columns.Item("120000002").Cells.Item(callaza_i_iLoop1).Click();
+                                                    callaza_l_Matrix.Columns.Item("120000002").Cells.Item(callaza_l_iRow).Click();
                                                 }
                                             }
                                         }
@@ -366,15 +366,15 @@ namespace CALLAZA.BANKA
                             if (pVal.ItemUID == "CALLAZA_BZAP")
                             {
                                 Form callaza_l_SboFormZap = CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
-                                string callaza_i_sNumOsdh2 = callaza_l_SboFormZap.DataSources.DBDataSources.Item("OITR").GetValue("ReconNum", 0);
+                                string callaza_l_sNumOsdhNew = callaza_l_SboFormZap.DataSources.DBDataSources.Item("OITR").GetValue("ReconNum", 0);
                                 // Printing is allowed only in OK mode and only when the
                                 // reconciliation number differs from the last one printed. This
                                 // stops the same reconciliation from being printed twice.
-                                if (callaza_i_sNumOsdh2 != callaza_i_sNumOsdh && callaza_l_SboFormZap.Mode == BoFormMode.fm_OK_MODE)
+                                if (callaza_l_sNumOsdhNew != callaza_i_sNumOsdh && callaza_l_SboFormZap.Mode == BoFormMode.fm_OK_MODE)
                                 {
                                     // The number is recorded before the dialog is created, so a
                                     // failed attempt is not retried for the same reconciliation.
-                                    callaza_i_sNumOsdh = callaza_i_sNumOsdh2;
+                                    callaza_i_sNumOsdh = callaza_l_sNumOsdhNew;
                                     try
                                     {
                                         string callaza_l_sUID = callaza_l_SboFormZap.UniqueID;
@@ -382,7 +382,7 @@ namespace CALLAZA.BANKA
                                         
                                         callaza_i_htFormParamsZAP.Clear();
                                         callaza_i_htFormParamsZAP.Add("FormSAPUID", callaza_l_sUID);
-                                        callaza_i_htFormParamsZAP.Add("NumOsdh", callaza_i_sNumOsdh2);
+                                        callaza_i_htFormParamsZAP.Add("NumOsdh", callaza_l_sNumOsdhNew);
 
                                         // This form becomes its own caller.
                                         // CALLAZA_m_HandleF10000006 then recognises the
