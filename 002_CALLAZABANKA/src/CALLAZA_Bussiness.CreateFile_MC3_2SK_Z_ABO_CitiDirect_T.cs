@@ -85,7 +85,7 @@ namespace CALLAZA.BANKA
                 sw = new System.IO.StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.GetEncoding(852));
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 
-                System.Collections.Hashtable myBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, true);
+                System.Collections.Hashtable callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, true);
 
                 // mena bankoveho uctu
                 string abc = CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectBankAccountCurr.Replace("callaza_parameter", callaza_a_sPayMethCod));
@@ -122,40 +122,40 @@ namespace CALLAZA.BANKA
                 str = ":02:";
                 // The header total comes from a separate select over the series, not from summing
                 // the rows written below.
-                string str2 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(kontrola)), 2, false).Replace(".", ",").PadRight(17, ' ');
-                str += str2;
+                string callaza_l_sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(kontrola)), 2, false).Replace(".", ",").PadRight(17, ' ');
+                str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                 // :03: Počet platieb v zozname
                 str = ":03:";
                 // The payment count is zero-padded to five digits, for example 7 becomes "00007".
                 // A count above 99999 is written unpadded.
-                int pocetRiadov = (dt_linked_updatedocs.Rows.Count);
-                str2 = pocetRiadov.ToString().PadLeft(5, '0');
-                str += str2;
+                int callaza_l_iPaymentCount = (dt_linked_updatedocs.Rows.Count);
+                callaza_l_sValue = callaza_l_iPaymentCount.ToString().PadLeft(5, '0');
+                str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                 // :04: SWIFT adresa banky príkazcu platby
                 str = ":04:";
-                str2 = myBank["swift"].ToString().ToUpper();
+                callaza_l_sValue = callaza_l_htMyBank["swift"].ToString().ToUpper();
                 // Eight characters or fewer are padded to 8, and anything longer is padded to 11.
                 // A code longer than 11 characters is written as it is.
-                if (str2.Length <= 8)
+                if (callaza_l_sValue.Length <= 8)
                 {
-                    str2 = str2.PadRight(8, ' ');
+                    callaza_l_sValue = callaza_l_sValue.PadRight(8, ' ');
                 }
                 else
                 {
-                    str2 = str2.PadRight(11, ' ');
+                    callaza_l_sValue = callaza_l_sValue.PadRight(11, ' ');
                 }
-                str += str2;
+                str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                 // :05: Meno príkazcu platby ( max 35 a-zA-Z0-9 +-(),.:'? )
                 str = ":05:";
-                CALLAZA_m_GetAdminInfo("CompanyName", ref str2);
-                str2 = str2.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
-                str += str2;
+                CALLAZA_m_GetAdminInfo("CompanyName", ref callaza_l_sValue);
+                callaza_l_sValue = callaza_l_sValue.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
+                str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                 // COMPANY ADDRESS - LINES 2,3,4
@@ -177,21 +177,21 @@ namespace CALLAZA.BANKA
 
                 // :07: Menný priestor súboru
                 str = ":07:";
-                str2 = callaza_a_sFileName + callaza_a_sExt;
-                str += str2;
+                callaza_l_sValue = callaza_a_sFileName + callaza_a_sExt;
+                str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
 
 
                 /// Zaciatok
 
-                foreach (System.Data.DataRow WR1 in dt_linked_updatedocs.Rows)
+                foreach (System.Data.DataRow callaza_l_drPayment in dt_linked_updatedocs.Rows)
                 {
                     tc = tc + 1;
 
-                    System.Collections.Hashtable bpInfo = CALLAZA_m_GetBPInfo(WR1["CardCode"].ToString());
+                    System.Collections.Hashtable bpInfo = CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
 
-                    System.Collections.Hashtable bpBankInfo = CALLAZA_m_GetBPBankInfo(WR1);
+                    System.Collections.Hashtable callaza_l_htBPBank = CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 
                     // Messages are chained. Every message after the first starts with "-}$", which
                     // closes the previous block 4 and separates the messages. The last message is
@@ -206,32 +206,32 @@ namespace CALLAZA.BANKA
 
                     // Druhý záznam ( úhrady tuzemské a zahraničné)
 
-                    str2 = myBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
-                    str += str2;
+                    callaza_l_sValue = callaza_l_htMyBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
+                    str += callaza_l_sValue;
                     str += "XXXXAXXX";
                     str += "0001";
                     str += "000001}";
 
                     str += "{2:I100";
 
-                    str2 = bpBankInfo["swift"].ToString().ToUpper();
+                    callaza_l_sValue = callaza_l_htBPBank["swift"].ToString().ToUpper();
 
                     // In block 2 the receiver BIC is expanded to twelve characters by putting "A"
                     // after the first eight. An eight-character BIC gets "AXXX" appended. An
                     // eleven-character BIC keeps its three-character branch after the "A". Shorter
                     // codes are filled with 'X'. For example, "ABCDEFGH" becomes "ABCDEFGHAXXX".
-                    if (str2.Length <= 8)
+                    if (callaza_l_sValue.Length <= 8)
                     {
-                        str2 = str2.PadRight(8, 'X') + "AXXX";
+                        callaza_l_sValue = callaza_l_sValue.PadRight(8, 'X') + "AXXX";
                     }
                     else
                     {
-                        str2 = str2.PadRight(11, 'X');
-                        str2 = str2.Substring(0, 8) + "A" + str2.Substring(8, 3);
+                        callaza_l_sValue = callaza_l_sValue.PadRight(11, 'X');
+                        callaza_l_sValue = callaza_l_sValue.Substring(0, 8) + "A" + callaza_l_sValue.Substring(8, 3);
 
                     }
 
-                    str += str2;
+                    str += callaza_l_sValue;
                     str += "N";
                     str += "1}";
 
@@ -242,26 +242,26 @@ namespace CALLAZA.BANKA
                     // :20: Prvý blok poše_aný bankou, použitý pri potvrdzovacej SELECT zostave     XXXXXX
                     str = ":20:";
                     // The advice value is padded or cut to exactly 16 characters.
-                    str2 = WR1["Avizo"].ToString().PadRight(16, ' ').Substring(0, 16);
-                    str += str2;
+                    callaza_l_sValue = callaza_l_drPayment["Avizo"].ToString().PadRight(16, ' ').Substring(0, 16);
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :32A:    Dátum valuty platobného príkazu = NNNNNNN
                     //          Suma platobného príkazu = NNNNNNNNNNNNN,NN
                     //          Mena platobného príkazu = NNN
                     str = ":32A:";
-                    str2 = WR1["DueDate"].ToString();
+                    callaza_l_sValue = callaza_l_drPayment["DueDate"].ToString();
                     // DueDate is expected as an eight-digit yyyyMMdd string, and characters 2-7
                     // give yyMMdd. A shorter string makes Substring throw, which sends execution
                     // to the catch block.
-                    str2 = str2.Substring(2, 2) + str2.Substring(4, 2) + str2.Substring(6, 2);
-                    str += str2;
-                    str2 = WR1["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
-                    str += str2;
+                    callaza_l_sValue = callaza_l_sValue.Substring(2, 2) + callaza_l_sValue.Substring(4, 2) + callaza_l_sValue.Substring(6, 2);
+                    str += callaza_l_sValue;
+                    callaza_l_sValue = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+                    str += callaza_l_sValue;
                     // Amounts are written with a decimal comma, for example 1234.50 becomes
                     // "1234,50". This assumes the transform uses "." as its separator.
-                    str2 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(WR1["Amount"].ToString())), 2, false).Replace(".", ",");
-                    str += str2;
+                    callaza_l_sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString())), 2, false).Replace(".", ",");
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :50:     Meno príkazcu platby
@@ -271,9 +271,9 @@ namespace CALLAZA.BANKA
                     //          NNNNNNNNNNNNNNNNNNNNNNNN
                     //          NNNNNNNNNNNNNNNNNNNNNNNN
                     str = ":50:";
-                    CALLAZA_m_GetAdminInfo("CompanyName", ref str2);
-                    str2 = str2.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim(); //--- may contain chars which are not allowed by norm
-                    str += str2;
+                    CALLAZA_m_GetAdminInfo("CompanyName", ref callaza_l_sValue);
+                    callaza_l_sValue = callaza_l_sValue.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim(); //--- may contain chars which are not allowed by norm
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // COMPANY ADDRESS - LINES 2,3,4
@@ -297,109 +297,109 @@ namespace CALLAZA.BANKA
                     str = ":52D:";
                     // The ordering account is written as prefix (6 digits) plus number (10
                     // digits), both zero-padded and cut.
-                    str2 = CALLAZA_m_GetPrefixOnlyFromAccount(myBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
-                    str += str2;
-                    str2 = CALLAZA_m_GetAccountOnlyFromAccount(myBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
-                    str += str2;
+                    callaza_l_sValue = CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+                    str += callaza_l_sValue;
+                    callaza_l_sValue = CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // Účet pre poplatky
-                    if (WR1["Charges"].ToString() == "BN2")
+                    if (callaza_l_drPayment["Charges"].ToString() == "BN2")
                     {
                         str = "0000000000000000";
                     }
                     else
                     {
-                        str2 = CALLAZA_m_GetPrefixOnlyFromAccount(myBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
-                        str = str2;
-                        str2 = CALLAZA_m_GetAccountOnlyFromAccount(myBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
-                        str += str2;
+                        callaza_l_sValue = CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+                        str = callaza_l_sValue;
+                        callaza_l_sValue = CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+                        str += callaza_l_sValue;
                     }
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // Mena účtu a mena poplatkov
                     if (abc != "" && abc != "##")
-                        str2 = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
+                        callaza_l_sValue = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
                     else
-                        str2 = WR1["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
-                    str = str2 + " ";
+                        callaza_l_sValue = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+                    str = callaza_l_sValue + " ";
 
-                    if (WR1["Charges"].ToString() == "BN2")
+                    if (callaza_l_drPayment["Charges"].ToString() == "BN2")
                     {
-                        str2 = "   ";
+                        callaza_l_sValue = "   ";
                     }
                     else if (abc != "" && abc != "##")
                     {
-                        str2 = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
+                        callaza_l_sValue = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
                     }
                     else
                     {
-                        str2 = WR1["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+                        callaza_l_sValue = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
                     }
-                    str += str2;
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // Konštantný symbol a kódy krajín
-                    if (WR1["ConsSym"].ToString() != "")
-                        str = WR1["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3) + " ";
+                    if (callaza_l_drPayment["ConsSym"].ToString() != "")
+                        str = callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3) + " ";
                     else
                         str = "120 ";
 
                     // The partner country and the partner's bank country are each cut to two
                     // upper-case characters.
-                    str2 = bpInfo["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2).ToUpper();
-                    str = str + str2 + " ";
-                    str2 = bpBankInfo["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2).ToUpper();
-                    str += str2;
+                    callaza_l_sValue = bpInfo["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2).ToUpper();
+                    str = str + callaza_l_sValue + " ";
+                    callaza_l_sValue = callaza_l_htBPBank["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2).ToUpper();
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :57A:    SWIFT BIC adresa banky prijímateľa
                     str = ":57A:";
-                    str2 = bpBankInfo["swift"].ToString().ToUpper();
-                    if (str2.Length <= 8)
+                    callaza_l_sValue = callaza_l_htBPBank["swift"].ToString().ToUpper();
+                    if (callaza_l_sValue.Length <= 8)
                     {
-                        str2 = str2.PadRight(8, ' ');
+                        callaza_l_sValue = callaza_l_sValue.PadRight(8, ' ');
                     }
                     else
                     {
-                        str2 = str2.PadRight(11, ' ');
+                        callaza_l_sValue = callaza_l_sValue.PadRight(11, ' ');
                     }
-                    str += str2;
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :57D:    Názov prijímateľa, Ulica a číslo prijímateľa, PSC a obec prijímateľa
                     str = "";
                     str += ":57D:";
-                    str2 = bpBankInfo["name"].ToString().ToUpper();
+                    callaza_l_sValue = callaza_l_htBPBank["name"].ToString().ToUpper();
 
                     // A name longer than 35 characters is split. The first 35 characters go on the
                     // :57D: line and the rest goes on the next line, with no limit on its length.
-                    if (str2.Length > 35)
+                    if (callaza_l_sValue.Length > 35)
                     {
-                        str += str2.Substring(0, 35);
+                        str += callaza_l_sValue.Substring(0, 35);
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                         str = "";
-                        str += str2.Substring(35);
+                        str += callaza_l_sValue.Substring(35);
                     }
                     else
-                        str += str2;
+                        str += callaza_l_sValue;
 
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
-                    str2 = bpBankInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
-                    if (str2.Length > 0)
+                    callaza_l_sValue = callaza_l_htBPBank["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
+                    if (callaza_l_sValue.Length > 0)
                     {
                         str = "";
-                        str += str2;
+                        str += callaza_l_sValue;
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                     }
 
-                    str2 = bpBankInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
-                    if (str2.Length > 0)
+                    callaza_l_sValue = callaza_l_htBPBank["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
+                    if (callaza_l_sValue.Length > 0)
                     {
                         str = "";
-                        str += str2;
+                        str += callaza_l_sValue;
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                     }
 
@@ -408,38 +408,38 @@ namespace CALLAZA.BANKA
                     str += ":59:";
                     str += "/";
                     // Spaces are removed from the IBAN, which is written after "/".
-                    str2 = WR1["IBAN"].ToString().Replace(" ", "").ToUpper();
-                    str += str2;
+                    callaza_l_sValue = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").ToUpper();
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :59:     Názov prijímateľa, Ulica a číslo prijímateľa, PSC a obec prijímateľa
 
-                    str2 = bpInfo["name"].ToString().ToUpper();
+                    callaza_l_sValue = bpInfo["name"].ToString().ToUpper();
 
                     // This splits the same way as :57D:. The second line holds everything after
                     // character 35, untrimmed.
-                    if (str2.Length > 35)
+                    if (callaza_l_sValue.Length > 35)
                     {
-                        str = str2.Substring(0, 35);
+                        str = callaza_l_sValue.Substring(0, 35);
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
-                        str = str2.Substring(35);
+                        str = callaza_l_sValue.Substring(35);
                     }
                     else
-                        str = str2;
+                        str = callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
-                    str2 = bpInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
-                    if (str2.Length > 0)
+                    callaza_l_sValue = bpInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
+                    if (callaza_l_sValue.Length > 0)
                     {
-                        str = str2;
+                        str = callaza_l_sValue;
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                     }
 
-                    str2 = bpInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
-                    if (str2.Length > 0)
+                    callaza_l_sValue = bpInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
+                    if (callaza_l_sValue.Length > 0)
                     {
-                        str = str2;
+                        str = callaza_l_sValue;
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                     }
 
@@ -448,19 +448,19 @@ namespace CALLAZA.BANKA
                     if (callaza_a_bGroupPayments)
                     {
                         int conQS164 = 0;
-                        str2 = "";
+                        callaza_l_sValue = "";
 
                         sSelect = callaza_i_sSelectMC3_2_04.Replace("callaza_parameter(Series)", callaza_a_sSeries);
                         // Each value is spliced into the SQL text with single quotes doubled, so a
                         // quote inside a name stays inside its literal.
-                        sSelect = sSelect.Replace("callaza_parameter(DueDate)", WR1["DueDate"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(IBAN)", WR1["IBAN"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(Account)", WR1["Account"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(BankCode)", WR1["BankCode"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(CardName)", WR1["CardName"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(CardCode)", WR1["CardCode"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(DocCur)", WR1["DocCur"].ToString().Replace("'", "''"));
-                        sSelect = sSelect.Replace("callaza_parameter(Charges)", WR1["Charges"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(DueDate)", callaza_l_drPayment["DueDate"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(IBAN)", callaza_l_drPayment["IBAN"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(Account)", callaza_l_drPayment["Account"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(BankCode)", callaza_l_drPayment["BankCode"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(CardName)", callaza_l_drPayment["CardName"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(CardCode)", callaza_l_drPayment["CardCode"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(DocCur)", callaza_l_drPayment["DocCur"].ToString().Replace("'", "''"));
+                        sSelect = sSelect.Replace("callaza_parameter(Charges)", callaza_l_drPayment["Charges"].ToString().Replace("'", "''"));
 
                         dt = CALLAZA_m_GetDataTable(sSelect);
 
@@ -486,44 +486,44 @@ namespace CALLAZA.BANKA
                                 // written and a new one starts with that symbol. For example, with
                                 // ten-character symbols the first line gets "A;B;C;" (33
                                 // characters), and the fourth symbol goes to the next line.
-                                if (str2.Length < 35 - znak.Length)
+                                if (callaza_l_sValue.Length < 35 - znak.Length)
                                 {
-                                    str2 = str2 + znak + ";";
+                                    callaza_l_sValue = callaza_l_sValue + znak + ";";
                                 }
-                                else if (str2.Length == 35 - znak.Length)
+                                else if (callaza_l_sValue.Length == 35 - znak.Length)
                                 {
-                                    str2 = str2 + znak;
+                                    callaza_l_sValue = callaza_l_sValue + znak;
                                 }
                                 else
                                 {
-                                    str += str2;
+                                    str += callaza_l_sValue;
                                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                                     conQS164++;
                                     str = "";
-                                    str2 = znak + ";";
+                                    callaza_l_sValue = znak + ";";
                                 }
                             }
 
                             // This writes the last partial line, but only when fewer than four
                             // lines have been written. If the group has a single row, the else
                             // branch writes just that row's VarSym.
-                            if (conQS164 < 4 && str2 != "")
+                            if (conQS164 < 4 && callaza_l_sValue != "")
                             {
-                                str += str2;
+                                str += callaza_l_sValue;
                                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                             }
                         }
                         else
                         {
-                            str2 = WR1["VarSym"].ToString().Trim();
-                            str += str2;
+                            callaza_l_sValue = callaza_l_drPayment["VarSym"].ToString().Trim();
+                            str += callaza_l_sValue;
                             sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                         }
                     }
                     else
                     {
-                        str2 = WR1["VarSym"].ToString().Trim();
-                        str += str2;
+                        callaza_l_sValue = callaza_l_drPayment["VarSym"].ToString().Trim();
+                        str += callaza_l_sValue;
                         sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
                     }
 
@@ -532,32 +532,32 @@ namespace CALLAZA.BANKA
                     //          SHA – Poplatky v zozname zdieľa                           jú odosielateľ a prijímateľ
                     //          OUR – Všetky poplatky hradí príkazca
                     str = ":71A:";
-                    str2 = WR1["Charges"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
-                    str += str2;
+                    callaza_l_sValue = callaza_l_drPayment["Charges"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // :72: platobné inštrukcie
                     str = ":72:";
-                    str2 = "01 00 00 00";
-                    str += str2;
+                    callaza_l_sValue = "01 00 00 00";
+                    str += callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // This is a fixed line of 35 spaces.
-                    str2 = "".PadRight(35, ' ').Substring(0, 35).ToUpper();
+                    callaza_l_sValue = "".PadRight(35, ' ').Substring(0, 35).ToUpper();
 
                     str = "";
-                    str = str2;
+                    str = callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // The note takes precedence over the variable symbol on the last :72: line.
-                    if (WR1["Pozn"].ToString() != "")
-                        str2 = WR1["Pozn"].ToString().PadRight(35, ' ');
+                    if (callaza_l_drPayment["Pozn"].ToString() != "")
+                        callaza_l_sValue = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ');
                     else
-                        str2 = WR1["VarSym"].ToString().PadRight(35, ' ');
+                        callaza_l_sValue = callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ');
 
 
                     str = "";
-                    str = str2;
+                    str = callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // This closes block 4 of the final message. It relies on tc equalling the row
@@ -691,7 +691,7 @@ namespace CALLAZA.BANKA
                 sw = new System.IO.StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, System.Text.Encoding.Default);
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 
-                System.Collections.Hashtable myBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+                System.Collections.Hashtable callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 
                 /// Hlavicka suboru
                 //
@@ -744,7 +744,7 @@ namespace CALLAZA.BANKA
 
                 sZaznam = sZaznam + " "; // sp3
 
-                sZaznam3 = myBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
+                sZaznam3 = callaza_l_htMyBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
 
                 sZaznam = sZaznam + sZaznam3;
 
@@ -757,21 +757,21 @@ namespace CALLAZA.BANKA
                 // There is one "2" group per row of the ABO_03 select. Each group lists the linked
                 // payments whose DueDate matches the group's DueDate, and it is closed by a "3 +"
                 // line. Both branches of the test below compare only DueDate.
-                foreach (System.Data.DataRow WR1 in dt.Rows)
+                foreach (System.Data.DataRow callaza_l_drGroup in dt.Rows)
                 {
-                    sDDateVar1 = WR1["DueDate"].ToString();
+                    sDDateVar1 = callaza_l_drGroup["DueDate"].ToString();
                     // Unlike the header, the due date is written here in ddMMyy order.
                     sDDateVar2 = sDDateVar1.Substring(6, 2) + sDDateVar1.Substring(4, 2) + sDDateVar1.Substring(2, 2);
 
                     // The decimal point is removed, so the amount is written in hundredths. For
                     // example, 1234.50 becomes "123450".
-                    sZaznam4 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(WR1["Amount"].ToString())), 2, false).Replace(".", "");
+                    sZaznam4 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(callaza_l_drGroup["Amount"].ToString())), 2, false).Replace(".", "");
 
                     sZaznam = "2";
 
                     sZaznam = sZaznam + " "; // sp1
 
-                    sZaznam3 = myBank["account"].ToString();
+                    sZaznam3 = callaza_l_htMyBank["account"].ToString();
 
                     sZaznam = sZaznam + sZaznam3;
 
@@ -787,15 +787,15 @@ namespace CALLAZA.BANKA
 
                     sw.WriteLine(sZaznam);
 
-                    foreach (System.Data.DataRow WR2 in dt_linked_updatedocs.Rows)
+                    foreach (System.Data.DataRow callaza_l_drPayment in dt_linked_updatedocs.Rows)
                     {
                         if (callaza_a_bGroupPayments)
                         {
-                            test = (WR2["DueDate"].ToString() == WR1["DueDate"].ToString());
+                            test = (callaza_l_drPayment["DueDate"].ToString() == callaza_l_drGroup["DueDate"].ToString());
                         }
                         else
                         {
-                            test = (WR2["DueDate"].ToString() == WR1["DueDate"].ToString());
+                            test = (callaza_l_drPayment["DueDate"].ToString() == callaza_l_drGroup["DueDate"].ToString());
                         }
 
                         if (test)
@@ -804,13 +804,13 @@ namespace CALLAZA.BANKA
 
                             sZaznamX = "";
 
-                            sZaznam3 = WR2["Account"].ToString();
+                            sZaznam3 = callaza_l_drPayment["Account"].ToString();
 
                             sZaznamX = sZaznamX + sZaznam3;
 
                             sZaznamX = sZaznamX + " "; // sp2
 
-                            sZaznam4 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(WR2["Amount"].ToString())), 2, false).Replace(".", "");
+                            sZaznam4 = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString())), 2, false).Replace(".", "");
 
                             sZaznamX = sZaznamX + sZaznam4;
 
@@ -818,13 +818,13 @@ namespace CALLAZA.BANKA
 
                             // The advice number takes precedence over the variable symbol. Either
                             // one is padded or cut to 10 digits.
-                            if (WR2["Avizo"].ToString() != "")
+                            if (callaza_l_drPayment["Avizo"].ToString() != "")
                             {
-                                sZaznam3 = WR2["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
+                                sZaznam3 = callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
                             }
                             else
                             {
-                                sZaznam3 = WR2["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                                sZaznam3 = callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
                             }
 
                             sZaznamX = sZaznamX + sZaznam3;
@@ -834,14 +834,14 @@ namespace CALLAZA.BANKA
                             sZaznam3 = "00";
                             // This field is "00", then a four-digit bank code, then a four-digit
                             // constant symbol.
-                            sZaznam3 = sZaznam3 + CALLAZA_m_GetPureBankCode(WR2["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
-                            sZaznam3 = sZaznam3 + WR2["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
+                            sZaznam3 = sZaznam3 + CALLAZA_m_GetPureBankCode(callaza_l_drPayment["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
+                            sZaznam3 = sZaznam3 + callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
 
                             sZaznamX = sZaznamX + sZaznam3;
 
                             sZaznamX = sZaznamX + " "; // sp5
 
-                            sZaznam3 = WR2["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                            sZaznam3 = callaza_l_drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
 
                             sZaznamX = sZaznamX + sZaznam3;
 
@@ -849,13 +849,13 @@ namespace CALLAZA.BANKA
 
                             // The note takes precedence over the partner name. The value is cut to
                             // 35 characters and trimmed.
-                            if (WR2["Pozn"].ToString() != "")
+                            if (callaza_l_drPayment["Pozn"].ToString() != "")
                             {
-                                sZaznam3 = WR2["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+                                sZaznam3 = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
                             }
                             else
                             {
-                                sZaznam3 = WR2["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+                                sZaznam3 = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
                             }
 
                             sZaznamX = sZaznamX + sZaznam3;
@@ -1003,7 +1003,7 @@ namespace CALLAZA.BANKA
                 sw = new System.IO.StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 
-                System.Collections.Hashtable myBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+                System.Collections.Hashtable callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 
                 // Each payment is written as pairs of lines: a field number, then its value. Each
                 // payment ends with "-1". The record number is the running index tc, starting at
@@ -1053,7 +1053,7 @@ namespace CALLAZA.BANKA
 
                     // Only the account number part is used, padded or cut to 10 digits. The prefix
                     // is not written for the ordering side.
-                    sValue = CALLAZA_m_GetAccountOnlyFromAccount(myBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+                    sValue = CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
