@@ -359,11 +359,11 @@ namespace CALLAZA.Base.Bussiness
                 // GetLineData copies the row's values into the bound user data sources. The reads
                 // below only see this row because that copy happens first.
                 callaza_a_sboMatrix.GetLineData(callaza_a_iRow);
-                foreach (object obj2 in callaza_a_alColumnIndexes)
+                foreach (object callaza_l_oColumnIndex in callaza_a_alColumnIndexes)
                 {
                     // Every requested column must be bound to a user data source. The alias is
                     // then looked up on the form, and an unbound column fails there.
-                    string alias = ((Column) callaza_a_sboMatrix.Columns.Item(obj2)).DataBind.Alias;
+                    string alias = ((Column) callaza_a_sboMatrix.Columns.Item(callaza_l_oColumnIndex)).DataBind.Alias;
                     string valueEx = callaza_a_sboForm.DataSources.UserDataSources.Item(alias).ValueEx;
                     list.Add(valueEx);
                 }
@@ -527,13 +527,13 @@ namespace CALLAZA.Base.Bussiness
                     // Asks for the next selected row after the current position. Because i becomes
                     // the found row, each row is reported once, and -1 ends the scan. Rows come
                     // back in row order.
-                    int num2 = callaza_a_sboMatrix.GetNextSelectedRow(i, BoOrderType.ot_RowOrder);
-                    if (num2 == -1)
+                    int callaza_l_iSelectedRow = callaza_a_sboMatrix.GetNextSelectedRow(i, BoOrderType.ot_RowOrder);
+                    if (callaza_l_iSelectedRow == -1)
                     {
                         break;
                     }
-                    i = num2;
-                    list.Add(num2);
+                    i = callaza_l_iSelectedRow;
+                    list.Add(callaza_l_iSelectedRow);
                 }
             }
             catch (Exception exception)
@@ -577,19 +577,19 @@ namespace CALLAZA.Base.Bussiness
                     table.Rows.Add(row);
                     foreach (Column column2 in columns)
                     {
-                        string callaza_a_sValue = "";
+                        string callaza_l_sValue = "";
                         // A column bound to a table is read through the cell-value helper. Other
                         // columns come from the user data source that GetLineData filled.
                         if (((Column) columns.Item(column2.UniqueID)).DataBind.TableName != null)
                         {
-                            callaza_a_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column2.UniqueID, i);
+                            callaza_l_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column2.UniqueID, i);
                         }
                         else
                         {
                             string alias = ((Column) columns.Item(column2.UniqueID)).DataBind.Alias;
-                            callaza_a_sValue = userDataSources.Item(alias).ValueEx;
+                            callaza_l_sValue = userDataSources.Item(alias).ValueEx;
                         }
-                        row[column2.UniqueID] = callaza_a_sValue;
+                        row[column2.UniqueID] = callaza_l_sValue;
                     }
                 }
             }
@@ -628,24 +628,24 @@ namespace CALLAZA.Base.Bussiness
                 }
                 // The list must hold boxed ints that are valid 1-based row numbers. The output
                 // keeps the list's order and its duplicates.
-                foreach (int num in callaza_a_alSelectedRecords)
+                foreach (int callaza_l_iRow in callaza_a_alSelectedRecords)
                 {
-                    callaza_a_sboMatrix.GetLineData(num);
+                    callaza_a_sboMatrix.GetLineData(callaza_l_iRow);
                     DataRow row = table.NewRow();
                     table.Rows.Add(row);
                     foreach (Column column in columns)
                     {
-                        string callaza_a_sValue = "";
+                        string callaza_l_sValue = "";
                         if (((Column) columns.Item(column.UniqueID)).DataBind.TableName != null)
                         {
-                            callaza_a_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column.UniqueID, num);
+                            callaza_l_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column.UniqueID, callaza_l_iRow);
                         }
                         else
                         {
                             string alias = ((Column) columns.Item(column.UniqueID)).DataBind.Alias;
-                            callaza_a_sValue = userDataSources.Item(alias).ValueEx;
+                            callaza_l_sValue = userDataSources.Item(alias).ValueEx;
                         }
-                        row[column.UniqueID] = callaza_a_sValue;
+                        row[column.UniqueID] = callaza_l_sValue;
                     }
                 }
             }
@@ -707,10 +707,10 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                foreach (int num in callaza_a_alRowsToSelect)
+                foreach (int callaza_l_iRow in callaza_a_alRowsToSelect)
                 {
                     // Each row is added to the selection. Rows must be 1-based and within range.
-                    callaza_a_sboMatrix.SelectRow(num, true, true);
+                    callaza_a_sboMatrix.SelectRow(callaza_l_iRow, true, true);
                 }
             }
             catch (Exception exception)
@@ -780,28 +780,28 @@ namespace CALLAZA.Base.Bussiness
         {
             // The rounded value is written with the invariant culture, so the "." search below
             // always finds "." as the decimal point.
-            string str = this.CALLAZA_m_ZaokruhliMatematicky(callaza_a_dValue, callaza_a_iDecimals).ToString(CultureInfo.InvariantCulture);
+            string callaza_l_sResult = this.CALLAZA_m_ZaokruhliMatematicky(callaza_a_dValue, callaza_a_iDecimals).ToString(CultureInfo.InvariantCulture);
             // With zero decimals the rounded text is returned as is, with no separator swap.
             if (callaza_a_iDecimals != 0)
             {
-                if (str.IndexOf(".") == -1)
+                if (callaza_l_sResult.IndexOf(".") == -1)
                 {
-                    str = str + ".";
+                    callaza_l_sResult = callaza_l_sResult + ".";
                 }
-                int num = str.Length;
-                int num2 = str.IndexOf(".") + 1;
+                int callaza_l_iLength = callaza_l_sResult.Length;
+                int callaza_l_iFractionStart = callaza_l_sResult.IndexOf(".") + 1;
                 // Pads with zeros up to the requested number of decimals. For example 2.5 with 3
                 // decimals gives "2.500". Longer fractions are not cut.
-                if ((num - num2) < callaza_a_iDecimals)
+                if ((callaza_l_iLength - callaza_l_iFractionStart) < callaza_a_iDecimals)
                 {
-                    str = str.PadRight(callaza_a_iDecimals + num2, '0');
+                    callaza_l_sResult = callaza_l_sResult.PadRight(callaza_a_iDecimals + callaza_l_iFractionStart, '0');
                 }
                 if (callaza_a_bSAP)
                 {
-                    str = str.Replace(".", this.CALLAZA_p_AddOn.CALLAZA_p_DecimalSeparator);
+                    callaza_l_sResult = callaza_l_sResult.Replace(".", this.CALLAZA_p_AddOn.CALLAZA_p_DecimalSeparator);
                 }
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertTimeSapToSql(string callaza_a_sTime)
