@@ -38,8 +38,8 @@ namespace CALLAZA.BANKA
             string sEndLine;
 
             int iCounter;
-            Hashtable hGeoData_ME;
-            Hashtable hGeoData_BP;
+            Hashtable callaza_l_htBP;
+            Hashtable callaza_l_htMyBank;
             Hashtable hBPBankData;
 
             sQuote = "\"";
@@ -102,12 +102,12 @@ namespace CALLAZA.BANKA
                 // notes is written as '?'.
                 file_name = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
-                hGeoData_BP = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+                callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 
                 foreach (DataRow oRws in rec.Rows)
                 {
                     iCounter++;
-                    hGeoData_ME = CALLAZA_m_GetBPInfo(oRws["CardCode"].ToString());
+                    callaza_l_htBP = CALLAZA_m_GetBPInfo(oRws["CardCode"].ToString());
                     hBPBankData = CALLAZA_m_GetBPBankInfo(oRws);
                     sFileData = "";
                     // Each text field is padded and then cut to its width before trimming, so
@@ -116,10 +116,10 @@ namespace CALLAZA.BANKA
                     sVal = oRws["CardName"].ToString().PadRight(20, ' ').Substring(0, 20).Trim();
                     sFileData += sQuote + sVal + sQuote + sSeparator;
 
-                    sVal = "" + hGeoData_ME["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
-                    sVal += "" + hGeoData_ME["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
-                    sVal += "" + hGeoData_ME["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
-                    sVal += "" + hGeoData_ME["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+                    sVal = "" + callaza_l_htBP["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
+                    sVal += "" + callaza_l_htBP["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
+                    sVal += "" + callaza_l_htBP["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
+                    sVal += "" + callaza_l_htBP["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
                     sFileData += sQuote + sVal + sQuote + sSeparator;
 
                     sVal = oRws["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
@@ -187,13 +187,13 @@ namespace CALLAZA.BANKA
                     sFileData += sVal + sSeparator;
 
                     // ucet majitela
-                    sVal = hGeoData_BP["account"].ToString();
+                    sVal = callaza_l_htMyBank["account"].ToString();
                     sFileData += sQuote + sVal + sQuote + sSeparator;
 
                     // The remittance field holds up to three lines of 35 characters each: the
                     // partner ID, the variable symbol and the specific symbol. Avizo takes
                     // precedence over VarSym when it is non-empty.
-                    sVal = "" + ("ID: " + hGeoData_ME["id"]).PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
+                    sVal = "" + ("ID: " + callaza_l_htBP["id"]).PadRight(35, ' ').Substring(0, 35).Trim() + sEndLine;
 
                     if (oRws["Avizo"].ToString() != "")
                     {
@@ -307,16 +307,16 @@ namespace CALLAZA.BANKA
             string sSql;
             string sVal;
             string sFileNum;
-            string sPayMethCode = "";
+            string callaza_l_sDueDate = "";
 
             int iCounter;
             int iPaymCounter;
 
 
-            decimal iCtrlSum;
+            decimal callaza_l_dCtrlSum;
 
-            Hashtable hGeoData_ME;
-            Hashtable hGeoData_BP;
+            Hashtable callaza_l_htBP;
+            Hashtable callaza_l_htMyBank;
             Hashtable hBPBankData;
 
             int iMaxSUMLength;
@@ -369,7 +369,7 @@ namespace CALLAZA.BANKA
                 // The control sum comes from its own query, not from adding up the written
                 // amounts. It has to match the sum of the InstdAmt values for the header to agree
                 // with the transactions.
-                iCtrlSum = CALLAZA_m_ParseDecimal(CALLAZA_m_GetFirstValueFromRecord(sSql));
+                callaza_l_dCtrlSum = CALLAZA_m_ParseDecimal(CALLAZA_m_GetFirstValueFromRecord(sSql));
 
                 if (recBaeGroups_NoBan != null
                     && recBaeGroups_NoBan.Rows.Count == 1
@@ -389,7 +389,7 @@ namespace CALLAZA.BANKA
                 }
                 sFileNum = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
-                hGeoData_BP = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
+                callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 
                 sQuote = "\"";
                 iMaxSUMLength = 70;
@@ -428,7 +428,7 @@ namespace CALLAZA.BANKA
                 sNodeData = sNodeData + "<CreDtTm>" + sSepaDateTime + "</CreDtTm>";
                 // NbOfTxs counts every payment row in the batch, across all due-date groups.
                 sNodeData = sNodeData + "<NbOfTxs>" + recBaeGroups_NoBan.Rows.Count.ToString() + "</NbOfTxs>";
-                sNodeData = sNodeData + "<CtrlSum>" + CALLAZA_m_TransformNumberToString(iCtrlSum, 2) + "</CtrlSum>";
+                sNodeData = sNodeData + "<CtrlSum>" + CALLAZA_m_TransformNumberToString(callaza_l_dCtrlSum, 2) + "</CtrlSum>";
                 //'/rg-debtor
                 sNodeData += "<InitgPty>";
                 sNodeData = sNodeData + "<Nm>" + sSepaAddressName + "</Nm>";
@@ -466,24 +466,24 @@ namespace CALLAZA.BANKA
 
                 docGroupAreaData = "";
 
-                foreach (DataRow row in recBaeGroups.Rows)
+                foreach (DataRow callaza_l_drGroup in recBaeGroups.Rows)
                 {
                     docBankTranceInfoData = "";
                     iPaymCounter = 0;
                     iCounter = iCounter + 1;
 
-                    sVal = row["DueDate"].ToString();
-                    // sPayMethCode holds this group's due date, despite its name. It is later
+                    sVal = callaza_l_drGroup["DueDate"].ToString();
+                    // The group's due date is kept here and is later
                     // turned into ReqdExctnDt.
-                    sPayMethCode = sVal;
+                    callaza_l_sDueDate = sVal;
 
                     // '/rg CdtTrfTxInf
-                    foreach (DataRow row1 in recBaeGroups_NoBan.Select($"DueDate='{sVal}'"))
+                    foreach (DataRow callaza_l_drPayment in recBaeGroups_NoBan.Select($"DueDate='{sVal}'"))
                     {
                         iPaymCounter = iPaymCounter + 1;
 
-                        hGeoData_ME = CALLAZA_m_GetBPInfo(row1["CardCode"].ToString());
-                        hBPBankData = CALLAZA_m_GetBPBankInfo(row1);
+                        callaza_l_htBP = CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
+                        hBPBankData = CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 
                         //'/rg one payment
                         sNodeData = "<CdtTrfTxInf>";
@@ -492,33 +492,33 @@ namespace CALLAZA.BANKA
                         sVal = "IN-" + sFileName + "-" + iCounter.ToString() + "-" + iPaymCounter.ToString();
                         sNodeData = sNodeData + "<InstrId>" + sVal + "</InstrId>";
                         sVal = "";
-                        if (row1["Avizo"].ToString() != "")
+                        if (callaza_l_drPayment["Avizo"].ToString() != "")
                         {
                             // The end-to-end ID is built from the variable, specific and constant
                             // symbols as "/VS" plus 10 digits, "/SS" plus 10 digits and "/KS" plus
                             // 4 digits. Empty SS or KS values leave just the tag. For example, VS
                             // 42 gives "/VS0000000042".
-                            sVal += "/VS" + row1["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
+                            sVal += "/VS" + callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
                         }
                         else
                         {
-                            sVal += "/VS" + row1["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                            sVal += "/VS" + callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
                         }
 
-                        if (row1["SpecSym"].ToString().Trim() != "")
+                        if (callaza_l_drPayment["SpecSym"].ToString().Trim() != "")
                         {
-                            sVal += "/SS" + row1["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                            sVal += "/SS" + callaza_l_drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
                         }
                         else
                         {
                             sVal += "/SS";
                         }
 
-                        if (row1["ConsSym"].ToString().Trim() != "")
+                        if (callaza_l_drPayment["ConsSym"].ToString().Trim() != "")
                         {
                             // Unlike the delimited format, all four padded ConsSym digits are kept
                             // here.
-                            sVal += "/KS" + row1["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
+                            sVal += "/KS" + callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
                         }
                         else
                         {
@@ -532,14 +532,14 @@ namespace CALLAZA.BANKA
                         sNodeData += "</PmtId>";
                         //'/rg payment currency
                         sNodeData += "<Amt>";
-                        sVal = row1["DocCur"].ToString();
+                        sVal = callaza_l_drPayment["DocCur"].ToString();
                         sNodeData = sNodeData + "<InstdAmt Ccy=" + sQuote + sVal + sQuote + ">";
 
-                        sVal = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(row1["Amount"].ToString()), 2);
+                        sVal = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()), 2);
                         sNodeData = sNodeData + sVal + "</InstdAmt>";
                         sNodeData += "</Amt>";
 
-                        sVal = row1["Charges"].ToString();
+                        sVal = callaza_l_drPayment["Charges"].ToString();
                         sNodeData = sNodeData + "<ChrgBr>" + sVal + "</ChrgBr>";
 
                         //'/rg beneficiary's payment bank
@@ -554,20 +554,20 @@ namespace CALLAZA.BANKA
 
                         //'/rg beneficiary (creditor)
                         sNodeData += "<Cdtr>";
-                        sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(row1["CardName"].ToString()).PadRight(iMaxSUMLength, ' ').Substring(0, iMaxSUMLength).Trim(), "", false);
+                        sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_drPayment["CardName"].ToString()).PadRight(iMaxSUMLength, ' ').Substring(0, iMaxSUMLength).Trim(), "", false);
                         sNodeData = sNodeData + "<Nm>" + sVal + "</Nm>";
                         sNodeData += "</Cdtr>";
                         //'/rg beneficiary's account (creditor account)
                         sNodeData += "<CdtrAcct>";
                         sNodeData += "<Id>";
-                        sVal = row1["IBAN"].ToString().Replace(" ", "");
+                        sVal = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "");
                         sNodeData = sNodeData + "<IBAN>" + sVal + "</IBAN>";
                         sNodeData += "</Id>";
                         sNodeData += "</CdtrAcct>";
 
                         // The note is cleaned and recoded before it is placed between tags, and
                         // RmtInf is left out when the result is empty.
-                        sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(row1["Pozn"].ToString()), "", false);
+                        sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_drPayment["Pozn"].ToString()), "", false);
                         if (sVal != "")
                         {
                             sNodeData += "<RmtInf>";
@@ -600,7 +600,7 @@ namespace CALLAZA.BANKA
 
                     sNodeData += "</PmtTpInf>";
                     //'/rg  due date
-                    sVal = CALLAZA_m_DateToSep(sPayMethCode, "-");
+                    sVal = CALLAZA_m_DateToSep(callaza_l_sDueDate, "-");
                     sNodeData = sNodeData + "<ReqdExctnDt>" + sVal + "</ReqdExctnDt>";
 
                     //'/rg payer
@@ -631,7 +631,7 @@ namespace CALLAZA.BANKA
                     sNodeData += "<Id>";
                     // The debtor account and agent come from the company bank data looked up once
                     // by payment method code. They are the same in every PmtInf block.
-                    sVal = hGeoData_BP["iban"].ToString().Replace(" ", "");
+                    sVal = callaza_l_htMyBank["iban"].ToString().Replace(" ", "");
                     sNodeData = sNodeData + "<IBAN>" + sVal + "</IBAN>";
                     sNodeData += "</Id>";
                     sNodeData += "</DbtrAcct>";
@@ -640,10 +640,10 @@ namespace CALLAZA.BANKA
 
                     sNodeData += "<DbtrAgt>";
                     sNodeData += "<FinInstnId>";
-                    sVal = hGeoData_BP["swift"].ToString();
+                    sVal = callaza_l_htMyBank["swift"].ToString();
                     sNodeData = sNodeData + "<BIC>" + sVal + "</BIC>";
 
-                    sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(hGeoData_BP["bankname"].ToString()).PadRight(iMaxSUMLength, ' ').Substring(0, iMaxSUMLength).Trim(), "", false);
+                    sVal = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_htMyBank["bankname"].ToString()).PadRight(iMaxSUMLength, ' ').Substring(0, iMaxSUMLength).Trim(), "", false);
                     sNodeData = sNodeData + "<Nm>" + sVal + "</Nm>";
                     sNodeData += "</FinInstnId>";
                     sNodeData += "</DbtrAgt>";
