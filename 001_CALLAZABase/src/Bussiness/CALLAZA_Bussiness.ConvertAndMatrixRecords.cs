@@ -303,48 +303,48 @@ namespace CALLAZA.Base.Bussiness
 
         public string CALLAZA_m_ConvertDateTimeToFormat(System.DateTime callaza_a_sDateTime, string callaza_a_sFormat)
         {
-            string str = "";
+            string callaza_l_sResult = "";
             try
             {
                 // Uses invariant names and digits, so month names in the format string come out in
                 // English.
-                str = callaza_a_sDateTime.ToString(callaza_a_sFormat, DateTimeFormatInfo.InvariantInfo);
+                callaza_l_sResult = callaza_a_sDateTime.ToString(callaza_a_sFormat, DateTimeFormatInfo.InvariantInfo);
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertDateTimeToSap(System.DateTime callaza_a_sDateTime)
         {
-            string str = "";
+            string callaza_l_sResult = "";
             try
             {
-                str = this.CALLAZA_m_ConvertDateSqlToSap(this.CALLAZA_m_ConvertDateTimeToSql(callaza_a_sDateTime));
+                callaza_l_sResult = this.CALLAZA_m_ConvertDateSqlToSap(this.CALLAZA_m_ConvertDateTimeToSql(callaza_a_sDateTime));
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertDateTimeToSql(System.DateTime callaza_a_sDateTime)
         {
-            string str = "";
+            string callaza_l_sResult = "";
             try
             {
                 // Invariant culture keeps Gregorian digits regardless of the thread culture, so
                 // the result can be passed straight to the SQL-format parsers.
-                str = callaza_a_sDateTime.ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
+                callaza_l_sResult = callaza_a_sDateTime.ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
             }
             catch (Exception exception)
             {
                 throw exception;
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         /// <summary>
@@ -485,8 +485,8 @@ namespace CALLAZA.Base.Bussiness
                     callaza_a_sboMatrix.GetLineData(i);
                     // The same column alias is looked up on every row, so a bad column index fails
                     // on the first row, or never when the matrix is empty.
-                    string str = ((Column) columns.Item(callaza_a_oColumnIndex)).DataBind.Alias;
-                    string valueEx = userDataSources.Item(str).ValueEx;
+                    string callaza_l_sAlias = ((Column) columns.Item(callaza_a_oColumnIndex)).DataBind.Alias;
+                    string valueEx = userDataSources.Item(callaza_l_sAlias).ValueEx;
                     if (callaza_a_sValue == valueEx)
                     {
                         list.Add(i);
@@ -675,25 +675,25 @@ namespace CALLAZA.Base.Bussiness
         /// </summary>
         public string CALLAZA_m_ConvertNumberSapToSql(string callaza_a_sValue)
         {
-            string str = "";
+            string callaza_l_sResult = "";
             // Replace throws on an empty search string, so an empty thousands separator skips this
             // step.
             if (this.callaza_i_clsAddOn.CALLAZA_p_ThousandSeparator != "")
             {
-                str = callaza_a_sValue.Replace(this.callaza_i_clsAddOn.CALLAZA_p_ThousandSeparator, "");
+                callaza_l_sResult = callaza_a_sValue.Replace(this.callaza_i_clsAddOn.CALLAZA_p_ThousandSeparator, "");
             }
             else
             {
-                str = callaza_a_sValue;
+                callaza_l_sResult = callaza_a_sValue;
             }
             // Removing thousands first matters when one of the separators is "." and could
             // otherwise be mixed up with the other. An empty decimal separator would throw here.
-            str = str.Replace(this.callaza_i_clsAddOn.CALLAZA_p_DecimalSeparator, ".");
-            if (str == "")
+            callaza_l_sResult = callaza_l_sResult.Replace(this.callaza_i_clsAddOn.CALLAZA_p_DecimalSeparator, ".");
+            if (callaza_l_sResult == "")
             {
-                str = "0";
+                callaza_l_sResult = "0";
             }
-            return str;
+            return callaza_l_sResult;
         }
 
         public string CALLAZA_m_ConvertNumberSqlToSap(string callaza_a_sValue)
