@@ -23,7 +23,7 @@ namespace CALLAZA.BANKA
 			{
 				int callaza_l_iRecordCountTotal = 0;
 				string callaza_l_sDateSQL;
-				string text;
+				string callaza_l_sTag;
 				DataTable callaza_l_dtPayments = new DataTable();
 				if (callaza_a_bGroupPayments)
 				{
@@ -42,8 +42,8 @@ namespace CALLAZA.BANKA
 				// created.
 				if (callaza_l_dtPayments != null && callaza_l_dtPayments.Rows.Count == 1 && callaza_l_dtPayments.Columns.Count == 1 && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
 				{
-					string text2 = callaza_l_dtPayments.Rows[0][0].ToString();
-					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text2);
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
+					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
 					result = false;
@@ -55,7 +55,7 @@ namespace CALLAZA.BANKA
 				{
 					return result;
 				}
-				string text3 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
+				string callaza_l_sFileNumber = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
 				// The file is written as ASCII, so any character outside that range is replaced by
 				// the encoder; text fields pass through CALLAZA_m_PrekodujRetazec before writing.
 				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
@@ -68,48 +68,48 @@ namespace CALLAZA.BANKA
 					callaza_l_iRecordCountTotal++;
 					Hashtable callaza_a_htCardInfo = this.CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
 					Hashtable callaza_l_htBPBank = this.CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
-					text = "0";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "0";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "CITIBANK BRATISLAVA";
 					callaza_l_swFile.WriteLine(input);
-					text = "1";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "1";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "TT";
 					callaza_l_swFile.WriteLine(input);
-					text = "3";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "3";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					// Pad then cut caps the value at 16 characters without throwing on short
 					// input; Trim then drops the padding, so short codes are written unpadded.
 					input = callaza_l_drPayment["CardCode"].ToString().PadRight(16, ' ').Substring(0, 16).Trim();
 					callaza_l_swFile.WriteLine(input);
-					text = "4";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "4";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3);
 					callaza_l_swFile.WriteLine(input);
-					text = "5";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "5";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					// JPY amounts are written with no decimal places; every other currency uses
 					// two.
 					input = base.CALLAZA_m_TransformNumberToString(this.CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()), (!(callaza_l_drPayment["DocCur"].ToString() == "JPY")) ? 2 : 0, false);
 					callaza_l_swFile.WriteLine(input);
-					text = "6";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "6";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					callaza_l_sDateSQL = callaza_l_drPayment["DueDate"].ToString();
 					// DueDate is read as yyyyMMdd and rewritten as dd/MM/yy, for example 20240315
 					// becomes 15/03/24; a value shorter than 8 characters throws and fails the
 					// whole batch.
 					input = callaza_l_sDateSQL.Substring(6, 2) + "/" + callaza_l_sDateSQL.Substring(4, 2) + "/" + callaza_l_sDateSQL.Substring(2, 2);
 					callaza_l_swFile.WriteLine(input);
-					text = "7";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "7";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					callaza_l_swFile.WriteLine(input);
-					text = "8";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "8";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
 					callaza_l_swFile.WriteLine(input);
-					text = "9";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "9";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					callaza_l_sDateSQL = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
 					callaza_l_swFile.WriteLine(input);
@@ -146,8 +146,8 @@ namespace CALLAZA.BANKA
 							callaza_l_swFile.WriteLine("");
 						}
 					}
-					text = "10";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "10";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					// Unlike tag 9, the count starts at 0 because the bank name is itself
 					// optional, but the block is still padded to four lines.
 					callaza_l_iNameLines = 0;
@@ -186,24 +186,24 @@ namespace CALLAZA.BANKA
 							callaza_l_swFile.WriteLine("");
 						}
 					}
-					text = "11";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "11";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "N";
 					callaza_l_swFile.WriteLine(input);
-					text = "13";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "13";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = callaza_l_drPayment["Charges"].ToString().PadRight(3, ' ').Substring(0, 3);
 					callaza_l_swFile.WriteLine(input);
-					text = "15";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "15";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "4";
 					callaza_l_swFile.WriteLine(input);
-					text = "16";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "16";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = callaza_l_drPayment["DocNum"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					callaza_l_swFile.WriteLine(input);
-					text = "17";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "17";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					if (callaza_l_drPayment["Avizo"].ToString() != "")
 					{
 						input = callaza_l_drPayment["Avizo"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
@@ -213,17 +213,17 @@ namespace CALLAZA.BANKA
 						input = callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					}
 					callaza_l_swFile.WriteLine(input);
-					text = "18";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "18";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					callaza_l_sDateSQL = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
 					input = base.CALLAZA_m_PrekodujRetazec(callaza_l_sDateSQL, "", false);
 					callaza_l_swFile.WriteLine(input);
-					text = "19";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "19";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "";
 					callaza_l_swFile.WriteLine(input);
-					text = "20";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "20";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					if (callaza_l_drPayment["ConsSym"].ToString() != "")
 					{
 						// The code is padded to four digits and its last three are kept, for
@@ -236,12 +236,12 @@ namespace CALLAZA.BANKA
 						input = "120";
 					}
 					callaza_l_swFile.WriteLine(input);
-					text = "21";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "21";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = "IS";
 					callaza_l_swFile.WriteLine(input);
-					text = "22";
-					callaza_l_swFile.WriteLine(text);
+					callaza_l_sTag = "22";
+					callaza_l_swFile.WriteLine(callaza_l_sTag);
 					input = callaza_l_htBPBank["swift"].ToString().PadRight(11, ' ').Substring(0, 11).Trim();
 					callaza_l_swFile.WriteLine(input);
 					callaza_l_swFile.WriteLine("-1");
@@ -312,8 +312,8 @@ namespace CALLAZA.BANKA
 				}
 				if (callaza_l_dtPayments != null && callaza_l_dtPayments.Rows.Count == 1 && callaza_l_dtPayments.Columns.Count == 1 && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
 				{
-					string text = callaza_l_dtPayments.Rows[0][0].ToString();
-					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", text);
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
+					this.callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
 					result = false;
@@ -323,7 +323,7 @@ namespace CALLAZA.BANKA
 				{
 					return result;
 				}
-				string text2 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
+				string callaza_l_sFileNumber = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
 				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
 				callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 				Hashtable callaza_l_htMyBank = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
@@ -435,7 +435,7 @@ namespace CALLAZA.BANKA
 			try
 			{
 				int callaza_l_iRecord = 0;
-				string text;
+				string callaza_l_sTag;
 				string text2;
 				DataTable callaza_l_dtPayments = new DataTable();
 				if (callaza_a_bGroupPayments)
@@ -463,7 +463,7 @@ namespace CALLAZA.BANKA
 				{
 					return result;
 				}
-				string text3 = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
+				string callaza_l_sFileNumber = callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength);
 				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
 				callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 				Hashtable callaza_l_htMyBank = this.CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
@@ -480,124 +480,124 @@ namespace CALLAZA.BANKA
 					callaza_l_swFile.WriteLine(input);
 					input = "02:" + "www";
 					callaza_l_swFile.WriteLine(input);
-					text = "03:";
+					callaza_l_sTag = "03:";
 					// The reference is the current date without its first two characters followed
 					// by a 4-digit counter, so the counter widens after 9999 payments.
 					text2 = base.CALLAZA_m_GetCurrentDateForSQL(false).Substring(2) + callaza_l_iRecord.ToString().PadLeft(4, '0');
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "04:";
+					callaza_l_sTag = "04:";
 					text2 = this.CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(6, '0').Substring(0, 6);
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "05:";
+					callaza_l_sTag = "05:";
 					text2 = this.CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "06:";
+					callaza_l_sTag = "06:";
 					text2 = base.CALLAZA_m_ParseInt(base.CALLAZA_m_TransformNumberToString(base.CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()) * 100, 0)).ToString();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "07:";
+					callaza_l_sTag = "07:";
 					text2 = callaza_l_drPayment["DocCur"].ToString();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "08:";
+					callaza_l_sTag = "08:";
 					text2 = callaza_l_drPayment["Charges"].ToString();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "09:";
+					callaza_l_sTag = "09:";
 					text2 = "";
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "10:" + "1";
 					callaza_l_swFile.WriteLine(input);
-					text = "11:";
+					callaza_l_sTag = "11:";
 					text2 = callaza_l_htBPBank["name"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "12:";
+					callaza_l_sTag = "12:";
 					text2 = callaza_l_htBPBank["swift"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "13:";
+					callaza_l_sTag = "13:";
 					text2 = callaza_l_htBPBank["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "14:";
+					callaza_l_sTag = "14:";
 					text2 = callaza_l_htBPBank["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "15:";
+					callaza_l_sTag = "15:";
 					// Field 15 repeats the country code, cut to 2 characters and not trimmed, so
 					// an empty code becomes two spaces.
 					text2 = callaza_l_htBPBank["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2);
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "16:";
 					callaza_l_swFile.WriteLine(input);
-					text = "17:";
+					callaza_l_sTag = "17:";
 					text2 = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "18:";
+					callaza_l_sTag = "18:";
 					text2 = callaza_a_htCardInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "19:";
+					callaza_l_sTag = "19:";
 					text2 = callaza_a_htCardInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "20:";
+					callaza_l_sTag = "20:";
 					text2 = callaza_a_htCardInfo["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "21:";
+					callaza_l_sTag = "21:";
 					text2 = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0, 34).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "22:";
+					callaza_l_sTag = "22:";
 					text2 = ((!(callaza_l_drPayment["ConsSym"].ToString() != "")) ? "120" : callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3));
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "23:";
+					callaza_l_sTag = "23:";
 					// text2 is passed by ref and starts as the value left from field 22; whether
 					// the call replaces it is decided inside CALLAZA_m_GetAdminInfo.
 					this.CALLAZA_m_GetAdminInfo("PhoneNumber1", ref text2);
 					text2 = text2.PadRight(30, ' ').Substring(0, 30).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "24:";
 					callaza_l_swFile.WriteLine(input);
-					text = "25:";
+					callaza_l_sTag = "25:";
 					text2 = ("ID/" + callaza_a_htCardInfo["id"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "26:";
+					callaza_l_sTag = "26:";
 					text2 = ((!(callaza_l_drPayment["Avizo"].ToString() != "")) ? ("VS/" + callaza_l_drPayment["VarSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim() : ("VS/" + callaza_l_drPayment["Avizo"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim());
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "27:";
+					callaza_l_sTag = "27:";
 					text2 = ("SS/" + callaza_l_drPayment["SpecSym"].ToString()).PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "28:";
+					callaza_l_sTag = "28:";
 					text2 = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "29:";
+					callaza_l_sTag = "29:";
 					// Unlike the other formats, the due date here is converted with "." as the
 					// separator.
 					text2 = this.CALLAZA_m_Date1To2(callaza_l_drPayment["DueDate"].ToString(), ".", false);
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "30:";
+					callaza_l_sTag = "30:";
 					text2 = "0";
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "31:";
+					callaza_l_sTag = "31:";
 					text2 = "0";
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "32:";
 					callaza_l_swFile.WriteLine(input);
@@ -617,31 +617,31 @@ namespace CALLAZA.BANKA
 					callaza_l_swFile.WriteLine(input);
 					input = "40:" + "0";
 					callaza_l_swFile.WriteLine(input);
-					text = "41:";
+					callaza_l_sTag = "41:";
 					text2 = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "42:";
+					callaza_l_sTag = "42:";
 					text2 = callaza_a_htCardInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "43:";
+					callaza_l_sTag = "43:";
 					text2 = callaza_a_htCardInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "44:";
+					callaza_l_sTag = "44:";
 					text2 = callaza_a_htCardInfo["countrycode"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "45:" + "1";
 					callaza_l_swFile.WriteLine(input);
-					text = "46:";
+					callaza_l_sTag = "46:";
 					text2 = "0";
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
-					text = "47:";
+					callaza_l_sTag = "47:";
 					text2 = "0";
-					input = text + text2;
+					input = callaza_l_sTag + text2;
 					callaza_l_swFile.WriteLine(input);
 					input = "$$$";
 					callaza_l_swFile.WriteLine(input);
