@@ -600,7 +600,10 @@ namespace CALLAZA.BANKA
 				callaza_i_sLastDocEntry = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim();
 				BubbleEvent = true;
 			}
-			base.CALLAZA_m_Close_BeforeActionTRUE(ref callaza_a_sboForm, ref pVal, out BubbleEvent);
+			if(BubbleEvent)
+			{
+				base.CALLAZA_m_Close_BeforeActionTRUE(ref callaza_a_sboForm, ref pVal, out BubbleEvent);
+			}
 		}
 
 		/// <summary>
@@ -1133,10 +1136,6 @@ namespace CALLAZA.BANKA
 												{
 													//aktualizacia hlavneho datasource-u - Ak je mod update
 													callaza_i_bUpdated = (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE);
-													if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
-													{
-														((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
-													}
 												}
 											}
 											catch(Exception ex)
@@ -1219,6 +1218,11 @@ namespace CALLAZA.BANKA
 						{
 							if(pVal.ActionSuccess)
 							{
+								if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+								{
+									((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
+								}
+
 								// After a successful add, the newest document of the current user
 								// is loaded again. A result of "0" or an empty result means
 								// nothing was found, and the form starts a new blank record.
@@ -1236,6 +1240,10 @@ namespace CALLAZA.BANKA
 								{
 									CALLAZA_m_AddFormInit();
 								}
+							}
+							else if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+							{
+								((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 							}
 						}
 
@@ -1257,6 +1265,13 @@ namespace CALLAZA.BANKA
 						else if ((pVal.FormMode == (int)BoFormMode.fm_OK_MODE) && (!callaza_i_bUpdated))
 						{
 							CALLAZA_m_FindReset(FORM_FIND_MODE_OK);
+						}
+
+						//neuspesny update - vypni freeze
+						else if ((pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE) && (!pVal.ActionSuccess))
+						{
+							((Form)base.CALLAZA_p_SboForm).Freeze(false);
+							((Form)base.CALLAZA_p_SboForm).Update();
 						}
 
 						//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
@@ -2912,7 +2927,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(Exception ex)
 			{
-				throw ex;
+				((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
 			}
 		}
 

@@ -588,7 +588,7 @@ namespace CALLAZA.BANKA {
 							            // dropped, left-padded to 10 digits. For example,
 							            // "19-123456/0100" becomes "0000123456". This needs a "/"
 							            // in the account. Without one, Substring fails and the
-							            // catch below swallows it.
+							            // catch below shows the error.
 							            if (callaza_i_sStrOut == "C04O" || callaza_i_sStrOut == "C05O")
 							            {
 							                callaza_l_sStrN = base.CALLAZA_p_Items["CALLAZA_EUCET"].CALLAZA_p_ValueConverted;
@@ -759,7 +759,8 @@ namespace CALLAZA.BANKA {
 				}
 
 			}
-			catch {
+			catch ( Exception exc ) {
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox( exc.Message, 1, "", "", "" );
 			}
 			base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
 
@@ -1733,7 +1734,7 @@ namespace CALLAZA.BANKA {
 		private void CALLAZA_m_ThreadTlac() {
 
 			// This runs on the print thread and reads the form fields set just before Start. An
-			// exception rethrown here is not caught by the UI thread.
+			// exception is reported here, because the UI thread does not catch it.
 			CALLAZA_ReportView callaza_l_clsReportView = null;
 
 			try {
@@ -1741,7 +1742,7 @@ namespace CALLAZA.BANKA {
 				callaza_l_clsReportView.CALLAZA_m_ShowReport( callaza_i_sRptName, callaza_i_sRptLocation, callaza_i_htRptParams, _sRptExportFile);
 			}
 			catch ( Exception exc ) {
-					throw exc;
+					callaza_i_sboApplication.MessageBox( base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + exc.Message, 1, "", "", "" );
 			}
 			finally {
 				if ( callaza_l_clsReportView != null ) {

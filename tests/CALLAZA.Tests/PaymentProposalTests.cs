@@ -7,16 +7,16 @@ using static CALLAZA.Tests.PaymentTestData;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 12: the payment proposal (menu CALLAZA_KB_PlatNavrh, forms CALLAZA_FVPLN and CALLAZA_FDPLN) to the bank file.</summary>
+    /// <summary>The payment proposal (menu CALLAZA_KB_PlatNavrh, forms CALLAZA_FVPLN and CALLAZA_FDPLN) to the bank file.</summary>
     [Collection("program")]
-    public class Issue12PaymentProposalTests
+    public class PaymentProposalTests
     {
         private static int Count(ProgramHost h, string where) { return PaymentTestData.Count(h, "@WELRILIO_BABO1", where); }
 
         [Fact]
         public void Proposal_from_its_menu_writes_the_bank_file_stores_the_batch_and_marks_the_documents()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);
@@ -44,9 +44,57 @@ namespace CALLAZA.Tests
         }
 
         [Fact]
+        public void No_to_the_unpayable_documents_creates_no_bank_order()
+        {
+            string outDir = NewDir("proposal");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                // the first document's variable symbol is corrected (cut at the slash), the second one cannot be paid
+                h.Query("UPDATE \"OPCH\" SET \"NumAtCard\" = CASE \"DocEntry\" WHEN 1 THEN '2026101/A' ELSE 'X2026102' END");
+                OpenProposal(h, Tomorrow);
+                SAPbouiCOM.Form d = h.Form("CALLAZA_FDPLN");
+                int from = ProgramHost.Output.ToString().Length;
+                try
+                {
+                    ProgramHost.Within(() =>
+                    {
+                        d.Items.Item("5").Click();
+                        // No to go on without the unpayable row; the Yes answers are not asked for
+                        foreach (int answer in new[] { 2, 1, 1 }) SAPbouiCOM.Application.QueueMessageBoxAnswer(answer);
+                        d.Items.Item("3").Click();
+                    });
+                }
+                finally { SAPbouiCOM.Application.ClearMessageBoxAnswers(); }
+                Assert.Contains("These rows cannot be paid", Since(from));
+                Assert.DoesNotContain("was corrected", Since(from));
+                Assert.Empty(Directory.GetFiles(outDir));
+                Assert.Equal(0, Count(h, "1 = 1"));
+            }
+            DeleteDir(outDir);
+        }
+
+        [Fact]
+        public void Foreign_CDF_file_writes_no_charge_code_for_a_payment_without_one()
+        {
+            string outDir = NewDir("proposal");
+            using (ProgramHost h = ProposalCompany(outDir))
+            {
+                Bank(h, "0100", "Komercni banka", "CZ", 2, "KOMBCZPP");
+                h.Query("INSERT INTO \"@WELRILIO_BABO1\" (\"Code\", \"Name\", \"U_WELRILIO_Series\", \"U_WELRILIO_CardCode\", \"U_WELRILIO_CardName\", \"U_WELRILIO_VarSym\", \"U_WELRILIO_ConsSym\", \"U_WELRILIO_SpecSym\", \"U_WELRILIO_BankCode\", \"U_WELRILIO_Account\", \"U_WELRILIO_IBAN\", \"U_WELRILIO_DocCur\", \"U_WELRILIO_DocNum\", \"U_WELRILIO_Amount\", \"U_WELRILIO_AmountS\", \"U_WELRILIO_InvType\", \"U_WELRILIO_Grouped\", \"U_WELRILIO_AccountF\", \"U_WELRILIO_DueDate\", \"U_WELRILIO_DocEntry\", \"U_WELRILIO_LineNum\", \"U_WELRILIO_PayMethCod\", \"U_WELRILIO_Charges\", \"U_WELRILIO_Finished\") " +
+                        "VALUES ('1', '1', 1, 'S001', 'Supplier One', '2026101', '0008', '0000000000', '0100|CZ', '1000000005', 'CZ6501000000001000000005', 'EUR', '101', 150.5, 150.5, 'FA', 0, '2000145399/0800', '" + Tomorrow + "', 1, 1, 'PRIKAZ', '', 0)");
+                bool done = false, soft;
+                ProgramHost.Within(() => done = h.B.CALLAZA_p_Bussiness.CALLAZA_m_CreateFileToBank("PRIKAZ", false, "PLN", "C03O", "1", "", out soft));
+                Assert.True(done);
+                // constant symbol, country of the partner's bank, charge code (empty), transfer type
+                Assert.Contains(",008,CZ,,1,", File.ReadAllText(Directory.GetFiles(outDir).Single()));
+            }
+            DeleteDir(outDir);
+        }
+
+        [Fact]
         public void Two_documents_ticked_in_the_list_show_their_sum()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 SAPbouiCOM.Matrix m = ProposedDocuments(h);
@@ -63,7 +111,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Proposal_filtered_by_one_supplier_group_offers_only_that_groups_documents()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // the second supplier in a group of its own
@@ -123,7 +171,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Preliminary_batch_is_saved_reloaded_from_its_list_deleted_or_paid()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // saved as preliminary (status 8): no file, no document marked
@@ -180,7 +228,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Payment_date_in_the_past_is_refused_grouped_payments_are_one_per_partner_in_every_format()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 // a company with branches; the third invoice (of the first supplier) is of the first branch, the others of the second
@@ -268,7 +316,7 @@ namespace CALLAZA.Tests
         [Fact]
         public void Documents_are_sorted_in_the_sort_dialog_the_sorting_is_saved_by_name_and_chosen_again()
         {
-            string outDir = NewDir("i12");
+            string outDir = NewDir("proposal");
             using (ProgramHost h = ProposalCompany(outDir))
             {
                 OpenProposal(h, Tomorrow);

@@ -5,9 +5,9 @@ using Xunit;
 
 namespace CALLAZA.Tests
 {
-    /// <summary>Issue 17: repricing (module PREC), form CALLAZA_FDPREC on the user object WELRILIO_BPREC/BPREC1, from its menus.</summary>
+    /// <summary>Repricing (module PREC), form CALLAZA_FDPREC on the user object WELRILIO_BPREC/BPREC1, from its menus.</summary>
     [Collection("program")]
-    public class Issue17RepricingTests
+    public class RepricingTests
     {
         private static SAPbouiCOM.Matrix M(SAPbouiCOM.Form f, string uid = "CALLAZA_MRIAD") { return (SAPbouiCOM.Matrix)f.Items.Item(uid).Specific; }
         private static string Cell(SAPbouiCOM.Matrix m, string col, int row) { return ((SAPbouiCOM.EditText)m.Columns.Item(col).Cells.Item(row).Specific).Value; }
@@ -68,6 +68,35 @@ namespace CALLAZA.Tests
                 Assert.Equal(new[] { "A1 10 12.5", "B2 20 19" }, Rows(h, "SELECT U_WELRILIO_IC, U_WELRILIO_PC, U_WELRILIO_AC FROM \"@WELRILIO_BPREC1\" ORDER BY LineId"));
                 // the added document is shown in OK mode
                 Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+            }
+        }
+
+        [Fact]
+        public void A_shared_bar_code_chosen_from_the_client_list_is_asked_about_each_time()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    ((ComboBox)f.Items.Item("CALLAZA_CCEN").Specific).Select("1", BoSearchKey.psk_ByValue);
+                    f.Items.Item("6").Click();
+                    SAPbouiCOM.Form list = h.App.OpenChooseFromList(f.UniqueID, "CALLAZA_MRIAD", "U_WELRILIO_EA", 1);
+                    SAPbouiCOM.Matrix lm = M(list, "7");
+                    // C3 selected in the list and "Choose": its bar code is shared with D4, the user refuses it
+                    int from = ProgramHost.Output.ToString().Length;
+                    lm.Columns.Item("0").Cells.Item(Enumerable.Range(1, lm.RowCount).First(r => Cell(lm, "ItemCode", r) == "C3")).Click();
+                    Application.QueueMessageBoxAnswer(2);
+                    list.Items.Item("1").Click();
+                    Assert.Contains("Several items have this bar code. Use it anyway?", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal("", Cell(M(f), "U_WELRILIO_IC", 1));
+                    // D4 of the same bar code double-clicked: asked again, the user accepts it
+                    from = ProgramHost.Output.ToString().Length;
+                    Application.QueueMessageBoxAnswer(1);
+                    lm.Columns.Item("Substitute").Cells.Item(Enumerable.Range(1, lm.RowCount).First(r => Cell(lm, "ItemCode", r) == "D4")).Click(BoCellClickType.ct_Double);
+                    Assert.Contains("Several items have this bar code. Use it anyway?", ProgramHost.Output.ToString().Substring(from));
+                    Assert.Equal("D4", Cell(M(f), "U_WELRILIO_IC", 1));
+                });
             }
         }
 
@@ -145,6 +174,30 @@ namespace CALLAZA.Tests
                     Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
                     Assert.Equal("1", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
                     Assert.Equal(new[] { "A1 1 9.09" }, Lines(f, "Col2", "Col3"));
+                });
+            }
+        }
+        [Fact]
+        public void A_search_cancelled_from_a_shown_repricing_document_shows_that_document_again()
+        {
+            using (ProgramHost h = Host("CALLAZA_KB_PrecMan"))
+            {
+                string series = Rows(h, "SELECT DfltSeries FROM ONNM WHERE ObjectCode = 'WELRILIO_BPREC'")[0];
+                h.Query("INSERT INTO \"@WELRILIO_BPREC\" (DocEntry, DocNum, Series, Object, UserSign, U_WELRILIO_TYP, U_WELRILIO_PL, U_WELRILIO_DAT) VALUES (1, 1, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260105'), (2, 2, " + series + ", 'WELRILIO_BPREC', 1, 'M', '1', '20260106')");
+                SAPbouiCOM.Form f = h.Form("CALLAZA_FDPREC");
+                ProgramHost.Within(() =>
+                {
+                    h.App.ActivateMenuItem("1281");
+                    f.Items.Item("1").Click();
+                    SAPbouiCOM.Matrix lm = M(h.Form("9999"), "7");
+                    lm.Columns.Item("DocNum").Cells.Item(Enumerable.Range(1, 2).First(r => Cell(lm, "DocNum", r) == "2")).Click(BoCellClickType.ct_Double);
+                    Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
+                    // a new search, its list of matches cancelled: the document shown before comes back, not a new one
+                    h.App.ActivateMenuItem("1281");
+                    f.Items.Item("1").Click();
+                    h.Form("9999").Items.Item("2").Click();
+                    Assert.Equal(BoFormMode.fm_OK_MODE, f.Mode);
+                    Assert.Equal("2", ((EditText)f.Items.Item("CALLAZA_EDN").Specific).Value);
                 });
             }
         }
