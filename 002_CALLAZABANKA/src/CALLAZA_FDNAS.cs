@@ -767,19 +767,7 @@ namespace CALLAZA.BANKA
                     this.CALLAZA_p_Items[sFocusedItemUID].CALLAZA_p_SboItem.Click();
                 }
 
-                // The stored passwords are encrypted. They are decrypted into both the field and
-                // its confirmation, so an untouched form passes the matching check on save.
-                if (this.CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("HOTP", CALLAZA_DEMO.CALLAZA_p_UseDemo, false) == true)
-                {
-                    string sSW = this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted;
-                    sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", sSW);
-                    this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted = sSW;
-                    this.CALLAZA_p_Items["CALLAZA_ESQLP1"].CALLAZA_p_ValueConverted = sSW;
-                    sSW = this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted;
-                    sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", sSW);
-                    this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted = sSW;
-                    this.CALLAZA_p_Items["CALLAZA_ESAPP1"].CALLAZA_p_ValueConverted = sSW;
-                }
+                this.CALLAZA_m_DecryptPasswords();
 
                 // Filling values above would otherwise leave the form in update mode. It is reset
                 // to OK mode so only user edits enable saving.
@@ -792,6 +780,25 @@ namespace CALLAZA.BANKA
             catch (Exception ex)
             {
                 throw ex;
+            }
+        }
+
+        /// <summary>
+        /// The stored passwords are encrypted. They are decrypted into both the field and
+        /// its confirmation, so an untouched form passes the matching check on save.
+        /// </summary>
+        private void CALLAZA_m_DecryptPasswords()
+        {
+            if (this.CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("HOTP", CALLAZA_DEMO.CALLAZA_p_UseDemo, false) == true)
+            {
+                string sSW = this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted;
+                sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", sSW);
+                this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted = sSW;
+                this.CALLAZA_p_Items["CALLAZA_ESQLP1"].CALLAZA_p_ValueConverted = sSW;
+                sSW = this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted;
+                sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", sSW);
+                this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted = sSW;
+                this.CALLAZA_p_Items["CALLAZA_ESAPP1"].CALLAZA_p_ValueConverted = sSW;
             }
         }
 
@@ -840,15 +847,7 @@ namespace CALLAZA.BANKA
                         // settings are reloaded so that other forms see the new values.
                         this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshDataSupply();
                         this.CALLAZA_p_FormDataSupply.CALLAZA_m_RefreshItemsValues(0);
-                        if (this.CALLAZA_p_Bussiness.CALLAZA_m_IsPermittedModul("HOTP", CALLAZA_DEMO.CALLAZA_p_UseDemo, false) == true)
-                        {
-                            string sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted);
-                            this.CALLAZA_p_Items["CALLAZA_ESQLP"].CALLAZA_p_ValueConverted = sSW;
-                            this.CALLAZA_p_Items["CALLAZA_ESQLP1"].CALLAZA_p_ValueConverted = sSW;
-                            sSW = this.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_DecryptDataG("A", this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted);
-                            this.CALLAZA_p_Items["CALLAZA_ESAPP"].CALLAZA_p_ValueConverted = sSW;
-                            this.CALLAZA_p_Items["CALLAZA_ESAPP1"].CALLAZA_p_ValueConverted = sSW;
-                        }
+                        this.CALLAZA_m_DecryptPasswords();
                         this.CALLAZA_p_Bussiness.m_GetAddOnSettings();
                     }
                 }
