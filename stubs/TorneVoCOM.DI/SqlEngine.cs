@@ -113,12 +113,16 @@ internal sealed class SqlEngine
         }
     }
 
-    public void Begin(object owner) { if (Tx == null) { Tx = Cn.BeginTransaction(); TxOwner = owner; } }
+    // under the statements' lock: a statement of another thread never meets a transaction that begins or ends meanwhile
+    public void Begin(object owner) { lock (this) if (Tx == null) { Tx = Cn.BeginTransaction(); TxOwner = owner; } }
     public void End(object owner, bool commit)
     {
-        if (Tx == null || owner != TxOwner) return;
-        if (commit) Tx.Commit(); else Tx.Rollback();
-        Tx = null; TxOwner = null;
+        lock (this)
+        {
+            if (Tx == null || owner != TxOwner) return;
+            if (commit) Tx.Commit(); else Tx.Rollback();
+            Tx = null; TxOwner = null;
+        }
     }
 
     public void Raw(string sql, SqliteTransaction t = null)
