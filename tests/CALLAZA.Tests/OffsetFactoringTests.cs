@@ -22,9 +22,7 @@ namespace CALLAZA.Tests
         /// <summary>A journal entry through the DI: the first line debits, the second credits (a card code or an account).</summary>
         private static void Journal(ProgramHost h, string[] lines, double amount)
         {
-            var c = new TorneVoCOM.CompanyClass();
-            c.SetSboLoginContext(h.Db);
-            c.Connect();
+            var c = h.Connect();
             try
             {
                 var je = (TorneVoCOM.JournalEntries)c.GetBusinessObject(TorneVoCOM.BoObjectTypes.oJournalEntries);
