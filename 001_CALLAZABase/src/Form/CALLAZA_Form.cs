@@ -620,15 +620,15 @@ namespace CALLAZA.Base.Form
             try
             {
                 //načítanie a naplnenie XML reťazca
-                string callaza_a_sFormXmlString = CALLAZA_m_GetXmlString(callaza_i_sFormFileNameSRF);
+                string callaza_l_sFormXmlString = CALLAZA_m_GetXmlString(callaza_i_sFormFileNameSRF);
 
                 //povolenie používania AddIn udalostí v Client (Form) Events
-                callaza_a_sFormXmlString = callaza_i_clsAddOn.CALLAZA_m_AssignSboFormEvents(callaza_a_sFormXmlString);
+                callaza_l_sFormXmlString = callaza_i_clsAddOn.CALLAZA_m_AssignSboFormEvents(callaza_l_sFormXmlString);
 
                 //vytvorenie formu
                 try
                 {
-                    CALLAZA_p_SboApplication.LoadBatchActions(ref callaza_a_sFormXmlString);
+                    CALLAZA_p_SboApplication.LoadBatchActions(ref callaza_l_sFormXmlString);
                 }
                 catch (Exception exc)
                 {
@@ -883,21 +883,21 @@ namespace CALLAZA.Base.Form
 
                     // The invariant culture keeps the timestamp in the same format whatever
                     // culture the parser has set.
-                    string callaza_a_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
+                    string callaza_l_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
 
-                    callaza_a_sDebugInformation += "Item Event".PadRight(16) + "\t";
-                    callaza_a_sDebugInformation += pVal.EventType.ToString().PadRight(20) + "\t";
-                    callaza_a_sDebugInformation += pVal.BeforeAction.ToString().PadRight(5) + "\t";
-                    callaza_a_sDebugInformation += pVal.ActionSuccess.ToString().PadRight(5) + "\t";
-                    callaza_a_sDebugInformation += pVal.FormTypeEx.PadRight(20) + "\t";
-                    callaza_a_sDebugInformation += pVal.FormTypeCount.ToString().PadRight(2) + "\t";
-                    callaza_a_sDebugInformation += pVal.ItemUID.PadRight(10) + "\t";
-                    callaza_a_sDebugInformation += pVal.ColUID.PadRight(10) + "\t";
-                    callaza_a_sDebugInformation += pVal.Row.ToString().PadRight(3) + "\t";
-                    callaza_a_sDebugInformation += pVal.FormUID.PadRight(15) + "\t";
-                    callaza_a_sDebugInformation += pVal.FormMode.ToString();
+                    callaza_l_sDebugInformation += "Item Event".PadRight(16) + "\t";
+                    callaza_l_sDebugInformation += pVal.EventType.ToString().PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += pVal.BeforeAction.ToString().PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += pVal.ActionSuccess.ToString().PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += pVal.FormTypeEx.PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += pVal.FormTypeCount.ToString().PadRight(2) + "\t";
+                    callaza_l_sDebugInformation += pVal.ItemUID.PadRight(10) + "\t";
+                    callaza_l_sDebugInformation += pVal.ColUID.PadRight(10) + "\t";
+                    callaza_l_sDebugInformation += pVal.Row.ToString().PadRight(3) + "\t";
+                    callaza_l_sDebugInformation += pVal.FormUID.PadRight(15) + "\t";
+                    callaza_l_sDebugInformation += pVal.FormMode.ToString();
 
-                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_a_sDebugInformation);
+                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_l_sDebugInformation);
                     callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.Flush();
                 }
 
@@ -1084,23 +1084,23 @@ namespace CALLAZA.Base.Form
                     callaza_i_clsAddOn.CALLAZA_p_Message = "FormUID: " + BusinessObjectInfo.FormUID + ", FormDataEvent : " + BusinessObjectInfo.EventType;
                     callaza_i_clsAddOn.CALLAZA_m_SetStatusBarMessage(BoMessageTime.bmt_Short, false);
 
-                    string callaza_a_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
+                    string callaza_l_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
 
-                    callaza_a_sDebugInformation += "FormData Event".PadRight(16) + "\t";
-                    callaza_a_sDebugInformation += BusinessObjectInfo.EventType.ToString().PadRight(20) + "\t";
-                    callaza_a_sDebugInformation += BusinessObjectInfo.BeforeAction.ToString().PadRight(5) + "\t";
-                    callaza_a_sDebugInformation += BusinessObjectInfo.ActionSuccess.ToString().PadRight(5) + "\t";
-                    callaza_a_sDebugInformation += BusinessObjectInfo.FormTypeEx.PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += "FormData Event".PadRight(16) + "\t";
+                    callaza_l_sDebugInformation += BusinessObjectInfo.EventType.ToString().PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += BusinessObjectInfo.BeforeAction.ToString().PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += BusinessObjectInfo.ActionSuccess.ToString().PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += BusinessObjectInfo.FormTypeEx.PadRight(20) + "\t";
 
                     // Data events have no item, column or row. Empty tab columns keep the
                     // following field in the same column position as in item event lines.
-                    callaza_a_sDebugInformation += "Obj. Type=" + BusinessObjectInfo.Type + "; " + BusinessObjectInfo.ObjectKey + "\t";
-                    callaza_a_sDebugInformation += "\t";
-                    callaza_a_sDebugInformation += "\t";
-                    callaza_a_sDebugInformation += "\t";
-                    callaza_a_sDebugInformation += BusinessObjectInfo.FormUID;
+                    callaza_l_sDebugInformation += "Obj. Type=" + BusinessObjectInfo.Type + "; " + BusinessObjectInfo.ObjectKey + "\t";
+                    callaza_l_sDebugInformation += "\t";
+                    callaza_l_sDebugInformation += "\t";
+                    callaza_l_sDebugInformation += "\t";
+                    callaza_l_sDebugInformation += BusinessObjectInfo.FormUID;
 
-                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_a_sDebugInformation);
+                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_l_sDebugInformation);
                     callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.Flush();
                 }
 
@@ -1153,22 +1153,22 @@ namespace CALLAZA.Base.Form
                     callaza_i_clsAddOn.CALLAZA_p_Message = "FormUID: " + ContextMenuInfo.FormUID + ", RightClickEvent : " + ContextMenuInfo.EventType;
                     callaza_i_clsAddOn.CALLAZA_m_SetStatusBarMessage(BoMessageTime.bmt_Short, false);
 
-                    string callaza_a_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
+                    string callaza_l_sDebugInformation = System.DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "\t" + callaza_i_clsAddOn.CALLAZA_p_AddOnCode + "\t";
 
-                    callaza_a_sDebugInformation += "RightClick Event".PadRight(16) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.EventType.ToString().PadRight(20) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.BeforeAction.ToString().PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += "RightClick Event".PadRight(16) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.EventType.ToString().PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.BeforeAction.ToString().PadRight(5) + "\t";
                     // Right-click events have no success flag, form type or count. Padded blanks
                     // keep the columns lined up with the other log lines.
-                    callaza_a_sDebugInformation += "".PadRight(5) + "\t";
-                    callaza_a_sDebugInformation += "".PadRight(20) + "\t";
-                    callaza_a_sDebugInformation += "".PadRight(2) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.ItemUID.PadRight(10) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.ColUID.PadRight(10) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.Row.ToString().PadRight(3) + "\t";
-                    callaza_a_sDebugInformation += ContextMenuInfo.FormUID.PadRight(15);
+                    callaza_l_sDebugInformation += "".PadRight(5) + "\t";
+                    callaza_l_sDebugInformation += "".PadRight(20) + "\t";
+                    callaza_l_sDebugInformation += "".PadRight(2) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.ItemUID.PadRight(10) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.ColUID.PadRight(10) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.Row.ToString().PadRight(3) + "\t";
+                    callaza_l_sDebugInformation += ContextMenuInfo.FormUID.PadRight(15);
 
-                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_a_sDebugInformation);
+                    callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.WriteLine(callaza_l_sDebugInformation);
                     callaza_i_clsAddOn.CALLAZA_p_LogDEBUGDF.Flush();
                 }
 
@@ -1293,9 +1293,8 @@ namespace CALLAZA.Base.Form
 
         public System.Object CALLAZA_m_ParseValue(string callaza_a_sValue, callaza_enum_Parse callaza_a_enumParse)
         {
-            System.Object callaza_a_objValue = null;
-            string callaza_a_sType = "";
-            string callaza_a_sErrMsg = string.Empty;
+            System.Object callaza_l_oValue = null;
+            string callaza_l_sType = "";
 
             try
             {
@@ -1307,57 +1306,57 @@ namespace CALLAZA.Base.Form
                 switch (callaza_a_enumParse)
                 {
                     case callaza_enum_Parse.DateTime:
-                        callaza_a_sType = callaza_enum_Parse.DateTime.ToString();
+                        callaza_l_sType = callaza_enum_Parse.DateTime.ToString();
                         // An empty string gives null for DateTime. The typed
                         // CALLAZA_m_ParseDateTime then casts that null to DateTime, so callers
                         // must not pass "" there.
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = DateTime.Parse(callaza_a_sValue);
+                            callaza_l_oValue = DateTime.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = null;
+                            callaza_l_oValue = null;
                         break;
 
                     case callaza_enum_Parse.Decimal:
-                        callaza_a_sType = callaza_enum_Parse.Decimal.ToString();
+                        callaza_l_sType = callaza_enum_Parse.Decimal.ToString();
                         // An empty string gives zero for the numeric types. A null string is not
                         // equal to string.Empty, so it goes to Parse, which throws, and the
                         // failure is reported through the catch below.
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = Decimal.Parse(callaza_a_sValue);
+                            callaza_l_oValue = Decimal.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = 0.0m;
+                            callaza_l_oValue = 0.0m;
                         break;
 
                     case callaza_enum_Parse.Double:
-                        callaza_a_sType = callaza_enum_Parse.Double.ToString();
+                        callaza_l_sType = callaza_enum_Parse.Double.ToString();
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = Double.Parse(callaza_a_sValue);
+                            callaza_l_oValue = Double.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = 0.0;
+                            callaza_l_oValue = 0.0;
                         break;
 
                     case callaza_enum_Parse.Float:
-                        callaza_a_sType = callaza_enum_Parse.Float.ToString();
+                        callaza_l_sType = callaza_enum_Parse.Float.ToString();
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = float.Parse(callaza_a_sValue);
+                            callaza_l_oValue = float.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = 0.0f;
+                            callaza_l_oValue = 0.0f;
                         break;
 
                     case callaza_enum_Parse.Int:
-                        callaza_a_sType = callaza_enum_Parse.Int.ToString();
+                        callaza_l_sType = callaza_enum_Parse.Int.ToString();
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = int.Parse(callaza_a_sValue);
+                            callaza_l_oValue = int.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = 0;
+                            callaza_l_oValue = 0;
                         break;
 
                     case callaza_enum_Parse.Int64:
-                        callaza_a_sType = callaza_enum_Parse.Int64.ToString();
+                        callaza_l_sType = callaza_enum_Parse.Int64.ToString();
                         if (callaza_a_sValue != string.Empty)
-                            callaza_a_objValue = Int64.Parse(callaza_a_sValue);
+                            callaza_l_oValue = Int64.Parse(callaza_a_sValue);
                         else
-                            callaza_a_objValue = 0L;
+                            callaza_l_oValue = 0L;
                         break;
                 }
             }
@@ -1365,9 +1364,9 @@ namespace CALLAZA.Base.Form
             {
                 // The localized message gets the raw value in %par1% and the target type in
                 // %par2%, and the parser's own message is added at the end.
-                throw new Exception(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_ParseValue_01").Replace("%par1%", callaza_a_sValue).Replace("%par2%", callaza_a_sType) + exc.Message);
+                throw new Exception(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_ParseValue_01").Replace("%par1%", callaza_a_sValue).Replace("%par2%", callaza_l_sType) + exc.Message);
             }
-            return callaza_a_objValue;
+            return callaza_l_oValue;
         }
 
         #endregion
@@ -1396,21 +1395,21 @@ namespace CALLAZA.Base.Form
                     {
                         // The query must return columns named "Kod" and "Popis". The first becomes
                         // the value and the second the description.
-                        string callaza_a_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
-                        string callaza_a_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
+                        string callaza_l_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
+                        string callaza_l_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
 
                         // Descriptions longer than 50 characters are cut to 46 and " ..." is
                         // added, giving exactly 50. Example: a 60-character text becomes 46
                         // characters plus 4, which is 50.
-                        if (callaza_a_sPopis.Length > 50)
+                        if (callaza_l_sPopis.Length > 50)
                         {
-                            callaza_a_sPopis = callaza_a_sPopis.Substring(0, 46);
-                            callaza_a_sPopis += " ...";
+                            callaza_l_sPopis = callaza_l_sPopis.Substring(0, 46);
+                            callaza_l_sPopis += " ...";
                         }
 
                         // A code that is already in the list makes Add throw. Keeping the old
                         // values with clear set to false can cause that.
-                        callaza_a_sboComboBox.ValidValues.Add(callaza_a_sKod, callaza_a_sPopis);
+                        callaza_a_sboComboBox.ValidValues.Add(callaza_l_sKod, callaza_l_sPopis);
                     }
                 }
             }
@@ -1435,29 +1434,29 @@ namespace CALLAZA.Base.Form
                 // first two parameters come from the add-on settings. The form type and item UID
                 // have single quotes doubled, so they stay inside SQL string literals. A null is
                 // treated as empty.
-                string callaza_a_sSelect = CALLAZA_p_Bussiness.CALLAZA_m_GetSelect("SelectVVItem");
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter0", CALLAZA_p_AddOn.CALLAZA_p_TableVV);
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter1", CALLAZA_p_AddOn.CALLAZA_p_MessagesLng);
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter2", (callaza_a_sFormType ?? string.Empty).Replace("'", "''"));
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter3", (callaza_a_sItemUID ?? string.Empty).Replace("'", "''"));
+                string callaza_l_sSelect = CALLAZA_p_Bussiness.CALLAZA_m_GetSelect("SelectVVItem");
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter0", CALLAZA_p_AddOn.CALLAZA_p_TableVV);
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter1", CALLAZA_p_AddOn.CALLAZA_p_MessagesLng);
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter2", (callaza_a_sFormType ?? string.Empty).Replace("'", "''"));
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter3", (callaza_a_sItemUID ?? string.Empty).Replace("'", "''"));
 
                 // create data supply
-                CALLAZA.Base.DataSupply.CALLAZA_DataSupply clsDataSupply = CALLAZA_p_Bussiness.CALLAZA_m_GetDataSupply(callaza_a_sSelect);
+                CALLAZA.Base.DataSupply.CALLAZA_DataSupply clsDataSupply = CALLAZA_p_Bussiness.CALLAZA_m_GetDataSupply(callaza_l_sSelect);
                 // add valid values into db
                 if (clsDataSupply.CALLAZA_p_Rows.Count > 0)
                 {
                     foreach (CALLAZA_Row clsRow in clsDataSupply.CALLAZA_p_Rows)
                     {
-                        string callaza_a_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
-                        string callaza_a_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
+                        string callaza_l_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
+                        string callaza_l_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
 
-                        if (callaza_a_sPopis.Length > 50)
+                        if (callaza_l_sPopis.Length > 50)
                         {
-                            callaza_a_sPopis = callaza_a_sPopis.Substring(0, 46);
-                            callaza_a_sPopis += " ...";
+                            callaza_l_sPopis = callaza_l_sPopis.Substring(0, 46);
+                            callaza_l_sPopis += " ...";
                         }
 
-                        callaza_a_sboComboBox.ValidValues.Add(callaza_a_sKod, callaza_a_sPopis);
+                        callaza_a_sboComboBox.ValidValues.Add(callaza_l_sKod, callaza_l_sPopis);
                     }
                 }
             }
@@ -1473,13 +1472,13 @@ namespace CALLAZA.Base.Form
             {
                 // The column is looked up first, so an unknown column UID throws before any values
                 // are removed.
-                SAPbouiCOM.Column callaza_a_sboColumn = callaza_a_sboMatrix.Columns.Item(callaza_a_sColumn);
-                int iCount = callaza_a_sboColumn.ValidValues.Count;
+                SAPbouiCOM.Column callaza_l_sboColumn = callaza_a_sboMatrix.Columns.Item(callaza_a_sColumn);
+                int iCount = callaza_l_sboColumn.ValidValues.Count;
 
                 // Delete values from the combo box
                 if (callaza_a_bClearBefore && iCount > 0)
                     for (int i = iCount - 1; i >= 0; i--)
-                        callaza_a_sboColumn.ValidValues.Remove(i, BoSearchKey.psk_Index);
+                        callaza_l_sboColumn.ValidValues.Remove(i, BoSearchKey.psk_Index);
 
                 // create Data Supply
                 CALLAZA.Base.DataSupply.CALLAZA_DataSupply clsDataSupply = CALLAZA_p_Bussiness.CALLAZA_m_GetDataSupply(callaza_a_sSelect);
@@ -1488,16 +1487,16 @@ namespace CALLAZA.Base.Form
                 {
                     foreach (CALLAZA_Row clsRow in clsDataSupply.CALLAZA_p_Rows)
                     {
-                        string callaza_a_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
-                        string callaza_a_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
+                        string callaza_l_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
+                        string callaza_l_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
 
-                        if (callaza_a_sPopis.Length > 50)
+                        if (callaza_l_sPopis.Length > 50)
                         {
-                            callaza_a_sPopis = callaza_a_sPopis.Substring(0, 46);
-                            callaza_a_sPopis += " ...";
+                            callaza_l_sPopis = callaza_l_sPopis.Substring(0, 46);
+                            callaza_l_sPopis += " ...";
                         }
 
-                        callaza_a_sboColumn.ValidValues.Add(callaza_a_sKod, callaza_a_sPopis);
+                        callaza_l_sboColumn.ValidValues.Add(callaza_l_sKod, callaza_l_sPopis);
                     }
                 }
             }
@@ -1511,42 +1510,42 @@ namespace CALLAZA.Base.Form
         {
             try
             {
-                SAPbouiCOM.Column callaza_a_sboColumn = callaza_a_sboMatrix.Columns.Item(callaza_a_sColumn);
-                int iCount = callaza_a_sboColumn.ValidValues.Count;
+                SAPbouiCOM.Column callaza_l_sboColumn = callaza_a_sboMatrix.Columns.Item(callaza_a_sColumn);
+                int iCount = callaza_l_sboColumn.ValidValues.Count;
 
                 // Delete values from the combo box
                 if (callaza_a_bClearBefore && iCount > 0)
                     for (int i = iCount - 1; i >= 0; i--)
-                        callaza_a_sboColumn.ValidValues.Remove(i, BoSearchKey.psk_Index);
+                        callaza_l_sboColumn.ValidValues.Remove(i, BoSearchKey.psk_Index);
 
                 // This is the column form of the valid-values query. It takes the matrix column
                 // UID as a fifth parameter, also with quotes doubled. Because the replacements are
                 // plain text, a value containing the text of a later placeholder name would be
                 // replaced again.
-                string callaza_a_sSelect = CALLAZA_p_Bussiness.CALLAZA_m_GetSelect("SelectVVColumn");
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter0", CALLAZA_p_AddOn.CALLAZA_p_TableVV);
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter1", CALLAZA_p_AddOn.CALLAZA_p_MessagesLng);
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter2", (callaza_a_sFormType ?? string.Empty).Replace("'", "''"));
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter3", (callaza_a_sItemUID ?? string.Empty).Replace("'", "''"));
-                callaza_a_sSelect = callaza_a_sSelect.Replace("callaza_parameter4", callaza_a_sColumn.Replace("'", "''"));
+                string callaza_l_sSelect = CALLAZA_p_Bussiness.CALLAZA_m_GetSelect("SelectVVColumn");
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter0", CALLAZA_p_AddOn.CALLAZA_p_TableVV);
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter1", CALLAZA_p_AddOn.CALLAZA_p_MessagesLng);
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter2", (callaza_a_sFormType ?? string.Empty).Replace("'", "''"));
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter3", (callaza_a_sItemUID ?? string.Empty).Replace("'", "''"));
+                callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter4", callaza_a_sColumn.Replace("'", "''"));
 
                 // create Data Supply
-                CALLAZA.Base.DataSupply.CALLAZA_DataSupply clsDataSupply = CALLAZA_p_Bussiness.CALLAZA_m_GetDataSupply(callaza_a_sSelect);
+                CALLAZA.Base.DataSupply.CALLAZA_DataSupply clsDataSupply = CALLAZA_p_Bussiness.CALLAZA_m_GetDataSupply(callaza_l_sSelect);
                 // add valid values into db
                 if (clsDataSupply.CALLAZA_p_Rows.Count > 0)
                 {
                     foreach (CALLAZA_Row clsRow in clsDataSupply.CALLAZA_p_Rows)
                     {
-                        string callaza_a_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
-                        string callaza_a_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
+                        string callaza_l_sKod = clsRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value;
+                        string callaza_l_sPopis = clsRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value;
 
-                        if (callaza_a_sPopis.Length > 50)
+                        if (callaza_l_sPopis.Length > 50)
                         {
-                            callaza_a_sPopis = callaza_a_sPopis.Substring(0, 46);
-                            callaza_a_sPopis += " ...";
+                            callaza_l_sPopis = callaza_l_sPopis.Substring(0, 46);
+                            callaza_l_sPopis += " ...";
                         }
 
-                        callaza_a_sboColumn.ValidValues.Add(callaza_a_sKod, callaza_a_sPopis);
+                        callaza_l_sboColumn.ValidValues.Add(callaza_l_sKod, callaza_l_sPopis);
                     }
                 }
             }
@@ -1572,7 +1571,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Item(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sItemUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, BoConditionOperation callaza_a_sboOperation, string callaza_a_sCondVal)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1591,8 +1590,8 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
                 SAPbouiCOM.Condition sboCondition = sboConditions.Add();
                 sboCondition.Alias = callaza_a_sAlias;
                 // co_NOT_NULL takes no comparison value, so CondVal is set only for other
@@ -1604,19 +1603,19 @@ namespace CALLAZA.Base.Form
                 }
                 else
                     sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
                 // The item must be an edit text. For any other item type the cast throws after the
                 // list has already been added to the form.
-                SAPbouiCOM.EditText callaza_a_sboEditText = (SAPbouiCOM.EditText)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
-                callaza_a_sboEditText.ChooseFromListUID = callaza_a_sCFLUID;
-                callaza_a_sboEditText.ChooseFromListAlias = callaza_a_sAlias;
+                SAPbouiCOM.EditText callaza_l_sboEditText = (SAPbouiCOM.EditText)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
+                callaza_l_sboEditText.ChooseFromListUID = callaza_a_sCFLUID;
+                callaza_l_sboEditText.ChooseFromListAlias = callaza_a_sAlias;
 
             }
             catch (Exception exc)
             {
                 throw exc;
             }
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
 
         /// <summary>
@@ -1633,7 +1632,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Item(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sItemUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, BoConditionOperation callaza_a_sboOperation, string callaza_a_sCondAlias, string callaza_a_sCondVal)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1652,8 +1651,8 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
                 SAPbouiCOM.Condition sboCondition = sboConditions.Add();
                 // In this overload the condition filters on callaza_a_sCondAlias, while the edit
                 // field is bound through callaza_a_sAlias. The two may be different fields.
@@ -1665,11 +1664,11 @@ namespace CALLAZA.Base.Form
                 }
                 else
                     sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
 
-                SAPbouiCOM.EditText callaza_a_sboEditText = (SAPbouiCOM.EditText)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
-                callaza_a_sboEditText.ChooseFromListUID = callaza_a_sCFLUID;
-                callaza_a_sboEditText.ChooseFromListAlias = callaza_a_sAlias;
+                SAPbouiCOM.EditText callaza_l_sboEditText = (SAPbouiCOM.EditText)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
+                callaza_l_sboEditText.ChooseFromListUID = callaza_a_sCFLUID;
+                callaza_l_sboEditText.ChooseFromListAlias = callaza_a_sAlias;
 
             }
             catch (Exception exc)
@@ -1677,7 +1676,7 @@ namespace CALLAZA.Base.Form
                 throw exc;
             }
 
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
 
         /// <summary>
@@ -1694,7 +1693,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Button(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sItemUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, BoConditionOperation callaza_a_sboOperation, string callaza_a_sCondAlias, string callaza_a_sCondVal)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1713,8 +1712,8 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
                 SAPbouiCOM.Condition sboCondition = sboConditions.Add();
                 sboCondition.Alias = callaza_a_sCondAlias;
                 if (callaza_a_sboOperation != BoConditionOperation.co_NOT_NULL)
@@ -1724,18 +1723,18 @@ namespace CALLAZA.Base.Form
                 }
                 else
                     sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
 
                 // A button binds only the list UID. Buttons have no ChooseFromListAlias here.
-                SAPbouiCOM.Button callaza_a_sboButton = (SAPbouiCOM.Button)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
-                callaza_a_sboButton.ChooseFromListUID = callaza_a_sCFLUID;
+                SAPbouiCOM.Button callaza_l_sboButton = (SAPbouiCOM.Button)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
+                callaza_l_sboButton.ChooseFromListUID = callaza_a_sCFLUID;
             }
             catch (Exception exc)
             {
                 throw exc;
             }
 
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
 
         /// <summary>
@@ -1752,7 +1751,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Column(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sMatrix, string callaza_a_sColumnUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, BoConditionOperation callaza_a_sboOperation, string callaza_a_sCondVal)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1771,8 +1770,8 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
                 SAPbouiCOM.Condition sboCondition = sboConditions.Add();
                 sboCondition.Alias = callaza_a_sAlias;
                 if (callaza_a_sboOperation != BoConditionOperation.co_NOT_NULL)
@@ -1782,20 +1781,20 @@ namespace CALLAZA.Base.Form
                 }
                 else
                     sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
 
                 // The matrix item must be a Matrix and the column must exist, or the cast or
                 // lookup throws after the list was added.
-                SAPbouiCOM.Column callaza_a_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
-                callaza_a_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
-                callaza_a_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
+                SAPbouiCOM.Column callaza_l_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
+                callaza_l_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
+                callaza_l_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
 
             }
             catch (Exception exc)
             {
                 throw exc;
             }
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
 
         /// <summary>
@@ -1813,7 +1812,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Column(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sMatrix, string callaza_a_sColumnUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, BoConditionOperation callaza_a_sboOperation, string callaza_a_sCondAlias, string callaza_a_sCondVal)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1832,8 +1831,8 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
                 SAPbouiCOM.Condition sboCondition = sboConditions.Add();
                 sboCondition.Alias = callaza_a_sCondAlias;
                 if (callaza_a_sboOperation != BoConditionOperation.co_NOT_NULL)
@@ -1843,18 +1842,18 @@ namespace CALLAZA.Base.Form
                 }
                 else
                     sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
 
-                SAPbouiCOM.Column callaza_a_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
-                callaza_a_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
-                callaza_a_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
+                SAPbouiCOM.Column callaza_l_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
+                callaza_l_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
+                callaza_l_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
             }
             catch (Exception exc)
             {
                 throw exc;
             }
 
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
 
         /// <summary>
@@ -1873,7 +1872,7 @@ namespace CALLAZA.Base.Form
         /// <returns>Choose From List vytvorený z DataSupply</returns>
         public SAPbouiCOM.ChooseFromList CALLAZA_m_SetCFL_Column(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sMatrix, string callaza_a_sColumnUID, string callaza_a_sCFLUID, string callaza_a_sObjectType, string callaza_a_sAlias, ref ArrayList callaza_a_alSboOperation, ref ArrayList callaza_a_alCondAlias, ref ArrayList callaza_a_alCondVal, ref ArrayList callaza_a_alCondRelationship)
         {
-            SAPbouiCOM.ChooseFromList callaza_a_clsChooseFromList = null;
+            SAPbouiCOM.ChooseFromList callaza_l_sboChooseFromList = null;
             SAPbouiCOM.ChooseFromListCreationParams sboChooseFromListCreationParams = (SAPbouiCOM.ChooseFromListCreationParams)CALLAZA_p_SboApplication.CreateObject(BoCreatableObjectType.cot_ChooseFromListCreationParams);
             sboChooseFromListCreationParams.MultiSelection = false;
             SAPbouiCOM.ChooseFromListCollection sboChooseFromListCollection = callaza_a_sboForm.ChooseFromLists;
@@ -1893,10 +1892,10 @@ namespace CALLAZA.Base.Form
                 // Assign Choose From List
                 sboChooseFromListCreationParams.ObjectType = callaza_a_sObjectType;
                 sboChooseFromListCreationParams.UniqueID = callaza_a_sCFLUID;
-                callaza_a_clsChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
+                callaza_l_sboChooseFromList = sboChooseFromListCollection.Add(sboChooseFromListCreationParams);
 
-                SAPbouiCOM.Conditions sboConditions = callaza_a_clsChooseFromList.GetConditions();
-                SAPbouiCOM.BoConditionOperation callaza_a_sboOperation;
+                SAPbouiCOM.Conditions sboConditions = callaza_l_sboChooseFromList.GetConditions();
+                SAPbouiCOM.BoConditionOperation callaza_l_sboOperation;
 
                 // The four lists are read by the same index. The other three must have at least as
                 // many entries as the operation list, or indexing throws. The first entry must be
@@ -1904,15 +1903,15 @@ namespace CALLAZA.Base.Form
                 // the casts fail.
                 for (int i = 0; i < callaza_a_alSboOperation.Count; i++)
                 {
-                    callaza_a_sboOperation = (BoConditionOperation)callaza_a_alSboOperation[i];
+                    callaza_l_sboOperation = (BoConditionOperation)callaza_a_alSboOperation[i];
 
                     SAPbouiCOM.Condition sboCondition = sboConditions.Add();
 
                     sboCondition.Alias = callaza_a_alCondAlias[i].ToString();
 
-                    if (callaza_a_sboOperation != BoConditionOperation.co_NOT_NULL)
+                    if (callaza_l_sboOperation != BoConditionOperation.co_NOT_NULL)
                     {
-                        sboCondition.Operation = callaza_a_sboOperation;
+                        sboCondition.Operation = callaza_l_sboOperation;
                         sboCondition.CondVal = callaza_a_alCondVal[i].ToString();
                         // Relationship links this condition to the next one. It is set only for
                         // operations other than NOT_NULL, so a NOT_NULL condition keeps the SBO
@@ -1924,18 +1923,18 @@ namespace CALLAZA.Base.Form
                         sboCondition.Operation = BoConditionOperation.co_NOT_NULL;
                     }
                 }
-                callaza_a_clsChooseFromList.SetConditions(sboConditions);
+                callaza_l_sboChooseFromList.SetConditions(sboConditions);
 
-                SAPbouiCOM.Column callaza_a_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
-                callaza_a_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
-                callaza_a_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
+                SAPbouiCOM.Column callaza_l_sboColumn = ((SAPbouiCOM.Matrix)callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific).Columns.Item(callaza_a_sColumnUID);
+                callaza_l_sboColumn.ChooseFromListUID = callaza_a_sCFLUID;
+                callaza_l_sboColumn.ChooseFromListAlias = callaza_a_sAlias;
             }
             catch (Exception exc)
             {
                 throw exc;
             }
 
-            return callaza_a_clsChooseFromList; 
+            return callaza_l_sboChooseFromList; 
         }
         
         #endregion
@@ -2549,27 +2548,27 @@ namespace CALLAZA.Base.Form
             {
                 // The indexer is used with an item UID that must have been wrapped. Items of
                 // unwrapped types, such as grids, cannot be switched here.
-                CALLAZA_Item callaza_a_clsItem = CALLAZA_p_Items[callaza_a_sItemUID];
+                CALLAZA_Item callaza_l_clsItem = CALLAZA_p_Items[callaza_a_sItemUID];
 
-                if (callaza_a_clsItem.Equals(CALLAZA_p_FocusedItem))
+                if (callaza_l_clsItem.Equals(CALLAZA_p_FocusedItem))
                 {
                     // The item that has the cursor gets special handling. Its pane range is saved,
                     // it is moved to pane 25, and a TAB is sent so the cursor leaves it. Only then
                     // is Enabled changed, and the saved pane range is put back. Keep these steps
                     // in this order, because the restore lines depend on the two values read
                     // first.
-                    int callaza_a_iFromPane = callaza_a_clsItem.CALLAZA_p_SboItem.FromPane;
-                    int callaza_a_iToPane = callaza_a_clsItem.CALLAZA_p_SboItem.ToPane;
-                    callaza_a_clsItem.CALLAZA_p_SboItem.FromPane = 25;
-                    callaza_a_clsItem.CALLAZA_p_SboItem.ToPane = 25;
+                    int callaza_l_iFromPane = callaza_l_clsItem.CALLAZA_p_SboItem.FromPane;
+                    int callaza_l_iToPane = callaza_l_clsItem.CALLAZA_p_SboItem.ToPane;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.FromPane = 25;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.ToPane = 25;
                     CALLAZA_p_AddOn.CALLAZA_p_SboApplication.SendKeys("{TAB}");
-                    callaza_a_clsItem.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
-                    callaza_a_clsItem.CALLAZA_p_SboItem.FromPane = callaza_a_iFromPane;
-                    callaza_a_clsItem.CALLAZA_p_SboItem.ToPane = callaza_a_iToPane;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.FromPane = callaza_l_iFromPane;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.ToPane = callaza_l_iToPane;
                 }
                 else
                 {
-                    callaza_a_clsItem.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
+                    callaza_l_clsItem.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
                 }
             }
             catch (Exception exc)
@@ -2616,25 +2615,25 @@ namespace CALLAZA.Base.Form
         {
             try
             {
-                CALLAZA_Matrix callaza_a_clsMatrix = CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
+                CALLAZA_Matrix callaza_l_clsMatrix = CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
 
-                if (callaza_a_clsMatrix.Equals(CALLAZA_p_FocusedMatrix))
+                if (callaza_l_clsMatrix.Equals(CALLAZA_p_FocusedMatrix))
                 {
                     // This is the same pane-and-TAB sequence as for single items, applied to the
                     // matrix that has the cursor. Unlike the item version, a failure here is never
                     // retried.
-                    int callaza_a_iFromPane = callaza_a_clsMatrix.CALLAZA_p_SboItem.FromPane;
-                    int callaza_a_iToPane = callaza_a_clsMatrix.CALLAZA_p_SboItem.ToPane;
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.FromPane = 25;
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.ToPane = 25;
+                    int callaza_l_iFromPane = callaza_l_clsMatrix.CALLAZA_p_SboItem.FromPane;
+                    int callaza_l_iToPane = callaza_l_clsMatrix.CALLAZA_p_SboItem.ToPane;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.FromPane = 25;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.ToPane = 25;
                     CALLAZA_p_AddOn.CALLAZA_p_SboApplication.SendKeys("{TAB}");
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.FromPane = callaza_a_iFromPane;
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.ToPane = callaza_a_iToPane;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.FromPane = callaza_l_iFromPane;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.ToPane = callaza_l_iToPane;
                 }
                 else
                 {
-                    callaza_a_clsMatrix.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
+                    callaza_l_clsMatrix.CALLAZA_p_SboItem.Enabled = callaza_a_bEnabled;
                 }
             }
             catch (Exception exc)
@@ -2646,38 +2645,38 @@ namespace CALLAZA.Base.Form
         protected void CALLAZA_m_ItemUpdateRefresh(string callaza_a_sFormUID, string callaza_a_sItemUID, bool callaza_a_bUpdate, bool callaza_a_bRefresh)
         {
             // The form is found by UID, so it may be any open SBO form and not only this one.
-            SAPbouiCOM.Form callaza_a_boForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(callaza_a_sFormUID);
-            CALLAZA_m_ItemUpdateRefresh(callaza_a_boForm, callaza_a_sItemUID, callaza_a_bUpdate, callaza_a_bRefresh);
+            SAPbouiCOM.Form callaza_l_sboForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(callaza_a_sFormUID);
+            CALLAZA_m_ItemUpdateRefresh(callaza_l_sboForm, callaza_a_sItemUID, callaza_a_bUpdate, callaza_a_bRefresh);
         }
         protected void CALLAZA_m_ItemUpdateRefresh(int callaza_a_iFormType, int callaza_a_iIndex, string callaza_a_sItemUID, bool callaza_a_bUpdate, bool callaza_a_bRefresh)
         {
             // The form is found by type and by its count among the open forms of that type.
-            SAPbouiCOM.Form callaza_a_boForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iFormType, callaza_a_iIndex);
-            CALLAZA_m_ItemUpdateRefresh(callaza_a_boForm, callaza_a_sItemUID, callaza_a_bUpdate, callaza_a_bRefresh);
+            SAPbouiCOM.Form callaza_l_sboForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iFormType, callaza_a_iIndex);
+            CALLAZA_m_ItemUpdateRefresh(callaza_l_sboForm, callaza_a_sItemUID, callaza_a_bUpdate, callaza_a_bRefresh);
         }
         protected void CALLAZA_m_ItemUpdateRefresh(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sItemUID, bool callaza_a_bUpdate, bool callaza_a_bRefresh)
         {
-            SAPbouiCOM.Item callaza_a_sboItem = callaza_a_sboForm.Items.Item(callaza_a_sItemUID);
+            SAPbouiCOM.Item callaza_l_sboItem = callaza_a_sboForm.Items.Item(callaza_a_sItemUID);
 
             // Update runs before Refresh when both are requested.
-            if (callaza_a_bUpdate) callaza_a_sboItem.Update();
-            if (callaza_a_bRefresh) callaza_a_sboItem.Refresh();
+            if (callaza_a_bUpdate) callaza_l_sboItem.Update();
+            if (callaza_a_bRefresh) callaza_l_sboItem.Refresh();
         }
 
         protected void CALLAZA_m_ItemClick(string callaza_a_sFormUID, string callaza_a_sItemUID, SAPbouiCOM.BoCellClickType callaza_a_sboBoCellClickType)
         {
-            SAPbouiCOM.Form callaza_a_boForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(callaza_a_sFormUID);
-            CALLAZA_m_ItemClick(callaza_a_boForm, callaza_a_sItemUID, callaza_a_sboBoCellClickType);
+            SAPbouiCOM.Form callaza_l_sboForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(callaza_a_sFormUID);
+            CALLAZA_m_ItemClick(callaza_l_sboForm, callaza_a_sItemUID, callaza_a_sboBoCellClickType);
         }
         protected void CALLAZA_m_ItemClick(int callaza_a_iFormType, int callaza_a_iIndex, string callaza_a_sItemUID, SAPbouiCOM.BoCellClickType callaza_a_sboBoCellClickType)
         {
-            SAPbouiCOM.Form callaza_a_boForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iFormType, callaza_a_iIndex);
-            CALLAZA_m_ItemClick(callaza_a_boForm, callaza_a_sItemUID, callaza_a_sboBoCellClickType);
+            SAPbouiCOM.Form callaza_l_sboForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_a_iFormType, callaza_a_iIndex);
+            CALLAZA_m_ItemClick(callaza_l_sboForm, callaza_a_sItemUID, callaza_a_sboBoCellClickType);
         }
         protected void CALLAZA_m_ItemClick(SAPbouiCOM.Form callaza_a_sboForm, string callaza_a_sItemUID, SAPbouiCOM.BoCellClickType callaza_a_sboBoCellClickType)
         {
-            SAPbouiCOM.Item callaza_a_sboItem = callaza_a_sboForm.Items.Item(callaza_a_sItemUID);
-            callaza_a_sboItem.Click(callaza_a_sboBoCellClickType);
+            SAPbouiCOM.Item callaza_l_sboItem = callaza_a_sboForm.Items.Item(callaza_a_sItemUID);
+            callaza_l_sboItem.Click(callaza_a_sboBoCellClickType);
         }
 
         #endregion
@@ -2686,7 +2685,7 @@ namespace CALLAZA.Base.Form
 
         protected bool CALLAZA_m_TestDataBeforeMoveRecord()
         {
-            bool callaza_a_bResult = false;
+            bool callaza_l_bResult = false;
             try
             {
                 // The mode is read from the add-on's current form, not from this instance.
@@ -2698,33 +2697,33 @@ namespace CALLAZA.Base.Form
                     // becomes "&" in the captions. Example: "Discard?%#Yes%#No" gives the message
                     // "Discard?" and the buttons "&Yes" and "&No". A text without "%" makes
                     // LastIndexOf return -1 and Substring throws.
-                    string callaza_a_sbtn02 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
+                    string callaza_l_sButton2 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%"));
-                    string callaza_a_sbtn01 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
+                    string callaza_l_sButton1 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%"));
 
                     // Only pressing the first button, which returns 1, allows the move. In other
                     // modes the move is always allowed.
-                    if (CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, callaza_a_sbtn01, callaza_a_sbtn02, "") == 1)
+                    if (CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, callaza_l_sButton1, callaza_l_sButton2, "") == 1)
                     {
-                        callaza_a_bResult = true;
+                        callaza_l_bResult = true;
                     }
                 }
                 else
                 {
-                    callaza_a_bResult = true;
+                    callaza_l_bResult = true;
                 }
             }
             catch (Exception exc)
             {
                 throw exc;
             }
-            return callaza_a_bResult;
+            return callaza_l_bResult;
         }
 
         protected int CALLAZA_m_TestDataBeforeClose()
         {
-            int callaza_a_iResult = 0;
+            int callaza_l_iResult = 0;
 
             try
             {
@@ -2734,19 +2733,19 @@ namespace CALLAZA.Base.Form
                 if (CALLAZA_p_AddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SboForm.Mode == BoFormMode.fm_ADD_MODE || CALLAZA_p_AddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE)
                 {
                     callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_TestDataBeforeClose_01");
-                    string callaza_a_sbtn03 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
+                    string callaza_l_sButton3 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%"));
-                    string callaza_a_sbtn02 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
-                    callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%")); string callaza_a_sbtn01 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
+                    string callaza_l_sButton2 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
+                    callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%")); string callaza_l_sButton1 = callaza_i_sErrMsg.Substring(callaza_i_sErrMsg.LastIndexOf("%") + 1).Replace("#", "&");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Substring(0, callaza_i_sErrMsg.LastIndexOf("%"));
-                    callaza_a_iResult = CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, callaza_a_sbtn01, callaza_a_sbtn02, callaza_a_sbtn03);
+                    callaza_l_iResult = CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, callaza_l_sButton1, callaza_l_sButton2, callaza_l_sButton3);
                 }
             }
             catch (Exception exc)
             {
                 throw exc;
             }
-            return callaza_a_iResult;
+            return callaza_l_iResult;
         }
 
         #endregion
@@ -2798,10 +2797,10 @@ namespace CALLAZA.Base.Form
 
         private void CALLAZA_m_HandleForm138(ItemEvent pVal)
         {
-            string callaza_a_sItemUID = pVal.ItemUID;
+            string callaza_l_sItemUID = pVal.ItemUID;
 
             // This runs only for item "1" while FormMode is 1.
-            if (callaza_a_sItemUID == "1" && pVal.FormMode == 1)
+            if (callaza_l_sItemUID == "1" && pVal.FormMode == (int)BoFormMode.fm_OK_MODE)
             {
                 this.CALLAZA_p_AddOn.CALLAZA_m_HandleVseobecneNastavenia();
             }
@@ -2809,9 +2808,9 @@ namespace CALLAZA.Base.Form
 
         private void CALLAZA_m_HandleForm136(ItemEvent pVal)
         {
-            string callaza_a_sItemUID = pVal.ItemUID;
+            string callaza_l_sItemUID = pVal.ItemUID;
 
-            if (callaza_a_sItemUID == "1" && pVal.FormMode == 1)
+            if (callaza_l_sItemUID == "1" && pVal.FormMode == (int)BoFormMode.fm_OK_MODE)
             {
                 // Item "69" is read through the business layer and stored on the add-on.
                 this.CALLAZA_p_AddOn.CALLAZA_p_CompanyICO = this.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(pVal.FormUID, "69").ToString();
@@ -2841,28 +2840,28 @@ namespace CALLAZA.Base.Form
                         case BoFormItemTypes.it_EXTEDIT:
 
                             //Item wrapper
-                            CALLAZA_Item callaza_a_clsItem = callaza_i_clsItems.CALLAZA_m_Add(sboItem.UniqueID);
+                            CALLAZA_Item callaza_l_clsItem = callaza_i_clsItems.CALLAZA_m_Add(sboItem.UniqueID);
                             // The SBO item is attached right after the wrapper is added, so that
                             // the wrapper is never left without its item.
-                            callaza_a_clsItem.CALLAZA_p_SboItem = sboItem;
+                            callaza_l_clsItem.CALLAZA_p_SboItem = sboItem;
                             break;
 
                         case BoFormItemTypes.it_MATRIX:
 
                             //Matrix wrapper
-                            CALLAZA_Matrix callaza_a_clsMatrix = callaza_i_clsMatrixes.CALLAZA_m_Add(sboItem.UniqueID);
-                            callaza_a_clsMatrix.CALLAZA_p_SboItem = sboItem;
+                            CALLAZA_Matrix callaza_l_clsMatrix = callaza_i_clsMatrixes.CALLAZA_m_Add(sboItem.UniqueID);
+                            callaza_l_clsMatrix.CALLAZA_p_SboItem = sboItem;
 
                             //ColumnsMtx wrapper
-                            SAPbouiCOM.Columns callaza_a_sboColumns = callaza_a_clsMatrix.CALLAZA_p_SboMatrix.Columns;
+                            SAPbouiCOM.Columns callaza_l_sboColumns = callaza_l_clsMatrix.CALLAZA_p_SboMatrix.Columns;
                             // Every matrix column is wrapped under its UID, so columns can be
                             // reached through CALLAZA_p_ColumnsMtx.
-                            CALLAZA_ColumnsMtx callaza_a_clsColumnsMtx = callaza_a_clsMatrix.CALLAZA_p_ColumnsMtx;
+                            CALLAZA_ColumnsMtx callaza_l_clsColumnsMtx = callaza_l_clsMatrix.CALLAZA_p_ColumnsMtx;
 
                             //Columns wrapper
-                            foreach (SAPbouiCOM.Column callaza_a_sboColumn in callaza_a_sboColumns)
+                            foreach (SAPbouiCOM.Column callaza_l_sboColumn in callaza_l_sboColumns)
                             {
-                                callaza_a_clsColumnsMtx.CALLAZA_m_Add(callaza_a_sboColumn.UniqueID).CALLAZA_p_SboColumn = callaza_a_sboColumn;
+                                callaza_l_clsColumnsMtx.CALLAZA_m_Add(callaza_l_sboColumn.UniqueID).CALLAZA_p_SboColumn = callaza_l_sboColumn;
                             }
                             break;
                     }
