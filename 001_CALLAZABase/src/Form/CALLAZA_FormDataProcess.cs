@@ -482,8 +482,8 @@ namespace CALLAZA.Base.Form
                     // Indexing by the matrix UID expects the matrix to be registered on the parent
                     // form. What the indexer does with an unknown UID is decided by the matrix
                     // collection.
-                    CALLAZA_Matrix callaza_i_clsMatrix = CALLAZA_p_ParentForm.CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
-                    int callaza_l_iRowsCount = callaza_i_clsMatrix.CALLAZA_m_RowsCount();
+                    CALLAZA_Matrix callaza_l_clsMatrix = CALLAZA_p_ParentForm.CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
+                    int callaza_l_iRowsCount = callaza_l_clsMatrix.CALLAZA_m_RowsCount();
                     // Leaving out the empty bottom row keeps the blank entry line from failing the
                     // check. Example: 5 rows with this flag checks rows 1 to 4. With a single row
                     // the count drops to 0 and nothing is checked.
@@ -498,8 +498,8 @@ namespace CALLAZA.Base.Form
                             // Loading the line fills the column value objects. They must be loaded
                             // before the converted values below are read, or the previous row's
                             // data would be checked.
-                            callaza_i_clsMatrix.CALLAZA_m_GetLineData(callaza_l_iRow);
-                            foreach (CALLAZA_ColumnMtx callaza_l_clsCallazaColMtx in callaza_i_clsMatrix.CALLAZA_p_ColumnsMtx.CALLAZA_p_MandatoryColumns)
+                            callaza_l_clsMatrix.CALLAZA_m_GetLineData(callaza_l_iRow);
+                            foreach (CALLAZA_ColumnMtx callaza_l_clsCallazaColMtx in callaza_l_clsMatrix.CALLAZA_p_ColumnsMtx.CALLAZA_p_MandatoryColumns)
                             {
                                 // Every mandatory column gets an empty entry the first time it is
                                 // seen. Columns that never fail add nothing to the message,
@@ -583,8 +583,8 @@ namespace CALLAZA.Base.Form
                 // The same UID is used both for the UI matrix item and for the registered matrix
                 // wrapper. The two must match for the rows and columns to line up.
                 SAPbouiCOM.Matrix callaza_l_sboMatrix = (SAPbouiCOM.Matrix)callaza_i_clsForm.CALLAZA_p_SboForm.Items.Item(callaza_a_sMatrixUID).Specific;
-                CALLAZA_Matrix callaza_i_clsMatrix = CALLAZA_p_ParentForm.CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
-                int callaza_l_iRowsCount = callaza_i_clsMatrix.CALLAZA_m_RowsCount();
+                CALLAZA_Matrix callaza_l_clsMatrix = CALLAZA_p_ParentForm.CALLAZA_p_Matrixes[callaza_a_sMatrixUID];
+                int callaza_l_iRowsCount = callaza_l_clsMatrix.CALLAZA_m_RowsCount();
                 if (callaza_a_bEmptyBottomRow == true) { callaza_l_iRowsCount--; }
                 if (callaza_l_iRowsCount > 0)
                 {
@@ -592,8 +592,8 @@ namespace CALLAZA.Base.Form
                     {
                         // The line is loaded here, but the values below are read from the UI data
                         // sources and cells rather than from this loaded data.
-                        callaza_i_clsMatrix.CALLAZA_m_GetLineData(callaza_l_iRow);
-                        foreach (CALLAZA_ColumnMtx callaza_l_clsCallazaColMtx in callaza_i_clsMatrix.CALLAZA_p_ColumnsMtx.CALLAZA_p_MandatoryColumns)
+                        callaza_l_clsMatrix.CALLAZA_m_GetLineData(callaza_l_iRow);
+                        foreach (CALLAZA_ColumnMtx callaza_l_clsCallazaColMtx in callaza_l_clsMatrix.CALLAZA_p_ColumnsMtx.CALLAZA_p_MandatoryColumns)
                         {
                             // Each mandatory column UID must exist in the UI matrix. Columns.Item
                             // throws for an unknown UID.
