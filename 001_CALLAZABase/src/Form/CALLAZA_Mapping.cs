@@ -46,21 +46,21 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTable work_object = null;
+                CALLAZA_MappingTable callaza_l_clsMappingTable = null;
                 // Name lookup goes through the name list and uses that position in List; this
                 // works only while both lists stay aligned. Matching is exact and case-sensitive,
                 // as ArrayList.IndexOf uses Equals.
                 int index = callaza_i_alNames.IndexOf(callaza_a_sTableName);
                 if (index != -1)
                 {
-                    work_object = (CALLAZA_MappingTable)this.List[index];
+                    callaza_l_clsMappingTable = (CALLAZA_MappingTable)this.List[index];
                 }
                 else
                 {
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTable_01") + " {" + callaza_a_sTableName + "} !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTable;
             }
         }
 
@@ -71,19 +71,19 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTable work_object = null;
+                CALLAZA_MappingTable callaza_l_clsMappingTable = null;
                 // Valid range is 0 to Count - 1; the non-short-circuit & is harmless here because
                 // both sides are plain comparisons.
                 if (callaza_a_iIndex >= 0 & callaza_a_iIndex < this.List.Count)
                 {
-                    work_object = (CALLAZA_MappingTable)this.List[callaza_a_iIndex];
+                    callaza_l_clsMappingTable = (CALLAZA_MappingTable)this.List[callaza_a_iIndex];
                 }
                 else
                 {
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTable_02") + " [" + callaza_a_iIndex.ToString() + "] !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTable;
             }
         }
 
@@ -94,13 +94,13 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTable work_object = null;
+                CALLAZA_MappingTable callaza_l_clsMappingTable = null;
                 // Matches by reference equality on the entry object, since the entry type does not
                 // override Equals. A different object with the same table name is not found.
                 int index = this.List.IndexOf(callaza_a_clsMappingTable);
                 if (index != -1)
                 {
-                    work_object = (CALLAZA_MappingTable)this.List[index];
+                    callaza_l_clsMappingTable = (CALLAZA_MappingTable)this.List[index];
                 }
                 else
                 {
@@ -109,7 +109,7 @@ namespace CALLAZA.Base.Form
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTable_03") + "{" + callaza_a_clsMappingTable.CALLAZA_p_TableName + "} !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTable;
             }
         }
 
@@ -121,18 +121,18 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public CALLAZA_MappingTable CALLAZA_m_Add(string callaza_a_sTableName, string callaza_a_sFieldName)
         {
-            CALLAZA_MappingTable work_object = null;
+            CALLAZA_MappingTable callaza_l_clsMappingTable = null;
             // A duplicate table name is not added and null is returned, so callers must check the
             // result; the existing entry is not replaced.
             if (callaza_i_alNames.Contains(callaza_a_sTableName) == false)
             {
                 // The new entry gets this collection as its parent.
-                work_object = new CALLAZA_MappingTable(callaza_a_sTableName, callaza_a_sFieldName, this);
+                callaza_l_clsMappingTable = new CALLAZA_MappingTable(callaza_a_sTableName, callaza_a_sFieldName, this);
                 callaza_i_alNames.Add(callaza_a_sTableName);
-                this.List.Add(work_object);
+                this.List.Add(callaza_l_clsMappingTable);
             }
 
-            return work_object;
+            return callaza_l_clsMappingTable;
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Add(CALLAZA_MappingTable callaza_a_clsMappingTable)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             // Only the table name is checked, so a second entry object with an existing name is
             // rejected and false is returned. The entry's own parent is not changed, so it may
             // point at another collection.
@@ -150,10 +150,10 @@ namespace CALLAZA.Base.Form
             {
                 callaza_i_alNames.Add(callaza_a_clsMappingTable.CALLAZA_p_TableName);
                 this.List.Add(callaza_a_clsMappingTable);
-                work_object = true;
+                callaza_l_bResult = true;
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
@@ -163,14 +163,14 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Remove(string callaza_a_sTableName)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             int index = callaza_i_alNames.IndexOf(callaza_a_sTableName);
             if (index != -1)
             {
                 // Only List is changed here; OnRemoveComplete removes the matching name
                 // afterwards.
                 this.List.RemoveAt(index);
-                work_object = true;
+                callaza_l_bResult = true;
             }
             else
             {
@@ -179,7 +179,7 @@ namespace CALLAZA.Base.Form
                 throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_Remove_01"));
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
@@ -189,21 +189,21 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Remove(CALLAZA_MappingTable callaza_a_clsMappingTable)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             // Looks up by the entry's table name, not by reference, so any entry with the same
             // name removes the stored one.
             int index = callaza_i_alNames.IndexOf(callaza_a_clsMappingTable.CALLAZA_p_TableName);
             if (index != -1)
             {
                 this.List.RemoveAt(index);
-                work_object = true;
+                callaza_l_bResult = true;
             }
             else
             {
                 throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_Remove_02"));
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
@@ -290,20 +290,20 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTableMtx work_object = null;
+                CALLAZA_MappingTableMtx callaza_l_clsMappingTableMtx = null;
                 // Name lookup goes through the name list and uses that position in List, so it
                 // depends on both lists staying aligned.
                 int index = callaza_i_alNames.IndexOf(callaza_a_sTableName);
                 if (index != -1)
                 {
-                    work_object = (CALLAZA_MappingTableMtx)this.List[index];
+                    callaza_l_clsMappingTableMtx = (CALLAZA_MappingTableMtx)this.List[index];
                 }
                 else
                 {
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTableMtx_01") + " {" + callaza_a_sTableName + "} !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTableMtx;
             }
         }
 
@@ -314,17 +314,17 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTableMtx work_object = null;
+                CALLAZA_MappingTableMtx callaza_l_clsMappingTableMtx = null;
                 if (callaza_a_iIndex >= 0 & callaza_a_iIndex < this.List.Count)
                 {
-                    work_object = (CALLAZA_MappingTableMtx)this.List[callaza_a_iIndex];
+                    callaza_l_clsMappingTableMtx = (CALLAZA_MappingTableMtx)this.List[callaza_a_iIndex];
                 }
                 else
                 {
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTableMtx_02") + " [" + callaza_a_iIndex.ToString() + "] !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTableMtx;
             }
         }
 
@@ -335,19 +335,19 @@ namespace CALLAZA.Base.Form
         {
             get
             {
-                CALLAZA_MappingTableMtx work_object = null;
+                CALLAZA_MappingTableMtx callaza_l_clsMappingTableMtx = null;
                 // Matches by reference equality, since the entry type does not override Equals.
                 int index = this.List.IndexOf(callaza_a_clsMappingTableMtx);
                 if (index != -1)
                 {
-                    work_object = (CALLAZA_MappingTableMtx)this.List[index];
+                    callaza_l_clsMappingTableMtx = (CALLAZA_MappingTableMtx)this.List[index];
                 }
                 else
                 {
                     throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_MappingTableMtx_03") + "{" + callaza_a_clsMappingTableMtx.CALLAZA_p_TableName + "} !");
                 }
 
-                return work_object;
+                return callaza_l_clsMappingTableMtx;
             }
         }
 
@@ -359,17 +359,17 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public CALLAZA_MappingTableMtx CALLAZA_m_Add(string callaza_a_sTableName, string callaza_a_sFieldName)
         {
-            CALLAZA_MappingTableMtx work_object = null;
+            CALLAZA_MappingTableMtx callaza_l_clsMappingTableMtx = null;
             // A duplicate table name is not added and null is returned; callers must check the
             // result.
             if (callaza_i_alNames.Contains(callaza_a_sTableName) == false)
             {
-                work_object = new CALLAZA_MappingTableMtx(callaza_a_sTableName, callaza_a_sFieldName, this);
+                callaza_l_clsMappingTableMtx = new CALLAZA_MappingTableMtx(callaza_a_sTableName, callaza_a_sFieldName, this);
                 callaza_i_alNames.Add(callaza_a_sTableName);
-                this.List.Add(work_object);
+                this.List.Add(callaza_l_clsMappingTableMtx);
             }
 
-            return work_object;
+            return callaza_l_clsMappingTableMtx;
         }
 
         /// <summary>
@@ -379,17 +379,17 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Add(CALLAZA_MappingTableMtx callaza_a_clsMappingTableMtx)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             // Only the table name is checked; the entry's parent is not updated to this
             // collection.
             if (callaza_i_alNames.Contains(callaza_a_clsMappingTableMtx.CALLAZA_p_TableName) == false)
             {
                 callaza_i_alNames.Add(callaza_a_clsMappingTableMtx.CALLAZA_p_TableName);
                 this.List.Add(callaza_a_clsMappingTableMtx);
-                work_object = true;
+                callaza_l_bResult = true;
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
@@ -399,14 +399,14 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Remove(string callaza_a_sTableName)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             int index = callaza_i_alNames.IndexOf(callaza_a_sTableName);
             if (index != -1)
             {
                 // Only List is changed here; OnRemoveComplete removes the matching name
                 // afterwards.
                 this.List.RemoveAt(index);
-                work_object = true;
+                callaza_l_bResult = true;
             }
             else
             {
@@ -414,7 +414,7 @@ namespace CALLAZA.Base.Form
                 throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_Remove_01"));
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
@@ -424,20 +424,20 @@ namespace CALLAZA.Base.Form
         /// <returns></returns>
         public bool CALLAZA_m_Remove(CALLAZA_MappingTableMtx callaza_a_clsMappingTableMtx)
         {
-            bool work_object = false;
+            bool callaza_l_bResult = false;
             // Looks up by the entry's table name, not by reference.
             int index = callaza_i_alNames.IndexOf(callaza_a_clsMappingTableMtx.CALLAZA_p_TableName);
             if (index != -1)
             {
                 this.List.RemoveAt(index);
-                work_object = true;
+                callaza_l_bResult = true;
             }
             else
             {
                 throw new IndexOutOfRangeException(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_Remove_02"));
             }
 
-            return work_object;
+            return callaza_l_bResult;
         }
 
         /// <summary>
