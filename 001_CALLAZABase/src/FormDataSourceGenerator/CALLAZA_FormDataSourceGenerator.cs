@@ -47,9 +47,9 @@ namespace CALLAZA.Base.FormDataSourceGenerator
 		{
 			try
 			{
-				foreach (System.Data.DataTable drTables in callaza_i_dsFormDataSources.Tables)
+				foreach (System.Data.DataTable dtTables in callaza_i_dsFormDataSources.Tables)
 				{
-					string sTableName = drTables.TableName;
+					string sTableName = dtTables.TableName;
 
 					// Table names are matched case-insensitively; any other table (including child
 					// tables like "mappitem" or "validvalue") is skipped here and only reached
@@ -736,7 +736,7 @@ namespace CALLAZA.Base.FormDataSourceGenerator
 		{
 			int iSize = 0;
 
-			BoDataType bDataType;
+			BoDataType boDataType;
 
 			UserDataSource sboUserDataSource;
 
@@ -760,7 +760,7 @@ namespace CALLAZA.Base.FormDataSourceGenerator
 					throw new Exception(CALLAZA_Lang.CALLAZA_m_GetErrMsgBaseBusiness(callaza_i_sBaseFormName, "CALLAZA_m_GetUserDataSource_02").Replace("%par1%", callaza_a_sSize));
 				}
 
-				bDataType = CALLAZA_m_GetDataType(callaza_a_sDatatype);
+				boDataType = CALLAZA_m_GetDataType(callaza_a_sDatatype);
 
 				// The same alias may appear on several items or columns; the data source is
 				// created once and then shared, and later datatype and size values are ignored.
@@ -770,7 +770,7 @@ namespace CALLAZA.Base.FormDataSourceGenerator
 				}
 				else
 				{
-					sboUserDataSource = callaza_i_sboUserDataSources.Add(callaza_a_sAlias, bDataType, iSize);
+					sboUserDataSource = callaza_i_sboUserDataSources.Add(callaza_a_sAlias, boDataType, iSize);
 					callaza_i_alAliases.Add(callaza_a_sAlias);
 				}
 			}
