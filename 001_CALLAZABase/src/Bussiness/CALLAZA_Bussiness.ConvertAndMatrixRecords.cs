@@ -144,18 +144,14 @@ namespace CALLAZA.Base.Bussiness
             string callaza_l_sMonth = "";
             string callaza_l_sDay = "";
             string callaza_l_sYear = "";
-            string callaza_l_sMonthPart = "";
             try
             {
                 if (callaza_a_sDateYYYYMMDD != "")
                 {
                     callaza_l_sSeparator = "/";
-                    string callaza_l_sYearPart = callaza_a_sDateYYYYMMDD.Substring(0, 4);
-                    callaza_l_sMonthPart = callaza_a_sDateYYYYMMDD.Substring(4, 2);
-                    string callaza_l_sDayPart = callaza_a_sDateYYYYMMDD.Substring(6, 2);
-                    callaza_l_sMonth = callaza_l_sMonthPart;
-                    callaza_l_sDay = callaza_l_sDayPart;
-                    callaza_l_sYear = callaza_l_sYearPart;
+                    callaza_l_sYear = callaza_a_sDateYYYYMMDD.Substring(0, 4);
+                    callaza_l_sMonth = callaza_a_sDateYYYYMMDD.Substring(4, 2);
+                    callaza_l_sDay = callaza_a_sDateYYYYMMDD.Substring(6, 2);
                 }
                 // Always gives month/day/year with "/" whatever the client settings are. For
                 // example "20240305" becomes "03/05/2024". Empty input returns "//".
@@ -301,14 +297,14 @@ namespace CALLAZA.Base.Bussiness
             }
         }
 
-        public string CALLAZA_m_ConvertDateTimeToFormat(System.DateTime callaza_a_sDateTime, string callaza_a_sFormat)
+        public string CALLAZA_m_ConvertDateTimeToFormat(System.DateTime callaza_a_dtDateTime, string callaza_a_sFormat)
         {
             string callaza_l_sResult = "";
             try
             {
                 // Uses invariant names and digits, so month names in the format string come out in
                 // English.
-                callaza_l_sResult = callaza_a_sDateTime.ToString(callaza_a_sFormat, DateTimeFormatInfo.InvariantInfo);
+                callaza_l_sResult = callaza_a_dtDateTime.ToString(callaza_a_sFormat, DateTimeFormatInfo.InvariantInfo);
             }
             catch (Exception exception)
             {
@@ -317,12 +313,12 @@ namespace CALLAZA.Base.Bussiness
             return callaza_l_sResult;
         }
 
-        public string CALLAZA_m_ConvertDateTimeToSap(System.DateTime callaza_a_sDateTime)
+        public string CALLAZA_m_ConvertDateTimeToSap(System.DateTime callaza_a_dtDateTime)
         {
             string callaza_l_sResult = "";
             try
             {
-                callaza_l_sResult = this.CALLAZA_m_ConvertDateSqlToSap(this.CALLAZA_m_ConvertDateTimeToSql(callaza_a_sDateTime));
+                callaza_l_sResult = this.CALLAZA_m_ConvertDateSqlToSap(this.CALLAZA_m_ConvertDateTimeToSql(callaza_a_dtDateTime));
             }
             catch (Exception exception)
             {
@@ -331,14 +327,14 @@ namespace CALLAZA.Base.Bussiness
             return callaza_l_sResult;
         }
 
-        public string CALLAZA_m_ConvertDateTimeToSql(System.DateTime callaza_a_sDateTime)
+        public string CALLAZA_m_ConvertDateTimeToSql(System.DateTime callaza_a_dtDateTime)
         {
             string callaza_l_sResult = "";
             try
             {
                 // Invariant culture keeps Gregorian digits regardless of the thread culture, so
                 // the result can be passed straight to the SQL-format parsers.
-                callaza_l_sResult = callaza_a_sDateTime.ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
+                callaza_l_sResult = callaza_a_dtDateTime.ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
             }
             catch (Exception exception)
             {
@@ -364,8 +360,8 @@ namespace CALLAZA.Base.Bussiness
                     // Every requested column must be bound to a user data source. The alias is
                     // then looked up on the form, and an unbound column fails there.
                     string alias = ((Column) callaza_a_sboMatrix.Columns.Item(callaza_l_oColumnIndex)).DataBind.Alias;
-                    string valueEx = callaza_a_sboForm.DataSources.UserDataSources.Item(alias).ValueEx;
-                    list.Add(valueEx);
+                    string callaza_l_sValue = callaza_a_sboForm.DataSources.UserDataSources.Item(alias).ValueEx;
+                    list.Add(callaza_l_sValue);
                 }
             }
             catch (Exception exception)
@@ -379,8 +375,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixCellsValues(callaza_a_sboForm, specific, callaza_a_alColumnIndexes, callaza_a_iRow);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixCellsValues(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_alColumnIndexes, callaza_a_iRow);
             }
             catch (Exception exception)
             {
@@ -399,8 +395,8 @@ namespace CALLAZA.Base.Bussiness
                 foreach (Column column in callaza_a_sboMatrix.Columns)
                 {
                     string alias = ((Column) callaza_a_sboMatrix.Columns.Item(column.UniqueID)).DataBind.Alias;
-                    string valueEx = callaza_a_sboForm.DataSources.UserDataSources.Item(alias).ValueEx;
-                    list.Add(valueEx);
+                    string callaza_l_sValue = callaza_a_sboForm.DataSources.UserDataSources.Item(alias).ValueEx;
+                    list.Add(callaza_l_sValue);
                 }
             }
             catch (Exception exception)
@@ -414,8 +410,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixRecordValues(callaza_a_sboForm, specific, callaza_a_iRow);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixRecordValues(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_iRow);
             }
             catch (Exception exception)
             {
@@ -443,11 +439,11 @@ namespace CALLAZA.Base.Bussiness
                 callaza_a_sboMatrix.GetLineData(callaza_a_iRow);
                 DataRow row = table.NewRow();
                 table.Rows.Add(row);
-                foreach (Column column2 in columns)
+                foreach (Column column in columns)
                 {
-                    string alias = ((Column) columns.Item(column2.UniqueID)).DataBind.Alias;
-                    string valueEx = userDataSources.Item(alias).ValueEx;
-                    row[column2.UniqueID] = valueEx;
+                    string alias = ((Column) columns.Item(column.UniqueID)).DataBind.Alias;
+                    string callaza_l_sValue = userDataSources.Item(alias).ValueEx;
+                    row[column.UniqueID] = callaza_l_sValue;
                 }
             }
             catch (Exception exception)
@@ -461,8 +457,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixRecord(callaza_a_sboForm, specific, callaza_a_iRow);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixRecord(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_iRow);
             }
             catch (Exception exception)
             {
@@ -486,8 +482,8 @@ namespace CALLAZA.Base.Bussiness
                     // The same column alias is looked up on every row, so a bad column index fails
                     // on the first row, or never when the matrix is empty.
                     string callaza_l_sAlias = ((Column) columns.Item(callaza_a_oColumnIndex)).DataBind.Alias;
-                    string valueEx = userDataSources.Item(callaza_l_sAlias).ValueEx;
-                    if (callaza_a_sValue == valueEx)
+                    string callaza_l_sValue = userDataSources.Item(callaza_l_sAlias).ValueEx;
+                    if (callaza_a_sValue == callaza_l_sValue)
                     {
                         list.Add(i);
                     }
@@ -505,8 +501,8 @@ namespace CALLAZA.Base.Bussiness
             ArrayList list;
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                list = this.CALLAZA_m_GetMatrixRowsIndexes(callaza_a_sboForm, specific, callaza_a_oColumnIndex, callaza_a_sValue);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                list = this.CALLAZA_m_GetMatrixRowsIndexes(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_oColumnIndex, callaza_a_sValue);
             }
             catch (Exception exception)
             {
@@ -547,8 +543,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixSelectedRows(callaza_a_sboForm, specific);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixSelectedRows(callaza_a_sboForm, callaza_l_sboMatrix);
             }
             catch (Exception exception)
             {
@@ -575,21 +571,21 @@ namespace CALLAZA.Base.Bussiness
                     callaza_a_sboMatrix.GetLineData(i);
                     DataRow row = table.NewRow();
                     table.Rows.Add(row);
-                    foreach (Column column2 in columns)
+                    foreach (Column column in columns)
                     {
                         string callaza_l_sValue = "";
                         // A column bound to a table is read through the cell-value helper. Other
                         // columns come from the user data source that GetLineData filled.
-                        if (((Column) columns.Item(column2.UniqueID)).DataBind.TableName != null)
+                        if (((Column) columns.Item(column.UniqueID)).DataBind.TableName != null)
                         {
-                            callaza_l_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column2.UniqueID, i);
+                            callaza_l_sValue = this.CALLAZA_m_GetMatrixCellValue(callaza_a_sboForm, callaza_a_sboMatrix, column.UniqueID, i);
                         }
                         else
                         {
-                            string alias = ((Column) columns.Item(column2.UniqueID)).DataBind.Alias;
+                            string alias = ((Column) columns.Item(column.UniqueID)).DataBind.Alias;
                             callaza_l_sValue = userDataSources.Item(alias).ValueEx;
                         }
-                        row[column2.UniqueID] = callaza_l_sValue;
+                        row[column.UniqueID] = callaza_l_sValue;
                     }
                 }
             }
@@ -604,8 +600,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixRecords(callaza_a_sboForm, specific);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixRecords(callaza_a_sboForm, callaza_l_sboMatrix);
             }
             catch (Exception exception)
             {
@@ -660,8 +656,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                return this.CALLAZA_m_GetMatrixRecords(callaza_a_sboForm, specific, callaza_a_alSelectedRecords);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                return this.CALLAZA_m_GetMatrixRecords(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_alSelectedRecords);
             }
             catch (Exception exception)
             {
@@ -723,8 +719,8 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                this.CALLAZA_m_SelectMatrixRows(specific, callaza_a_alRowsToSelect);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                this.CALLAZA_m_SelectMatrixRows(callaza_l_sboMatrix, callaza_a_alRowsToSelect);
             }
             catch (Exception exception)
             {
@@ -736,9 +732,9 @@ namespace CALLAZA.Base.Bussiness
         {
             try
             {
-                Matrix specific = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
-                ArrayList callaza_a_alRowsToSelect = this.CALLAZA_m_GetMatrixRowsIndexes(callaza_a_sboForm, specific, callaza_a_oColumnIndex, callaza_a_sValue);
-                this.CALLAZA_m_SelectMatrixRows(specific, callaza_a_alRowsToSelect);
+                Matrix callaza_l_sboMatrix = (Matrix) callaza_a_sboForm.Items.Item(callaza_a_sMatrix).Specific;
+                ArrayList callaza_l_alRowsToSelect = this.CALLAZA_m_GetMatrixRowsIndexes(callaza_a_sboForm, callaza_l_sboMatrix, callaza_a_oColumnIndex, callaza_a_sValue);
+                this.CALLAZA_m_SelectMatrixRows(callaza_l_sboMatrix, callaza_l_alRowsToSelect);
             }
             catch (Exception exception)
             {
