@@ -43,7 +43,7 @@ namespace CALLAZA.Base.Bussiness
                                                 string callaza_a_sPrefixNamespace, string callaza_a_sPrefixNamespace2)
         {
             ArrayList callaza_l_alUserFields = null;
-            CALLAZA_DataSupply callaza_l_sDataSupply = null;
+            CALLAZA_DataSupply callaza_l_clsDataSupply = null;
             TorneVoCOM.Fields callaza_l_sboFields = null;
             TorneVoCOM.UserFields callaza_l_sboUserFields = null;
             TorneVoCOM.UserTable callaza_l_sboUserTable = null;
@@ -73,13 +73,13 @@ namespace CALLAZA.Base.Bussiness
                 {
                     callaza_l_sSelectUserFields = callaza_i_sSelectUserFields.Replace("callaza_parameter(TableID)", CALLAZA_m_EscapeSqlValue(callaza_a_sTableName));
  
-                    callaza_l_sDataSupply = new CALLAZA_DataSupply(callaza_a_sboCompany, callaza_l_sSelectUserFields);
+                    callaza_l_clsDataSupply = new CALLAZA_DataSupply(callaza_a_sboCompany, callaza_l_sSelectUserFields);
 
-                    if (callaza_l_sDataSupply.CALLAZA_p_Rows.Count > 0)
+                    if (callaza_l_clsDataSupply.CALLAZA_p_Rows.Count > 0)
                     {
-                        foreach (CALLAZA_Row callaza_l_sRow in callaza_l_sDataSupply.CALLAZA_p_Rows)
+                        foreach (CALLAZA_Row callaza_l_clsRow in callaza_l_clsDataSupply.CALLAZA_p_Rows)
                         {
-                            callaza_l_alUserFields.Add("U_" + callaza_l_sRow.CALLAZA_p_Columns["AliasID"].CALLAZA_p_Value);
+                            callaza_l_alUserFields.Add("U_" + callaza_l_clsRow.CALLAZA_p_Columns["AliasID"].CALLAZA_p_Value);
                         }
                     }
                 }
@@ -114,10 +114,10 @@ namespace CALLAZA.Base.Bussiness
                     callaza_l_sboUserTables = null;
                 }
 
-                if (callaza_l_sDataSupply != null)
+                if (callaza_l_clsDataSupply != null)
                 {
-                    callaza_l_sDataSupply.Dispose();
-                    callaza_l_sDataSupply = null;
+                    callaza_l_clsDataSupply.Dispose();
+                    callaza_l_clsDataSupply = null;
                 }
             }
 
@@ -127,7 +127,7 @@ namespace CALLAZA.Base.Bussiness
         //Field UID Getter
         public int CALLAZA_m_GetFieldUID(string callaza_a_sTableName, string callaza_a_sFieldName) 
         {
-            CALLAZA_DataSupply callaza_l_sDataSupply = null;
+            CALLAZA_DataSupply callaza_l_clsDataSupply = null;
             int callaza_l_iFieldUID = -1;
             string callaza_l_sSelectUserField;
 
@@ -143,9 +143,9 @@ namespace CALLAZA.Base.Bussiness
                 callaza_l_sSelectUserField = callaza_i_sSelectUserField.Replace("callaza_parameter(TableID)", CALLAZA_m_EscapeSqlValue(callaza_a_sTableName))
                                                                 .Replace("callaza_parameter(AliasID)", CALLAZA_m_EscapeSqlValue(callaza_l_sAliasID));
  
-                callaza_l_sDataSupply = new CALLAZA_DataSupply(CALLAZA_p_SboCompany, callaza_l_sSelectUserField);
-                if (callaza_l_sDataSupply.CALLAZA_p_Rows.Count > 0)
-                    callaza_l_iFieldUID = int.Parse(callaza_l_sDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns["FieldID"].CALLAZA_p_Value);
+                callaza_l_clsDataSupply = new CALLAZA_DataSupply(CALLAZA_p_SboCompany, callaza_l_sSelectUserField);
+                if (callaza_l_clsDataSupply.CALLAZA_p_Rows.Count > 0)
+                    callaza_l_iFieldUID = int.Parse(callaza_l_clsDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns["FieldID"].CALLAZA_p_Value);
             }
             catch(Exception ex)
             {
@@ -153,10 +153,10 @@ namespace CALLAZA.Base.Bussiness
             }
             finally
             {
-                if (callaza_l_sDataSupply != null)
+                if (callaza_l_clsDataSupply != null)
                 {
-                    callaza_l_sDataSupply.Dispose();
-                    callaza_l_sDataSupply = null;
+                    callaza_l_clsDataSupply.Dispose();
+                    callaza_l_clsDataSupply = null;
                 }
             }
 
@@ -238,18 +238,18 @@ namespace CALLAZA.Base.Bussiness
         //Call Stored Procedure
         public CALLAZA_ResultSP CALLAZA_m_RunStoredProcedure(string callaza_a_sNameSP, ArrayList callaza_a_alInputParams)
         {
-            CALLAZA_StoredProc callaza_l_sStoredProc = new CALLAZA_StoredProc(CALLAZA_p_AddOn, CALLAZA_p_SboCompany);
+            CALLAZA_StoredProc callaza_l_clsStoredProc = new CALLAZA_StoredProc(CALLAZA_p_AddOn, CALLAZA_p_SboCompany);
 
-            return callaza_l_sStoredProc.CALLAZA_m_RunSP(callaza_a_sNameSP, callaza_a_alInputParams);
+            return callaza_l_clsStoredProc.CALLAZA_m_RunSP(callaza_a_sNameSP, callaza_a_alInputParams);
         }
 
         //Call Stored Procedure
         public CALLAZA_ResultSP CALLAZA_m_RunStoredProcedure(string callaza_a_sNameSP, ArrayList callaza_a_alInputParams, bool callaza_a_bInTransaction)
         {
 
-            CALLAZA_StoredProc callaza_l_sStoredProc = new CALLAZA_StoredProc(CALLAZA_p_AddOn, CALLAZA_p_SboCompany);
+            CALLAZA_StoredProc callaza_l_clsStoredProc = new CALLAZA_StoredProc(CALLAZA_p_AddOn, CALLAZA_p_SboCompany);
 
-            return callaza_l_sStoredProc.CALLAZA_m_RunSP(callaza_a_sNameSP, callaza_a_alInputParams, callaza_a_bInTransaction);
+            return callaza_l_clsStoredProc.CALLAZA_m_RunSP(callaza_a_sNameSP, callaza_a_alInputParams, callaza_a_bInTransaction);
         }
 
         //UserTables - New PrimaryKey
@@ -259,7 +259,7 @@ namespace CALLAZA.Base.Bussiness
             string callaza_l_sTable;
             string callaza_l_sColumn;
             string callaza_l_sSelect;
-            CALLAZA_DataSupply callaza_l_sDataSupply = null;
+            CALLAZA_DataSupply callaza_l_clsDataSupply = null;
 
             try
             {
@@ -277,12 +277,12 @@ namespace CALLAZA.Base.Bussiness
                 callaza_l_sSelect = callaza_i_sSelectMaxColumnFromTable.Replace("callaza_parameter(Table)", callaza_l_sTable)
                                                                 .Replace("callaza_parameter(Column)", callaza_l_sColumn);
 
-                callaza_l_sDataSupply = CALLAZA_m_GetDataSupply(callaza_l_sSelect);
+                callaza_l_clsDataSupply = CALLAZA_m_GetDataSupply(callaza_l_sSelect);
                 // The key is the current maximum plus 1. An empty result leaves it at 0 and
                 // returns "0". Two callers reading before either inserts get the same key.
-                if (callaza_l_sDataSupply.CALLAZA_p_Rows.Count > 0)
+                if (callaza_l_clsDataSupply.CALLAZA_p_Rows.Count > 0)
                 {
-                    callaza_l_iPrimaryKey = CALLAZA_m_ParseInt(callaza_l_sDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns[0].CALLAZA_p_Value);
+                    callaza_l_iPrimaryKey = CALLAZA_m_ParseInt(callaza_l_clsDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns[0].CALLAZA_p_Value);
                     callaza_l_iPrimaryKey++;
                 }
             }
@@ -292,8 +292,8 @@ namespace CALLAZA.Base.Bussiness
             }
             finally
             {
-                if (callaza_l_sDataSupply != null)
-                    callaza_l_sDataSupply.Dispose();
+                if (callaza_l_clsDataSupply != null)
+                    callaza_l_clsDataSupply.Dispose();
             }
 
             return callaza_l_iPrimaryKey.ToString();
@@ -303,15 +303,15 @@ namespace CALLAZA.Base.Bussiness
         public string CALLAZA_m_GetFirstValueFromRecord(string callaza_a_sSelect)
         {
             string callaza_l_sValue = "";
-            CALLAZA_DataSupply callaza_l_sDataSupply = null;
+            CALLAZA_DataSupply callaza_l_clsDataSupply = null;
             
             try
             {
-                callaza_l_sDataSupply = CALLAZA_m_GetDataSupply(callaza_a_sSelect);
+                callaza_l_clsDataSupply = CALLAZA_m_GetDataSupply(callaza_a_sSelect);
 
                 //Only one rows with one cell
-                if (callaza_l_sDataSupply.CALLAZA_p_Rows.Count > 0)
-                    callaza_l_sValue = callaza_l_sDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns[0].CALLAZA_p_Value;
+                if (callaza_l_clsDataSupply.CALLAZA_p_Rows.Count > 0)
+                    callaza_l_sValue = callaza_l_clsDataSupply.CALLAZA_p_Rows[0].CALLAZA_p_Columns[0].CALLAZA_p_Value;
             }
             catch(Exception ex)
             {
@@ -319,8 +319,8 @@ namespace CALLAZA.Base.Bussiness
             }
             finally
             {
-                if (callaza_l_sDataSupply != null)
-                    callaza_l_sDataSupply.Dispose();
+                if (callaza_l_clsDataSupply != null)
+                    callaza_l_clsDataSupply.Dispose();
             }
 
             return callaza_l_sValue;
@@ -330,15 +330,15 @@ namespace CALLAZA.Base.Bussiness
         public ArrayList CALLAZA_m_GetCurrencies()
         {
             ArrayList callaza_l_alCurrencies = new ArrayList();;
-            CALLAZA_DataSupply callaza_l_sDataSupply = null;
+            CALLAZA_DataSupply callaza_l_clsDataSupply = null;
             
             try
             {
                 //Currencies
-                callaza_l_sDataSupply = CALLAZA_m_GetDataSupply(callaza_i_sSelectCurrencies);
+                callaza_l_clsDataSupply = CALLAZA_m_GetDataSupply(callaza_i_sSelectCurrencies);
 
-                foreach (CALLAZA_Row callaza_l_sRow in callaza_l_sDataSupply.CALLAZA_p_Rows)
-                    callaza_l_alCurrencies.Add(callaza_l_sRow.CALLAZA_p_Columns[0].CALLAZA_p_Value);
+                foreach (CALLAZA_Row callaza_l_clsRow in callaza_l_clsDataSupply.CALLAZA_p_Rows)
+                    callaza_l_alCurrencies.Add(callaza_l_clsRow.CALLAZA_p_Columns[0].CALLAZA_p_Value);
             }
             catch(Exception ex)
             {
@@ -346,8 +346,8 @@ namespace CALLAZA.Base.Bussiness
             }
             finally
             {
-                if (callaza_l_sDataSupply != null)
-                    callaza_l_sDataSupply.Dispose();
+                if (callaza_l_clsDataSupply != null)
+                    callaza_l_clsDataSupply.Dispose();
             }
 
             return callaza_l_alCurrencies;
@@ -448,7 +448,7 @@ namespace CALLAZA.Base.Bussiness
         {   
             decimal callaza_l_dPrvaHodnota = 0;
             decimal callaza_l_dDruhaHodnota = 0;
-            decimal callaza_l_dYear = 0;
+            decimal callaza_l_dSum = 0;
             string callaza_l_sValue = "";
 
             try
@@ -456,8 +456,8 @@ namespace CALLAZA.Base.Bussiness
                 callaza_l_dPrvaHodnota = CALLAZA_m_ParseDecimal(callaza_a_sPrvaHodnota);
                 callaza_l_dDruhaHodnota = CALLAZA_m_ParseDecimal(callaza_a_sDruhaHodnota);
 
-                callaza_l_dYear = callaza_l_dPrvaHodnota + callaza_l_dDruhaHodnota;
-                callaza_l_sValue = callaza_l_dYear.ToString();
+                callaza_l_dSum = callaza_l_dPrvaHodnota + callaza_l_dDruhaHodnota;
+                callaza_l_sValue = callaza_l_dSum.ToString();
             }
             catch (Exception ex)
             {
@@ -520,7 +520,7 @@ namespace CALLAZA.Base.Bussiness
         {   
             decimal callaza_l_dPrvaHodnota = 0;
             decimal callaza_l_dDruhaHodnota = 0;
-            decimal callaza_l_dYear = 0;
+            decimal callaza_l_dDifference = 0;
 
             string callaza_l_sValue = "";
 
@@ -529,8 +529,8 @@ namespace CALLAZA.Base.Bussiness
                 callaza_l_dPrvaHodnota = CALLAZA_m_ParseDecimal(callaza_a_sPrvaHodnota);
                 callaza_l_dDruhaHodnota = CALLAZA_m_ParseDecimal(callaza_a_sDruhaHodnota);
 
-                callaza_l_dYear = callaza_l_dPrvaHodnota - callaza_l_dDruhaHodnota;
-                callaza_l_sValue = callaza_l_dYear.ToString();
+                callaza_l_dDifference = callaza_l_dPrvaHodnota - callaza_l_dDruhaHodnota;
+                callaza_l_sValue = callaza_l_dDifference.ToString();
             }
             catch (Exception ex)
             {
@@ -908,7 +908,7 @@ namespace CALLAZA.Base.Bussiness
         }
         
         //Price - Zaokruhli na n des. miest matematicky
-        public decimal CALLAZA_m_ZaokruhliMatematicky(decimal callaza_a_dValue, int callaza_a_dDecimals)
+        public decimal CALLAZA_m_ZaokruhliMatematicky(decimal callaza_a_dValue, int callaza_a_iDecimals)
         {
             decimal callaza_l_decP;
 
@@ -920,7 +920,7 @@ namespace CALLAZA.Base.Bussiness
                 // The scale comes from Math.Pow on doubles and is then cast to decimal. A negative
                 // decimals count gives 0.1, 0.01 and so on, which rounds to tens or hundreds. For
                 // example, 1234 with -1 gives 1230.
-                decimal callaza_l_decPomCislo = (decimal)Math.Pow(10, callaza_a_dDecimals);
+                decimal callaza_l_decPomCislo = (decimal)Math.Pow(10, callaza_a_iDecimals);
                 decimal callaza_l_decPomNasobok = Math.Round(callaza_l_Abs * callaza_l_decPomCislo);
                 decimal callaza_l_decPom;
                 // Math.Round on decimal uses banker's rounding, so a scaled value of 2.5 becomes
@@ -930,7 +930,7 @@ namespace CALLAZA.Base.Bussiness
                 // so the result is 2.35.
                 if (Math.Abs((callaza_l_decPomNasobok - (callaza_l_Abs * callaza_l_decPomCislo))) == 0.5m)
                 {
-                    if (callaza_l_decPomNasobok >= default(decimal))
+                    if (callaza_l_decPomNasobok >= 0m)
                         callaza_l_decPomNasobok = Math.Round((callaza_l_Abs * callaza_l_decPomCislo) + 0.5m);
                     else
                         callaza_l_decPomNasobok = Math.Round((callaza_l_Abs * callaza_l_decPomCislo) - 0.5m);
@@ -939,7 +939,7 @@ namespace CALLAZA.Base.Bussiness
                 callaza_l_decPom = callaza_l_decPomNasobok / callaza_l_decPomCislo;
                 // Zero and positive inputs keep the positive result, and only a negative input is
                 // negated.
-                callaza_l_decP = callaza_a_dValue < default(decimal) ? callaza_l_decPom * -1 : callaza_l_decPom;
+                callaza_l_decP = callaza_a_dValue < 0m ? callaza_l_decPom * -1 : callaza_l_decPom;
             }
             catch(Exception ex)
             {
