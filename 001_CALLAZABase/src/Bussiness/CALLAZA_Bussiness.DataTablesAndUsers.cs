@@ -161,11 +161,11 @@ namespace CALLAZA.Base.Bussiness
         {
             // Both names must contain an underscore. If either lacks one, LastIndexOf returns -1
             // and Substring throws.
-            int callaza_l_sItemLen = callaza_a_sItemUID.LastIndexOf("_"), callaza_l_sTableLen = callaza_a_sUserTableName.LastIndexOf("_");
+            int callaza_l_iItemUnderscorePos = callaza_a_sItemUID.LastIndexOf("_"), callaza_l_iTableUnderscorePos = callaza_a_sUserTableName.LastIndexOf("_");
             // Builds "U_" + the table name up to its last underscore + the item UID after its last
             // underscore, then removes "@". For example, table "@AB_X" and item "m_Qty" give
             // "U_ABQty".
-            return ((("U_" + callaza_a_sUserTableName.Substring(0, callaza_l_sTableLen)) + callaza_a_sItemUID.Substring(callaza_l_sItemLen + 1))).Replace("@", "");
+            return ((("U_" + callaza_a_sUserTableName.Substring(0, callaza_l_iTableUnderscorePos)) + callaza_a_sItemUID.Substring(callaza_l_iItemUnderscorePos + 1))).Replace("@", "");
         }
 
         /// <summary>

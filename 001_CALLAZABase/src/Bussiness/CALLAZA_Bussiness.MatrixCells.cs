@@ -663,17 +663,17 @@ namespace CALLAZA.Base.Bussiness
 
                 foreach (DataRow callaza_l_drRow in callaza_l_dtMatrixData.Rows)
                 {
-                    foreach (DataColumn callaza_l_cRow in callaza_l_drRow.Table.Columns)
+                    foreach (DataColumn callaza_l_dcColumn in callaza_l_drRow.Table.Columns)
                     {
                         // Only grid columns present in the mapping are written. Unmapped columns
                         // in the record table are skipped.
-                        if (CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_MatrixColumnNames.Contains(callaza_l_cRow.ColumnName))
+                        if (CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_MatrixColumnNames.Contains(callaza_l_dcColumn.ColumnName))
                         {
-                            int callaza_l_iIndex = CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_MatrixColumnNames.IndexOf(callaza_l_cRow.ColumnName);
+                            int callaza_l_iIndex = CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_MatrixColumnNames.IndexOf(callaza_l_dcColumn.ColumnName);
                             string callaza_l_sCompanyFieldName = CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_CompanyFieldsNames[callaza_l_iIndex].ToString();
 
                             //pokial sa jedna o primarny kluc
-                            if (callaza_l_cRow.ColumnName == CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_PrimaryKey)
+                            if (callaza_l_dcColumn.ColumnName == CALLAZA_p_MatrixCompanyMapping.CALLAZA_p_PrimaryKey)
                             {
                                 string callaza_l_sFieldValue = "";
 
@@ -696,7 +696,7 @@ namespace CALLAZA.Base.Bussiness
                                     // For Update and Remove the key comes from the grid row
                                     // unchanged, so that row must already hold the code of an
                                     // existing record.
-                                    callaza_l_sFieldValue = callaza_l_drRow[callaza_l_cRow].ToString();
+                                    callaza_l_sFieldValue = callaza_l_drRow[callaza_l_dcColumn].ToString();
                                 }
 
 
@@ -722,9 +722,9 @@ namespace CALLAZA.Base.Bussiness
                                 }
                                 else
                                 {
-                                    string callaza_l_sValue = callaza_l_drRow[callaza_l_cRow].ToString();
+                                    string callaza_l_sValue = callaza_l_drRow[callaza_l_dcColumn].ToString();
 
-                                    string callaza_l_sAlias = callaza_l_boColumns.Item(callaza_l_cRow.ColumnName).DataBind.Alias;
+                                    string callaza_l_sAlias = callaza_l_boColumns.Item(callaza_l_dcColumn.ColumnName).DataBind.Alias;
 
                                     //ak sa jedna o typ DateSAP je potrebne konvertovat hodnotu z Matrixu do Sql hodnot
                                     if (callaza_l_boUserDataSources.Item(callaza_l_sAlias).DataType == BoDataType.dt_DATE)

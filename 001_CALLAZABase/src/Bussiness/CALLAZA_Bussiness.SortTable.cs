@@ -291,7 +291,7 @@ namespace CALLAZA.Base.Bussiness
                     CALLAZA_m_SetMatrixCellValue(callaza_l_sboMatrix, "Col2", callaza_l_iRow, callaza_l_dr["U_CALLAZA_NAME"].ToString());
                     CALLAZA_m_SetMatrixCellValue(callaza_l_sboMatrix, "Col3", callaza_l_iRow, callaza_l_sCols);
                     CALLAZA_m_SetMatrixCellValue(callaza_l_sboMatrix, "Col4", callaza_l_iRow, callaza_l_dr["U_CALLAZA_DESC"].ToString());
-                    CALLAZA_m_SetMatrixCellValue(callaza_l_sboMatrix, "Col5", callaza_l_iRow, (object)(callaza_l_dr["U_CALLAZA_ALL"].ToString() == "Y"));
+                    CALLAZA_m_SetMatrixCellValue(callaza_l_sboMatrix, "Col5", callaza_l_iRow, callaza_l_dr["U_CALLAZA_ALL"].ToString() == "Y");
                 }
             }
             catch (Exception exc)

@@ -907,7 +907,7 @@ namespace CALLAZA.Base.Bussiness
                         }
                         {
                             SAPbouiCOM.CheckBox _m_oCheckbox = (SAPbouiCOM.CheckBox)_m_sboFormItem.Specific;
-                            _ValueHide = ((SAPbouiCOM.CheckBox)_m_oCheckbox).Checked.ToString();
+                            _ValueHide = _m_oCheckbox.Checked.ToString();
 
                             // Besides "true"/"false", the SAP flags "Y"/"N" are accepted without
                             // regard to case; any other text clears the box.
@@ -942,7 +942,7 @@ namespace CALLAZA.Base.Bussiness
                             }
                             // The combo is selected by the valid value the callers pass; _ToSet
                             // keeps that value, and it is compared below with the previous value.
-                            _m_cbCombox.Select((object)callaza_a_oValue, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                            _m_cbCombox.Select(callaza_a_oValue, SAPbouiCOM.BoSearchKey.psk_ByValue);
                         }
                         break;
                     case SAPbouiCOM.BoFormItemTypes.it_OPTION_BUTTON:
@@ -954,7 +954,7 @@ namespace CALLAZA.Base.Bussiness
                         }
                         {
                             SAPbouiCOM.OptionBtn _m_oRadiobutton = (SAPbouiCOM.OptionBtn)_m_sboFormItem.Specific;
-                            _ValueHide = ((SAPbouiCOM.OptionBtn)_m_oRadiobutton).Selected.ToString();
+                            _ValueHide = _m_oRadiobutton.Selected.ToString();
 
                             if (callaza_a_oValue.ToString().ToUpper() != "TRUE" && callaza_a_oValue.ToString().ToUpper() != "FALSE")
                             {
