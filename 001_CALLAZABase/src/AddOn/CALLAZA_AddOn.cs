@@ -1203,9 +1203,9 @@ namespace CALLAZA.Base.AddOn
                             // the form falls back to the start position, even if that spot is
                             // occupied.
                             int callaza_l_iMaxCycles = 128;
-                            bool statementResult = false;
+                            bool callaza_l_bSizeFits = false;
                             int callaza_l_iCycleVertical = 0;
-                            while (!(CALLAZA_m_FormPositionValid(ref statementResult, callaza_l_clsPos, callaza_l_FormSrf.Width, callaza_l_FormSrf.Height) && CALLAZA_m_FormPositionFree(callaza_l_clsPos)))
+                            while (!(CALLAZA_m_FormPositionValid(ref callaza_l_bSizeFits, callaza_l_clsPos, callaza_l_FormSrf.Width, callaza_l_FormSrf.Height) && CALLAZA_m_FormPositionFree(callaza_l_clsPos)))
                             {
                                 callaza_l_iCycleCounter++;
                                 if (callaza_l_iCycleCounter >= callaza_l_iMaxCycles)
@@ -1219,7 +1219,7 @@ namespace CALLAZA.Base.AddOn
                                     // While the form fits, the search steps 32 pixels diagonally.
                                     // When it would leave the desktop, it starts a new cascade 32
                                     // pixels lower at StartX.
-                                    if (statementResult)
+                                    if (callaza_l_bSizeFits)
                                     {
                                         callaza_l_clsPos.X += callaza_i_iOffsetPosX;
                                         callaza_l_clsPos.Y += callaza_i_iOffsetPosY;
@@ -1275,7 +1275,7 @@ namespace CALLAZA.Base.AddOn
         }
         public object CALLAZA_m_ParseValue(string callaza_a_sValue, callaza_enum_Parse callaza_a_enumParse)
         {
-            System.Object m_return = null;
+            System.Object callaza_l_oReturn = null;
             string callaza_l_sDataType = "";
             string callaza_l_sErrorMessage = string.Empty;
             try
@@ -1292,55 +1292,55 @@ namespace CALLAZA.Base.AddOn
                         // value and the type.
                         if (callaza_a_sValue != string.Empty)
                         {
-                            m_return = DateTime.Parse(callaza_a_sValue);
+                            callaza_l_oReturn = DateTime.Parse(callaza_a_sValue);
                         }
                         else
                         {
-                            m_return = null;
+                            callaza_l_oReturn = null;
                         }
                         break;
                     case callaza_enum_Parse.Decimal:
                         callaza_l_sDataType = callaza_enum_Parse.Decimal.ToString();
                         if (callaza_a_sValue != string.Empty)
                         {
-                            m_return = Decimal.Parse(callaza_a_sValue);
+                            callaza_l_oReturn = Decimal.Parse(callaza_a_sValue);
                         }
                         else
                         {
-                            m_return = 0m;
+                            callaza_l_oReturn = 0m;
                         }
                         break;
                     case callaza_enum_Parse.Double:
                         callaza_l_sDataType = callaza_enum_Parse.Double.ToString();
                         if (callaza_a_sValue != string.Empty)
                         {
-                            m_return = double.Parse(callaza_a_sValue);
+                            callaza_l_oReturn = double.Parse(callaza_a_sValue);
                         }
                         else
                         {
-                            m_return = 0d;
+                            callaza_l_oReturn = 0d;
                         }
                         break;
                     case callaza_enum_Parse.Float:
                         callaza_l_sDataType = callaza_enum_Parse.Float.ToString();
                         if (callaza_a_sValue != string.Empty)
                         {
-                            m_return = float.Parse(callaza_a_sValue);
+                            callaza_l_oReturn = float.Parse(callaza_a_sValue);
                         }
                         else
                         {
-                            m_return = (float)0;
+                            callaza_l_oReturn = 0f;
                         }
                         break;
                     case callaza_enum_Parse.Int:
                         callaza_l_sDataType = callaza_enum_Parse.Int.ToString();
                         if (callaza_a_sValue != string.Empty)
                         {
-                            m_return = int.Parse(callaza_a_sValue);
+                            callaza_l_oReturn = int.Parse(callaza_a_sValue);
                         }
                         else
                         {
-                            m_return = 0;
+                            callaza_l_oReturn = 0;
                         }
                         break;
                 }
@@ -1352,7 +1352,7 @@ namespace CALLAZA.Base.AddOn
                 callaza_l_sErrorMessage = callaza_l_sErrorMessage.Replace("%par2%", callaza_l_sDataType);
                 throw (new Exception(callaza_l_sErrorMessage + exc.Message));
             }
-            return (m_return);
+            return (callaza_l_oReturn);
         }
         public CALLAZA_Form CALLAZA_m_CreateForm(string callaza_a_sFormName, object callaza_a_ParentObject, bool callaza_a_bModal)
         {
@@ -2487,14 +2487,14 @@ namespace CALLAZA.Base.AddOn
             CALLAZA_Lang.CALLAZA_m_SetLanguageSpec();
 
             //Forms
-            int stringIndex = callaza_i_sFormsDirectorySrc.LastIndexOf("\\");
-            callaza_i_sFormsDirectorySrc = callaza_i_sFormsDirectorySrc.Substring(0, stringIndex + 1) + CALLAZA_Lang.CALLAZA_p_MessagesLng;
+            int callaza_l_iLastSlashPos = callaza_i_sFormsDirectorySrc.LastIndexOf("\\");
+            callaza_i_sFormsDirectorySrc = callaza_i_sFormsDirectorySrc.Substring(0, callaza_l_iLastSlashPos + 1) + CALLAZA_Lang.CALLAZA_p_MessagesLng;
             callaza_i_sFormsDirectorySrcPath = callaza_i_sAddOnStartUpPath + callaza_i_sFormsDirectorySrc + "\\";
             CALLAZA_m_HandleUserForms(true);
 
             //Rpt
-            stringIndex = callaza_i_sRptDirectory.LastIndexOf("\\");
-            callaza_i_sRptDirectory = callaza_i_sRptDirectory.Substring(0, stringIndex + 1) + CALLAZA_Lang.CALLAZA_p_MessagesLng;
+            callaza_l_iLastSlashPos = callaza_i_sRptDirectory.LastIndexOf("\\");
+            callaza_i_sRptDirectory = callaza_i_sRptDirectory.Substring(0, callaza_l_iLastSlashPos + 1) + CALLAZA_Lang.CALLAZA_p_MessagesLng;
             callaza_i_sRptDirectoryPath = callaza_i_sAddOnStartUpPath + callaza_i_sRptDirectory + "\\";
         }
 
