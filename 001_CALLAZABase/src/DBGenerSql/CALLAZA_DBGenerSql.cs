@@ -536,7 +536,7 @@ namespace CALLAZA.Base.DBGenerSql
                     }
                     if (bCreateUserFields)
                     {
-                        lsTableName = (string)drClass["Name"].ToString();
+                        lsTableName = drClass["Name"].ToString();
                         // Existing field names are loaded once per table, with the "U_" prefix, to
                         // decide between create and modify.
                         alUserFields = this.CALLAZA_m_GetUserFields(lsTableName);

@@ -46,7 +46,7 @@ namespace CALLAZA.Base.DataSupply
                 // constructor stays with its caller.
                 this.callaza_i_bCreatedRecordset = true;
             }
-            catch (Exception callaza_a_oEx)
+            catch (Exception ex)
             {
                 if (!bExecuteInTransaction)
                 {
@@ -61,7 +61,7 @@ namespace CALLAZA.Base.DataSupply
 
                 // The SQL text is put into the message so a failing query can be identified from
                 // the exception alone.
-                throw (new Exception("CALLAZA_DataSupply :: [SQL Command] {" + callaza_a_sSQLCommand + "} " + callaza_a_oEx.Message));
+                throw (new Exception("CALLAZA_DataSupply :: [SQL Command] {" + callaza_a_sSQLCommand + "} " + ex.Message));
             }
         }
 
@@ -73,7 +73,7 @@ namespace CALLAZA.Base.DataSupply
                 this.callaza_i_clsColumns = new CALLAZA_Columns(this);
                 this.callaza_i_clsRows = new CALLAZA_Rows(this);
             }
-            catch (Exception callaza_a_oEx)
+            catch (Exception ex)
             {
                 // A recordset passed in by the caller is also released here when building fails,
                 // so the caller must not use it afterwards.
@@ -83,7 +83,7 @@ namespace CALLAZA.Base.DataSupply
                     this.callaza_i_sboRecordset = null;
                 }
 
-                throw (new Exception("CALLAZA_DataSupply :: " + callaza_a_oEx.Message));
+                throw (new Exception("CALLAZA_DataSupply :: " + ex.Message));
             }
         }
 

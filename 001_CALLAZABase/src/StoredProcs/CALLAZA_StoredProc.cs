@@ -782,9 +782,9 @@ namespace CALLAZA.Base.StoredProcs
                 {
                     // Each Field and the Fields collection are released as COM objects.
                     // Enumerating here can hand out new wrappers, and those are released too.
-                    foreach (Field callaza_a_oField in oFields)
+                    foreach (Field callaza_l_oField in oFields)
                     {
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_a_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_oField);
                     }
 
                     if (System.Runtime.InteropServices.Marshal.IsComObject(oFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
@@ -867,7 +867,7 @@ namespace CALLAZA.Base.StoredProcs
                 {
                     if (callaza_a_SboRecordSet.RecordCount > 0)
                     {
-                        System.IO.StringReader stringReader = new System.IO.StringReader(((TorneVoCOM.Recordset)callaza_a_SboRecordSet).GetAsXML());
+                        System.IO.StringReader stringReader = new System.IO.StringReader(callaza_a_SboRecordSet.GetAsXML());
 
                         System.Data.DataSet ds = new System.Data.DataSet();
                         ds.ReadXml(stringReader, System.Data.XmlReadMode.Auto);
@@ -896,9 +896,9 @@ namespace CALLAZA.Base.StoredProcs
             {
                 if (oFields != null)
                 {
-                    foreach (Field callaza_a_oField in oFields)
+                    foreach (Field callaza_l_oField in oFields)
                     {
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_a_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_a_oField);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(callaza_l_oField)) System.Runtime.InteropServices.Marshal.ReleaseComObject(callaza_l_oField);
                     }
 
                     if (System.Runtime.InteropServices.Marshal.IsComObject(oFields)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oFields);
