@@ -875,17 +875,17 @@ namespace CALLAZA.Base.CodeListSql
                 string callaza_l_sColumnName = CALLAZA_m_GetValidColumnName(callaza_a_dtCodeList.TableName);
 
                 //Recorrer los callaza_rows y comparar
-                foreach (DataSupply.CALLAZA_Row callaza_l_clsCALLAZA_RowTmp in callaza_a_clsDataSupply.CALLAZA_p_Rows)
+                foreach (DataSupply.CALLAZA_Row callaza_l_clsRow in callaza_a_clsDataSupply.CALLAZA_p_Rows)
                 {
                     //De momento solo vamos a comparar si el campo principal es igual
-                    string callaza_l_sColumn1 = callaza_l_clsCALLAZA_RowTmp.CALLAZA_p_Columns[callaza_l_sColumnName].CALLAZA_p_Value;
+                    string callaza_l_sStoredValue = callaza_l_clsRow.CALLAZA_p_Columns[callaza_l_sColumnName].CALLAZA_p_Value;
 
                     System.Data.DataColumn callaza_l_dcTemp = callaza_a_drCodeList.Table.Columns[callaza_l_sColumnName];
                     // The XML value is compared as text with the stored value. Both must format
                     // alike, or an existing row is inserted again.
-                    string callaza_l_sColumn2 = callaza_a_drCodeList[callaza_l_dcTemp.ColumnName].ToString();
+                    string callaza_l_sXmlValue = callaza_a_drCodeList[callaza_l_dcTemp.ColumnName].ToString();
 
-                    if (callaza_l_sColumn1 == callaza_l_sColumn2)
+                    if (callaza_l_sStoredValue == callaza_l_sXmlValue)
                     {
                         callaza_l_bRet = true;
                         return callaza_l_bRet;

@@ -119,36 +119,36 @@ namespace CALLAZA.Base.JournalEntries
 
                 // Null lines are skipped. The line list is not cleared after posting, so call
                 // JournalEntriesLinesClear before building another entry.
-                foreach (CALLAZA_JournalEntriesLine callaza_l_sboJournalEntryLine in callaza_i_alJournalEntriesLines)
+                foreach (CALLAZA_JournalEntriesLine callaza_l_clsJournalEntryLine in callaza_i_alJournalEntriesLines)
                 {
-                    if (callaza_l_sboJournalEntryLine != null)
+                    if (callaza_l_clsJournalEntryLine != null)
                     {
-                        callaza_l_sboJournalEntry.Lines.ShortName = callaza_l_sboJournalEntryLine.CALLAZA_p_ShortName;
-                        callaza_l_sboJournalEntry.Lines.ContraAccount = callaza_l_sboJournalEntryLine.CALLAZA_p_ContraAccount;
-                        callaza_l_sboJournalEntry.Lines.Credit = callaza_l_sboJournalEntryLine.CALLAZA_p_Credit;
-                        callaza_l_sboJournalEntry.Lines.Debit = callaza_l_sboJournalEntryLine.CALLAZA_p_Debit;
+                        callaza_l_sboJournalEntry.Lines.ShortName = callaza_l_clsJournalEntryLine.CALLAZA_p_ShortName;
+                        callaza_l_sboJournalEntry.Lines.ContraAccount = callaza_l_clsJournalEntryLine.CALLAZA_p_ContraAccount;
+                        callaza_l_sboJournalEntry.Lines.Credit = callaza_l_clsJournalEntryLine.CALLAZA_p_Credit;
+                        callaza_l_sboJournalEntry.Lines.Debit = callaza_l_clsJournalEntryLine.CALLAZA_p_Debit;
                         // System-currency amounts are written only when the flag is set; otherwise
                         // the DI-API derives them.
-                        if (callaza_l_sboJournalEntryLine.CALLAZA_p_SystemCurrency)
+                        if (callaza_l_clsJournalEntryLine.CALLAZA_p_SystemCurrency)
                         {
-                            callaza_l_sboJournalEntry.Lines.CreditSys = callaza_l_sboJournalEntryLine.CALLAZA_p_CreditSys;
-                            callaza_l_sboJournalEntry.Lines.DebitSys = callaza_l_sboJournalEntryLine.CALLAZA_p_DebitSys;
+                            callaza_l_sboJournalEntry.Lines.CreditSys = callaza_l_clsJournalEntryLine.CALLAZA_p_CreditSys;
+                            callaza_l_sboJournalEntry.Lines.DebitSys = callaza_l_clsJournalEntryLine.CALLAZA_p_DebitSys;
                         }
-                        callaza_l_sboJournalEntry.Lines.CostingCode = callaza_l_sboJournalEntryLine.CALLAZA_p_CostingCode;
-                        callaza_l_sboJournalEntry.Lines.CostingCode2 = callaza_l_sboJournalEntryLine.CALLAZA_p_CostingCode2;
-                        callaza_l_sboJournalEntry.Lines.CostingCode3 = callaza_l_sboJournalEntryLine.CALLAZA_p_CostingCode3;
-                        callaza_l_sboJournalEntry.Lines.CostingCode4 = callaza_l_sboJournalEntryLine.CALLAZA_p_CostingCode4;
-                        callaza_l_sboJournalEntry.Lines.CostingCode5 = callaza_l_sboJournalEntryLine.CALLAZA_p_CostingCode5;
-                        callaza_l_sboJournalEntry.Lines.ProjectCode = callaza_l_sboJournalEntryLine.CALLAZA_p_ProjectCode;
-                        callaza_l_sboJournalEntry.Lines.Reference1 = callaza_l_sboJournalEntryLine.CALLAZA_p_Reference1;
-                        callaza_l_sboJournalEntry.Lines.Reference2 = callaza_l_sboJournalEntryLine.CALLAZA_p_Reference2;
-                        callaza_l_sboJournalEntry.Lines.LineMemo = callaza_l_sboJournalEntryLine.CALLAZA_p_LineMemo;
+                        callaza_l_sboJournalEntry.Lines.CostingCode = callaza_l_clsJournalEntryLine.CALLAZA_p_CostingCode;
+                        callaza_l_sboJournalEntry.Lines.CostingCode2 = callaza_l_clsJournalEntryLine.CALLAZA_p_CostingCode2;
+                        callaza_l_sboJournalEntry.Lines.CostingCode3 = callaza_l_clsJournalEntryLine.CALLAZA_p_CostingCode3;
+                        callaza_l_sboJournalEntry.Lines.CostingCode4 = callaza_l_clsJournalEntryLine.CALLAZA_p_CostingCode4;
+                        callaza_l_sboJournalEntry.Lines.CostingCode5 = callaza_l_clsJournalEntryLine.CALLAZA_p_CostingCode5;
+                        callaza_l_sboJournalEntry.Lines.ProjectCode = callaza_l_clsJournalEntryLine.CALLAZA_p_ProjectCode;
+                        callaza_l_sboJournalEntry.Lines.Reference1 = callaza_l_clsJournalEntryLine.CALLAZA_p_Reference1;
+                        callaza_l_sboJournalEntry.Lines.Reference2 = callaza_l_clsJournalEntryLine.CALLAZA_p_Reference2;
+                        callaza_l_sboJournalEntry.Lines.LineMemo = callaza_l_clsJournalEntryLine.CALLAZA_p_LineMemo;
                         // Every line takes the header's tax date rather than a date of its own.
                         callaza_l_sboJournalEntry.Lines.TaxDate = callaza_a_clsJournalEntries.CALLAZA_p_TaxDate;
                         // -1 means no branch; the BPLID is left for the DI-API to default.
-                        if (callaza_l_sboJournalEntryLine.CALLAZA_p_BPLID != -1)
+                        if (callaza_l_clsJournalEntryLine.CALLAZA_p_BPLID != -1)
                         {
-                            callaza_l_sboJournalEntry.Lines.BPLID = callaza_l_sboJournalEntryLine.CALLAZA_p_BPLID;
+                            callaza_l_sboJournalEntry.Lines.BPLID = callaza_l_clsJournalEntryLine.CALLAZA_p_BPLID;
                         }
                         // Lines.Add appends a new empty line after filling the current one, so the
                         // entry ends with a trailing blank line.

@@ -487,9 +487,9 @@ namespace CALLAZA.Base.UdfProcessor
                                             callaza_l_sVs = callaza_l_drChildRow_Vvdb["select"].ToString();
                                             if (callaza_l_sVs != "")
                                             {
-                                                CALLAZA_DataSupply callaza_l_dsRecordset = callaza_i_clsBusiness.CALLAZA_m_GetDataSupply(callaza_l_sVs);
+                                                CALLAZA_DataSupply callaza_l_clsDataSupply = callaza_i_clsBusiness.CALLAZA_m_GetDataSupply(callaza_l_sVs);
 
-                                                foreach (CALLAZA_Row callaza_l_rRow in callaza_l_dsRecordset.CALLAZA_p_Rows)
+                                                foreach (CALLAZA_Row callaza_l_rRow in callaza_l_clsDataSupply.CALLAZA_p_Rows)
                                                 {
                                                     // Each select for database-driven values must return
                                                     // columns named "Kod" and "Popis". They become the
@@ -497,10 +497,10 @@ namespace CALLAZA.Base.UdfProcessor
                                                     CALLAZA_m_SetValidValuesMD(callaza_l_sboValidValuesMD, callaza_l_rRow.CALLAZA_p_Columns["Kod"].CALLAZA_p_Value, callaza_l_rRow.CALLAZA_p_Columns["Popis"].CALLAZA_p_Value);
                                                 }
 
-                                                if (callaza_l_dsRecordset != null)
+                                                if (callaza_l_clsDataSupply != null)
                                                 {
-                                                    callaza_l_dsRecordset.Dispose();
-                                                    callaza_l_dsRecordset = null;
+                                                    callaza_l_clsDataSupply.Dispose();
+                                                    callaza_l_clsDataSupply = null;
                                                 }
                                             }
                                         }
