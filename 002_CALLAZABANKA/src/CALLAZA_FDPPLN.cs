@@ -26,10 +26,10 @@ namespace CALLAZA.BANKA
                 switch (CALLAZA_p_ParentObject.GetType().FullName)
                 {
                     case "CALLAZA.BANKA.CALLAZA_FZPPLN":
-                        callaza_i_clsFZPPLN = (CALLAZA_FZPPLN)(object)CALLAZA_p_ParentObject;
+                        callaza_i_clsFZPPLN = (CALLAZA_FZPPLN)CALLAZA_p_ParentObject;
                         break;
                     case "CALLAZA.BANKA.CALLAZA_FZPP":
-                        callaza_i_clsFZPP = (CALLAZA_FZPP)(object)CALLAZA_p_ParentObject;
+                        callaza_i_clsFZPP = (CALLAZA_FZPP)CALLAZA_p_ParentObject;
                         break;
                 }
             }
@@ -52,22 +52,22 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                string sParam1 = pVal.ItemUID;
-                if (sParam1 == "CALLAZA_MPLN1" && pVal.Row > 0 && pVal.ColUID == "Col2")
+                string sItemUID = pVal.ItemUID;
+                if (sItemUID == "CALLAZA_MPLN1" && pVal.Row > 0 && pVal.ColUID == "Col2")
                 {
-                    string sParam2 = CALLAZA_p_Matrixes[pVal.ItemUID].CALLAZA_m_GetCellValue("Col6", pVal.Row);
-                    if (!string.IsNullOrEmpty(sParam2))
+                    string sDocTypePrefix = CALLAZA_p_Matrixes[pVal.ItemUID].CALLAZA_m_GetCellValue("Col6", pVal.Row);
+                    if (!string.IsNullOrEmpty(sDocTypePrefix))
                     {
                         // Only the first two characters of Col6 act as the document-type prefix. A
                         // value shorter than two characters throws here, and the empty catch below
                         // swallows the exception, so the link keeps whatever target it last had.
-                        sParam2 = sParam2.Substring(0, 2);
+                        sDocTypePrefix = sDocTypePrefix.Substring(0, 2);
                     }
-                    SAPbouiCOM.LinkedButton oLink = (SAPbouiCOM.LinkedButton)((SAPbouiCOM.Matrix)CALLAZA_p_Matrixes["CALLAZA_MPLN1"].CALLAZA_p_SboMatrix).Columns.Item("Col2").ExtendedObject;
+                    SAPbouiCOM.LinkedButton oLink = (SAPbouiCOM.LinkedButton)CALLAZA_p_Matrixes["CALLAZA_MPLN1"].CALLAZA_p_SboMatrix.Columns.Item("Col2").ExtendedObject;
                     // A "JX" line points at a G/L account rather than a business partner, so the
                     // Col2 link target is switched on every press, before the UI opens the linked
                     // object.
-                    if (sParam2 == "JX")
+                    if (sDocTypePrefix == "JX")
                     {
                         oLink.LinkedObject = BoLinkedObject.lf_GLAccounts;
                     }
@@ -86,9 +86,9 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                string sParam1 = pVal.ItemUID;
+                string sItemUID = pVal.ItemUID;
 
-                if (sParam1 == "CALLAZA_MPLN1" && pVal.Row > 0 && pVal.ColUID == "Col6")
+                if (sItemUID == "CALLAZA_MPLN1" && pVal.Row > 0 && pVal.ColUID == "Col6")
                 {
                     string strValue = CALLAZA_p_Matrixes[pVal.ItemUID].CALLAZA_m_GetCellValue("Col6", pVal.Row);
                     // This assumes Col6 holds at least two characters. An empty cell throws before
@@ -242,10 +242,10 @@ namespace CALLAZA.BANKA
 
                 // The series is pasted directly into the SQL text in place of the
                 // "callaza_parameter" token. Every occurrence of the token is replaced.
-                string sParam1 = callaza_i_sSelectMatrix.Replace("callaza_parameter", sSerie);
-                CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixFromDataSupply(CALLAZA_p_SboForm, "CALLAZA_MPLN1", sParam1);
+                string sSelect = callaza_i_sSelectMatrix.Replace("callaza_parameter", sSerie);
+                CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixFromDataSupply(CALLAZA_p_SboForm, "CALLAZA_MPLN1", sSelect);
 
-                ((SAPbouiCOM.Matrix)CALLAZA_p_Matrixes["CALLAZA_MPLN1"].CALLAZA_p_SboMatrix).AutoResizeColumns();
+                CALLAZA_p_Matrixes["CALLAZA_MPLN1"].CALLAZA_p_SboMatrix.AutoResizeColumns();
 
             }
             catch (System.Exception ex)
