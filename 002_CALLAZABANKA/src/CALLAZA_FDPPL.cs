@@ -626,7 +626,7 @@ namespace CALLAZA.BANKA {
 							                    try
 							                    {
 							                        // OBCHODNY PARTNER
-							                        string callaza_l_sSql002 = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE " +
+							                        string callaza_l_sSelectCardCodes = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE " +
 							                                                  "\"U_WELRILIO_Series\"=@Series " +
 							                                                  "ORDER BY 1";			//20140129_ADD
 							                        // One PDF is produced for each distinct partner in
@@ -635,7 +635,7 @@ namespace CALLAZA.BANKA {
 							                        // directory. Each call waits for the previous print
 							                        // thread to finish, because all threads share the
 							                        // report fields.
-							                        _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSql002.Replace("@Series", callaza_i_sSeries));
+							                        _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSelectCardCodes.Replace("@Series", callaza_i_sSeries));
 							                        if (_dtRptExport != null && _dtRptExport.Rows.Count > 0)
 							                        {
 							                            callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_04");
@@ -685,10 +685,10 @@ namespace CALLAZA.BANKA {
 							            {
 							                if (callaza_i_sSeries != "")
 							                {
-							                    string callaza_l_sSql010 = this.callaza_i_sSelectDeleteBABO1;
-							                    callaza_l_sSql010 = callaza_l_sSql010.Replace("callaza_parameter1", this.callaza_i_sSeries);
-							                    callaza_l_sSql010 = callaza_l_sSql010.Replace("callaza_parameter2", "0");
-							                    CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_l_sSql010);
+							                    string callaza_l_sDeleteBABO1 = this.callaza_i_sSelectDeleteBABO1;
+							                    callaza_l_sDeleteBABO1 = callaza_l_sDeleteBABO1.Replace("callaza_parameter1", this.callaza_i_sSeries);
+							                    callaza_l_sDeleteBABO1 = callaza_l_sDeleteBABO1.Replace("callaza_parameter2", "0");
+							                    CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_l_sDeleteBABO1);
 							                }
 							            }
 							            else
@@ -702,10 +702,10 @@ namespace CALLAZA.BANKA {
 							            // rows of the series are deleted so they do not linger.
 							            if (callaza_i_sSeries != "")
 							            {
-							                string callaza_l_sSql010 = this.callaza_i_sSelectDeleteBABO1;
-							                callaza_l_sSql010 = callaza_l_sSql010.Replace("callaza_parameter1", this.callaza_i_sSeries);
-							                callaza_l_sSql010 = callaza_l_sSql010.Replace("callaza_parameter2", "0");
-							                CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_l_sSql010);
+							                string callaza_l_sDeleteBABO1 = this.callaza_i_sSelectDeleteBABO1;
+							                callaza_l_sDeleteBABO1 = callaza_l_sDeleteBABO1.Replace("callaza_parameter1", this.callaza_i_sSeries);
+							                callaza_l_sDeleteBABO1 = callaza_l_sDeleteBABO1.Replace("callaza_parameter2", "0");
+							                CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_l_sDeleteBABO1);
 							            }
 	                                }
 	                            }
@@ -885,9 +885,9 @@ namespace CALLAZA.BANKA {
 					case "C07O":
 					case "S03O":
 						callaza_l_sboColumn.Visible = true;
-						string callaza_l_sSql2 = this.callaza_i_sSelectVV_Charges.Replace("callaza_parameter", this.callaza_i_sStrOut);
-						base.CALLAZA_m_SetColumnValidValuesDB(this.callaza_i_sboMatrixFakt, "Col12", callaza_l_sSql2, false);
-						callaza_l_sSql2 = this.callaza_i_sSelectVV_Charges_Dflt.Replace("callaza_parameter", this.callaza_i_sStrOut);
+						string callaza_l_sSelect = this.callaza_i_sSelectVV_Charges.Replace("callaza_parameter", this.callaza_i_sStrOut);
+						base.CALLAZA_m_SetColumnValidValuesDB(this.callaza_i_sboMatrixFakt, "Col12", callaza_l_sSelect, false);
+						callaza_l_sSelect = this.callaza_i_sSelectVV_Charges_Dflt.Replace("callaza_parameter", this.callaza_i_sStrOut);
 						break;
 				}
 
@@ -1010,7 +1010,7 @@ namespace CALLAZA.BANKA {
             {
                 ArrayList callaza_l_htErr = new ArrayList();
                 string callaza_l_sSwift = "";
-                string callaza_l_sSql2 = "";
+                string callaza_l_sSelect = "";
 
                 // The partner's SWIFT code is looked up only for foreign or general formats and
                 // for C06O. For other formats it stays empty.
@@ -1023,16 +1023,16 @@ namespace CALLAZA.BANKA {
                     string callaza_l_sIBAN_N = callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue("Col5_1", callaza_a_iRow);
                     string callaza_l_sCardCode = callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue("Col2", callaza_a_iRow);
 
-                    callaza_l_sSql2 = this.callaza_i_sSelectValidPartner.Replace("callaza_parameter1", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sConnKey));
-                    callaza_l_sSql2 = callaza_l_sSql2.Replace("callaza_parameter2", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sCardCode));
-                    callaza_l_sSql2 = callaza_l_sSql2.Replace("callaza_parameter3", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sIBAN));
-                    callaza_l_sSql2 = callaza_l_sSql2.Replace("callaza_parameter4", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sIBAN_N));
-                    callaza_l_sSql2 = callaza_l_sSql2.Replace("callaza_parameter5", "YY");
-                    DataTable callaza_l_dt2 = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSql2);
+                    callaza_l_sSelect = this.callaza_i_sSelectValidPartner.Replace("callaza_parameter1", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sConnKey));
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter2", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sCardCode));
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter3", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sIBAN));
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter4", CALLAZA_p_Bussiness.CALLAZA_m_GetStringAsSqlString(callaza_l_sIBAN_N));
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter5", "YY");
+                    DataTable callaza_l_dtPartner = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSelect);
 
-                    if (callaza_l_dt2.Rows.Count > 0)
+                    if (callaza_l_dtPartner.Rows.Count > 0)
                     {
-                        callaza_l_sSwift = callaza_l_dt2.Rows[0]["swift"].ToString();
+                        callaza_l_sSwift = callaza_l_dtPartner.Rows[0]["swift"].ToString();
                     }
                 }
 
@@ -1092,11 +1092,11 @@ namespace CALLAZA.BANKA {
         private bool CALLAZA_m_SpecificValidationM(string callaza_a_sMet)
         {
             bool callaza_l_bValide = true;
-            DataTable callaza_l_dt2 = null;
+            DataTable callaza_l_dtMethod = null;
             try
             {
                 ArrayList callaza_l_htErr = new ArrayList();
-                string callaza_l_sSql2 = "";
+                string callaza_l_sSelect = "";
 
                 switch (callaza_i_sStrOut)
                 {
@@ -1109,8 +1109,8 @@ namespace CALLAZA.BANKA {
                         // For these formats the payment method must return a value from the
                         // lookup. The S formats also need a SWIFT code and an IBAN and must be in
                         // EUR. No result at all shows its own message and fails.
-                        callaza_l_sSql2 = this.callaza_i_sSelectValidMe2.Replace("callaza_parameter", callaza_a_sMet);
-                        if (CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSql2) == "")
+                        callaza_l_sSelect = this.callaza_i_sSelectValidMe2.Replace("callaza_parameter", callaza_a_sMet);
+                        if (CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSelect) == "")
                         {
                             callaza_l_htErr.Add("CALLAZA_m_SpecificValidationM_02");
                         }
@@ -1118,16 +1118,16 @@ namespace CALLAZA.BANKA {
                     case "S01O":	//563
                     case "S02O":	//589
                     case "S03O":
-                        callaza_l_sSql2 = this.callaza_i_sSelectValidMe2.Replace("callaza_parameter", callaza_a_sMet);
-                        callaza_l_dt2 = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSql2);
-                        if (callaza_l_dt2 != null && callaza_l_dt2.Rows.Count > 0)
+                        callaza_l_sSelect = this.callaza_i_sSelectValidMe2.Replace("callaza_parameter", callaza_a_sMet);
+                        callaza_l_dtMethod = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSelect);
+                        if (callaza_l_dtMethod != null && callaza_l_dtMethod.Rows.Count > 0)
                         {
-                            if ((callaza_l_dt2.Rows[0]["swift"]).ToString() == "")
+                            if ((callaza_l_dtMethod.Rows[0]["swift"]).ToString() == "")
                             {
                                 callaza_l_htErr.Add("CALLAZA_m_SpecificValidationM_02");
                             }
 
-                            if ((callaza_l_dt2.Rows[0]["iban"]).ToString() == "")
+                            if ((callaza_l_dtMethod.Rows[0]["iban"]).ToString() == "")
                             {
                                 callaza_l_htErr.Add("CALLAZA_m_SpecificValidationM_03");
                             }
@@ -1165,7 +1165,7 @@ namespace CALLAZA.BANKA {
             {
                 // The lookup table is released even when validation throws. It is null for formats
                 // that skip the query.
-                CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dt2);
+                CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dtMethod);
             }
             return callaza_l_bValide;
         }
@@ -1417,8 +1417,8 @@ namespace CALLAZA.BANKA {
 				// matrix, so handlers must update S_Spr or S_CastUhr before calling it. A parse
 				// error is swallowed and gives the partial sum.
 				DataRow[] callaza_l_draSelectedWW = callaza_i_dtMatrixFakt.Select( "S_Spr='Y'" );
-				foreach ( DataRow callaza_l_drW1 in callaza_l_draSelectedWW ) {
-					callaza_l_dSelectedInvoicesValue += base.CALLAZA_m_ParseDecimal(callaza_l_drW1["S_CastUhr"].ToString());
+				foreach ( DataRow callaza_l_drSelected in callaza_l_draSelectedWW ) {
+					callaza_l_dSelectedInvoicesValue += base.CALLAZA_m_ParseDecimal(callaza_l_drSelected["S_CastUhr"].ToString());
 				}
 
 			}
