@@ -383,8 +383,8 @@ namespace CALLAZA.BANKA
                     {
                         case "Col10":
                             {
-                                decimal _a_dNewAmount = this.CALLAZA_m_ParseDecimal(this.CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSapToSql(this.callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue(pVal.ColUID, pVal.Row)));
-                                this.callaza_i_dtMatrixFakt.Rows[pVal.Row - 1]["S_CastUhr"] = this.CALLAZA_p_Bussiness.CALLAZA_m_TransformNumberToString(_a_dNewAmount, 6, false).PadLeft(20, '0');
+                                decimal callaza_dNewAmount = this.CALLAZA_m_ParseDecimal(this.CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSapToSql(this.callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue(pVal.ColUID, pVal.Row)));
+                                this.callaza_i_dtMatrixFakt.Rows[pVal.Row - 1]["S_CastUhr"] = this.CALLAZA_p_Bussiness.CALLAZA_m_TransformNumberToString(callaza_dNewAmount, 6, false).PadLeft(20, '0');
                                 decimal callaza_iSum = CALLAZA_m_GetSelectedInvoicesValue();
                                 this.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(this.CALLAZA_p_SboForm, "CALLAZA_ESumar", this.CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSqlToSap(callaza_iSum.ToString()));
 
@@ -1002,7 +1002,7 @@ namespace CALLAZA.BANKA
 
                 this.callaza_i_sboMatrixFakt = (Matrix)this.CALLAZA_p_SboForm.Items.Item("CALLAZA_MFakt").Specific;
                 if (this.callaza_i_bZahrMet)
-                    ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).TitleObject.Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, this.callaza_i_sFormName, "CALLAZA_m_LoadForm_02");
+                    this.callaza_i_sboMatrixFakt.Columns.Item("Col18").TitleObject.Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, this.callaza_i_sFormName, "CALLAZA_m_LoadForm_02");
 
                 switch (this.callaza_i_sStrOut)
                 {
@@ -1036,7 +1036,7 @@ namespace CALLAZA.BANKA
                         break;
                     default:
                         this._iPoznMaxLength = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col11"))).Visible = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col11").Visible = false;
                         break;
                 }
 
@@ -1176,46 +1176,46 @@ namespace CALLAZA.BANKA
 
                     if (this.callaza_i_sICPD == "-")
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Width = 60;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Width = 60;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Editable = true;
                     }
 
                     if (this.callaza_i_sKS == "-" && this.callaza_i_sKS30 == "-" && this.callaza_i_sKS24 == "-")
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Width = 40;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Width = 40;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Editable = true;
                     }
 
                     if (this.callaza_i_sSS == "-" && this.callaza_i_sSS30 == "-" && this.callaza_i_sSS24 == "-")
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Width = 60;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Width = 60;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Editable = true;
                     }
 
                     if (this.callaza_i_sPozn == "-" && this.callaza_i_sPozn30 == "-" && this.callaza_i_sPozn24 == "-")
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Width = 80;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Width = 80;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Editable = true;
                     }
                 }
                 else
@@ -1232,16 +1232,16 @@ namespace CALLAZA.BANKA
                     {
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameter6", "");
 
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Editable = false;
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterB", "");
                     }
                     else
                     {
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameter6", "CONVERT(VARCHAR,T0." + this.callaza_i_sICPD + ") AS S_ICPD,");
 
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Width = 60;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col17"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Width = 60;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col17").Editable = true;
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterB", "'' AS \"S_ICPD\",");
                     }
 
@@ -1251,13 +1251,13 @@ namespace CALLAZA.BANKA
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterC", "");
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterR", "");
 
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Width = 40;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col18"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Width = 40;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col18").Editable = true;
 
                         if (this.callaza_i_sKS != "-")
                         {
@@ -1296,13 +1296,13 @@ namespace CALLAZA.BANKA
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterD", "");
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterS", "");
 
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Width = 60;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col19"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Width = 60;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col19").Editable = true;
 
                         if (this.callaza_i_sSS != "-")
                             callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameter8", "CASE WHEN T0." + this.callaza_i_sSS + " IS NULL OR CONVERT(VARCHAR,T0." + this.callaza_i_sSS + ")='' THEN '0000000000' ELSE CONVERT(VARCHAR,T0." + this.callaza_i_sSS + ") END AS S_SS,");
@@ -1326,13 +1326,13 @@ namespace CALLAZA.BANKA
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterH", "");
                         callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterT", "");
 
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Width = 0;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Editable = false;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Width = 0;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Editable = false;
                     }
                     else
                     {
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Width = 80;
-                        ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col20"))).Editable = true;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Width = 80;
+                        this.callaza_i_sboMatrixFakt.Columns.Item("Col20").Editable = true;
 
                         if (this.callaza_i_sPozn != "-")
                             callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameterG", "CASE WHEN T0." + this.callaza_i_sPozn + " IS NULL OR CONVERT(VARCHAR,T0." + this.callaza_i_sPozn + ")='' THEN '' ELSE CONVERT(VARCHAR,T0." + this.callaza_i_sPozn + ") END AS S_Pozn,");
@@ -1433,9 +1433,9 @@ namespace CALLAZA.BANKA
                 callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameter2", callaza_sMen);
                 callaza_sSelectForm = callaza_sSelectForm.Replace("callaza_parameter4", this.callaza_i_sStrOut);
 
-                ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col8_1"))).TitleObject.Caption = ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col8"))).TitleObject.Caption + this._sZDS;
+                this.callaza_i_sboMatrixFakt.Columns.Item("Col8_1").TitleObject.Caption = this.callaza_i_sboMatrixFakt.Columns.Item("Col8").TitleObject.Caption + this._sZDS;
                 if (!this.callaza_i_bDle || this._sZDS == "0")
-                    ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col8_1"))).Visible = false;
+                    this.callaza_i_sboMatrixFakt.Columns.Item("Col8_1").Visible = false;
 
                 if (this.callaza_i_bDle)
                 {
@@ -1491,8 +1491,8 @@ namespace CALLAZA.BANKA
                         break;
                 }
 
-                ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col5_0"))).Visible = !this.callaza_i_bZahrMet && !this.callaza_i_bVseobMet;
-                ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col5_1"))).Visible = !((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col5_0"))).Visible;
+                this.callaza_i_sboMatrixFakt.Columns.Item("Col5_0").Visible = !this.callaza_i_bZahrMet && !this.callaza_i_bVseobMet;
+                this.callaza_i_sboMatrixFakt.Columns.Item("Col5_1").Visible = !this.callaza_i_sboMatrixFakt.Columns.Item("Col5_0").Visible;
 
                 callaza_sSelectForm += " AND";
 
@@ -1699,7 +1699,7 @@ namespace CALLAZA.BANKA
                     {
                         if (this.callaza_i_sboMatrixFakt.Columns.Item(i).UniqueID == "Col5_1")
                         {
-                            if (!((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col5_1"))).Visible)
+                            if (!this.callaza_i_sboMatrixFakt.Columns.Item("Col5_1").Visible)
                                 break;
 
                             this._iColumnIBAN = i;
@@ -1879,7 +1879,7 @@ namespace CALLAZA.BANKA
                         msg += callaza_sRet;
 
                         if (bActiveRow)
-                            ((SAPbouiCOM.CommonSetting)(callaza_i_sboMatrixFakt.CommonSetting)).SetCellFontColor(callaza_a_iRow, this._iColumnIBAN, this._iColorR);
+                            callaza_i_sboMatrixFakt.CommonSetting.SetCellFontColor(callaza_a_iRow, this._iColumnIBAN, this._iColorR);
                     }
                 }
 
@@ -2039,7 +2039,7 @@ namespace CALLAZA.BANKA
 
                     if (callaza_a_sboUDS1.ValueEx != "" && callaza_a_sboUDS1.ValueEx != callaza_oVV.Item(0).Value)
                     {
-                        string callaza_sColAlias = ((SAPbouiCOM.DataBind)(this.callaza_i_sboMatrixFakt.Columns.Item(callaza_a_sboUDS1.ValueEx).DataBind)).Alias;
+                        string callaza_sColAlias = this.callaza_i_sboMatrixFakt.Columns.Item(callaza_a_sboUDS1.ValueEx).DataBind.Alias;
                         string callaza_sSort = callaza_a_sboUDS2.ValueEx == "2" ? "DESC" : "ASC";
 
                         callaza_sSortName = callaza_sSortName + callaza_sColAlias + " " + callaza_sSort + ",";
@@ -2072,13 +2072,13 @@ namespace CALLAZA.BANKA
                 this.CALLAZA_p_SboForm.Freeze(true);
                 bFreezed = true;
 
-                string a_sSortName1 = "";
-                string a_sSortName2 = "";
+                string callaza_sSortTitle = "";
+                string callaza_sSortCols = "";
 
-                if (this.CALLAZA_p_Bussiness.m_SortTableTestName(this.callaza_i_sFormName, a_sSortName, "sort", out a_sSortName1, out a_sSortName2))
+                if (this.CALLAZA_p_Bussiness.m_SortTableTestName(this.callaza_i_sFormName, a_sSortName, "sort", out callaza_sSortTitle, out callaza_sSortCols))
                 {
-                    a_sSortName2 = a_sSortName2.Replace("\"", "");
-                    this.callaza_i_draMatrixFakt = this.callaza_i_dtMatrixFakt.Select("1=1", a_sSortName2);
+                    callaza_sSortCols = callaza_sSortCols.Replace("\"", "");
+                    this.callaza_i_draMatrixFakt = this.callaza_i_dtMatrixFakt.Select("1=1", callaza_sSortCols);
                     this.callaza_i_dtMatrixFakt = this.callaza_i_draMatrixFakt.CopyToDataTable();
                     this.CALLAZA_p_Bussiness.CALLAZA_m_FillMatrixFromDataTable(this.CALLAZA_p_SboForm, ref this.callaza_i_sboMatrixFakt, ref this.callaza_i_dtMatrixFakt, false);
                     this.callaza_i_clsMatrixFakt = this.CALLAZA_p_Matrixes["CALLAZA_MFakt"];
@@ -2113,7 +2113,7 @@ namespace CALLAZA.BANKA
 
                     if (a_sboUDS1.ValueEx != "" && a_sboUDS1.ValueEx != callaza_oVV.Item(0).Value)
                     {
-                        string callaza_sColAlias = "\"" + ((SAPbouiCOM.DataBind)(this.callaza_i_sboMatrixFakt.Columns.Item(a_sboUDS1.ValueEx).DataBind)).Alias + "\"";
+                        string callaza_sColAlias = "\"" + this.callaza_i_sboMatrixFakt.Columns.Item(a_sboUDS1.ValueEx).DataBind.Alias + "\"";
                         string callaza_sSort = a_sboUDS2.ValueEx == "2" ? "DESC" : "ASC";
 
                         callaza_sSortName1 = callaza_sColAlias + " " + callaza_sSort + ",";
@@ -2127,17 +2127,17 @@ namespace CALLAZA.BANKA
 
                 if (callaza_sSortName != "")
                 {
-                    string callaza_sSortName1a = "";
-                    string callaza_sSortName2b = "";
+                    string callaza_sSortCode = "";
+                    string callaza_sSortTitle = "";
 
-                    int callaza_iCalled = this.CALLAZA_p_Bussiness.m_SortTableTestColsC(this.callaza_i_sFormName, callaza_sSortName, out callaza_sSortName1a, out callaza_sSortName2b);
+                    int callaza_iCalled = this.CALLAZA_p_Bussiness.m_SortTableTestColsC(this.callaza_i_sFormName, callaza_sSortName, out callaza_sSortCode, out callaza_sSortTitle);
                     if (callaza_iCalled < 2)
                     {
                         this.callaza_i_bActivatedGET = true;
                         this.callaza_i_bSelectedGET = false;
                         this.callaza_i_bCanceledGET = false;
 
-                        this.callaza_i_sParamGET = callaza_sSortName2b + ";" + callaza_sSortName + ";" + a_sSortDesc + ";" + "N" + ";" + callaza_sSortName1a + ";" + callaza_iCalled.ToString() + ";" + a_sFormUID996;
+                        this.callaza_i_sParamGET = callaza_sSortTitle + ";" + callaza_sSortName + ";" + a_sSortDesc + ";" + "N" + ";" + callaza_sSortCode + ";" + callaza_iCalled.ToString() + ";" + a_sFormUID996;
                         this.CALLAZA_p_AddOn.CALLAZA_m_CreateForm("CALLAZA_FDGET", this, true);
                     }
                 }
@@ -2156,16 +2156,16 @@ namespace CALLAZA.BANKA
                 string callaza_sSortName = callaza_arrParams[0];
                 string callaza_sSortName1 = callaza_arrParams[1];
                 string callaza_sSortDesc = callaza_arrParams[2];
-                string callaza_bAllUsers = callaza_arrParams[3];
+                string callaza_sAllUsers = callaza_arrParams[3];
                 string callaza_sSortPerms = callaza_arrParams[4];
-                string callaza_iCalled = callaza_arrParams[5];
+                string callaza_sCalled = callaza_arrParams[5];
 
-                string a_sSortName1 = "";
-                string a_sSortName2 = "";
+                string callaza_sSortTitle = "";
+                string callaza_sSortCols = "";
 
-                if (this.CALLAZA_p_Bussiness.m_SortTableTestName(this.callaza_i_sFormName, callaza_sSortName, "add", out a_sSortName1, out a_sSortName2))
+                if (this.CALLAZA_p_Bussiness.m_SortTableTestName(this.callaza_i_sFormName, callaza_sSortName, "add", out callaza_sSortTitle, out callaza_sSortCols))
                 {
-                    if (this.CALLAZA_p_Bussiness.m_SortTableUpSert(this.callaza_i_sFormName, a_sSortName1, callaza_sSortName1, callaza_sSortDesc, callaza_bAllUsers == "Y" ? true : false, callaza_iCalled == "1" ? true : false, callaza_sSortPerms, out this.callaza_i_sErrMsg))
+                    if (this.CALLAZA_p_Bussiness.m_SortTableUpSert(this.callaza_i_sFormName, callaza_sSortTitle, callaza_sSortName1, callaza_sSortDesc, callaza_sAllUsers == "Y" ? true : false, callaza_sCalled == "1" ? true : false, callaza_sSortPerms, out this.callaza_i_sErrMsg))
                         this.m_SortTableManage(false);
                     else
                         this.CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "", "", "");
@@ -2324,7 +2324,7 @@ namespace CALLAZA.BANKA
                 int _iRowsCount = this.callaza_i_sboMatrixFakt.RowCount;
                 for (int i = 1; i <= _iRowsCount; i++)
                 {
-                    if (((SAPbouiCOM.CheckBox)((SAPbouiCOM.CheckBox)this.callaza_i_sboMatrixFakt.Columns.Item("Col12").Cells.Item(i).Specific)).Checked)
+                    if (((SAPbouiCOM.CheckBox)this.callaza_i_sboMatrixFakt.Columns.Item("Col12").Cells.Item(i).Specific).Checked)
                     {
                         callaza_sBankCode = this.callaza_i_clsMatrixFakt.CALLAZA_m_GetCellValue("Col5", i);
                         callaza_oEdit = (SAPbouiCOM.EditText)this.callaza_i_sboMatrixFakt.Columns.Item("Col5_0").Cells.Item(i).Specific;
@@ -2715,36 +2715,36 @@ namespace CALLAZA.BANKA
 
         public string m_SortTableManage(bool a_bDefault)
         {
-            string a_sDefSortDesc = "";
+            string callaza_sRet = "";
 
             try
             {
-                string a_sForColumn = ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col2"))).TitleObject.Caption;
-                string a_sDefSortName = "\"S_Kod\" ASC";
-                string a_sDefSortDesc1 = ((SAPbouiCOM.Column)(this.callaza_i_sboMatrixFakt.Columns.Item("Col2"))).TitleObject.Caption + " " + "ASC";
+                string callaza_sForColumn = this.callaza_i_sboMatrixFakt.Columns.Item("Col2").TitleObject.Caption;
+                string callaza_sDefSortCols = "\"S_Kod\" ASC";
+                string callaza_sDefSortDesc = this.callaza_i_sboMatrixFakt.Columns.Item("Col2").TitleObject.Caption + " " + "ASC";
 
-                string a_sSortName = "";
-                string a_sSortDesc = "";
-                this.CALLAZA_p_Bussiness.m_SortTableGetDflt(this.callaza_i_sFormName, a_sForColumn, a_sDefSortName, a_sDefSortDesc1, out a_sSortName, out a_sSortDesc);
+                string callaza_sSortCols = "";
+                string callaza_sSortDesc = "";
+                this.CALLAZA_p_Bussiness.m_SortTableGetDflt(this.callaza_i_sFormName, callaza_sForColumn, callaza_sDefSortCols, callaza_sDefSortDesc, out callaza_sSortCols, out callaza_sSortDesc);
 
-                string a_sSortName1 = "";
-                string a_sSortDesc1 = "";
+                string callaza_sSelectedCols = "";
+                string callaza_sSelectedDesc = "";
                 if (!a_bDefault)
                 {
-                    a_sSortName1 = this._sboCSrt.Selected.Value;
-                    a_sSortDesc1 = this._sboCSrt.Selected.Description;
+                    callaza_sSelectedCols = this._sboCSrt.Selected.Value;
+                    callaza_sSelectedDesc = this._sboCSrt.Selected.Description;
                 }
 
                 string callaza_sSelect = this.CALLAZA_p_Bussiness.m_SortTableGetVV(this.callaza_i_sFormName, out this._sNewSorting);
                 this.CALLAZA_m_SetItemValidValuesDB(this._sboCSrt, callaza_sSelect, true);
-                this._sboCSrt.Select(a_sSortName, BoSearchKey.psk_ByValue);
+                this._sboCSrt.Select(callaza_sSortCols, BoSearchKey.psk_ByValue);
 
                 if (a_bDefault)
-                    a_sDefSortDesc = a_sSortName;
+                    callaza_sRet = callaza_sSortCols;
                 else
                 {
-                    if (a_sSortName != a_sSortName1 || a_sSortDesc != a_sSortDesc1)
-                        CALLAZA_m_SortTable996(a_sSortName);
+                    if (callaza_sSortCols != callaza_sSelectedCols || callaza_sSortDesc != callaza_sSelectedDesc)
+                        CALLAZA_m_SortTable996(callaza_sSortCols);
                 }
             }
             catch (Exception e)
@@ -2752,7 +2752,7 @@ namespace CALLAZA.BANKA
                 this.CALLAZA_p_SboApplication.MessageBox(e.Message, 1, "", "", "");
             }
 
-            return a_sDefSortDesc;
+            return callaza_sRet;
         }
 
         #endregion
