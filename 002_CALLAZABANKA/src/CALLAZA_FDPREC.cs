@@ -206,7 +206,7 @@ namespace CALLAZA.BANKA
                         case "M": // Hromadné zadání
                             if (callaza_i_iCFLRow != 0)
                             {
-                                ((Cell)((Cells)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AC")).Cells).Item(callaza_i_iCFLRow)).Click(BoCellClickType.ct_Regular, 0);
+                                callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AC").Cells.Item(callaza_i_iCFLRow).Click(BoCellClickType.ct_Regular, 0);
                                 base.CALLAZA_m_SwitchItemEnable("6", true);
                                 base.CALLAZA_p_SboForm.DefButton = "6";
                                 callaza_i_iCFLRow = 0;
@@ -215,7 +215,7 @@ namespace CALLAZA.BANKA
 
                         case "P": // Dokady, PN, NAB
                             base.CALLAZA_p_SboForm.ActiveItem = "CALLAZA_EDAT";
-                            ((Item)((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ECDNX")).Visible = false;
+                            base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ECDNX").Visible = false;
                             break;
 
                         case "D":
@@ -335,10 +335,10 @@ namespace CALLAZA.BANKA
                                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_TS", pVal.Row - 1, "Y");
                                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_PS", pVal.Row - 1, "1");
                                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_EA", pVal.Row - 1, sValue);
-                                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).DataBind).Alias)).ValueEx = "Y";
-                                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col2")).DataBind).Alias)).ValueEx = dtResult.Rows[0]["S_CALLAZA_ROZD"].ToString();
-                                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col3")).DataBind).Alias)).ValueEx = dtResult.Rows[0]["S_CALLAZA_ZISK"].ToString();
-                                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col4")).DataBind).Alias)).ValueEx = "0";
+                                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col1").DataBind.Alias).ValueEx = "Y";
+                                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col2").DataBind.Alias).ValueEx = dtResult.Rows[0]["S_CALLAZA_ROZD"].ToString();
+                                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col3").DataBind.Alias).ValueEx = dtResult.Rows[0]["S_CALLAZA_ZISK"].ToString();
+                                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col4").DataBind.Alias).ValueEx = "0";
 
                                         callaza_i_sboMatrix.SetLineData(pVal.Row);
                                         callaza_i_sboDBDataSourcePREC1.Offset = iSaveDsOfset;
@@ -438,7 +438,7 @@ namespace CALLAZA.BANKA
 
                                     CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(callaza_i_sboMatrix, "Col2", pVal.Row, CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSqlToSap(dRozd.ToString()));
                                     CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(callaza_i_sboMatrix, "Col3", pVal.Row, CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSqlToSap(dZisk.ToString()));
-                                    ((Item)callaza_i_sboItemMatrix).Update();
+                                    callaza_i_sboItemMatrix.Update();
                                 }
                             }
                         }
@@ -721,7 +721,7 @@ namespace CALLAZA.BANKA
                     callaza_i_sboDBDataSourcePREC1.Clear();
                     base.CALLAZA_p_SboForm.Freeze(false);
                     base.CALLAZA_p_SboForm.Update();
-                    ((Item)base.CALLAZA_p_SboForm.Items.Item("2")).Click(BoCellClickType.ct_Regular);
+                    base.CALLAZA_p_SboForm.Items.Item("2").Click(BoCellClickType.ct_Regular);
                 }
                 if (callaza_i_sLastDocEntry != "")
                 {
@@ -824,7 +824,7 @@ namespace CALLAZA.BANKA
             base.CALLAZA_m_RecordAdd_BeforeActionFALSE(ref pVal, out BubbleEvent);
             if(callaza_i_bFormReload)
             {
-                ((Item)base.CALLAZA_p_SboForm.Items.Item("2")).Click(BoCellClickType.ct_Regular);
+                base.CALLAZA_p_SboForm.Items.Item("2").Click(BoCellClickType.ct_Regular);
             }            
         }
 
@@ -955,33 +955,33 @@ namespace CALLAZA.BANKA
                 base.CALLAZA_p_SboForm.DataBrowser.BrowseBy = "CALLAZA_EDE";
 
                 // Set the item matrix
-                callaza_i_sboItemMatrix = ((Items)base.CALLAZA_p_SboForm.Items).Item(callaza_i_sMatrix);
+                callaza_i_sboItemMatrix = base.CALLAZA_p_SboForm.Items.Item(callaza_i_sMatrix);
                 callaza_i_sboMatrix = (Matrix)callaza_i_sboItemMatrix.Specific;
 
                 // Set Valid values for combo boxes
-                base.CALLAZA_m_SetItemValidValuesDB(((ComboBox)(((Item)(((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_CCEN"))).Specific)), callaza_i_sSelectVV_CC, false);
+                base.CALLAZA_m_SetItemValidValuesDB(((ComboBox)(base.CALLAZA_p_SboForm.Items.Item("CALLAZA_CCEN").Specific)), callaza_i_sSelectVV_CC, false);
                 base.CALLAZA_m_SetColumnValidValuesDB(callaza_i_sboMatrix, "U_WELRILIO_AM", callaza_i_sSelectVV_AM, false);
-                ((ValidValues)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AM")).ValidValues).Add("", "");
+                callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AM").ValidValues.Add("", "");
                 CALLAZA_p_Bussiness.CALLAZA_m_GetAdminInfo("PriceAccuracy", ref callaza_i_sPriceDec);
                 CALLAZA_p_Bussiness.CALLAZA_m_GetAdminInfo("PercentageAccuracy", ref callaza_i_sPercentDec);
 
                 // Set data sources
-                callaza_i_sboDBDataSourcePREC = (DBDataSource)(((DBDataSources)base.CALLAZA_p_SboForm.DataSources.DBDataSources).Item("@WELRILIO_BPREC"));
-                callaza_i_sboDBDataSourcePREC1 = (DBDataSource)(((DBDataSources)base.CALLAZA_p_SboForm.DataSources.DBDataSources).Item("@WELRILIO_BPREC1"));
+                callaza_i_sboDBDataSourcePREC = base.CALLAZA_p_SboForm.DataSources.DBDataSources.Item("@WELRILIO_BPREC");
+                callaza_i_sboDBDataSourcePREC1 = base.CALLAZA_p_SboForm.DataSources.DBDataSources.Item("@WELRILIO_BPREC1");
                 
-                callaza_i_sboItemSeries = ((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_CSER");
-                callaza_i_sboItemSeriesName = ((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ESERN");
-                callaza_i_sboEditTextDocNum = (SAPbouiCOM.EditText)((Item)((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_EDN")).Specific;
+                callaza_i_sboItemSeries = base.CALLAZA_p_SboForm.Items.Item("CALLAZA_CSER");
+                callaza_i_sboItemSeriesName = base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ESERN");
+                callaza_i_sboEditTextDocNum = (SAPbouiCOM.EditText)base.CALLAZA_p_SboForm.Items.Item("CALLAZA_EDN").Specific;
 
                // Handle the series and type combo box
-                callaza_i_sboComboBoxSeries = (SAPbouiCOM.ComboBox)((Item)callaza_i_sboItemSeries).Specific;
+                callaza_i_sboComboBoxSeries = (SAPbouiCOM.ComboBox)callaza_i_sboItemSeries.Specific;
                 // Load the series descriptions
-                ((ValidValues)callaza_i_sboComboBoxSeries.ValidValues).LoadSeries(callaza_i_sUDO, BoSeriesMode.sf_View);
+                callaza_i_sboComboBoxSeries.ValidValues.LoadSeries(callaza_i_sUDO, BoSeriesMode.sf_View);
                 // Go thru the combo box values of series and remember them
-                ValidValues oValidValues = (ValidValues)callaza_i_sboComboBoxSeries.ValidValues;
+                ValidValues oValidValues = callaza_i_sboComboBoxSeries.ValidValues;
                 if (oValidValues.Count > 0)
                 {
-                    foreach (ValidValue oValidValue in (ValidValues)oValidValues)
+                    foreach (ValidValue oValidValue in oValidValues)
                     {
                         callaza_i_alSeries.Add(oValidValue.Value);
                     }
@@ -1066,7 +1066,7 @@ namespace CALLAZA.BANKA
                     {
                         if (oDataTable.Rows.Count > 0)
                         {
-                            foreach (DataRow oNewRow in (DataRowCollection)oDataTable.Rows)
+                            foreach (DataRow oNewRow in oDataTable.Rows)
                             {
                                 if (callaza_i_alSeries.Contains(oNewRow[0].ToString()))
                                 {
@@ -1237,22 +1237,22 @@ namespace CALLAZA.BANKA
                     callaza_i_htHeadItems.Add("CALLAZA_ECDE", "");
                     callaza_i_htHeadItems.Add("CALLAZA_EDOD", "");
                     callaza_i_htHeadItems.Add("CALLAZA_EDDO", "");
-                    ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AC")).Editable = true;
-                    ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AM")).Editable = true;
+                    callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AC").Editable = true;
+                    callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AM").Editable = true;
 
                     switch (callaza_i_sKodCiselnika)
                     {
                         case "M":
                             oArrayListEnabled.Add("6");
                             oArrayList.Add("5");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_IC")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_EA")).Editable = true;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_DC")).Visible = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col4")).Visible = false;
-                            ((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).TitleObject).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_01");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_04");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PM")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_10");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_IC").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_EA").Editable = true;
+                            callaza_i_sboMatrix.Columns.Item("Col1").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_DC").Visible = false;
+                            callaza_i_sboMatrix.Columns.Item("Col4").Visible = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").TitleObject.Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_01");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_04");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PM").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_10");
                             callaza_i_sboCFL_EA = base.CALLAZA_m_SetCFL_Column(base.CALLAZA_p_SboForm, callaza_i_sMatrix, "U_WELRILIO_EA", "CALLAZA_CFL_EA", "73", "Substitute", BoConditionOperation.co_NOT_NULL, "");
                             base.CALLAZA_p_SboForm.DefButton = "";
                             break;
@@ -1265,16 +1265,16 @@ namespace CALLAZA.BANKA
                             oArrayListMandatory.Add("CALLAZA_CTD");
                             oArrayListMandatory.Add("CALLAZA_ECDN");
                             oArrayListMandatory.Add("CALLAZA_ECDE");
-                            ((Item)(((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ECDN"))).Visible = false;
-                            ((Item)(((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ECDNX"))).Visible = true;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_IC")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_EA")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_DC")).Visible = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col4")).Visible = false;
-                            ((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).TitleObject).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_02");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_05");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PM")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_11");
+                            base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ECDN").Visible = false;
+                            base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ECDNX").Visible = true;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_IC").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_EA").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("Col1").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_DC").Visible = false;
+                            callaza_i_sboMatrix.Columns.Item("Col4").Visible = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").TitleObject.Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_02");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_05");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PM").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_11");
                             base.CALLAZA_p_SboForm.DefButton = "1";
                             break;
 
@@ -1283,18 +1283,18 @@ namespace CALLAZA.BANKA
                             oArrayList.Add("CALLAZA_EDDO");
                             oArrayListMandatory.Add("CALLAZA_EDOD");
                             oArrayListMandatory.Add("CALLAZA_EDDO");
-                            ((Item)(this.CALLAZA_p_Items["CALLAZA_EDOD"].CALLAZA_p_SboItem)).Visible = true;
-                            ((Item)(this.CALLAZA_p_Items["CALLAZA_EDDO"].CALLAZA_p_SboItem)).Visible = true;
-                            ((Item)(this.CALLAZA_p_Items["CALLAZA_LDOD"].CALLAZA_p_SboItem)).Visible = true;
-                            ((Item)(this.CALLAZA_p_Items["CALLAZA_LDDO"].CALLAZA_p_SboItem)).Visible = true;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_IC")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_EA")).Editable = false;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Editable = true;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_DC")).Visible = true;
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col4")).Visible = true;
-                            ((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).TitleObject).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_03");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PC")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_06");
-                            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_PM")).Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_12");
+                            this.CALLAZA_p_Items["CALLAZA_EDOD"].CALLAZA_p_SboItem.Visible = true;
+                            this.CALLAZA_p_Items["CALLAZA_EDDO"].CALLAZA_p_SboItem.Visible = true;
+                            this.CALLAZA_p_Items["CALLAZA_LDOD"].CALLAZA_p_SboItem.Visible = true;
+                            this.CALLAZA_p_Items["CALLAZA_LDDO"].CALLAZA_p_SboItem.Visible = true;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_IC").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_EA").Editable = false;
+                            callaza_i_sboMatrix.Columns.Item("Col1").Editable = true;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_DC").Visible = true;
+                            callaza_i_sboMatrix.Columns.Item("Col4").Visible = true;
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").TitleObject.Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_03");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PC").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_06");
+                            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_PM").Description = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_12");
                             base.CALLAZA_p_SboForm.DefButton = "1";
                             break;
                     }
@@ -1309,8 +1309,8 @@ namespace CALLAZA.BANKA
                     // Enable items
                     base.CALLAZA_m_SwitchItemsEnable(oArrayList, true);
 
-                    ((Item)callaza_i_sboItemSeries).Visible = true;
-                    ((Item)callaza_i_sboItemSeriesName).Visible = false;
+                    callaza_i_sboItemSeries.Visible = true;
+                    callaza_i_sboItemSeriesName.Visible = false;
 
                     CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_CTYP", callaza_i_sKodCiselnika);
                     CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_EDAT", CALLAZA_p_Bussiness.CALLAZA_m_GetCurrentDateForSAP());
@@ -1453,29 +1453,29 @@ namespace CALLAZA.BANKA
                     oArrayList.Add("CALLAZA_ECDN");
                     oArrayList.Add("CALLAZA_ECDE");
                     oArrayList.Add("CALLAZA_ECDNX");
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_ECDN"].CALLAZA_p_SboItem)).Visible = true;
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_ECDNX"].CALLAZA_p_SboItem)).Visible = false;
+                    this.CALLAZA_p_Items["CALLAZA_ECDN"].CALLAZA_p_SboItem.Visible = true;
+                    this.CALLAZA_p_Items["CALLAZA_ECDNX"].CALLAZA_p_SboItem.Visible = false;
                     break;
 
                 case "D":
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_EDOD"].CALLAZA_p_SboItem)).Visible = false;
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_EDDO"].CALLAZA_p_SboItem)).Visible = false;
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_LDOD"].CALLAZA_p_SboItem)).Visible = false;
-                    ((Item)(this.CALLAZA_p_Items["CALLAZA_LDDO"].CALLAZA_p_SboItem)).Visible = false;
-                    ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Editable = false;
+                    this.CALLAZA_p_Items["CALLAZA_EDOD"].CALLAZA_p_SboItem.Visible = false;
+                    this.CALLAZA_p_Items["CALLAZA_EDDO"].CALLAZA_p_SboItem.Visible = false;
+                    this.CALLAZA_p_Items["CALLAZA_LDOD"].CALLAZA_p_SboItem.Visible = false;
+                    this.CALLAZA_p_Items["CALLAZA_LDDO"].CALLAZA_p_SboItem.Visible = false;
+                    callaza_i_sboMatrix.Columns.Item("Col1").Editable = false;
                     break;
             }
             base.CALLAZA_m_SwitchItemsEnable(oArrayList, false);
             base.CALLAZA_m_SwitchMatrixEnable(callaza_i_sMatrix, true);
-            ((Item)this.CALLAZA_p_Items["CALLAZA_BTS"].CALLAZA_p_SboItem).Enabled = true;
-            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_EA")).Editable = false;
-            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AC")).Editable = false;
-            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AM")).Editable = false;
-            ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Editable = false;
+            this.CALLAZA_p_Items["CALLAZA_BTS"].CALLAZA_p_SboItem.Enabled = true;
+            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_EA").Editable = false;
+            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AC").Editable = false;
+            callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AM").Editable = false;
+            callaza_i_sboMatrix.Columns.Item("Col1").Editable = false;
 
-            ((Item)callaza_i_sboItemSeries).Enabled = false;
-            ((Item)callaza_i_sboItemSeries).Visible = false;
-            ((Item)callaza_i_sboItemSeriesName).Visible = true;
+            callaza_i_sboItemSeries.Enabled = false;
+            callaza_i_sboItemSeries.Visible = false;
+            callaza_i_sboItemSeriesName.Visible = true;
 
             switch (callaza_a_iCode)
             {
@@ -1493,8 +1493,8 @@ namespace CALLAZA.BANKA
 
                         CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_ESERN", "");
                         CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_CTYP", callaza_i_sKodCiselnika);
-                        ((Item)callaza_i_sboItemSeries).Visible = true;
-                        ((Item)callaza_i_sboItemSeriesName).Visible = false;
+                        callaza_i_sboItemSeries.Visible = true;
+                        callaza_i_sboItemSeriesName.Visible = false;
 
                         base.CALLAZA_p_SboForm.Freeze(false);
                         base.CALLAZA_p_SboForm.Update();
@@ -1510,8 +1510,8 @@ namespace CALLAZA.BANKA
                         callaza_i_bDataAdded = false;
                         callaza_i_bDataAddStart = false;
                         CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_ESERN", "");
-                        ((Item)callaza_i_sboItemSeries).Visible = true;
-                        ((Item)callaza_i_sboItemSeriesName).Visible = false;
+                        callaza_i_sboItemSeries.Visible = true;
+                        callaza_i_sboItemSeriesName.Visible = false;
                         CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_EDN", callaza_i_sDocNum);
 
                         SAPbouiCOM.Conditions oConds = new SAPbouiCOM.ConditionsClass();
@@ -1656,14 +1656,14 @@ namespace CALLAZA.BANKA
             htNotToChange.Add("S_CALLAZA_ROZD", "0");
             htNotToChange.Add("S_CALLAZA_ZISK", "0");
             CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixRowFromDataSources(base.CALLAZA_p_SboForm, callaza_i_sboMatrix, callaza_i_sboDBDataSourcePREC1, iRowCount, "#", htData, htNotToChange);
-            ((Item)callaza_i_sboItemMatrix).Update();
+            callaza_i_sboItemMatrix.Update();
             base.CALLAZA_p_SboForm.Freeze(false);
             base.CALLAZA_p_SboForm.Update();
             if (callaza_a_iActiveItem == 0)
             {
                 base.CALLAZA_p_SboForm.DefButton = "";
                 base.CALLAZA_m_SwitchItemEnable("6", false);
-                ((Cell)((Cells)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_EA")).Cells).Item(iRowCount)).Click(BoCellClickType.ct_Regular, 0);
+                callaza_i_sboMatrix.Columns.Item("U_WELRILIO_EA").Cells.Item(iRowCount).Click(BoCellClickType.ct_Regular, 0);
                 base.CALLAZA_p_CallerForm = this;
             }
         }
@@ -1685,7 +1685,7 @@ namespace CALLAZA.BANKA
                             {
                                 CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(callaza_i_sboMatrix, "Col0", iIndex, iIndex.ToString());
                             }
-                            ((Item)callaza_i_sboItemMatrix).Update();
+                            callaza_i_sboItemMatrix.Update();
                             if (base.CALLAZA_p_SboForm.Mode != BoFormMode.fm_ADD_MODE)
                             {
                                 base.CALLAZA_m_ModeUpdate();
@@ -1747,7 +1747,7 @@ namespace CALLAZA.BANKA
                                 base.CALLAZA_m_SwitchItemEnable("CALLAZA_CTD", false);
                                 base.CALLAZA_m_SwitchItemEnable("CALLAZA_ECDN", false);
                                 base.CALLAZA_m_SwitchItemEnable("CALLAZA_ECDE", false);
-                                ((Item)(((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ECDN"))).Visible = true;
+                                base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ECDN").Visible = true;
                                 CALLAZA_m_SetMatrixFromP();
                                 base.CALLAZA_m_SwitchMatrixEnable(callaza_i_sMatrix, true);
                                 base.CALLAZA_p_CallerForm = this;
@@ -1816,7 +1816,7 @@ namespace CALLAZA.BANKA
 
                 for (int iRow = callaza_i_sboMatrix.RowCount; iRow >= 1; iRow--)
                 {
-                    if (!((CheckBox)((CheckBox)((Cell)((Cells)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).Cells).Item(iRow)).Specific)).Checked)
+                    if (!((CheckBox)callaza_i_sboMatrix.Columns.Item("Col1").Cells.Item(iRow).Specific).Checked)
                     {
                         bOK = CALLAZA_m_DeleteMatrixRow(iRow, out callaza_a_sErrMessage);
                         if (!bOK)
@@ -2150,14 +2150,14 @@ namespace CALLAZA.BANKA
                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_TS", pVal.Row - 1, "Y");
                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_PS", pVal.Row - 1, "1");
                         callaza_i_sboDBDataSourcePREC1.SetValue("U_WELRILIO_EA", pVal.Row - 1, sEAN);
-                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).DataBind).Alias)).ValueEx = "Y";
-                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col2")).DataBind).Alias)).ValueEx = dtResult.Rows[0]["S_CALLAZA_ROZD"].ToString();
-                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col3")).DataBind).Alias)).ValueEx = dtResult.Rows[0]["S_CALLAZA_ZISK"].ToString();
-                        ((UserDataSource)((UserDataSources)base.CALLAZA_p_SboForm.DataSources.UserDataSources).Item(((DataBind)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col4")).DataBind).Alias)).ValueEx = "0";
+                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col1").DataBind.Alias).ValueEx = "Y";
+                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col2").DataBind.Alias).ValueEx = dtResult.Rows[0]["S_CALLAZA_ROZD"].ToString();
+                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col3").DataBind.Alias).ValueEx = dtResult.Rows[0]["S_CALLAZA_ZISK"].ToString();
+                        base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item(callaza_i_sboMatrix.Columns.Item("Col4").DataBind.Alias).ValueEx = "0";
 
                         callaza_i_sboMatrix.SetLineData(pVal.Row);
                         callaza_i_sboDBDataSourcePREC1.Offset = iSaveDsOfset;
-                        ((Cell)((Cells)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_WELRILIO_AC")).Cells).Item(pVal.Row)).Click(BoCellClickType.ct_Regular, 0);
+                        callaza_i_sboMatrix.Columns.Item("U_WELRILIO_AC").Cells.Item(pVal.Row).Click(BoCellClickType.ct_Regular, 0);
                         base.CALLAZA_m_SwitchItemEnable("6", true);
                         base.CALLAZA_p_SboForm.DefButton = "6";
                         base.CALLAZA_p_SboForm.Freeze(false);
@@ -2351,7 +2351,7 @@ namespace CALLAZA.BANKA
                 }
 
                 retVal.SetConditions(oCFLConditions);
-                EditText oETx = (SAPbouiCOM.EditText)((SAPbouiCOM.Item)callaza_a_sboForm.Items.Item(callaza_a_sItemUID)).Specific;
+                EditText oETx = (SAPbouiCOM.EditText)callaza_a_sboForm.Items.Item(callaza_a_sItemUID).Specific;
                 oETx.ChooseFromListUID = callaza_a_sCFLUID;
                 oETx.ChooseFromListAlias = callaza_a_sAlias;
             }
