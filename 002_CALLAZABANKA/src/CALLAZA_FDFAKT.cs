@@ -643,12 +643,12 @@ namespace CALLAZA.BANKA
 				if((callaza_i_bFindSelected) && (!callaza_i_bFindActivated))
 				{
 					callaza_i_bFindSelected = false ;
-					CALLAZA_m_FindReset(2);
+					CALLAZA_m_FindReset(FORM_FIND_MODE_OK);
 				}
 				else if((callaza_i_bFindCanceled) && (!callaza_i_bFindActivated))
 				{
 					callaza_i_bFindCanceled = false ;
-					CALLAZA_m_FindReset(3);
+					CALLAZA_m_FindReset(FORM_FIND_MODE_FIND_CANCEL);
 				}
 
 				//Endin ulozeny v PC pre CFL
@@ -705,12 +705,12 @@ namespace CALLAZA.BANKA
 				if((callaza_i_bFINDRSelected) && (!callaza_i_bFINDRActivated))
 				{
 					callaza_i_bFINDRSelected = false;
-					CALLAZA_m_FindReset(2);
+					CALLAZA_m_FindReset(FORM_FIND_MODE_OK);
 				}
 				else if((callaza_i_bFINDRCanceled) && (!callaza_i_bFINDRActivated))
 				{
 					callaza_i_bFINDRCanceled = false;
-					CALLAZA_m_FindReset(6);
+					CALLAZA_m_FindReset(FORM_RESET_FINDR);
 				}
 
 			}
@@ -932,10 +932,10 @@ namespace CALLAZA.BANKA
 					(pVal.ColUID == "U_BaseRef")
 					)
 				{
-					string callaza_l_sdfx_l_Type = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseType", pVal.Row);
-					string callaza_l_sdfx_l_DocEntry = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseEntr", pVal.Row);
+					string callaza_l_sBaseType = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseType", pVal.Row);
+					string callaza_l_sBaseEntry = CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseEntr", pVal.Row);
 					BoLinkedObject callaza_l_blOT;
-					switch (callaza_l_sdfx_l_Type)
+					switch (callaza_l_sBaseType)
 					{
 						case "14":
 							callaza_l_blOT = BoLinkedObject.lf_InvoiceCreditMemo;
@@ -949,10 +949,10 @@ namespace CALLAZA.BANKA
 					}
 
 					//naplnenie v hlavnom okne
-					base.CALLAZA_p_Items["CALLAZA_EDEB"].CALLAZA_p_ValueConverted = callaza_l_sdfx_l_DocEntry;
+					base.CALLAZA_p_Items["CALLAZA_EDEB"].CALLAZA_p_ValueConverted = callaza_l_sBaseEntry;
 
 					//zavolanie eventu
-					CALLAZA_p_Bussiness.CALLAZA_m_LinkToBObject(base.CALLAZA_p_SboForm, "CALLAZA_NDEB", callaza_l_blOT, callaza_l_sdfx_l_Type);
+					CALLAZA_p_Bussiness.CALLAZA_m_LinkToBObject(base.CALLAZA_p_SboForm, "CALLAZA_NDEB", callaza_l_blOT, callaza_l_sBaseType);
 					((Item)base.CALLAZA_p_Items["CALLAZA_NDEB"].CALLAZA_p_SboItem).Click(BoCellClickType.ct_Linked);
 				}
 			}
@@ -984,13 +984,13 @@ namespace CALLAZA.BANKA
 					else if(pVal.ColUID == "Col9") 
 					{
 						Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
-						Cells callaza_l_sboCellCol11 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
+						Cells callaza_l_sboCellsReconNum = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
 						Cells callaza_l_sboCellCol7 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col7")).Cells;
-						Cells callaza_l_sboCellCol15 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
+						Cells callaza_l_sboCellsMessage = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
 						CheckBox callaza_l_sboCBF = (CheckBox)callaza_l_sboCellCol9.Item(pVal.Row).Specific;
-						EditText callaza_l_sboETRecon = (EditText)callaza_l_sboCellCol11.Item(pVal.Row).Specific;
+						EditText callaza_l_sboETRecon = (EditText)callaza_l_sboCellsReconNum.Item(pVal.Row).Specific;
 						EditText callaza_l_sboETCredSaldo = (EditText)callaza_l_sboCellCol7.Item(pVal.Row).Specific;
-						EditText callaza_l_sboETMessage = (EditText)callaza_l_sboCellCol15.Item(pVal.Row).Specific;
+						EditText callaza_l_sboETMessage = (EditText)callaza_l_sboCellsMessage.Item(pVal.Row).Specific;
 						
 						// A row that is already reconciled, has a zero balance or carries a
 						// message may only be unticked. Ticking such a row is blocked.
@@ -1089,8 +1089,8 @@ namespace CALLAZA.BANKA
 							else
 							{
 								//test povinnych poloziek
-								string callaza_l_sback = "";
-								BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(out callaza_l_sback);
+								string callaza_l_sErrMsg = "";
+								BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryItemsU(out callaza_l_sErrMsg);
 								if(BubbleEvent)
 								{
 									//zmaz ake je prazdny riadok
@@ -1106,7 +1106,7 @@ namespace CALLAZA.BANKA
 									}
 
 									//test vsetkych poloziek matrixu
-									BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryColumnsU(out callaza_l_sback, callaza_i_sMatrix, false);
+									BubbleEvent = base.CALLAZA_p_FormDataProcess.CALLAZA_m_TestMandatoryColumnsU(out callaza_l_sErrMsg, callaza_i_sMatrix, false);
 									if(BubbleEvent)
 									{
 										//kontrola a nastavenie handwritten hlavicky podla serie
@@ -1132,7 +1132,7 @@ namespace CALLAZA.BANKA
 												((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).StartTransaction();
 
 												//Mechanizmus ukladania UDO
-												if(BubbleEvent = CALLAZA_m_ProcessJournalEntry(out callaza_l_sback))
+												if(BubbleEvent = CALLAZA_m_ProcessJournalEntry(out callaza_l_sErrMsg))
 												{
 													//aktualizacia hlavneho datasource-u - Ak je mod update
 													callaza_i_bUpdated = (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE);
@@ -1141,7 +1141,7 @@ namespace CALLAZA.BANKA
 											catch(Exception ex)
 											{
 												BubbleEvent = false;
-												callaza_l_sback = ex.Message;
+												callaza_l_sErrMsg = ex.Message;
 											}
 										}
 									}
@@ -1155,9 +1155,9 @@ namespace CALLAZA.BANKA
 									{
 										((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 									}
-									if(callaza_l_sback != "")
+									if(callaza_l_sErrMsg != "")
 									{
-										((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_l_sback,1, "", "", "");
+										((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_l_sErrMsg,1, "", "", "");
 									}
 									return;
 								}
@@ -1436,9 +1436,9 @@ namespace CALLAZA.BANKA
 
 							Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
 							CheckBox callaza_l_sboCBF;
-							Cells callaza_l_sboCellCol11 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
+							Cells callaza_l_sboCellsReconNum = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
 							Cells callaza_l_sboCellCol7 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col7")).Cells;
-							Cells callaza_l_sboCellCol15 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
+							Cells callaza_l_sboCellsMessage = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
 							EditText callaza_l_sboETRecon;
 							EditText callaza_l_sboETCredSaldo;
 							EditText callaza_l_sboETMessage;
@@ -1451,9 +1451,9 @@ namespace CALLAZA.BANKA
 								callaza_l_sboCBF = (CheckBox)addCell.Specific;
 								if(pVal.ItemUID == "CALLAZA_BALL")
 								{
-									callaza_l_sboETRecon = (EditText)callaza_l_sboCellCol11.Item(i).Specific;
+									callaza_l_sboETRecon = (EditText)callaza_l_sboCellsReconNum.Item(i).Specific;
 									callaza_l_sboETCredSaldo = (EditText)callaza_l_sboCellCol7.Item(i).Specific;
-									callaza_l_sboETMessage = (EditText)callaza_l_sboCellCol15.Item(i).Specific;
+									callaza_l_sboETMessage = (EditText)callaza_l_sboCellsMessage.Item(i).Specific;
 
 									if((!callaza_l_sboCBF.Checked) 
 										&& 
@@ -1495,7 +1495,7 @@ namespace CALLAZA.BANKA
 									int i = 0;
 
 									//definicia premennych pre hashpole
-									Dictionary<string, CALLAZA_s_FHIV> sHashTable = new Dictionary<string, CALLAZA_s_FHIV>();
+									Dictionary<string, CALLAZA_s_FHIV> callaza_l_dictFHIV = new Dictionary<string, CALLAZA_s_FHIV>();
 									Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
 									string callaza_l_sDateNow = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim();
 									int j = 0;
@@ -1520,7 +1520,7 @@ namespace CALLAZA.BANKA
 											callaza_l_sFHIV.Date = callaza_l_sDateNow;
 											// LineId is the key. Because each row appears once,
 											// Add cannot fail on a duplicate key here.
-											sHashTable.Add(callaza_i_sboDBDataSourceFAKT1.GetValue("LineId", j - 1).Trim(), callaza_l_sFHIV);
+											callaza_l_dictFHIV.Add(callaza_i_sboDBDataSourceFAKT1.GetValue("LineId", j - 1).Trim(), callaza_l_sFHIV);
 											i++;
 										}
 									}
@@ -1530,7 +1530,7 @@ namespace CALLAZA.BANKA
 										//hromadne interne zuctovanie vybratych riadkov
 										CALLAZA_p_Bussiness.CALLAZA_m_BulkInternalReconciliations(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim(), 
                                                                                           ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocNum", 0).Trim(),
-																						  sHashTable, base.CALLAZA_p_SboForm);
+																						  callaza_l_dictFHIV, base.CALLAZA_p_SboForm);
 									}
 								}
 								else
@@ -1972,7 +1972,7 @@ namespace CALLAZA.BANKA
 		{
 			bool callaza_l_bResult = false;
 			callaza_a_sErrorMessage = "";
-			System.Data.DataTable callaza_l_sboDT = null;
+			System.Data.DataTable callaza_l_dtSeries = null;
 			try
 			{
 				//------------------------------------------
@@ -1997,11 +1997,11 @@ namespace CALLAZA.BANKA
 					callaza_l_sSQL = callaza_i_sSelectAnySeries.Replace( "callaza_parameter1", callaza_i_sUDO);
 
 					//nacitaj zoznam serii
-					callaza_l_sboDT = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
-					if ((callaza_l_sboDT != null)&&(callaza_l_sboDT.Rows.Count > 0))
+					callaza_l_dtSeries = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
+					if ((callaza_l_dtSeries != null)&&(callaza_l_dtSeries.Rows.Count > 0))
 					{
 						//budeme prechadzat rowset a hladat klic kolekcie ...
-						foreach(System.Data.DataRow dr in callaza_l_sboDT.Rows)
+						foreach(System.Data.DataRow dr in callaza_l_dtSeries.Rows)
 						{
 							if(callaza_i_alSeries.Contains(dr[0].ToString()))
 							{
@@ -2035,7 +2035,7 @@ namespace CALLAZA.BANKA
 			finally
 			{
 				//dealokacia
-				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_sboDT);
+				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dtSeries);
 			}
 			return callaza_l_bResult;
 		}
@@ -2448,7 +2448,7 @@ namespace CALLAZA.BANKA
 		private void CALLAZA_m_SetUserItems()
 		{
 			//data
-			System.Data.DataTable callaza_l_sboDT = null;
+			System.Data.DataTable callaza_l_dtHead = null;
 			try
 			{
 				//nastav/kontroluj hlavicku 
@@ -2462,11 +2462,11 @@ namespace CALLAZA.BANKA
 					// The manual series name is passed so that the header select can show it for
 					// handwritten documents.
 					callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter2", callaza_i_sManualSeriesName);
-					callaza_l_sboDT = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
-					if (callaza_l_sboDT.Rows.Count > 0)
+					callaza_l_dtHead = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
+					if (callaza_l_dtHead.Rows.Count > 0)
 					{
 						//naplnenie UserItemov
-						CALLAZA_p_Bussiness.CALLAZA_m_SetItemsUserDataSources(base.CALLAZA_p_SboForm, callaza_l_sboDT);
+						CALLAZA_p_Bussiness.CALLAZA_m_SetItemsUserDataSources(base.CALLAZA_p_SboForm, callaza_l_dtHead);
 
 						//set Matrix
 						CALLAZA_m_SetMatrixOK(callaza_l_sCol);
@@ -2484,7 +2484,7 @@ namespace CALLAZA.BANKA
 			finally
 			{
 				//dealokuj recordsety
-				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_sboDT);
+				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dtHead);
 			}
 		}
 
@@ -2495,7 +2495,7 @@ namespace CALLAZA.BANKA
 		private void CALLAZA_m_SetMatrixOK(string callaza_a_sKey)
 		{
 			//data
-			System.Data.DataTable callaza_l_sboDT = null;
+			System.Data.DataTable callaza_l_dtLines = null;
 			try
 			{
 				//najprv zisti max ID z riadkov
@@ -2505,19 +2505,19 @@ namespace CALLAZA.BANKA
 				//najprv vyselektuj riadky
 				callaza_l_sSQL = callaza_i_sSelectLinesOK.Replace( "callaza_parameter1", CALLAZA_m_SqlValue(callaza_a_sKey));
 				callaza_l_sSQL = callaza_l_sSQL.Replace( "callaza_parameter2", CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency);
-				callaza_l_sboDT = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
+				callaza_l_dtLines = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
 
 				//zisti ci ide o prave ulozeny doklad
 				if(callaza_i_sLastDocEntry != "")
 				{
 					//zavolaj plny rowset
-					CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixFromDataSources(base.CALLAZA_p_SboForm, callaza_i_sboMatrix, callaza_i_sboDBDataSourceFAKT1, "DocEntry", BoConditionOperation.co_EQUAL, callaza_i_sLastDocEntry , "#", callaza_l_sboDT);
+					CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixFromDataSources(base.CALLAZA_p_SboForm, callaza_i_sboMatrix, callaza_i_sboDBDataSourceFAKT1, "DocEntry", BoConditionOperation.co_EQUAL, callaza_i_sLastDocEntry , "#", callaza_l_dtLines);
 					callaza_i_sLastDocEntry = "";
 				}
 				else
 				{
 					//aktualizacia UserDataSource
-					CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixUserDataSources(base.CALLAZA_p_SboForm, callaza_i_sboMatrix, "#", callaza_l_sboDT);
+					CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixUserDataSources(base.CALLAZA_p_SboForm, callaza_i_sboMatrix, "#", callaza_l_dtLines);
 				}
 
 				//celkova suma
@@ -2549,7 +2549,7 @@ namespace CALLAZA.BANKA
 			finally
 			{
 				//dealokuj recordsety
-				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_sboDT);
+				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dtLines);
 			}
 		}
 			
@@ -2967,11 +2967,11 @@ namespace CALLAZA.BANKA
 		{
 			bool callaza_l_bResult = false;
 		    callaza_a_sErrMessage = "";
-		    System.Data.DataTable callaza_l_sboDT = null;
+		    System.Data.DataTable callaza_l_dtResult = null;
 			try
 			{ 
-				bool callaza_l_b1 = true;
-				bool callaza_l_b2 = true;
+				bool callaza_l_bJournalOk = true;
+				bool callaza_l_bDataOk = true;
 				string callaza_l_sSQL = "";
 				string callaza_l_sCC = "";
 				string callaza_l_sOdberCC = "";
@@ -2979,31 +2979,31 @@ namespace CALLAZA.BANKA
 				string callaza_l_sAcctDAL = "";
 				string callaza_l_sFaktorFPPAcct = "";
 				string callaza_l_sFaktorFOPAcct = "";
-				string callaza_l_sdfx_l_Type = "";
+				string callaza_l_sBaseType = "";
 				string callaza_l_sDocEntry = "";
 				string callaza_l_sRefDocNum  = "";
 				string callaza_l_sBuf = "";
 				decimal callaza_l_dCelkom = 0;
 
 				//priprav hashtabulku pre parametre pre tvorbu Journal Entry
-				Hashtable callaza_l_sboParams = new Hashtable();
-				callaza_l_sboParams.Add("RefDate" , "");
-				callaza_l_sboParams.Add("TaxDate" , "");
-				callaza_l_sboParams.Add("DueDate" , "");
-				callaza_l_sboParams.Add("VatDate" , "");
-				callaza_l_sboParams.Add("FaktorCC" , "");
-				callaza_l_sboParams.Add("OdberCC" , "");
-				callaza_l_sboParams.Add("PostupAcctMD" , "");
-				callaza_l_sboParams.Add("PostupAcctDAL" , "");
-				callaza_l_sboParams.Add("OdpisAcctMD" , "");
-				callaza_l_sboParams.Add("OdpisAcctDAL" , "");
-				callaza_l_sboParams.Add("Celkom" , decimal.Zero);
-				callaza_l_sboParams.Add("Mena" , "");
-				callaza_l_sboParams.Add("RefDocNum" , "");
-				callaza_l_sboParams.Add("RefPostup" , "");
-				callaza_l_sboParams.Add("RefOdpis" , "");
-				callaza_l_sboParams.Add("Memo" , "");
-				callaza_l_sboParams.Add("Minus" , 1);
+				Hashtable callaza_l_htJEParams = new Hashtable();
+				callaza_l_htJEParams.Add("RefDate" , "");
+				callaza_l_htJEParams.Add("TaxDate" , "");
+				callaza_l_htJEParams.Add("DueDate" , "");
+				callaza_l_htJEParams.Add("VatDate" , "");
+				callaza_l_htJEParams.Add("FaktorCC" , "");
+				callaza_l_htJEParams.Add("OdberCC" , "");
+				callaza_l_htJEParams.Add("PostupAcctMD" , "");
+				callaza_l_htJEParams.Add("PostupAcctDAL" , "");
+				callaza_l_htJEParams.Add("OdpisAcctMD" , "");
+				callaza_l_htJEParams.Add("OdpisAcctDAL" , "");
+				callaza_l_htJEParams.Add("Celkom" , decimal.Zero);
+				callaza_l_htJEParams.Add("Mena" , "");
+				callaza_l_htJEParams.Add("RefDocNum" , "");
+				callaza_l_htJEParams.Add("RefPostup" , "");
+				callaza_l_htJEParams.Add("RefOdpis" , "");
+				callaza_l_htJEParams.Add("Memo" , "");
+				callaza_l_htJEParams.Add("Minus" , 1);
 
 				//zisti ucet faktoringu faktora
 				callaza_l_sCC = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_CardCode", 0).Trim();
@@ -3011,21 +3011,21 @@ namespace CALLAZA.BANKA
 				callaza_l_sAcctMD = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQL);
 				if(callaza_l_sAcctMD == "")
 				{
-					callaza_l_b2 = false;
+					callaza_l_bDataOk = false;
 
 					//chyba: nie je zadany ucet faktoringu
 					callaza_a_sErrMessage = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ProcessJournalEntry_01");
 				}
 
 				// skontroluj platnost uctu, udaja o dokumente a skontroluj vysledok
-				if(callaza_l_b2)
+				if(callaza_l_bDataOk)
 				{
 					//naplnenie hashtable-u
 					string callaza_l_sDateSet = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FDAT"].ToString();
-					callaza_l_sboParams["FaktorCC"] = callaza_l_sCC;
-					callaza_l_sboParams["PostupAcctMD"] = callaza_l_sAcctMD; 
-					callaza_l_sboParams["RefPostup"] = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FPPR"].ToString();
-					callaza_l_sboParams["RefOdpis"] = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FOPR"].ToString();
+					callaza_l_htJEParams["FaktorCC"] = callaza_l_sCC;
+					callaza_l_htJEParams["PostupAcctMD"] = callaza_l_sAcctMD; 
+					callaza_l_htJEParams["RefPostup"] = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FPPR"].ToString();
+					callaza_l_htJEParams["RefOdpis"] = CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FOPR"].ToString();
 
 					//texty poznamok pre faktury, dobropisy a storna
 					callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ProcessJournalEntry_03");
@@ -3043,7 +3043,7 @@ namespace CALLAZA.BANKA
 
 						callaza_l_sFaktorFPPAcct = callaza_i_sboDBDataSourceFAKT1.GetValue("U_FPPAcct", i).Trim();
 						callaza_l_sFaktorFOPAcct = callaza_i_sboDBDataSourceFAKT1.GetValue("U_FOPAcct", i).Trim();
-						callaza_l_sdfx_l_Type = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseType", i).Trim();
+						callaza_l_sBaseType = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseType", i).Trim();
 						callaza_l_sDocEntry = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseEntr", i).Trim();
 						callaza_l_sRefDocNum = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseRef", i).Trim();
 						// The customer and the total come from the header user datasources, not
@@ -3052,46 +3052,46 @@ namespace CALLAZA.BANKA
 						callaza_l_dCelkom = base.CALLAZA_m_ParseDecimal(((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Celkom").ValueEx.ToString());
 						
 						// tabulka dokladu podla typu
-						switch(callaza_l_sdfx_l_Type)
+						switch(callaza_l_sBaseType)
 						{
 							//dobropis
 							case "14":
-								callaza_l_sdfx_l_Type = "ORIN";
-								callaza_l_sboParams["Memo"] = callaza_l_sMess[1];
-								callaza_l_sboParams["Minus"] = 1;
+								callaza_l_sBaseType = "ORIN";
+								callaza_l_htJEParams["Memo"] = callaza_l_sMess[1];
+								callaza_l_htJEParams["Minus"] = 1;
 								break;
 							//storno
 							case "165":
-								callaza_l_sdfx_l_Type = "OCSI";
-								callaza_l_sboParams["Memo"] = callaza_l_sMess[2];
-								callaza_l_sboParams["Minus"] = 1;
+								callaza_l_sBaseType = "OCSI";
+								callaza_l_htJEParams["Memo"] = callaza_l_sMess[2];
+								callaza_l_htJEParams["Minus"] = 1;
 								break;
 							//faktura
 							default:
-								callaza_l_sdfx_l_Type = "OINV";
-								callaza_l_sboParams["Memo"] = callaza_l_sMess[0];
-								callaza_l_sboParams["Minus"] = 1;
+								callaza_l_sBaseType = "OINV";
+								callaza_l_htJEParams["Memo"] = callaza_l_sMess[0];
+								callaza_l_htJEParams["Minus"] = 1;
 								break;
 						}
 						//zisti zauctovanie faktur
-						callaza_l_sSQL = callaza_i_sSelectOPAccount.Replace( "callaza_parameter1", callaza_l_sdfx_l_Type);
+						callaza_l_sSQL = callaza_i_sSelectOPAccount.Replace( "callaza_parameter1", callaza_l_sBaseType);
 						callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter2" , callaza_l_sDocEntry);
-						callaza_l_sboDT = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
-						if(callaza_l_sboDT.Rows.Count > 0)
+						callaza_l_dtResult = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
+						if(callaza_l_dtResult.Rows.Count > 0)
 						{
 							// The control account of the document wins; the partner's receivable
 							// account is used only when the document has no control account.
-							callaza_l_sAcctDAL = callaza_l_sboDT.Rows[0]["CtlAccount"].ToString();
+							callaza_l_sAcctDAL = callaza_l_dtResult.Rows[0]["CtlAccount"].ToString();
 							if (callaza_l_sAcctDAL == "")
 							{
-								callaza_l_sAcctDAL = callaza_l_sboDT.Rows[0]["DebPayAcct"].ToString();
+								callaza_l_sAcctDAL = callaza_l_dtResult.Rows[0]["DebPayAcct"].ToString();
 							}
 						}
 
 						// skontroluj platnost uctu
 						if(callaza_l_sAcctDAL == "")
 						{
-							callaza_l_b2 = false;
+							callaza_l_bDataOk = false;
 
 							//chyba: doklad nema ucet pohladavky
 							callaza_a_sErrMessage = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ProcessJournalEntry_02");
@@ -3101,21 +3101,21 @@ namespace CALLAZA.BANKA
 						// zisti datum z dokladu
 						if(callaza_l_sDateSet == "Y")
 						{
-							callaza_l_sSQL = callaza_i_sSelectDocDates.Replace( "callaza_parameter1", callaza_l_sdfx_l_Type);
+							callaza_l_sSQL = callaza_i_sSelectDocDates.Replace( "callaza_parameter1", callaza_l_sBaseType);
 							callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter2" , callaza_l_sDocEntry);
-							callaza_l_sboDT = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
-							if(callaza_l_sboDT.Rows.Count > 0)
+							callaza_l_dtResult = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSQL);
+							if(callaza_l_dtResult.Rows.Count > 0)
 							{
 								// The four dates are copied from the source document, so the entry
 								// keeps the document's posting, tax, due and VAT dates.
-								callaza_l_sboParams["RefDate"] = callaza_l_sboDT.Rows[0]["RefDate"];
-								callaza_l_sboParams["TaxDate"] = callaza_l_sboDT.Rows[0]["TaxDate"];
-								callaza_l_sboParams["DueDate"] = callaza_l_sboDT.Rows[0]["DueDate"];
-								callaza_l_sboParams["VatDate"] = callaza_l_sboDT.Rows[0]["VatDate"];
+								callaza_l_htJEParams["RefDate"] = callaza_l_dtResult.Rows[0]["RefDate"];
+								callaza_l_htJEParams["TaxDate"] = callaza_l_dtResult.Rows[0]["TaxDate"];
+								callaza_l_htJEParams["DueDate"] = callaza_l_dtResult.Rows[0]["DueDate"];
+								callaza_l_htJEParams["VatDate"] = callaza_l_dtResult.Rows[0]["VatDate"];
 							}
 						    else
 						    {
-						        callaza_l_b2 = false;
+						        callaza_l_bDataOk = false;
 
 						        //Chyba pri zisteni datuma dokladu !
 						        callaza_a_sErrMessage = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ProcessJournalEntry_04");
@@ -3124,25 +3124,25 @@ namespace CALLAZA.BANKA
 						}
 						else
 						{
-							callaza_l_sboParams["RefDate"] = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim();
-							callaza_l_sboParams["TaxDate"] = callaza_l_sboParams["RefDate"];
-							callaza_l_sboParams["DueDate"] = callaza_l_sboParams["RefDate"];
-							callaza_l_sboParams["VatDate"] = callaza_l_sboParams["RefDate"];
+							callaza_l_htJEParams["RefDate"] = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim();
+							callaza_l_htJEParams["TaxDate"] = callaza_l_htJEParams["RefDate"];
+							callaza_l_htJEParams["DueDate"] = callaza_l_htJEParams["RefDate"];
+							callaza_l_htJEParams["VatDate"] = callaza_l_htJEParams["RefDate"];
 						}
 
 						//naplnenie hashtable-u a zavolanie vytvorenia Journal Entry
 						callaza_l_sBuf = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Mena").ValueEx.ToString();
-						callaza_l_sboParams["OdberCC"] = callaza_l_sOdberCC;
-						callaza_l_sboParams["PostupAcctDAL"] = callaza_l_sFaktorFPPAcct;
-						callaza_l_sboParams["OdpisAcctMD"] = callaza_l_sFaktorFOPAcct;
-						callaza_l_sboParams["OdpisAcctDAL"] = callaza_l_sAcctDAL;
-						callaza_l_sboParams["Celkom"] = callaza_l_dCelkom;
-						callaza_l_sboParams["Mena"] = callaza_l_sBuf;
-						callaza_l_sboParams["RefDocNum"] = callaza_l_sRefDocNum;
+						callaza_l_htJEParams["OdberCC"] = callaza_l_sOdberCC;
+						callaza_l_htJEParams["PostupAcctDAL"] = callaza_l_sFaktorFPPAcct;
+						callaza_l_htJEParams["OdpisAcctMD"] = callaza_l_sFaktorFOPAcct;
+						callaza_l_htJEParams["OdpisAcctDAL"] = callaza_l_sAcctDAL;
+						callaza_l_htJEParams["Celkom"] = callaza_l_dCelkom;
+						callaza_l_htJEParams["Mena"] = callaza_l_sBuf;
+						callaza_l_htJEParams["RefDocNum"] = callaza_l_sRefDocNum;
 
 						//vytvorenie uctovneho zapisu
-						callaza_l_b1 = callaza_l_b1 && CALLAZA_m_CompleteJournalEntry(callaza_l_sboParams, out callaza_l_sBuf, out callaza_a_sErrMessage);
-						if(!callaza_l_b1) //ak nastala CHYBA - nespokracuj dalej
+						callaza_l_bJournalOk = callaza_l_bJournalOk && CALLAZA_m_CompleteJournalEntry(callaza_l_htJEParams, out callaza_l_sBuf, out callaza_a_sErrMessage);
+						if(!callaza_l_bJournalOk) //ak nastala CHYBA - nespokracuj dalej
 						{
 							break;
 						}
@@ -3154,7 +3154,7 @@ namespace CALLAZA.BANKA
 				}
 
 				//vysledok funkcie
-				callaza_l_bResult = callaza_l_b1 && callaza_l_b2 ;
+				callaza_l_bResult = callaza_l_bJournalOk && callaza_l_bDataOk ;
 
 				//Rollback
 				if(!callaza_l_bResult)
@@ -3177,7 +3177,7 @@ namespace CALLAZA.BANKA
 			finally
 			{
 				//dealokuj recordsety
-				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_sboDT);
+				CALLAZA_p_Bussiness.CALLAZA_m_ReleaseDataTable(callaza_l_dtResult);
 			}
 
 			//navrat
