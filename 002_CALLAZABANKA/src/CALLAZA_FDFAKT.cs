@@ -482,7 +482,7 @@ namespace CALLAZA.BANKA
 		/// <param name="BubbleEvent">Obsluha udalosti</param>
 		protected override void CALLAZA_m_RIGHT_CLICK_BeforeActionTRUE(ref ContextMenuInfo ContextMenuInfo, out bool BubbleEvent)
 		{
-			if(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_OK_MODE)
+			if(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_OK_MODE)
 			{
 				if (ContextMenuInfo.ColUID == "Col0") 
 				{
@@ -493,9 +493,9 @@ namespace CALLAZA.BANKA
 						// reconciled yet and has a non-zero Col7 balance.
 						if((!callaza_i_bFHIV)
 							&&
-							(((Matrix)callaza_i_sboMatrix).RowCount > 0)
+							(callaza_i_sboMatrix.RowCount > 0)
 							&&
-							(ContextMenuInfo.Row <= ((Matrix)callaza_i_sboMatrix).RowCount)
+							(ContextMenuInfo.Row <= callaza_i_sboMatrix.RowCount)
 							&&
 							(ContextMenuInfo.Row > 0)
 							&&
@@ -508,9 +508,9 @@ namespace CALLAZA.BANKA
 						}
 						// Reversal is offered only on a reconciled row that does not yet have a
 						// reversal entry (U_CTransId).
-						if((((Matrix)callaza_i_sboMatrix).RowCount > 0)
+						if((callaza_i_sboMatrix.RowCount > 0)
 							&&
-							(ContextMenuInfo.Row <= ((Matrix)callaza_i_sboMatrix).RowCount)
+							(ContextMenuInfo.Row <= callaza_i_sboMatrix.RowCount)
 							&&
 							(ContextMenuInfo.Row > 0)
 							&&
@@ -594,10 +594,10 @@ namespace CALLAZA.BANKA
 			//zapamataj si otvoreny doklad
 			if((callaza_a_sboForm.Mode == BoFormMode.fm_OK_MODE)
 				&&
-				(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("Status", 0).Trim() == "O")
+				(callaza_i_sboDBDataSourceFAKT.GetValue("Status", 0).Trim() == "O")
 				)
 			{
-				callaza_i_sLastDocEntry = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim();
+				callaza_i_sLastDocEntry = callaza_i_sboDBDataSourceFAKT.GetValue("DocEntry", 0).Trim();
 				BubbleEvent = true;
 			}
 			if(BubbleEvent)
@@ -619,7 +619,7 @@ namespace CALLAZA.BANKA
 			sboCondition.Alias = "DocEntry";
 			sboCondition.Operation = BoConditionOperation.co_EQUAL;
 			sboCondition.CondVal = callaza_i_sLastDocEntry;
-			((DBDataSource)callaza_i_sboDBDataSourceFAKT).Query(sboConditions);
+			callaza_i_sboDBDataSourceFAKT.Query(sboConditions);
 			CALLAZA_m_SetUserItems();
 
 			base.CALLAZA_m_Close_BeforeActionFALSE(ref callaza_a_sboForm, ref pVal, out BubbleEvent);
@@ -783,7 +783,7 @@ namespace CALLAZA.BANKA
 			BubbleEvent = true;
 			SAPbouiCOM.IChooseFromListEvent oCFLEvento = (SAPbouiCOM.IChooseFromListEvent)pVal;
 			string sCFL_ID = oCFLEvento.ChooseFromListUID;
-			SAPbouiCOM.ChooseFromList oCFL = (SAPbouiCOM.ChooseFromList)((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).ChooseFromLists.Item(sCFL_ID);
+			SAPbouiCOM.ChooseFromList oCFL = base.CALLAZA_p_SboForm.ChooseFromLists.Item(sCFL_ID);
 			SAPbouiCOM.DataTable oDataTable = null;
 			oDataTable = oCFLEvento.SelectedObjects;
 
@@ -813,15 +813,15 @@ namespace CALLAZA.BANKA
 									try
 									{
 										//naplnenie datasource odberatela
-										((DBDataSource)callaza_i_sboDBDataSourceFAKT).SetValue("U_CardCode", 0 , val);
-										((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_CALLAZA_CN").ValueEx = CFL_text;
+										callaza_i_sboDBDataSourceFAKT.SetValue("U_CardCode", 0 , val);
+										base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_CALLAZA_CN").ValueEx = CFL_text;
 									
 										//data added ...
 										bDataAdded = true;
 									}
 									finally
 									{
-										((Form)base.CALLAZA_p_SboForm).Update();
+										base.CALLAZA_p_SboForm.Update();
 									}
 								}
 							}
@@ -862,7 +862,7 @@ namespace CALLAZA.BANKA
 									}
 									finally
 									{
-										((Form)base.CALLAZA_p_SboForm).Update();
+										base.CALLAZA_p_SboForm.Update();
 									}
 								}
 							}
@@ -875,7 +875,7 @@ namespace CALLAZA.BANKA
 				catch(Exception ex)
 				{
 					// chyba pocas priradenia hodnoty
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message,1, "", "", "");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message,1, "", "", "");
 				}
 			}
 			
@@ -953,7 +953,7 @@ namespace CALLAZA.BANKA
 
 					//zavolanie eventu
 					CALLAZA_p_Bussiness.CALLAZA_m_LinkToBObject(base.CALLAZA_p_SboForm, "CALLAZA_NDEB", callaza_l_blOT, callaza_l_sBaseType);
-					((Item)base.CALLAZA_p_Items["CALLAZA_NDEB"].CALLAZA_p_SboItem).Click(BoCellClickType.ct_Linked);
+					base.CALLAZA_p_Items["CALLAZA_NDEB"].CALLAZA_p_SboItem.Click(BoCellClickType.ct_Linked);
 				}
 			}
 			catch
@@ -983,10 +983,10 @@ namespace CALLAZA.BANKA
 					}
 					else if(pVal.ColUID == "Col9") 
 					{
-						Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
-						Cells callaza_l_sboCellsReconNum = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
-						Cells callaza_l_sboCellCol7 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col7")).Cells;
-						Cells callaza_l_sboCellsMessage = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
+						Cells callaza_l_sboCellCol9 = callaza_i_sboMatrix.Columns.Item("Col9").Cells;
+						Cells callaza_l_sboCellsReconNum = callaza_i_sboMatrix.Columns.Item("U_ReconNum").Cells;
+						Cells callaza_l_sboCellCol7 = callaza_i_sboMatrix.Columns.Item("Col7").Cells;
+						Cells callaza_l_sboCellsMessage = callaza_i_sboMatrix.Columns.Item("U_Message").Cells;
 						CheckBox callaza_l_sboCBF = (CheckBox)callaza_l_sboCellCol9.Item(pVal.Row).Specific;
 						EditText callaza_l_sboETRecon = (EditText)callaza_l_sboCellsReconNum.Item(pVal.Row).Specific;
 						EditText callaza_l_sboETCredSaldo = (EditText)callaza_l_sboCellCol7.Item(pVal.Row).Specific;
@@ -1043,7 +1043,7 @@ namespace CALLAZA.BANKA
 							if((callaza_i_sFPPAC != "") && (callaza_i_sFOPAC != ""))
 							{
 								// vycisti matrix
-								((Matrix)callaza_i_sboMatrix).Clear();
+								callaza_i_sboMatrix.Clear();
 								base.CALLAZA_p_Items["CALLAZA_ESUM"].CALLAZA_p_ValueConverted = "0";
 								
 								//priprav parametre pre volany formular
@@ -1059,7 +1059,7 @@ namespace CALLAZA.BANKA
 							{
 								//nie su nastavene ucty faktoringu
 								callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ITEM_PRESSED_BeforeActionTRUE_02");
-								((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+								CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 							}
 						}
 						break;
@@ -1069,21 +1069,21 @@ namespace CALLAZA.BANKA
 						if(pVal.FormMode == (int)BoFormMode.fm_ADD_MODE)
 						{
 							//posledny prazdny riadok sa nepocita
-							bool callaza_l_bEmptyLast = (((Matrix)callaza_i_sboMatrix).RowCount == 0)
+							bool callaza_l_bEmptyLast = (callaza_i_sboMatrix.RowCount == 0)
 								||
-								(CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseRef", ((Matrix)callaza_i_sboMatrix).RowCount) == "");
+								(CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseRef", callaza_i_sboMatrix.RowCount) == "");
 
 							//dokontroluj pocet riadkov
-							if(((callaza_l_bEmptyLast) && (((Matrix)callaza_i_sboMatrix).RowCount < 2))
+							if(((callaza_l_bEmptyLast) && (callaza_i_sboMatrix.RowCount < 2))
 								||
-								((!callaza_l_bEmptyLast) && (((Matrix)callaza_i_sboMatrix).RowCount < 1))
+								((!callaza_l_bEmptyLast) && (callaza_i_sboMatrix.RowCount < 1))
 								)
 							{
 								BubbleEvent = false;
 
 								//Nie je vybrana ziadna faktura na faktoring!
 								callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ITEM_PRESSED_BeforeActionTRUE_01");
-								((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+								CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 								return;
 							}
 							else
@@ -1094,15 +1094,15 @@ namespace CALLAZA.BANKA
 								if(BubbleEvent)
 								{
 									//zmaz ake je prazdny riadok
-									if(CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseRef", ((Matrix)callaza_i_sboMatrix).RowCount) == "")
+									if(CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrix, "U_BaseRef", callaza_i_sboMatrix.RowCount) == "")
 									{
-										((Matrix)callaza_i_sboMatrix).DeleteRow(((Matrix)callaza_i_sboMatrix).RowCount);
+										callaza_i_sboMatrix.DeleteRow(callaza_i_sboMatrix.RowCount);
 										// The matrix row was just deleted, so RowCount now equals
 										// the zero-based index of the trailing empty record in the
 										// line datasource; removing that record keeps the
 										// datasource and matrix the same length before the lines
 										// are saved.
-										callaza_i_sboDBDataSourceFAKT1.RemoveRecord(((Matrix)callaza_i_sboMatrix).RowCount);
+										callaza_i_sboDBDataSourceFAKT1.RemoveRecord(callaza_i_sboMatrix.RowCount);
 									}
 
 									//test vsetkych poloziek matrixu
@@ -1110,17 +1110,17 @@ namespace CALLAZA.BANKA
 									if(BubbleEvent)
 									{
 										//kontrola a nastavenie handwritten hlavicky podla serie
-										if(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("Series", 0).Trim() == "-1")
+										if(callaza_i_sboDBDataSourceFAKT.GetValue("Series", 0).Trim() == "-1")
 										{
 											//ide o rucne zadanie cislo dokladu UDO-clu
-											((DBDataSource)callaza_i_sboDBDataSourceFAKT).SetValue("Handwrtten", 0, "Y");
+											callaza_i_sboDBDataSourceFAKT.SetValue("Handwrtten", 0, "Y");
 
 											//skontroluj duplicitu pri zadavani cisla dokladu UDO-clu
-											BubbleEvent = !CALLAZA_m_DuplDocNum(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocNum", 0).Trim());
+											BubbleEvent = !CALLAZA_m_DuplDocNum(callaza_i_sboDBDataSourceFAKT.GetValue("DocNum", 0).Trim());
 										}
 										else
 										{
-											((DBDataSource)callaza_i_sboDBDataSourceFAKT).SetValue("Handwrtten", 0, "N");
+											callaza_i_sboDBDataSourceFAKT.SetValue("Handwrtten", 0, "N");
 										}
 
 										if(BubbleEvent)
@@ -1129,7 +1129,7 @@ namespace CALLAZA.BANKA
 											try
 											{
 												//start transakcie
-												((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).StartTransaction();
+												base.CALLAZA_p_SboCompany.StartTransaction();
 
 												//Mechanizmus ukladania UDO
 												if(BubbleEvent = CALLAZA_m_ProcessJournalEntry(out callaza_l_sErrMsg))
@@ -1151,13 +1151,13 @@ namespace CALLAZA.BANKA
 								// journal entries stay behind.
 								if(!BubbleEvent)
 								{
-									if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+									if(base.CALLAZA_p_SboCompany.InTransaction)
 									{
-										((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
+										base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 									}
 									if(callaza_l_sErrMsg != "")
 									{
-										((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_l_sErrMsg,1, "", "", "");
+										CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_sErrMsg,1, "", "", "");
 									}
 									return;
 								}
@@ -1169,23 +1169,23 @@ namespace CALLAZA.BANKA
 							callaza_i_bUpdated = (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE);
 							if(callaza_i_bUpdated)
 							{
-								((Form)base.CALLAZA_p_SboForm).Freeze(true);
+								base.CALLAZA_p_SboForm.Freeze(true);
 							}
 						}
 						else if(pVal.FormMode == (int)BoFormMode.fm_FIND_MODE)
 						{
 							if((callaza_i_bFindActivated)||(callaza_i_bFINDRActivated))
 							{
-								((Form)base.CALLAZA_p_SboForm).Freeze(true);
+								base.CALLAZA_p_SboForm.Freeze(true);
 							}
 						}
 						break;
 
 					//Zrusit
 					case "2":
-						if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+						if(base.CALLAZA_p_SboCompany.InTransaction)
 						{
-							((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
+							base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 						}
 						break;
 
@@ -1218,9 +1218,9 @@ namespace CALLAZA.BANKA
 						{
 							if(pVal.ActionSuccess)
 							{
-								if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+								if(base.CALLAZA_p_SboCompany.InTransaction)
 								{
-									((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
+									base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_Commit);
 								}
 
 								// After a successful add, the newest document of the current user
@@ -1228,7 +1228,7 @@ namespace CALLAZA.BANKA
 								// nothing was found, and the form starts a new blank record.
 								string callaza_l_sSQL = callaza_i_sSelectLastDoc;
 
-								callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter1", ((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).UserSignature.ToString());
+								callaza_l_sSQL = callaza_l_sSQL.Replace("callaza_parameter1", base.CALLAZA_p_SboCompany.UserSignature.ToString());
 
 								callaza_i_sLastDocEntry = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQL);
 								if(callaza_i_sLastDocEntry == "0")
@@ -1241,9 +1241,9 @@ namespace CALLAZA.BANKA
 									CALLAZA_m_AddFormInit();
 								}
 							}
-							else if(((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).InTransaction)
+							else if(base.CALLAZA_p_SboCompany.InTransaction)
 							{
-								((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
+								base.CALLAZA_p_SboCompany.EndTransaction(TorneVoCOM.BoWfTransOpt.wf_RollBack);
 							}
 						}
 
@@ -1270,8 +1270,8 @@ namespace CALLAZA.BANKA
 						//neuspesny update - vypni freeze
 						else if ((pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE) && (!pVal.ActionSuccess))
 						{
-							((Form)base.CALLAZA_p_SboForm).Freeze(false);
-							((Form)base.CALLAZA_p_SboForm).Update();
+							base.CALLAZA_p_SboForm.Freeze(false);
+							base.CALLAZA_p_SboForm.Update();
 						}
 
 						//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
@@ -1283,8 +1283,8 @@ namespace CALLAZA.BANKA
                                 if (!pVal.Action_Success)
 								{
 									//Cancel - vypni freeze
-									((Form)base.CALLAZA_p_SboForm).Freeze(false);
-									((Form)base.CALLAZA_p_SboForm).Update();
+									base.CALLAZA_p_SboForm.Freeze(false);
+									base.CALLAZA_p_SboForm.Update();
 								}
 							}
 						}
@@ -1298,7 +1298,7 @@ namespace CALLAZA.BANKA
 							callaza_i_bFINDRInit = true;
 
 							//prepni formular do modu vyhladavania
-							((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).ActivateMenuItem("1281");
+							CALLAZA_p_AddOn.CALLAZA_p_SboApplication.ActivateMenuItem("1281");
 
 							//priprav parametre pre volany formular
 							base.CALLAZA_p_CallerForm = this;
@@ -1309,10 +1309,10 @@ namespace CALLAZA.BANKA
 							callaza_i_htParamsFINDR.Add("KEY" , "CALLAZA_EDN");
 							callaza_i_htParamsFINDR.Add("CLICK" , "1");
 							callaza_i_htParamsFINDR.Add("SELECT" , callaza_i_sSelectFindRows.Replace("callaza_parameter5", CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency));
-							callaza_i_htParamsFINDR.Add("F1L" , (((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col1")).TitleObject).Caption));
-							callaza_i_htParamsFINDR.Add("F2L" , (((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col2")).TitleObject).Caption));
-							callaza_i_htParamsFINDR.Add("F3L" , (((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_BaseRef")).TitleObject).Caption));
-							callaza_i_htParamsFINDR.Add("F4L" , (((ColumnTitle)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Comment")).TitleObject).Caption));
+							callaza_i_htParamsFINDR.Add("F1L" , (callaza_i_sboMatrix.Columns.Item("Col1").TitleObject.Caption));
+							callaza_i_htParamsFINDR.Add("F2L" , (callaza_i_sboMatrix.Columns.Item("Col2").TitleObject.Caption));
+							callaza_i_htParamsFINDR.Add("F3L" , (callaza_i_sboMatrix.Columns.Item("U_BaseRef").TitleObject.Caption));
+							callaza_i_htParamsFINDR.Add("F4L" , (callaza_i_sboMatrix.Columns.Item("U_Comment").TitleObject.Caption));
 							
 							//zavolaj formular 99FINDR
 							CALLAZA_p_AddOn.CALLAZA_m_CreateForm("CALLAZA_FINDR",this, false);
@@ -1329,7 +1329,7 @@ namespace CALLAZA.BANKA
 								string sSQL = callaza_i_sSelectFaktorLayout;
 								// The report name set for the customer may end in .rpt, which is
 								// removed. With no name set, the report "Faktor" is used.
-								sSQL = sSQL.Replace("callaza_parameter1" , CALLAZA_m_SqlValue(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_CardCode", 0).Trim()));
+								sSQL = sSQL.Replace("callaza_parameter1" , CALLAZA_m_SqlValue(callaza_i_sboDBDataSourceFAKT.GetValue("U_CardCode", 0).Trim()));
 								callaza_i_sRptName = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(sSQL);
 								if(callaza_i_sRptName == "")
 								{
@@ -1343,7 +1343,7 @@ namespace CALLAZA.BANKA
 
 								//priprava tlace
 								callaza_i_htRptParams = new Hashtable();
-                                callaza_i_htRptParams.Add("DocNum", ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocNum", 0).Trim());
+                                callaza_i_htRptParams.Add("DocNum", callaza_i_sboDBDataSourceFAKT.GetValue("DocNum", 0).Trim());
 
 								//priprava STAThread
 								Thread callaza_l_thPrint = new Thread(new ThreadStart(CALLAZA_m_ThreadTlac));
@@ -1352,7 +1352,7 @@ namespace CALLAZA.BANKA
 							}
 							catch(System.Exception ex)
 							{
-								((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
+								base.CALLAZA_p_SboApplication.MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
 							}
 						}
 						break;
@@ -1367,7 +1367,7 @@ namespace CALLAZA.BANKA
 								//zisti data pre F184 
 								if((!callaza_i_bF184Activated13)&&(!callaza_i_bF184Activated14)&&(!callaza_i_bF184Activated165))
 								{
-									sSQL = callaza_i_sSelectInfoF184F.Replace("callaza_parameter1" , ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim());
+									sSQL = callaza_i_sSelectInfoF184F.Replace("callaza_parameter1" , callaza_i_sboDBDataSourceFAKT.GetValue("DocEntry", 0).Trim());
 									callaza_i_dtF184F = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(sSQL);
 								}
 
@@ -1396,7 +1396,7 @@ namespace CALLAZA.BANKA
 										{
 											//pre prvy vyskyt pozadovanej faktury vola form-u pre TLAC F184
 											//zisti data pre F184 Riadky Faktury
-											sSQL = callaza_i_sSelectInfoF184D.Replace("callaza_parameter1" , ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim());
+											sSQL = callaza_i_sSelectInfoF184D.Replace("callaza_parameter1" , callaza_i_sboDBDataSourceFAKT.GetValue("DocEntry", 0).Trim());
 											sSQL = sSQL.Replace("callaza_parameter2" , callaza_l_sDocType);
 											callaza_i_dtF184D = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(sSQL);
 
@@ -1422,7 +1422,7 @@ namespace CALLAZA.BANKA
 							}
 							catch(System.Exception ex)
 							{
-								((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(ex.Message,1, "", "", "");
+								base.CALLAZA_p_SboApplication.MessageBox(ex.Message,1, "", "", "");
 							}
 						}
 						break;
@@ -1430,15 +1430,15 @@ namespace CALLAZA.BANKA
 					//Vyber vsetkych na stornovanie
 					case "CALLAZA_BALL":
 					case "CALLAZA_BNON":
-						if(((Matrix)callaza_i_sboMatrix).RowCount > 0)
+						if(callaza_i_sboMatrix.RowCount > 0)
 						{
-							((Form)base.CALLAZA_p_SboForm).Freeze(true);
+							base.CALLAZA_p_SboForm.Freeze(true);
 
-							Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
+							Cells callaza_l_sboCellCol9 = callaza_i_sboMatrix.Columns.Item("Col9").Cells;
 							CheckBox callaza_l_sboCBF;
-							Cells callaza_l_sboCellsReconNum = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells;
-							Cells callaza_l_sboCellCol7 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col7")).Cells;
-							Cells callaza_l_sboCellsMessage = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_Message")).Cells;
+							Cells callaza_l_sboCellsReconNum = callaza_i_sboMatrix.Columns.Item("U_ReconNum").Cells;
+							Cells callaza_l_sboCellCol7 = callaza_i_sboMatrix.Columns.Item("Col7").Cells;
+							Cells callaza_l_sboCellsMessage = callaza_i_sboMatrix.Columns.Item("U_Message").Cells;
 							EditText callaza_l_sboETRecon;
 							EditText callaza_l_sboETCredSaldo;
 							EditText callaza_l_sboETMessage;
@@ -1476,14 +1476,14 @@ namespace CALLAZA.BANKA
 								}
 							}
 
-							((Form)base.CALLAZA_p_SboForm).Freeze(false);
-							((Form)base.CALLAZA_p_SboForm).Update();
+							base.CALLAZA_p_SboForm.Freeze(false);
+							base.CALLAZA_p_SboForm.Update();
 						}
 						break;
 
 					//Postup stornovania
 					case "CALLAZA_BHIV":
-						if((pVal.FormMode == (int)BoFormMode.fm_OK_MODE) && (((Matrix)callaza_i_sboMatrix).RowCount > 0))
+						if((pVal.FormMode == (int)BoFormMode.fm_OK_MODE) && (callaza_i_sboMatrix.RowCount > 0))
 						{
 							try
 							{
@@ -1496,8 +1496,8 @@ namespace CALLAZA.BANKA
 
 									//definicia premennych pre hashpole
 									Dictionary<string, CALLAZA_s_FHIV> callaza_l_dictFHIV = new Dictionary<string, CALLAZA_s_FHIV>();
-									Cells callaza_l_sboCellCol9 = ((Column)((Columns)callaza_i_sboMatrix.Columns).Item("Col9")).Cells;
-									string callaza_l_sDateNow = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim();
+									Cells callaza_l_sboCellCol9 = callaza_i_sboMatrix.Columns.Item("Col9").Cells;
+									string callaza_l_sDateNow = callaza_i_sboDBDataSourceFAKT.GetValue("U_Date", 0).Trim();
 									int j = 0;
 									foreach (Cell addCell in callaza_l_sboCellCol9)
 									{
@@ -1505,17 +1505,17 @@ namespace CALLAZA.BANKA
 										if(((CheckBox)addCell.Specific).Checked)
 										{
 											callaza_i_sboDBDataSourceFAKT1.Offset = j - 1;
-											((Matrix)callaza_i_sboMatrix).GetLineData(j);
+											callaza_i_sboMatrix.GetLineData(j);
 
 											//priprava pre hash-pole
 											CALLAZA_s_FHIV callaza_l_sFHIV = new CALLAZA_s_FHIV();
-											callaza_l_sFHIV.OdberCC = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_CC").ValueEx;
+											callaza_l_sFHIV.OdberCC = base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_CC").ValueEx;
 											callaza_l_sFHIV.BaseType = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseType", j - 1).Trim();
-											callaza_l_sFHIV.Typ = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Typ").ValueEx;
+											callaza_l_sFHIV.Typ = base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Typ").ValueEx;
 											callaza_l_sFHIV.BaseRef = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseRef", j - 1).Trim();
 											callaza_l_sFHIV.BaseEntr = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseEntr", j - 1).Trim();
-											callaza_l_sFHIV.Celkom = base.CALLAZA_m_ParseDecimal(((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Celkom").ValueEx);
-											callaza_l_sFHIV.Mena = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Mena").ValueEx;
+											callaza_l_sFHIV.Celkom = base.CALLAZA_m_ParseDecimal(base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Celkom").ValueEx);
+											callaza_l_sFHIV.Mena = base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Mena").ValueEx;
 											callaza_l_sFHIV.TransId = callaza_i_sboDBDataSourceFAKT1.GetValue("U_TransId", j - 1).Trim();
 											callaza_l_sFHIV.Date = callaza_l_sDateNow;
 											// LineId is the key. Because each row appears once,
@@ -1528,20 +1528,20 @@ namespace CALLAZA.BANKA
 									if(i > 0)
 									{
 										//hromadne interne zuctovanie vybratych riadkov
-										CALLAZA_p_Bussiness.CALLAZA_m_BulkInternalReconciliations(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocEntry", 0).Trim(), 
-                                                                                          ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("DocNum", 0).Trim(),
+										CALLAZA_p_Bussiness.CALLAZA_m_BulkInternalReconciliations(callaza_i_sboDBDataSourceFAKT.GetValue("DocEntry", 0).Trim(), 
+                                                                                          callaza_i_sboDBDataSourceFAKT.GetValue("DocNum", 0).Trim(),
 																						  callaza_l_dictFHIV, base.CALLAZA_p_SboForm);
 									}
 								}
 								else
 								{
 									callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_01");
-									((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+									CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 								}
 							}
 							catch(System.Exception ex)
 							{
-								((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(ex.Message,1, "", "", "");
+								base.CALLAZA_p_SboApplication.MessageBox(ex.Message,1, "", "", "");
 							}
 						}
 						break;
@@ -1571,14 +1571,14 @@ namespace CALLAZA.BANKA
 					sboCondition.Alias = "DocEntry";
 					sboCondition.Operation = BoConditionOperation.co_EQUAL;
 					sboCondition.CondVal = callaza_i_sLastDocEntry;
-					((DBDataSource)callaza_i_sboDBDataSourceFAKT).Query(sboConditions);
+					callaza_i_sboDBDataSourceFAKT.Query(sboConditions);
 
 					CALLAZA_m_FindReset(FORM_FIND_MODE_OK);
 				}
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)callaza_i_clsAddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message ,1, "OK", "", "");
+				callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message ,1, "OK", "", "");
 			}
 		}
 
@@ -1597,7 +1597,7 @@ namespace CALLAZA.BANKA
 				//zavri nadformular
 				if((callaza_i_sFINDRFormUID != "") && (!CALLAZA_m_IsClosedForm(callaza_i_sFINDRFormUID)))
 				{
-					((SAPbouiCOM.Form)((SAPbouiCOM.Forms)base.CALLAZA_p_SboApplication.Forms).Item(callaza_i_sFINDRFormUID)).Close();
+					base.CALLAZA_p_SboApplication.Forms.Item(callaza_i_sFINDRFormUID).Close();
 				}
 
 				//dealokuj recordsety
@@ -1618,9 +1618,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordAdd_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE)
+			if(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE)
 			{
-				if(((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue, 1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1)
+				if(CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue, 1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1)
 				{
 					//ok mode
 					base.CALLAZA_m_ModeOk();
@@ -1655,9 +1655,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordFind_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if((callaza_i_bDataAdded)||(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE))
+			if((callaza_i_bDataAdded)||(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE))
 			{
-				BubbleEvent =((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
+				BubbleEvent =CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
 			}
 			if(BubbleEvent)
 			{
@@ -1674,9 +1674,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordFirst_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if((callaza_i_bDataAdded)||(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE))
+			if((callaza_i_bDataAdded)||(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE))
 			{
-				BubbleEvent =((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
+				BubbleEvent =CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
 			}
 			if(BubbleEvent)
 			{
@@ -1704,9 +1704,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordPrevious_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if((callaza_i_bDataAdded)||(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE))
+			if((callaza_i_bDataAdded)||(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE))
 			{
-				BubbleEvent =((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
+				BubbleEvent =CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
 			}
 			if(BubbleEvent)
 			{
@@ -1734,9 +1734,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordNext_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if((callaza_i_bDataAdded)||(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE))
+			if((callaza_i_bDataAdded)||(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE))
 			{
-				BubbleEvent =((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
+				BubbleEvent =CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
 			}
 			if(BubbleEvent)
 			{
@@ -1764,9 +1764,9 @@ namespace CALLAZA.BANKA
 		protected override void CALLAZA_m_RecordLast_BeforeActionTRUE(ref SAPbouiCOM.MenuEvent pVal, out bool BubbleEvent)
 		{
 			BubbleEvent = true;
-			if((callaza_i_bDataAdded)||(((Form)base.CALLAZA_p_SboForm).Mode == BoFormMode.fm_UPDATE_MODE))
+			if((callaza_i_bDataAdded)||(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_UPDATE_MODE))
 			{
-				BubbleEvent =((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
+				BubbleEvent =CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(CALLAZA_p_Bussiness.CALLAZA_p_MessageContinue,1, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "") == 1;
 			}
 			if(BubbleEvent)
 			{
@@ -1801,20 +1801,20 @@ namespace CALLAZA.BANKA
 				CALLAZA_p_AddOn.CALLAZA_m_SetFormFocus(callaza_i_sFormName, base.CALLAZA_p_Items["CALLAZA_EFOCUS"]);
 
 				//browse by
-				((DataBrowser)base.CALLAZA_p_SboForm.DataBrowser).BrowseBy = "CALLAZA_EDN"; //1.pole podla sekvencie na hlavnom dialogu
+				base.CALLAZA_p_SboForm.DataBrowser.BrowseBy = "CALLAZA_EDN"; //1.pole podla sekvencie na hlavnom dialogu
 
 				//aktualizacia premennych UI
-				callaza_i_sboItemMatrix = ((Items)base.CALLAZA_p_SboForm.Items).Item(callaza_i_sMatrix);
+				callaza_i_sboItemMatrix = base.CALLAZA_p_SboForm.Items.Item(callaza_i_sMatrix);
 				callaza_i_sboMatrix = (Matrix)callaza_i_sboItemMatrix.Specific;
 			
 				//aktualizacia premennych Datasource-ov
-				callaza_i_sboDBDataSourceFAKT = (DBDataSource)(((DBDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).DBDataSources).Item("@WELRILIO_BFAKT"));
-				callaza_i_sboDBDataSourceFAKT1 = (DBDataSource)(((DBDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).DBDataSources).Item("@WELRILIO_BFAKT1"));
+				callaza_i_sboDBDataSourceFAKT = base.CALLAZA_p_SboForm.DataSources.DBDataSources.Item("@WELRILIO_BFAKT");
+				callaza_i_sboDBDataSourceFAKT1 = base.CALLAZA_p_SboForm.DataSources.DBDataSources.Item("@WELRILIO_BFAKT1");
 
 				//naplnenie comboboxu "Series" zoznamom serii UDO
 				callaza_i_sManualSeriesName = CALLAZA_p_Bussiness.CALLAZA_m_ManualSeriesName();
-				callaza_i_sboItemSeries = ((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_CSER");
-				callaza_i_sboItemSeriesName = ((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_ESERN");
+				callaza_i_sboItemSeries = base.CALLAZA_p_SboForm.Items.Item("CALLAZA_CSER");
+				callaza_i_sboItemSeriesName = base.CALLAZA_p_SboForm.Items.Item("CALLAZA_ESERN");
 				callaza_i_sboComboBoxSeries = (ComboBox)callaza_i_sboItemSeries.Specific;
 				callaza_i_sboComboBoxSeries.ValidValues.LoadSeries(callaza_i_sUDO, BoSeriesMode.sf_Add);
 				ValidValues callaza_l_sboVV = callaza_i_sboComboBoxSeries.ValidValues;
@@ -1832,7 +1832,7 @@ namespace CALLAZA.BANKA
 				}
 				
 				//naplnenie comboboxu "Status" zoznamom statusov
-				callaza_i_sboComboBoxStatus = (ComboBox)((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_CSTAT").Specific;
+				callaza_i_sboComboBoxStatus = (ComboBox)base.CALLAZA_p_SboForm.Items.Item("CALLAZA_CSTAT").Specific;
 				callaza_l_sboVV = callaza_i_sboComboBoxStatus.ValidValues;
 				callaza_l_sboVV.Add("O", CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_01"));
 				callaza_l_sboVV.Add("C", CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_LoadForm_02"));
@@ -1876,19 +1876,19 @@ namespace CALLAZA.BANKA
 				callaza_i_bFHIV = (CALLAZA_p_Bussiness.p_Nastavenia["U_WELRILIO_FHIV"].ToString() == "Y")?true:false;
 				if(callaza_i_bFHIV)
 				{
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("Col9")).Visible = true;
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_Message")).Visible = true;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BALL")).Visible = true;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BNON")).Visible = true;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BHIV")).Visible = true;
+					callaza_i_sboMatrix.Columns.Item("Col9").Visible = true;
+					callaza_i_sboMatrix.Columns.Item("U_Message").Visible = true;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BALL").Visible = true;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BNON").Visible = true;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BHIV").Visible = true;
 				}
 				else
 				{
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("Col9")).Visible = false;
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_Message")).Visible = false;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BALL")).Visible = false;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BNON")).Visible = false;
-					((Item)((Items)(base.CALLAZA_p_SboForm.Items)).Item("CALLAZA_BHIV")).Visible = false;
+					callaza_i_sboMatrix.Columns.Item("Col9").Visible = false;
+					callaza_i_sboMatrix.Columns.Item("U_Message").Visible = false;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BALL").Visible = false;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BNON").Visible = false;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_BHIV").Visible = false;
 				}
 
 				//menu 1294
@@ -1909,7 +1909,7 @@ namespace CALLAZA.BANKA
 				else
 				{
 					//zobraz chybu
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg ,1, "OK", "", "");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg ,1, "OK", "", "");
 
 					//vstup pre update
 					string callaza_l_sSQL = callaza_i_sSelectLastDocEntry; //VYI - nastav dalsi zaznam
@@ -1926,7 +1926,7 @@ namespace CALLAZA.BANKA
 						sboCondition.CondVal = callaza_l_sDocEntry;
 
 						//na datasource hlavicky
-						((DBDataSource)callaza_i_sboDBDataSourceFAKT).Query(sboConditions);
+						callaza_i_sboDBDataSourceFAKT.Query(sboConditions);
 
 						//na datasource riadkov
 						sboConditions = new ConditionsClass();
@@ -1934,10 +1934,10 @@ namespace CALLAZA.BANKA
 						sboCondition.Alias = "DocEntry";
 						sboCondition.Operation = BoConditionOperation.co_EQUAL;
 						sboCondition.CondVal = callaza_l_sDocEntry;
-						((DBDataSource)callaza_i_sboDBDataSourceFAKT1).Query(sboConditions);
+						callaza_i_sboDBDataSourceFAKT1.Query(sboConditions);
 
 						//vyres matrix
-						((Matrix)callaza_i_sboMatrix).LoadFromDataSource();
+						callaza_i_sboMatrix.LoadFromDataSource();
 
 						// nastav focus na formular
 						if(!base.CALLAZA_p_SboForm.Selected)
@@ -1953,13 +1953,13 @@ namespace CALLAZA.BANKA
 						{base.CALLAZA_p_SboForm.Select();}
 
 						//prepni formular do modu vyhladavania
-						((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).ActivateMenuItem("1281");
+						CALLAZA_p_AddOn.CALLAZA_p_SboApplication.ActivateMenuItem("1281");
 					}
 				}
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message ,1, "OK", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message ,1, "OK", "", "");
 			}
 		}
 
@@ -1978,7 +1978,7 @@ namespace CALLAZA.BANKA
 				//------------------------------------------
 				//vyselektuj prve platne cislo serie pouzivatela
 				string callaza_l_sSQL = callaza_i_sSelectDefaultSeries.Replace( "callaza_parameter1", callaza_i_sUDO);
-				callaza_l_sSQL = callaza_l_sSQL.Replace( "callaza_parameter2", ((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).UserSignature.ToString());
+				callaza_l_sSQL = callaza_l_sSQL.Replace( "callaza_parameter2", base.CALLAZA_p_SboCompany.UserSignature.ToString());
 				string callaza_l_sSeriesNum = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQL);
 						
 				//ak je zisteny kluc v kolekcii priradenych klucov, tak je hladanie velmi jednoduche ...
@@ -2024,7 +2024,7 @@ namespace CALLAZA.BANKA
 				//nastav seriu
 				if(callaza_l_bResult)
 				{
-					((DBDataSource)callaza_i_sboDBDataSourceFAKT).SetValue("Series", 0 , callaza_l_sSeriesNum);	
+					callaza_i_sboDBDataSourceFAKT.SetValue("Series", 0 , callaza_l_sSeriesNum);	
 					CALLAZA_m_HandleSeries();
 				}
 			}
@@ -2056,22 +2056,22 @@ namespace CALLAZA.BANKA
 				// other series: the next number of that series is shown and the field is locked.
 				if(callaza_l_sCBSeries == "-1")
 				{
-					((Item)((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_EDN")).Enabled = true;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_EDN").Enabled = true;
 					// 0 is a placeholder; CALLAZA_m_DuplDocNum rejects 0 at save time.
 					callaza_l_iNextNumber = 0;
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).ActiveItem = "CALLAZA_EDN";
+					base.CALLAZA_p_SboForm.ActiveItem = "CALLAZA_EDN";
 				}
 				else
 				{
-					((Item)((Items)base.CALLAZA_p_SboForm.Items).Item("CALLAZA_EDN")).Enabled = false;
+					base.CALLAZA_p_SboForm.Items.Item("CALLAZA_EDN").Enabled = false;
 					callaza_l_iNextNumber = base.CALLAZA_p_SboForm.BusinessObject.GetNextSerialNumber(callaza_l_sCBSeries, callaza_i_sUDO);
 				}
-				((DBDataSource)callaza_i_sboDBDataSourceFAKT).SetValue("DocNum", 0 , callaza_l_iNextNumber.ToString());	
+				callaza_i_sboDBDataSourceFAKT.SetValue("DocNum", 0 , callaza_l_iNextNumber.ToString());	
 			}
 			catch(System.Exception ex)
 			{
 				callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleSeries_01");
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg + "\r\n" + ex.Message, 1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg + "\r\n" + ex.Message, 1, "", "", "");
 			}
 		}
 
@@ -2101,7 +2101,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message,1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message,1, "", "", "");
 			}
 		}
 
@@ -2117,7 +2117,7 @@ namespace CALLAZA.BANKA
 				if(CALLAZA_DEMO.CALLAZA_m_CheckDemo(this, CALLAZA_p_Bussiness, out callaza_l_sErrorMessage))
 				{
 					//freezing ...
-					((Form)base.CALLAZA_p_SboForm).Freeze(true);
+					base.CALLAZA_p_SboForm.Freeze(true);
 
 					//mod
 					base.CALLAZA_m_ModeAdd();
@@ -2178,7 +2178,7 @@ namespace CALLAZA.BANKA
 						callaza_i_sboItemSeriesName.Visible = false;
 
 						//vycisti matrix
-						((Matrix)callaza_i_sboMatrix).Clear();
+						callaza_i_sboMatrix.Clear();
 						callaza_i_iMatrixMaxId = 0;
 						CALLAZA_p_Bussiness.CALLAZA_m_MatrixSelectionModeNone(base.CALLAZA_p_SboForm, callaza_i_sMatrix);
 
@@ -2192,8 +2192,8 @@ namespace CALLAZA.BANKA
 						base.CALLAZA_p_Items["CALLAZA_ELC"].CALLAZA_p_ValueConverted = CALLAZA_p_AddOn.CALLAZA_p_LocalCurrency;
 
 						//priprav focus
-						((Form)base.CALLAZA_p_SboForm).ActiveItem = "CALLAZA_ECC";
-						((Form)base.CALLAZA_p_SboForm).DefButton ="CALLAZA_BADD";
+						base.CALLAZA_p_SboForm.ActiveItem = "CALLAZA_ECC";
+						base.CALLAZA_p_SboForm.DefButton ="CALLAZA_BADD";
 						callaza_i_bUpdated = false;
 
 						//reset priznakov pre klicove polozky  PRE ADD_MODE
@@ -2210,8 +2210,8 @@ namespace CALLAZA.BANKA
 						callaza_i_sFINDRFormUID = "";			
 
 						//Freeze
-						((Form)base.CALLAZA_p_SboForm).Freeze(false);
-						((Form)base.CALLAZA_p_SboForm).Update();
+						base.CALLAZA_p_SboForm.Freeze(false);
+						base.CALLAZA_p_SboForm.Update();
 
 						//ikony panela nastrojov
 						base.CALLAZA_m_SwitchToolBarIcons(true, false, true, true, true, true);
@@ -2219,13 +2219,13 @@ namespace CALLAZA.BANKA
 					else
 					{
 						//chyba pri hlavicke
-						((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg ,1, "", "", "");
+						CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg ,1, "", "", "");
 					}
 				}
 				else
 				{
 					//demo verzia nepovolena
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_l_sErrorMessage ,1, "", "", "");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_sErrorMessage ,1, "", "", "");
 
 					//ikony panela nastrojov
 					base.CALLAZA_m_SwitchToolBarIcons(true, false, true, true, true, true);
@@ -2243,7 +2243,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.ToString(),1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.ToString(),1, "", "", "");
 			}
 		}
 		
@@ -2259,12 +2259,12 @@ namespace CALLAZA.BANKA
 		private void CALLAZA_m_FindReset(int callaza_a_iCode) 
 		{
 			//focus na nepouzivany field
-			((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).ActiveItem = "CALLAZA_EFOCUS"; 
-			((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).DefButton = "1";
+			base.CALLAZA_p_SboForm.ActiveItem = "CALLAZA_EFOCUS"; 
+			base.CALLAZA_p_SboForm.DefButton = "1";
 
 			//default disable items pridavacieho tlacidla
-			((Item)base.CALLAZA_p_Items["CALLAZA_BADD"].CALLAZA_p_SboItem).Enabled = false;
-			((Item)base.CALLAZA_p_Items["CALLAZA_ECN"].CALLAZA_p_SboItem).Enabled = false;
+			base.CALLAZA_p_Items["CALLAZA_BADD"].CALLAZA_p_SboItem.Enabled = false;
+			base.CALLAZA_p_Items["CALLAZA_ECN"].CALLAZA_p_SboItem.Enabled = false;
 
 
 			//polozky pristupne len pri vyhladavani
@@ -2302,7 +2302,7 @@ namespace CALLAZA.BANKA
 					//FORM_FIND_MODE_FIND
 				case FORM_FIND_MODE_FIND :
 					//prepnutie do modu vyhladavania
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(true);
+					base.CALLAZA_p_SboForm.Freeze(true);
 					base.CALLAZA_m_ModeFind();
 					base.CALLAZA_p_CallerForm = this;
 
@@ -2326,13 +2326,13 @@ namespace CALLAZA.BANKA
 					// v combobox status
 					if(!callaza_i_alStatus.Contains(""))
 					{
-						((ValidValues)callaza_i_sboComboBoxStatus.ValidValues).Add("", "");
+						callaza_i_sboComboBoxStatus.ValidValues.Add("", "");
 						callaza_i_alStatus.Add("");
 					}
 					
 					//priprav invisible fields
 					CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_CSTAT", "");
-					((ValidValues)callaza_i_sboComboBoxStatus.ValidValues).Remove("", BoSearchKey.psk_ByValue);
+					callaza_i_sboComboBoxStatus.ValidValues.Remove("", BoSearchKey.psk_ByValue);
 					callaza_i_alStatus.Remove("");
 					
 					//priprav invisible fields
@@ -2342,18 +2342,18 @@ namespace CALLAZA.BANKA
 					base.CALLAZA_p_Items["CALLAZA_ESUM"].CALLAZA_p_ValueConverted = "0";
 					callaza_i_sboItemSeries.Enabled = true;
 					callaza_i_sboItemSeries.Visible = true;
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).ActiveItem = "CALLAZA_EDN";
+					base.CALLAZA_p_SboForm.ActiveItem = "CALLAZA_EDN";
 					callaza_i_sboItemSeriesName.Visible = false;
 					
 					//Freeze
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(false);
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Update();
+					base.CALLAZA_p_SboForm.Freeze(false);
+					base.CALLAZA_p_SboForm.Update();
 					break;
 				
 					//FORM_FIND_MODE_FIRST
 				case FORM_FIND_MODE_FIRST :
 					//pohyb po zaznamoch
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(true);
+					base.CALLAZA_p_SboForm.Freeze(true);
 					callaza_i_bDataAdded = false;
 					callaza_i_bDataAddStart = false;
 					base.CALLAZA_m_ModeOk();
@@ -2384,8 +2384,8 @@ namespace CALLAZA.BANKA
 					CALLAZA_m_SetUserItems();
 
 					//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(false);
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Update();
+					base.CALLAZA_p_SboForm.Freeze(false);
+					base.CALLAZA_p_SboForm.Update();
 					break;
 
 					//FORM_FIND_MODE_FIND_CANCEL
@@ -2397,11 +2397,11 @@ namespace CALLAZA.BANKA
 					callaza_i_bFindCanceled = false;
 
 					//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(false);
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Update();
+					base.CALLAZA_p_SboForm.Freeze(false);
+					base.CALLAZA_p_SboForm.Update();
 
 					//prepni formular do modu vyhladavania
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).ActivateMenuItem("1281");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.ActivateMenuItem("1281");
 					break;
 
 				//FORM_RESET_FINDR
@@ -2413,23 +2413,23 @@ namespace CALLAZA.BANKA
 					callaza_i_bFINDRCanceled = false;
 
 					//RESET formularu do najdeneho stavu - Toto treba volat aj ked ziadne zaznamy netrafilo
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Freeze(false);
-					((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Update();
+					base.CALLAZA_p_SboForm.Freeze(false);
+					base.CALLAZA_p_SboForm.Update();
 
 					//skontroluj mod
 					if(base.CALLAZA_p_SboForm.Mode == BoFormMode.fm_OK_MODE)
 					{
 						//aktivuj tlacidla OK modu
-						((Item)base.CALLAZA_p_Items["CALLAZA_BTL"].CALLAZA_p_SboItem).Enabled = true;
-						((Item)base.CALLAZA_p_Items["CALLAZA_BZOZ"].CALLAZA_p_SboItem).Enabled = true;
-						((Item)base.CALLAZA_p_Items["CALLAZA_BFINDR"].CALLAZA_p_SboItem).Enabled = true;
+						base.CALLAZA_p_Items["CALLAZA_BTL"].CALLAZA_p_SboItem.Enabled = true;
+						base.CALLAZA_p_Items["CALLAZA_BZOZ"].CALLAZA_p_SboItem.Enabled = true;
+						base.CALLAZA_p_Items["CALLAZA_BFINDR"].CALLAZA_p_SboItem.Enabled = true;
 						if(callaza_i_bFHIV)
 						{
 							//mozne editovat len pri najdenom zazname
 							callaza_i_sboMatrix.Columns.Item("Col9").Editable = true; //Stornovat
-							((Item)base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem).Enabled = true;
-							((Item)base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem).Enabled = true;
-							((Item)base.CALLAZA_p_Items["CALLAZA_BHIV"].CALLAZA_p_SboItem).Enabled = true;
+							base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem.Enabled = true;
+							base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem.Enabled = true;
+							base.CALLAZA_p_Items["CALLAZA_BHIV"].CALLAZA_p_SboItem.Enabled = true;
 						}
 					}
 					break;
@@ -2452,7 +2452,7 @@ namespace CALLAZA.BANKA
 			try
 			{
 				//nastav/kontroluj hlavicku 
-				string callaza_l_sCol = ((Object)CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_EDE")).ToString(); // ziskaj hodnotu
+				string callaza_l_sCol = CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(base.CALLAZA_p_SboForm, "CALLAZA_EDE").ToString(); // ziskaj hodnotu
 				
 				// skontroluj hodnoty (ak su v okne hodnoty platne)
 				if(callaza_l_sCol != "")  
@@ -2471,7 +2471,7 @@ namespace CALLAZA.BANKA
 						//set Matrix
 						CALLAZA_m_SetMatrixOK(callaza_l_sCol);
 					}
-					CALLAZA_p_Bussiness.CALLAZA_m_BlokovanyFaktor(((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Blk", 0).Trim());
+					CALLAZA_p_Bussiness.CALLAZA_m_BlokovanyFaktor(callaza_i_sboDBDataSourceFAKT.GetValue("U_Blk", 0).Trim());
 				}
 
 				//na mode OK
@@ -2479,7 +2479,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.ToString(),1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.ToString(),1, "", "", "");
 			}
 			finally
 			{
@@ -2525,26 +2525,26 @@ namespace CALLAZA.BANKA
 				base.CALLAZA_p_Items["CALLAZA_ESUM"].CALLAZA_p_ValueConverted = callaza_l_dCredit.ToString();
 
 				//definovanie enabled pre column-y na pridavanie
-				((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_FPPAcct")).Editable = false; 
-				((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_FOPAcct")).Editable = false; 
+				callaza_i_sboMatrix.Columns.Item("U_FPPAcct").Editable = false; 
+				callaza_i_sboMatrix.Columns.Item("U_FOPAcct").Editable = false; 
 				if(callaza_i_bFHIV)
 				{
 					//mozne editovat len pri najdenom zazname
 					callaza_i_sboMatrix.Columns.Item("Col9").Editable = true; //Stornovat
-					((Item)base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem).Enabled = true;
-					((Item)base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem).Enabled = true;
+					base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem.Enabled = true;
+					base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem.Enabled = true;
 				}
 				else
 				{
 					//stornovanie nie je povolene
 					callaza_i_sboMatrix.Columns.Item("Col9").Editable = false; //Stornovat
-					((Item)base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem).Enabled = false;
-					((Item)base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem).Enabled = false;
+					base.CALLAZA_p_Items["CALLAZA_BALL"].CALLAZA_p_SboItem.Enabled = false;
+					base.CALLAZA_p_Items["CALLAZA_BNON"].CALLAZA_p_SboItem.Enabled = false;
 				}
 			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message ,1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message ,1, "", "", "");
 			}
 			finally
 			{
@@ -2569,7 +2569,7 @@ namespace CALLAZA.BANKA
 				if(callaza_a_sKey == "0" || callaza_a_sKey == "")
 				{
 					callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_DuplDocNum_01");
-					((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).SetStatusBarMessage(callaza_i_sErrMsg, BoMessageTime.bmt_Short, true);
+					base.CALLAZA_p_SboApplication.SetStatusBarMessage(callaza_i_sErrMsg, BoMessageTime.bmt_Short, true);
 				}
 				else
 				{
@@ -2581,7 +2581,7 @@ namespace CALLAZA.BANKA
 					if(callaza_l_bResult)
 					{
 						callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_DuplDocNum_02");
-						((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).SetStatusBarMessage(callaza_i_sErrMsg, BoMessageTime.bmt_Short, true);
+						base.CALLAZA_p_SboApplication.SetStatusBarMessage(callaza_i_sErrMsg, BoMessageTime.bmt_Short, true);
 					}
 
 				}
@@ -2618,7 +2618,7 @@ namespace CALLAZA.BANKA
 				if(callaza_i_dtDocList.Rows.Count > 0)
 				{
 					//freezing ...
-					((Form)base.CALLAZA_p_SboForm).Freeze(true);
+					base.CALLAZA_p_SboForm.Freeze(true);
 					callaza_l_bFreez = true;
 
 					//naplnenie matrixu vybranymi dokladmi
@@ -2641,26 +2641,26 @@ namespace CALLAZA.BANKA
 					base.CALLAZA_p_Items["CALLAZA_ESUM"].CALLAZA_p_ValueConverted = callaza_l_dCredit.ToString();
 
 					//definovanie enabled pre column-y na pridavanie
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_FPPAcct")).Editable = true; 
-					((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("U_FOPAcct")).Editable = true; 
-					((Form)base.CALLAZA_p_SboForm).DefButton = "1";
+					callaza_i_sboMatrix.Columns.Item("U_FPPAcct").Editable = true; 
+					callaza_i_sboMatrix.Columns.Item("U_FOPAcct").Editable = true; 
+					base.CALLAZA_p_SboForm.DefButton = "1";
 					callaza_i_bDataAdded = true;
 				}
 				else
 				{
 					callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_FillMatrixFromFVFAKT_01");
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 				}
  			}
 			catch(System.Exception ex)
 			{
-				((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(ex.Message ,1, "", "", "");
+				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(ex.Message ,1, "", "", "");
 			}
 			finally
 			{
 				//odblokuj zobrazenie
 				if(callaza_l_bFreez)
-				{((Form)base.CALLAZA_p_SboForm).Freeze(false);}
+				{base.CALLAZA_p_SboForm.Freeze(false);}
 			}
 		}
 
@@ -2675,7 +2675,7 @@ namespace CALLAZA.BANKA
 			{
 				// The total is the sum of column Col6U over all rows; a value that cannot be read
 				// stops the sum and returns what was added so far.
-				foreach (Cell callaza_l_sboCell in ((Column)((Columns)(callaza_i_sboMatrix.Columns)).Item("Col6U")).Cells)
+				foreach (Cell callaza_l_sboCell in callaza_i_sboMatrix.Columns.Item("Col6U").Cells)
 				{
 					EditText callaza_l_sboEdit = (EditText)callaza_l_sboCell.Specific;
 					callaza_l_dSum = callaza_l_dSum + CALLAZA_p_Bussiness.CALLAZA_m_ParseDecimal(callaza_l_sboEdit.Value);
@@ -2702,15 +2702,15 @@ namespace CALLAZA.BANKA
 					callaza_i_sboDBDataSourceFAKT1.Offset = callaza_l_iMatrixRow - 1;
 					callaza_i_sboMatrix.GetLineData(callaza_l_iMatrixRow);
 					callaza_i_htParams.Clear();
-					callaza_i_htParams.Add("OdberCC" , ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_CC").ValueEx);
+					callaza_i_htParams.Add("OdberCC" , base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_CC").ValueEx);
 					callaza_i_htParams.Add("BaseType" , callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseType", callaza_l_iMatrixRow - 1).Trim());
-					callaza_i_htParams.Add("Typ" , ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Typ").ValueEx);
+					callaza_i_htParams.Add("Typ" , base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Typ").ValueEx);
 					callaza_i_htParams.Add("BaseRef" , callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseRef", callaza_l_iMatrixRow - 1).Trim());
 					callaza_i_htParams.Add("BaseEntr" , callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseEntr", callaza_l_iMatrixRow - 1).Trim());
-					callaza_i_htParams.Add("Celkom" , base.CALLAZA_m_ParseDecimal(((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Celkom").ValueEx));
-					callaza_i_htParams.Add("Mena" , ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Mena").ValueEx);
+					callaza_i_htParams.Add("Celkom" , base.CALLAZA_m_ParseDecimal(base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Celkom").ValueEx));
+					callaza_i_htParams.Add("Mena" , base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Mena").ValueEx);
 					callaza_i_htParams.Add("TransId" , callaza_i_sboDBDataSourceFAKT1.GetValue("U_TransId", callaza_l_iMatrixRow - 1).Trim());
-					callaza_i_htParams.Add("Date" , ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim());
+					callaza_i_htParams.Add("Date" , callaza_i_sboDBDataSourceFAKT.GetValue("U_Date", 0).Trim());
 					callaza_i_htParams.Add("ReconNum" , "");
 
 					//priprav priznaky
@@ -2741,7 +2741,7 @@ namespace CALLAZA.BANKA
 			if(callaza_l_iMatrixRow > 0)
 			{
 				//vyber udaje
-				((Matrix)callaza_i_sboMatrix).GetLineData(callaza_l_iMatrixRow);
+				callaza_i_sboMatrix.GetLineData(callaza_l_iMatrixRow);
 
 				//posun na datasource
 				callaza_i_sboDBDataSourceFAKT1.Offset = callaza_l_iMatrixRow - 1;
@@ -2750,11 +2750,11 @@ namespace CALLAZA.BANKA
 				callaza_i_sboDBDataSourceFAKT1.SetValue("U_ReconNum", callaza_l_iMatrixRow - 1 , callaza_i_htParams["ReconNum"].ToString());
 
 				//aktualizovanie matrixu
-				((Matrix)callaza_i_sboMatrix).SetLineData(callaza_l_iMatrixRow);
+				callaza_i_sboMatrix.SetLineData(callaza_l_iMatrixRow);
 
 				// Vyber Ok pre aktualizaciu udajov hlavneho okna
 				base.CALLAZA_m_ModeUpdate();
-				((Item)((Items)((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Items).Item("1")).Click(SAPbouiCOM.BoCellClickType.ct_Regular);
+				base.CALLAZA_p_SboForm.Items.Item("1").Click(SAPbouiCOM.BoCellClickType.ct_Regular);
 			}
 			// The remembered row is cleared on every exit, so a later return cannot act on a row
 			// that no longer applies.
@@ -2772,7 +2772,7 @@ namespace CALLAZA.BANKA
 				try
 				{
 					//aktualizovanie matrixu
-					((Matrix)callaza_i_sboMatrix).GetLineData(callaza_l_iMatrixRow);
+					callaza_i_sboMatrix.GetLineData(callaza_l_iMatrixRow);
 
 					//posun na datasource
 					callaza_i_sboDBDataSourceFAKT1.Offset = callaza_l_iMatrixRow - 1;
@@ -2819,13 +2819,13 @@ namespace CALLAZA.BANKA
 
 						//Otvorenie okna
 						base.CALLAZA_p_CallerForm = this;
-						((Cell)((Cells)((Column)((Columns)callaza_i_sboMatrix.Columns).Item("U_ReconNum")).Cells).Item(callaza_l_iMatrixRow)).Click(BoCellClickType.ct_Linked, 0);
+						callaza_i_sboMatrix.Columns.Item("U_ReconNum").Cells.Item(callaza_l_iMatrixRow).Click(BoCellClickType.ct_Linked, 0);
 					}
 					else
 					{
 						callaza_i_iMatrixRow = 0;
 						callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_CancelInternalReconciliations_01");
-						((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+						CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 					}
 				}
 				catch(Exception ex)
@@ -2846,14 +2846,14 @@ namespace CALLAZA.BANKA
 			if((callaza_l_iMatrixRow > 0) && ((bool)callaza_i_htParams["ResetOK"]))
 			{
 				//vyber udaje
-				((Matrix)callaza_i_sboMatrix).GetLineData(callaza_l_iMatrixRow);
+				callaza_i_sboMatrix.GetLineData(callaza_l_iMatrixRow);
 
 				//posun na datasource
 				callaza_i_sboDBDataSourceFAKT1.Offset = callaza_l_iMatrixRow - 1;
 				string callaza_l_sTransId = callaza_i_sboDBDataSourceFAKT1.GetValue("U_TransId", callaza_l_iMatrixRow - 1).Trim();
 					
 				//vyvolaj mechanizmus stornovania zo SAP COM Journal Entry
-				TorneVoCOM.JournalEntries sboJE = ((TorneVoCOM.JournalEntries)(((TorneVoCOM.Company)CALLAZA_p_AddOn.CALLAZA_p_SboCompany).GetBusinessObject(TorneVoCOM.BoObjectTypes.oJournalEntries)));
+				TorneVoCOM.JournalEntries sboJE = ((TorneVoCOM.JournalEntries)(CALLAZA_p_AddOn.CALLAZA_p_SboCompany.GetBusinessObject(TorneVoCOM.BoObjectTypes.oJournalEntries)));
 				if(sboJE.GetByKey(base.CALLAZA_m_ParseInt(callaza_l_sTransId)))
 				{
 					//datum a komentar storna
@@ -2873,17 +2873,17 @@ namespace CALLAZA.BANKA
 					if(callaza_l_iError == 0)
 					{
 						//Cancel OK => ziskaj docEntry spravy storna a aktualizuj Matrix Udaje
-						((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).GetNewObjectCode(out callaza_l_sBuf);
+						base.CALLAZA_p_SboCompany.GetNewObjectCode(out callaza_l_sBuf);
 						callaza_i_sboDBDataSourceFAKT1.SetValue("U_CDate", callaza_l_iMatrixRow - 1 , callaza_l_sParams[0]);
 						callaza_i_sboDBDataSourceFAKT1.SetValue("U_Comment", callaza_l_iMatrixRow - 1 , callaza_l_sParams[1]);
 						callaza_i_sboDBDataSourceFAKT1.SetValue("U_CTransId", callaza_l_iMatrixRow - 1 , callaza_l_sBuf);
 
 						//aktualizovanie matrixu
-						((Matrix)callaza_i_sboMatrix).SetLineData(callaza_l_iMatrixRow);
+						callaza_i_sboMatrix.SetLineData(callaza_l_iMatrixRow);
 
 						// Vyber Ok pre aktualizaciu udajov hlavneho okna
 						base.CALLAZA_m_ModeUpdate();
-						((Item)((Items)((SAPbouiCOM.Form)base.CALLAZA_p_SboForm).Items).Item("1")).Click(SAPbouiCOM.BoCellClickType.ct_Regular);
+						base.CALLAZA_p_SboForm.Items.Item("1").Click(SAPbouiCOM.BoCellClickType.ct_Regular);
 
 						//nastav datumy stornovacieho zapisu
 						if((callaza_l_sDateSet != "Y") && (sboJE.GetByKey(base.CALLAZA_m_ParseInt(callaza_l_sBuf))))
@@ -2893,15 +2893,15 @@ namespace CALLAZA.BANKA
 							int callaza_l_iUpdError = sboJE.Update();
 							if(callaza_l_iUpdError != 0)
 							{
-								((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).GetLastError(out callaza_l_iUpdError, out callaza_i_sErrMsg);
-								((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+								base.CALLAZA_p_SboCompany.GetLastError(out callaza_l_iUpdError, out callaza_i_sErrMsg);
+								CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 							}
 						}
 					}
 					else
 					{
-						((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).GetLastError(out callaza_l_iError, out callaza_i_sErrMsg);
-						((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+						base.CALLAZA_p_SboCompany.GetLastError(out callaza_l_iError, out callaza_i_sErrMsg);
+						CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 					}
 
 				}
@@ -2909,7 +2909,7 @@ namespace CALLAZA.BANKA
 				{
 					//chyba: uctovny zapis nebol najdeny
 					callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ReturnFromCancelInternalReconciliations_01");
-					((SAPbouiCOM.Application)CALLAZA_p_AddOn.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg,1, "", "", "");
+					CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg,1, "", "", "");
 				}
 			}
 			callaza_i_iMatrixRow = 0;
@@ -2927,7 +2927,7 @@ namespace CALLAZA.BANKA
 			}
 			catch(Exception ex)
 			{
-				((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
+				base.CALLAZA_p_SboApplication.MessageBox(base.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + ex.Message ,1, "", "", "");
 			}
 		}
 
@@ -3006,7 +3006,7 @@ namespace CALLAZA.BANKA
 				callaza_l_htJEParams.Add("Minus" , 1);
 
 				//zisti ucet faktoringu faktora
-				callaza_l_sCC = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_CardCode", 0).Trim();
+				callaza_l_sCC = callaza_i_sboDBDataSourceFAKT.GetValue("U_CardCode", 0).Trim();
 				callaza_l_sSQL = callaza_i_sSelectFaktorAccount.Replace( "callaza_parameter1", CALLAZA_m_SqlValue(callaza_l_sCC));
 				callaza_l_sAcctMD = CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQL);
 				if(callaza_l_sAcctMD == "")
@@ -3048,8 +3048,8 @@ namespace CALLAZA.BANKA
 						callaza_l_sRefDocNum = callaza_i_sboDBDataSourceFAKT1.GetValue("U_BaseRef", i).Trim();
 						// The customer and the total come from the header user datasources, not
 						// from the line, so every line of one save posts the same S_Celkom amount.
-						callaza_l_sOdberCC = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_CC").ValueEx.ToString();
-						callaza_l_dCelkom = base.CALLAZA_m_ParseDecimal(((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Celkom").ValueEx.ToString());
+						callaza_l_sOdberCC = base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_CC").ValueEx.ToString();
+						callaza_l_dCelkom = base.CALLAZA_m_ParseDecimal(base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Celkom").ValueEx.ToString());
 						
 						// tabulka dokladu podla typu
 						switch(callaza_l_sBaseType)
@@ -3124,14 +3124,14 @@ namespace CALLAZA.BANKA
 						}
 						else
 						{
-							callaza_l_htJEParams["RefDate"] = ((DBDataSource)callaza_i_sboDBDataSourceFAKT).GetValue("U_Date", 0).Trim();
+							callaza_l_htJEParams["RefDate"] = callaza_i_sboDBDataSourceFAKT.GetValue("U_Date", 0).Trim();
 							callaza_l_htJEParams["TaxDate"] = callaza_l_htJEParams["RefDate"];
 							callaza_l_htJEParams["DueDate"] = callaza_l_htJEParams["RefDate"];
 							callaza_l_htJEParams["VatDate"] = callaza_l_htJEParams["RefDate"];
 						}
 
 						//naplnenie hashtable-u a zavolanie vytvorenia Journal Entry
-						callaza_l_sBuf = ((UserDataSources)((DataSource)base.CALLAZA_p_SboForm.DataSources).UserDataSources).Item("S_Mena").ValueEx.ToString();
+						callaza_l_sBuf = base.CALLAZA_p_SboForm.DataSources.UserDataSources.Item("S_Mena").ValueEx.ToString();
 						callaza_l_htJEParams["OdberCC"] = callaza_l_sOdberCC;
 						callaza_l_htJEParams["PostupAcctDAL"] = callaza_l_sFaktorFPPAcct;
 						callaza_l_htJEParams["OdpisAcctMD"] = callaza_l_sFaktorFOPAcct;
@@ -3206,7 +3206,7 @@ namespace CALLAZA.BANKA
 				int callaza_l_iMultip = CALLAZA_m_ParseInt(callaza_a_htParams["Minus"].ToString());
 
 				//zakladanie hlaviciek
-				TorneVoCOM.JournalEntries sbojeFAKT = ((TorneVoCOM.JournalEntries)(((TorneVoCOM.Company)CALLAZA_p_AddOn.CALLAZA_p_SboCompany).GetBusinessObject(TorneVoCOM.BoObjectTypes.oJournalEntries)));
+				TorneVoCOM.JournalEntries sbojeFAKT = ((TorneVoCOM.JournalEntries)(CALLAZA_p_AddOn.CALLAZA_p_SboCompany.GetBusinessObject(TorneVoCOM.BoObjectTypes.oJournalEntries)));
 				sbojeFAKT.ReferenceDate = CALLAZA_p_Bussiness.CALLAZA_m_ConvertDateSqlToDateTime(callaza_a_htParams["RefDate"].ToString());
 				sbojeFAKT.TaxDate = CALLAZA_p_Bussiness.CALLAZA_m_ConvertDateSqlToDateTime(callaza_a_htParams["TaxDate"].ToString());
 				sbojeFAKT.DueDate = CALLAZA_p_Bussiness.CALLAZA_m_ConvertDateSqlToDateTime(callaza_a_htParams["DueDate"].ToString());
@@ -3303,12 +3303,12 @@ namespace CALLAZA.BANKA
 			    i = sbojeFAKT.Add();
 				if(i == 0)
 				{
-					((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).GetNewObjectCode(out callaza_a_sTransId);
+					base.CALLAZA_p_SboCompany.GetNewObjectCode(out callaza_a_sTransId);
 					callaza_l_bResult = true;
 				}
 				else
 				{
-					((TorneVoCOM.Company)base.CALLAZA_p_SboCompany).GetLastError(out i, out callaza_a_sErrMessage);
+					base.CALLAZA_p_SboCompany.GetLastError(out i, out callaza_a_sErrMessage);
 				}
 			}
             catch(System.Exception ex)
