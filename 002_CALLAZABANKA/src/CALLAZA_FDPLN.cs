@@ -994,7 +994,7 @@ namespace CALLAZA.BANKA
                 string callaza_sSelectCurrType = this.callaza_i_sSelectCurrType.Replace("callaza_parameter1", this.callaza_i_sStrOut);
                 callaza_sSelectCurrType = callaza_sSelectCurrType.Replace("callaza_parameter2", this.callaza_i_htStr["BankCode"].ToString());
 
-                string _sCurrType = (string)this.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_sSelectCurrType);
+                string _sCurrType = this.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_sSelectCurrType);
                 this.callaza_i_htStr.Add("CurrType", _sCurrType);
 
                 this.callaza_i_bZahrMet = _sCurrType == "Z";
