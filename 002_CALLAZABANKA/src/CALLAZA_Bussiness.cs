@@ -91,7 +91,6 @@ namespace CALLAZA.BANKA
 		private string callaza_i_sSelectXXFSOUD					= "";
 		// SQL - end.
 
-		//PAB-49 - zmeny v 9131
 		private System.Threading.Thread callaza_i_tFHIVThread;
 		private int callaza_i_iFHIVCount = 0;
 		private int callaza_i_iFHIVCounter = 0;
@@ -280,7 +279,7 @@ namespace CALLAZA.BANKA
 				{
 					// The admin info is read from the company service on every call that reaches
 					// this point; nothing is cached.
-					TorneVoCOM.AdminInfo        callaza_l_clsAdminInfo		 = ((TorneVoCOM.ICompany)this.CALLAZA_p_SboCompany).GetCompanyService().GetAdminInfo();
+					TorneVoCOM.AdminInfo        callaza_l_clsAdminInfo		 = this.CALLAZA_p_SboCompany.GetCompanyService().GetAdminInfo();
 					TorneVoCOM.BoYesNoEnum      callaza_l_iDisplayCurrencyontheRight;
 
 					switch(callaza_a_sCode)
@@ -312,13 +311,13 @@ namespace CALLAZA.BANKA
 							break;
 					}
 				}
-				catch(Exception callaza_a_err)
+				catch(Exception callaza_l_oExc)
 				{
 					// The value is cleared before the rethrow, but callers only see it through ref
 					// if they catch the exception.
 					callaza_a_sValue = "";
 					callaza_l_bVsetkoOK = false;
-					throw callaza_a_err;
+					throw callaza_l_oExc;
 				}
 			}
 
@@ -487,9 +486,9 @@ namespace CALLAZA.BANKA
 				}
 
 			}
-			catch(Exception callaza_a_err)
+			catch(Exception callaza_l_oExc)
 			{
-				throw callaza_a_err;
+				throw callaza_l_oExc;
 			}
 			// The country code is returned and the three lines go out through the out parameters.
 			// They start as empty strings, so callers never get null lines.
@@ -516,9 +515,9 @@ namespace CALLAZA.BANKA
 					CALLAZA_m_ExecSQLCommand(callaza_l_sXSQL);
 				}
 			}
-			catch(Exception callaza_a_err)
+			catch(Exception callaza_l_oExc)
 			{
-				throw callaza_a_err;
+				throw callaza_l_oExc;
 			}
 		}
 
@@ -570,9 +569,9 @@ namespace CALLAZA.BANKA
 				CALLAZA_p_AddOn.CALLAZA_p_SboApplication.Forms.GetFormByTypeAndCount(callaza_l_iActionCommandBasic, callaza_l_iMaxFormCount).Items.Item("1").Click(SAPbouiCOM.BoCellClickType.ct_Regular);
 				
 			}
-			catch(Exception callaza_a_err)
+			catch(Exception callaza_l_oExc)
 			{
-				throw callaza_a_err;
+				throw callaza_l_oExc;
 			}
 		}
 
