@@ -316,7 +316,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             return l_sAccount;
         }
@@ -336,7 +336,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             return l_sBank;
         }
@@ -376,7 +376,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             finally
             {
@@ -474,7 +474,7 @@ namespace CALLAZA.BANKA
                 // Any exception counts as an invalid symbol, so callers never proceed on an
                 // unchecked value.
                 l_bIsValid = false;
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             return l_bIsValid;
         }
@@ -538,7 +538,7 @@ namespace CALLAZA.BANKA
             catch (Exception callaza_l_oExc)
             {
                 callaza_l_bIsValid = false;
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             return callaza_l_bIsValid;
         }
@@ -577,7 +577,7 @@ namespace CALLAZA.BANKA
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
 
             // An empty result, whether from no data, an unregistered submodule or an exception,
@@ -585,7 +585,7 @@ namespace CALLAZA.BANKA
             if (l_sSubModul == "")
             {
                 callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_GetSubModulFromPayMethCod_01");
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
             }
             return l_sSubModul;
         }
@@ -609,7 +609,7 @@ namespace CALLAZA.BANKA
                 {
                     callaza_l_bPokracuji = false;
                     callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_CreateFileToBank_05");
-                    ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
+                    base.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                 }
 
                 if (callaza_l_bPokracuji)
@@ -779,7 +779,7 @@ namespace CALLAZA.BANKA
                         default:
                             callaza_l_bPokracuji = false;
                             callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_CreateFileToBank_01");
-                            ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
+                            base.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                             break;
                     }
                 }
@@ -835,12 +835,12 @@ namespace CALLAZA.BANKA
                                 break;
                         }
                     }
-                    ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_sMsg + callaza_i_sErrMsg, 1, "OK", "", "");
+                    base.CALLAZA_p_SboApplication.MessageBox(callaza_l_sMsg + callaza_i_sErrMsg, 1, "OK", "", "");
                 }
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
             return callaza_l_bIsValid;
         }
@@ -857,12 +857,12 @@ namespace CALLAZA.BANKA
                     callaza_l_bIsValid = true;
                     callaza_i_sErrMsg = CALLAZA.Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_CreateDraft_01");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", callaza_a_sSeries);
-                    ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
+                    base.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                 }
             }
             catch (Exception callaza_l_oExc)
             {
-                ((SAPbouiCOM.Application)base.CALLAZA_p_SboApplication).MessageBox(callaza_l_oExc.Message, 1, "", "", "");
+                base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oExc.Message, 1, "", "", "");
             }
 
             return callaza_l_bIsValid;
