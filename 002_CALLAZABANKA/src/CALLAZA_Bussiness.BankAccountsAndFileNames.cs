@@ -124,15 +124,15 @@ namespace CALLAZA.BANKA
                         }
 
                         #region Doplñ OUD úèty do SAP
-                        var callaza_p_OUDs = result.CALLAZA_p_ResultTable.Select("OUD<>''");
-                        if (callaza_p_OUDs.Length > 0)
+                        var callaza_l_adrOUDs = result.CALLAZA_p_ResultTable.Select("OUD<>''");
+                        if (callaza_l_adrOUDs.Length > 0)
                         {
                             if (m_VerifyBankSK8180(out callaza_i_sErrMsg))
                             {
-                                foreach (var callaza_l_cc in callaza_p_OUDs.AsEnumerable().Select(row => row["CardCode"]).Distinct())
+                                foreach (var callaza_l_cc in callaza_l_adrOUDs.AsEnumerable().Select(row => row["CardCode"]).Distinct())
                                 {
-                                    callaza_p_OUDs = result.CALLAZA_p_ResultTable.Select("CardCode='" + callaza_l_cc.ToString() + "'");
-                                    m_DoplnOUD(callaza_p_OUDs[0]["CardCode"].ToString(), callaza_p_OUDs[0]["OUD"].ToString(), ref callaza_l_iRowsUD, out callaza_i_sErrMsg);
+                                    callaza_l_adrOUDs = result.CALLAZA_p_ResultTable.Select("CardCode='" + callaza_l_cc.ToString() + "'");
+                                    m_DoplnOUD(callaza_l_adrOUDs[0]["CardCode"].ToString(), callaza_l_adrOUDs[0]["OUD"].ToString(), ref callaza_l_iRowsUD, out callaza_i_sErrMsg);
                                 }
                             }
                             else
@@ -211,7 +211,7 @@ namespace CALLAZA.BANKA
 
         private string CALLAZA_m_SetPath(string callaza_a_sFile, string callaza_a_sFTOutput)
         {
-            string functionReturnValue = null;
+            string callaza_l_sReturn = null;
 
             try
             {
@@ -282,14 +282,14 @@ namespace CALLAZA.BANKA
                     }
                     callaza_l_sFileName = callaza_a_sFile + "000" + callaza_l_sExt;
                 }
-                functionReturnValue = callaza_l_sFileName;
+                callaza_l_sReturn = callaza_l_sFileName;
 
             }
             catch (System.Exception)
             {
                 throw;
             }
-            return functionReturnValue;
+            return callaza_l_sReturn;
         }
 
         public bool m_DoplnOUD(string a_sCardCode, string a_sIBAN, ref int a_iInsert, out string a_sErrMsg)
@@ -320,18 +320,18 @@ namespace CALLAZA.BANKA
                 else
                 {
                     var callaza_l_oBP = (BusinessPartners)CALLAZA_p_SboCompany.GetBusinessObject(BoObjectTypes.oBusinessPartners);
-                    if ((((BusinessPartners)callaza_l_oBP).GetByKey(a_sCardCode)))
+                    if ((callaza_l_oBP.GetByKey(a_sCardCode)))
                     {
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.Add();
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.BankCode = "8180";
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.Country = "SK";
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.BICSwiftCode = "SPSRSKBAXXX";
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.AccountNo = a_sIBAN;
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.IBAN = a_sIBAN;
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_DOV").Value = System.DateTime.Now;
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_OVER").Value = "Y";
-                        ((BusinessPartners)callaza_l_oBP).BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_TYPU").Value = "OUD";
-                        int callaza_l_iRet = ((BusinessPartners)callaza_l_oBP).Update();
+                        callaza_l_oBP.BPBankAccounts.Add();
+                        callaza_l_oBP.BPBankAccounts.BankCode = "8180";
+                        callaza_l_oBP.BPBankAccounts.Country = "SK";
+                        callaza_l_oBP.BPBankAccounts.BICSwiftCode = "SPSRSKBAXXX";
+                        callaza_l_oBP.BPBankAccounts.AccountNo = a_sIBAN;
+                        callaza_l_oBP.BPBankAccounts.IBAN = a_sIBAN;
+                        callaza_l_oBP.BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_DOV").Value = System.DateTime.Now;
+                        callaza_l_oBP.BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_OVER").Value = "Y";
+                        callaza_l_oBP.BPBankAccounts.UserFields.Fields.Item("U_CALLAZA_TYPU").Value = "OUD";
+                        int callaza_l_iRet = callaza_l_oBP.Update();
                         if (callaza_l_iRet == 0)
                         {
                             a_iInsert = a_iInsert + 1;
@@ -480,7 +480,7 @@ namespace CALLAZA.BANKA
 
         private string CALLAZA_m_GetPrefixOnlyFromAccount(string callaza_a_sPrefixAndAccount)
         {
-            string functionReturnValue = "";
+            string callaza_l_sReturn = "";
 
             try
             {
@@ -489,26 +489,26 @@ namespace CALLAZA.BANKA
 
                 if (callaza_l_iPosi > 0)
                 {
-                    functionReturnValue = callaza_a_sPrefixAndAccount.Substring(0, callaza_l_iPosi);
+                    callaza_l_sReturn = callaza_a_sPrefixAndAccount.Substring(0, callaza_l_iPosi);
                 }
                 else
                 {
-                    functionReturnValue = "";
+                    callaza_l_sReturn = "";
                 }
 
-                functionReturnValue = functionReturnValue.Trim();
+                callaza_l_sReturn = callaza_l_sReturn.Trim();
             }
             catch (Exception err)
             {
                 CALLAZA_p_SboApplication.MessageBox(err.Message);
             }
-            return functionReturnValue;
+            return callaza_l_sReturn;
         }
 
         private string CALLAZA_m_GetAccountOnlyFromAccount(string callaza_a_sPrefixAndAccount)
         {
 
-            string functionReturnValue = "";
+            string callaza_l_sReturn = "";
 
             try
             {
@@ -517,20 +517,20 @@ namespace CALLAZA.BANKA
 
                 if (callaza_l_iPosi > -1)
                 {
-                    functionReturnValue = callaza_a_sPrefixAndAccount.Substring(callaza_l_iPosi + 1);
+                    callaza_l_sReturn = callaza_a_sPrefixAndAccount.Substring(callaza_l_iPosi + 1);
                 }
                 else
                 {
-                    functionReturnValue = callaza_a_sPrefixAndAccount;
+                    callaza_l_sReturn = callaza_a_sPrefixAndAccount;
                 }
 
-                functionReturnValue = functionReturnValue.Trim();
+                callaza_l_sReturn = callaza_l_sReturn.Trim();
             }
             catch (Exception err)
             {
                 CALLAZA_p_SboApplication.MessageBox(err.Message);
             }
-            return functionReturnValue;
+            return callaza_l_sReturn;
         }
 
         private Hashtable CALLAZA_m_GetMyBankInfo(string callaza_a_sPayMethCod, bool a_bSpecial)
@@ -758,39 +758,39 @@ namespace CALLAZA.BANKA
         private bool CALLAZA_m_IsFileExisting(string callaza_a_sFullPath, string callaza_a_sExt)
         {
 
-            bool functionReturnValue = false;
+            bool callaza_l_bReturn = false;
 
             try
             {
-                functionReturnValue = File.Exists(callaza_a_sFullPath + callaza_a_sExt);
+                callaza_l_bReturn = File.Exists(callaza_a_sFullPath + callaza_a_sExt);
             }
             catch
             {
             }
-            return functionReturnValue;
+            return callaza_l_bReturn;
         }
 
 
         private string CALLAZA_m_GetNextFileName(string callaza_a_sFileName, int callaza_a_iLength)
         {
-            string functionReturnValue = "";
+            string callaza_l_sReturn = "";
 
             try
             {
                 int callaza_l_iNextInd = CALLAZA_m_ParseInt(callaza_a_sFileName.Substring(callaza_a_sFileName.Length - callaza_a_iLength)) + 1;
-                functionReturnValue = callaza_a_sFileName.Substring(0, callaza_a_sFileName.Length - callaza_a_iLength) + callaza_l_iNextInd.ToString().PadLeft(callaza_a_iLength, '0');
+                callaza_l_sReturn = callaza_a_sFileName.Substring(0, callaza_a_sFileName.Length - callaza_a_iLength) + callaza_l_iNextInd.ToString().PadLeft(callaza_a_iLength, '0');
             }
             catch
             {
             }
 
-            return functionReturnValue;
+            return callaza_l_sReturn;
 
         }
 
         private bool CALLAZA_m_OverWriteFile(string callaza_a_sPathOut, string callaza_a_sFileName, string callaza_a_sExt, string callaza_a_sSeries)
         {
-            bool functionReturnValue = false;
+            bool callaza_l_bReturn = false;
 
             try
             {
@@ -810,19 +810,19 @@ namespace CALLAZA.BANKA
                     else
                     {
                         System.IO.File.Delete(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt);
-                        functionReturnValue = true;
+                        callaza_l_bReturn = true;
                     }
                 }
                 else
                 {
-                    functionReturnValue = true;
+                    callaza_l_bReturn = true;
                 }
             }
             catch (Exception err)
             {
                 CALLAZA_p_SboApplication.MessageBox(err.Message);
             }
-            return functionReturnValue;
+            return callaza_l_bReturn;
         }
 
         #endregion
