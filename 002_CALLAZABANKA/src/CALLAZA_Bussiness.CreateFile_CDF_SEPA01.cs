@@ -27,7 +27,7 @@ namespace CALLAZA.BANKA
         {
             bool bRes = false;
             callaza_a_sOutputFile = "";
-            StreamWriter file_name = null;
+            StreamWriter swFile = null;
 
             string sSql;
             string sVal;
@@ -52,7 +52,6 @@ namespace CALLAZA.BANKA
             iCounter = 0;
 
             string sErr;
-            DataTable rec_TMP = new DataTable();
             DataTable rec = new DataTable();
 
             try
@@ -84,7 +83,7 @@ namespace CALLAZA.BANKA
                 {
                     sErr = rec.Rows[0][0].ToString();
                     this.callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", sErr);
-                    this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "" + Environment.NewLine + "");
+                    this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", Environment.NewLine);
                     CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
                     return bRes;
                 }
@@ -100,7 +99,7 @@ namespace CALLAZA.BANKA
 
                 // The file is opened with ASCII encoding, so any non-ASCII character in names or
                 // notes is written as '?'.
-                file_name = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
+                swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt, false, Encoding.ASCII);
                 callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
                 callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, false);
 
@@ -231,10 +230,10 @@ namespace CALLAZA.BANKA
                     sVal = "";
                     sFileData += sQuote + sVal + sQuote;
 
-                    file_name.WriteLine(sFileData);
+                    swFile.WriteLine(sFileData);
                 }
-                file_name.Flush();
-                file_name.Close();
+                swFile.Flush();
+                swFile.Close();
 
                 // The file is marked read-only only after it is fully flushed and closed. A failed
                 // run never leaves a read-only partial file, because the catch deletes it first.
@@ -246,11 +245,11 @@ namespace CALLAZA.BANKA
                 // On failure, the partly written file is closed and deleted and the batch record
                 // for this series is removed. Each cleanup step swallows its own errors so that
                 // the message box still appears.
-                if (file_name != null)
+                if (swFile != null)
                 {
                     try
                     {
-                        file_name.Close();
+                        swFile.Close();
                         callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
                         File.Delete(callaza_a_sOutputFile);
                     }
@@ -299,11 +298,11 @@ namespace CALLAZA.BANKA
         {
             bool bRes = false;
             callaza_a_sOutputFile = "";
-            XmlTextWriter file_name = null;
+            XmlTextWriter xtwFile = null;
 
 
-            DataTable recBaeGroups = null;
-            DataTable recBaeGroups_NoBan = null;
+            DataTable dtDueDateGroups = null;
+            DataTable dtPayments = null;
             string sSql;
             string sVal;
             string sFileNum;
@@ -335,7 +334,7 @@ namespace CALLAZA.BANKA
             string sSepaAddressAdrLine3;
             string sSepaAddressCtry;
             string sSepaDateTime;
-            string sFileName;
+            string sIdPrefix;
 
             string sErr;
 
@@ -358,11 +357,11 @@ namespace CALLAZA.BANKA
                 sSql = sSql.Replace("callaza_parameter(Grouped)", callaza_a_bGroupPayments ? "1" : "0");
                 // Three queries are run before the ERR check. Only the payment rows are checked
                 // for the ERR shape, and the group list and the control sum are taken as returned.
-                recBaeGroups_NoBan = CALLAZA_m_GetDataTable(sSql);
+                dtPayments = CALLAZA_m_GetDataTable(sSql);
 
                 sSql = callaza_i_sSelectSepa_01;
                 sSql = sSql.Replace("callaza_parameter(Series)", (callaza_a_sSeries ?? "").Replace("'", "''"));
-                recBaeGroups = CALLAZA_m_GetDataTable(sSql);
+                dtDueDateGroups = CALLAZA_m_GetDataTable(sSql);
 
                 sSql = callaza_i_sSelectSepa_02;
                 sSql = sSql.Replace("callaza_parameter(Series)", (callaza_a_sSeries ?? "").Replace("'", "''"));
@@ -371,14 +370,14 @@ namespace CALLAZA.BANKA
                 // with the transactions.
                 callaza_l_dCtrlSum = CALLAZA_m_ParseDecimal(CALLAZA_m_GetFirstValueFromRecord(sSql));
 
-                if (recBaeGroups_NoBan != null
-                    && recBaeGroups_NoBan.Rows.Count == 1
-                    && recBaeGroups_NoBan.Columns.Count == 1
-                    && recBaeGroups_NoBan.Columns[0].ColumnName == "ERR")
+                if (dtPayments != null
+                    && dtPayments.Rows.Count == 1
+                    && dtPayments.Columns.Count == 1
+                    && dtPayments.Columns[0].ColumnName == "ERR")
                 {
-                    sErr = recBaeGroups_NoBan.Rows[0][0].ToString();
+                    sErr = dtPayments.Rows[0][0].ToString();
                     this.callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(this.callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", sErr);
-                    this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", "" + Environment.NewLine + "");
+                    this.callaza_i_sErrMsg = this.callaza_i_sErrMsg.Replace("%par1%", Environment.NewLine);
                     CALLAZA_p_SboApplication.MessageBox(this.callaza_i_sErrMsg, 1, "OK", "", "");
                     return bRes;
                 }
@@ -410,7 +409,7 @@ namespace CALLAZA.BANKA
                 // The timestamp plus the file number prefixes every generated identifier: MsgId
                 // "MS-…", PmtInfId "PM-…-n" and InstrId "IN-…-n-m". For example, group 2 and
                 // payment 3 give InstrId "IN-20240101-120000-0005-2-3".
-                sFileName = DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + sFileNum;
+                sIdPrefix = DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + sFileNum;
 
                 xmlDoc = new XmlDocument();
                 sNodeData = "<?xml version='1.0' encoding='UTF-8'?>";
@@ -424,10 +423,10 @@ namespace CALLAZA.BANKA
 
                 docGroupArea = xmlDoc.CreateDocumentFragment();
                 sNodeData = "<GrpHdr>";
-                sNodeData = sNodeData + "<MsgId>" + "MS-" + sFileName + "-" + _sAddonVersionNum + "N" + "</MsgId>";
+                sNodeData = sNodeData + "<MsgId>" + "MS-" + sIdPrefix + "-" + _sAddonVersionNum + "N" + "</MsgId>";
                 sNodeData = sNodeData + "<CreDtTm>" + sSepaDateTime + "</CreDtTm>";
                 // NbOfTxs counts every payment row in the batch, across all due-date groups.
-                sNodeData = sNodeData + "<NbOfTxs>" + recBaeGroups_NoBan.Rows.Count.ToString() + "</NbOfTxs>";
+                sNodeData = sNodeData + "<NbOfTxs>" + dtPayments.Rows.Count.ToString() + "</NbOfTxs>";
                 sNodeData = sNodeData + "<CtrlSum>" + CALLAZA_m_TransformNumberToString(callaza_l_dCtrlSum, 2) + "</CtrlSum>";
                 //'/rg-debtor
                 sNodeData += "<InitgPty>";
@@ -466,7 +465,7 @@ namespace CALLAZA.BANKA
 
                 docGroupAreaData = "";
 
-                foreach (DataRow callaza_l_drGroup in recBaeGroups.Rows)
+                foreach (DataRow callaza_l_drGroup in dtDueDateGroups.Rows)
                 {
                     docBankTranceInfoData = "";
                     iPaymCounter = 0;
@@ -478,7 +477,7 @@ namespace CALLAZA.BANKA
                     callaza_l_sDueDate = sVal;
 
                     // '/rg CdtTrfTxInf
-                    foreach (DataRow callaza_l_drPayment in recBaeGroups_NoBan.Select($"DueDate='{sVal}'"))
+                    foreach (DataRow callaza_l_drPayment in dtPayments.Select($"DueDate='{sVal}'"))
                     {
                         iPaymCounter = iPaymCounter + 1;
 
@@ -489,7 +488,7 @@ namespace CALLAZA.BANKA
                         sNodeData = "<CdtTrfTxInf>";
                         //'/rg payment ID
                         sNodeData += "<PmtId>";
-                        sVal = "IN-" + sFileName + "-" + iCounter.ToString() + "-" + iPaymCounter.ToString();
+                        sVal = "IN-" + sIdPrefix + "-" + iCounter.ToString() + "-" + iPaymCounter.ToString();
                         sNodeData = sNodeData + "<InstrId>" + sVal + "</InstrId>";
                         sVal = "";
                         if (callaza_l_drPayment["Avizo"].ToString() != "")
@@ -583,7 +582,7 @@ namespace CALLAZA.BANKA
                     //'/rg CdtTrfTxInf end
 
                     sNodeData = "<PmtInf>";
-                    sVal = "PM-" + sFileName + "-" + iCounter.ToString();
+                    sVal = "PM-" + sIdPrefix + "-" + iCounter.ToString();
                     sNodeData = sNodeData + "<PmtInfId>" + sVal + "</PmtInfId>";
                     //'/rg Payment Method TRF->wire, Transfer; DD->Direct Debit, CHK->Check;
                     sNodeData += "<PmtMtd>TRF</PmtMtd>";
@@ -676,12 +675,12 @@ namespace CALLAZA.BANKA
 
                 // The output file is created only after the whole document has been built, so
                 // errors while building leave nothing on disk.
-                file_name = new XmlTextWriter(callaza_a_sOutputFile, Encoding.UTF8);
-                file_name.Formatting = Formatting.Indented;
-                xmlDoc.WriteContentTo(file_name);
+                xtwFile = new XmlTextWriter(callaza_a_sOutputFile, Encoding.UTF8);
+                xtwFile.Formatting = Formatting.Indented;
+                xmlDoc.WriteContentTo(xtwFile);
 
-                file_name.Flush();
-                file_name.Close();
+                xtwFile.Flush();
+                xtwFile.Close();
                 // The file is set to read-only only after the writer is closed.
                 File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
                 bRes = true;
@@ -690,11 +689,11 @@ namespace CALLAZA.BANKA
             {
                 // The cleanup matches the delimited format: the file is deleted if the writer was
                 // opened, the batch record is deleted for the series, and the message is shown.
-                if (file_name != null)
+                if (xtwFile != null)
                 {
                     try
                     {
-                        file_name.Close();
+                        xtwFile.Close();
                         callaza_a_sOutputFile = callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
                         File.Delete(callaza_a_sOutputFile);
                     }
@@ -724,8 +723,8 @@ namespace CALLAZA.BANKA
             {
                 // Both data tables are released on every path, including the early ERR and
                 // file-name returns.
-                CALLAZA_m_ReleaseDataTable(recBaeGroups_NoBan);
-                CALLAZA_m_ReleaseDataTable(recBaeGroups);
+                CALLAZA_m_ReleaseDataTable(dtPayments);
+                CALLAZA_m_ReleaseDataTable(dtDueDateGroups);
             }
 
             return bRes;
