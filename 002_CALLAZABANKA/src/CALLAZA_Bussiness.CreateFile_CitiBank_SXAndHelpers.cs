@@ -71,7 +71,7 @@ namespace CALLAZA.BANKA
             // Number of payment instruction
             int _iNumOfSepaIns;
             // Number of SEPA group
-            string _sNumOfSepaGroup, _sBankCode;
+            string _sNumOfSepaGroup, _sText;
             decimal _dDocTotal;
             ArrayList _alZlozenka = new ArrayList();
             Hashtable _htBankInfo;
@@ -80,7 +80,7 @@ namespace CALLAZA.BANKA
             string _sCurCode, _sChargeBearer;
             string _sDbtrName;
             string _sDbtrAddr1, _sDbtrAddr2, _sCountry;
-            string _sPmtInfId, _sBatchMsgId, _sDateTime;
+            string _sPmtInfId, _sPmtInfXml, _sDateTime;
             string _sDateBatch, _sBatchNum, _sDate2;
             bool _bIsCharges;
             string _sXMLElem, _sPayments, _sSepaPayment;
@@ -222,7 +222,7 @@ namespace CALLAZA.BANKA
                 xfBatchReq.InnerXml = _sXMLElem;
 
                 xfBatchPayments = oXmlDoc.CreateDocumentFragment();
-                _sBatchMsgId = "";
+                _sPmtInfXml = "";
                 //---------------- PLATOBNE INSTRUKCIE
                 foreach (DataRow drSepaInstruction in _dtSepaPayments.Rows)
                 {
@@ -331,17 +331,17 @@ namespace CALLAZA.BANKA
                         // <PstlAdr> - Postal Address
                         _sSepaPayment += "<PstlAdr>";
                         _sSepaPayment += "<Ctry>" + _htBPInfo["countrycode"].ToString() + "</Ctry>";
-                        _sBankCode = _htBPInfo["street"].ToString();
+                        _sText = _htBPInfo["street"].ToString();
                         // Street and city are added as AdrLine only when they are not empty. Ctry
                         // is always written.
-                        if (_sBankCode != "")
+                        if (_sText != "")
                         {
-                            _sSepaPayment += "<AdrLine>" + _sBankCode + "</AdrLine>";
+                            _sSepaPayment += "<AdrLine>" + _sText + "</AdrLine>";
                         }
-                        _sBankCode = _htBPInfo["city"].ToString();
-                        if (_sBankCode != "")
+                        _sText = _htBPInfo["city"].ToString();
+                        if (_sText != "")
                         {
-                            _sSepaPayment += "<AdrLine>" + _sBankCode + "</AdrLine>";
+                            _sSepaPayment += "<AdrLine>" + _sText + "</AdrLine>";
                         }
                         _sSepaPayment += "</PstlAdr>";
 
@@ -385,8 +385,8 @@ namespace CALLAZA.BANKA
                             {
                                 if (_alZlozenka[i].ToString() != "")
                                 {
-                                    _sBankCode = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(_alZlozenka[i].ToString()), "", false);
-                                    _sSepaPayment += "<Ustrd>" + _sBankCode + "</Ustrd>";
+                                    _sText = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(_alZlozenka[i].ToString()), "", false);
+                                    _sSepaPayment += "<Ustrd>" + _sText + "</Ustrd>";
                                 }
                             }
                             _sSepaPayment += "</RmtInf>";
@@ -397,31 +397,31 @@ namespace CALLAZA.BANKA
                             // Without advice lines, the note (if any) is followed by an /EMCV/
                             // line and an /EMCS/ line. These are always present even when empty,
                             // e.g. "/EMCS/".
-                            _sBankCode = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(drPayment["Pozn"].ToString()), "", false);
-                            if (_sBankCode != "")
+                            _sText = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(drPayment["Pozn"].ToString()), "", false);
+                            if (_sText != "")
                             {
-                                _sSepaPayment += "<Ustrd>" + _sBankCode + "</Ustrd>";
+                                _sSepaPayment += "<Ustrd>" + _sText + "</Ustrd>";
                             }
                             if (drPayment["Avizo"].ToString() != "")
                             {
                                 // Same 10-character padding and cut as in the EndToEndId, so both
                                 // places carry the same symbol.
-                                _sBankCode = "/EMCV/" + drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
+                                _sText = "/EMCV/" + drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10);
                             }
                             else
                             {
-                                _sBankCode = "/EMCV/" + drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                                _sText = "/EMCV/" + drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
                             }
-                            _sSepaPayment += "<Ustrd>" + _sBankCode + "</Ustrd>";
+                            _sSepaPayment += "<Ustrd>" + _sText + "</Ustrd>";
                             if (drPayment["SpecSym"].ToString().Trim() != "")
                             {
-                                _sBankCode = "/EMCS/" + drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+                                _sText = "/EMCS/" + drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
                             }
                             else
                             {
-                                _sBankCode = "/EMCS/";
+                                _sText = "/EMCS/";
                             }
-                            _sSepaPayment += "<Ustrd>" + _sBankCode + "</Ustrd>";
+                            _sSepaPayment += "<Ustrd>" + _sText + "</Ustrd>";
                             _sSepaPayment += "</RmtInf>";
                         }
                         _sSepaPayment += "</CdtTrfTxInf>";
@@ -503,13 +503,13 @@ namespace CALLAZA.BANKA
 
                     _sXMLElem += "</PmtInf>";
                     #endregion
-                    _sBatchMsgId += _sXMLElem;
+                    _sPmtInfXml += _sXMLElem;
                 }
                 #endregion
 
                 // The payment blocks are parsed once as a whole. An empty string, when there are
                 // no due dates, yields a file with only GrpHdr.
-                xfBatchPayments.InnerXml = _sBatchMsgId;
+                xfBatchPayments.InnerXml = _sPmtInfXml;
 
                 _sXMLElem = "<CstmrCdtTrfInitn>";
                 _sXMLElem += xfBatchReq.InnerXml;
@@ -943,9 +943,8 @@ namespace CALLAZA.BANKA
                                 }
                                 else
                                 {
-                                    // DBNull.Value.ToString() is an empty string, so empty cells
-                                    // are written as empty text.
-                                    _sboUDS.ValueEx = DBNull.Value.ToString();
+                                    // Empty cells are written as empty text.
+                                    _sboUDS.ValueEx = "";
                                 }
                             }
                         }
