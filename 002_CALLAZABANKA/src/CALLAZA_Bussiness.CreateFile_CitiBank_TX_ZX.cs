@@ -28,12 +28,12 @@ namespace CALLAZA.BANKA
                                                 String callaza_a_sExt, Int32 callaza_a_iLength, String callaza_a_sPayMethCod,
                                                 Boolean callaza_a_bGroupPayments, String callaza_a_sSeries, out String callaza_a_sOutputFile)
         {
-            Boolean callaza_retVal = false;
+            Boolean callaza_l_bReturn = false;
             callaza_a_sOutputFile = "";
             XmlTextWriter callaza_l_xtw = null;
             String callaza_l_sSQLComm;
-            DataTable callaza_l_dboRecordSet = null;
-            DataTable callaza_l_dboRecordSet2 = null;
+            DataTable callaza_l_dtPayments = null;
+            DataTable callaza_l_dtDueDateGroups = null;
             Int32 callaza_l_iCounter = 0;
             String callaza_l_sDueDate, callaza_l_sValue;
             Decimal callaza_l_dCtrlSum;
@@ -42,14 +42,14 @@ namespace CALLAZA.BANKA
             Hashtable callaza_l_oMyBank, callaza_l_oBPBank;
             Hashtable callaza_l_oBP;
             String callaza_l_sQuote = "\"";
-            Int32 callaza_l_iLenStr1 = 35;
-            Int32 callaza_l_iLenStr2 = 70;
-            String callaza_l_sXMLString1, callaza_l_sXMLString2;
+            Int32 callaza_l_iMaxLineLen = 35;
+            Int32 callaza_l_iMaxNameLen = 70;
+            String callaza_l_sXml, callaza_l_sGroupTxXml;
             Boolean callaza_l_bFirstLine;
             String callaza_l_sCurrency, callaza_l_sCharges, callaza_l_sADDR1, callaza_l_sADDR2, callaza_l_sCop;
             XmlDocument callaza_l_xmlDoc;
             XmlElement callaza_l_xmlRootElmnt;
-            XmlDocumentFragment callaza_l_xmlDocFrgmnt1, callaza_l_xmlDocFrgmnt2, callaza_l_xmlDocFrgmnt3;
+            XmlDocumentFragment callaza_l_xmlDocFrgmntGrpHdr, callaza_l_xmlDocFrgmntInitn, callaza_l_xmlDocFrgmntPmtInf;
             String callaza_l_sSum;
             String callaza_l_sFilePrefix;
             //
@@ -66,17 +66,17 @@ namespace CALLAZA.BANKA
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
                 callaza_l_sSQLComm = callaza_l_sSQLComm.Replace("callaza_parameter(Grouped)", callaza_a_bGroupPayments ? "1" : "0");
-                callaza_l_dboRecordSet = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
+                callaza_l_dtPayments = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectSepa_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-                callaza_l_dboRecordSet2 = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
+                callaza_l_dtDueDateGroups = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectSepa_02.Replace("callaza_parameter(Series)", callaza_a_sSeries);
                 callaza_l_dCtrlSum = CALLAZA_m_ParseDecimal(CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQLComm));
                 //
-                if ((callaza_l_dboRecordSet != null) && (callaza_l_dboRecordSet.Rows.Count == 1) && (callaza_l_dboRecordSet.Columns.Count == 1) && (callaza_l_dboRecordSet.Columns[0].ColumnName == "ERR"))
+                if ((callaza_l_dtPayments != null) && (callaza_l_dtPayments.Rows.Count == 1) && (callaza_l_dtPayments.Columns.Count == 1) && (callaza_l_dtPayments.Columns[0].ColumnName == "ERR"))
                 {
-                    callaza_l_sValue = callaza_l_dboRecordSet.Rows[0][0].ToString();
+                    callaza_l_sValue = callaza_l_dtPayments.Rows[0][0].ToString();
                     callaza_i_sErrMsg = Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sValue);
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", "\r\n");
                     CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
@@ -101,12 +101,12 @@ namespace CALLAZA.BANKA
                 // Padding to 70 and then cutting to 70 caps the name at 70 characters without
                 // throwing on shorter input. Trim removes the padding again, so a 10-character
                 // name stays 10 characters.
-                callaza_l_sCompanyName = callaza_l_sCompanyName.PadRight(callaza_l_iLenStr2, ' ').Substring(0, callaza_l_iLenStr2).Trim();
+                callaza_l_sCompanyName = callaza_l_sCompanyName.PadRight(callaza_l_iMaxNameLen, ' ').Substring(0, callaza_l_iMaxNameLen).Trim();
                 //
                 CALLAZA_m_GetCompanyAddresses(out callaza_l_sADDR1, out callaza_l_sADDR2, out callaza_l_sCop, true);
                 //
-                callaza_l_sADDR1 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR1).PadRight(callaza_l_iLenStr1, ' ').Substring(0, callaza_l_iLenStr1).Trim(), "", false);
-                callaza_l_sADDR2 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR2).PadRight(callaza_l_iLenStr1, ' ').Substring(0, callaza_l_iLenStr1).Trim(), "", false);
+                callaza_l_sADDR1 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR1).PadRight(callaza_l_iMaxLineLen, ' ').Substring(0, callaza_l_iMaxLineLen).Trim(), "", false);
+                callaza_l_sADDR2 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR2).PadRight(callaza_l_iMaxLineLen, ' ').Substring(0, callaza_l_iMaxLineLen).Trim(), "", false);
                 //
                 CALLAZA_m_GetAdminInfo("Country", ref callaza_l_sCountry);
                 //
@@ -126,55 +126,55 @@ namespace CALLAZA.BANKA
                 callaza_l_xmlDoc = new XmlDocument();
                 // The root element is loaded from text so that the default ISO namespace applies
                 // to all content later injected through InnerXml.
-                callaza_l_sXMLString1 = "<?xml version='1.0' encoding='UTF-8'?>";
-                callaza_l_sXMLString1 += "<Document xmlns='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance'>";
-                callaza_l_sXMLString1 += "</Document>";
-                callaza_l_xmlDoc.LoadXml(callaza_l_sXMLString1);
+                callaza_l_sXml = "<?xml version='1.0' encoding='UTF-8'?>";
+                callaza_l_sXml += "<Document xmlns='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance'>";
+                callaza_l_sXml += "</Document>";
+                callaza_l_xmlDoc.LoadXml(callaza_l_sXml);
                 //
                 callaza_l_xmlRootElmnt = callaza_l_xmlDoc.DocumentElement;
                 //
-                callaza_l_xmlDocFrgmnt1 = callaza_l_xmlDoc.CreateDocumentFragment();
-                callaza_l_xmlDocFrgmnt2 = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntGrpHdr = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntInitn = callaza_l_xmlDoc.CreateDocumentFragment();
                 //
-                callaza_l_sXMLString1 = "<GrpHdr>";
+                callaza_l_sXml = "<GrpHdr>";
                 //
                 callaza_l_sMsgId = "MS-" + callaza_l_sFilePrefix;
-                callaza_l_sXMLString1 += "<MsgId>" + callaza_l_sMsgId + "-" + _sAddonVersionNum + "N</MsgId>";
-                callaza_l_sXMLString1 += "<CreDtTm>" + callaza_l_sCreDtTm + "</CreDtTm>";
+                callaza_l_sXml += "<MsgId>" + callaza_l_sMsgId + "-" + _sAddonVersionNum + "N</MsgId>";
+                callaza_l_sXml += "<CreDtTm>" + callaza_l_sCreDtTm + "</CreDtTm>";
                 // NbOfTxs counts every payment-order row, while CtrlSum comes from a separate
                 // query. The two agree only if that query sums the same rows.
-                callaza_l_iTransactCount = callaza_l_dboRecordSet.Rows.Count;
+                callaza_l_iTransactCount = callaza_l_dtPayments.Rows.Count;
                 callaza_l_sValue = callaza_l_iTransactCount.ToString();
-                callaza_l_sXMLString1 += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
+                callaza_l_sXml += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
                 callaza_l_sValue = CALLAZA_m_TransformNumberToString(callaza_l_dCtrlSum, 2);
-                callaza_l_sXMLString1 += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
-                callaza_l_sXMLString1 += "<InitgPty>";
-                callaza_l_sXMLString1 += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
-                callaza_l_sXMLString1 += "</InitgPty>";
-                callaza_l_sXMLString1 += "</GrpHdr>";
+                callaza_l_sXml += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
+                callaza_l_sXml += "<InitgPty>";
+                callaza_l_sXml += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
+                callaza_l_sXml += "</InitgPty>";
+                callaza_l_sXml += "</GrpHdr>";
                 // Setting InnerXml parses the header here, so malformed text fails at this point
                 // before any transaction is built.
-                callaza_l_xmlDocFrgmnt1.InnerXml = callaza_l_sXMLString1;
+                callaza_l_xmlDocFrgmntGrpHdr.InnerXml = callaza_l_sXml;
                 //
-                callaza_l_xmlDocFrgmnt3 = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntPmtInf = callaza_l_xmlDoc.CreateDocumentFragment();
                 callaza_l_sSum = "";
                 //
-                foreach (DataRow callaza_l_oRecord2 in callaza_l_dboRecordSet2.Rows)
+                foreach (DataRow callaza_l_drDueDateGroup in callaza_l_dtDueDateGroups.Rows)
                 {
                     callaza_l_iCounter = callaza_l_iCounter + 1;
                     //
-                    callaza_l_sXMLString1 = "";
+                    callaza_l_sXml = "";
                     //
-                    callaza_l_sDueDate = callaza_l_oRecord2["DueDate"].ToString();
+                    callaza_l_sDueDate = callaza_l_drDueDateGroup["DueDate"].ToString();
                     //
-                    callaza_l_sXMLString2 = "";
+                    callaza_l_sGroupTxXml = "";
                     //
                     Int32 i = 0;
                     // Rows are matched by the DueDate string of the group row, so both queries
                     // must render dates the same way. A row whose date matches no group row is
                     // left out of every PmtInf block, yet it is still counted in the header
                     // NbOfTxs.
-                    foreach (var callaza_l_oRecord in callaza_l_dboRecordSet.Select("DueDate='" + callaza_l_sDueDate + "'"))
+                    foreach (var callaza_l_oRecord in callaza_l_dtPayments.Select("DueDate='" + callaza_l_sDueDate + "'"))
                     {
                         i = i + 1;
                         //
@@ -246,7 +246,7 @@ namespace CALLAZA.BANKA
                         callaza_l_sSQLComm += "<Cdtr>";
                         // The creditor name is limited to 70 characters. Street and city are added
                         // as separate AdrLine elements only when non-empty.
-                        callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_oRecord["CardName"].ToString()).PadRight(callaza_l_iLenStr2, ' ').Substring(0, callaza_l_iLenStr2).Trim(), "", false);
+                        callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_oRecord["CardName"].ToString()).PadRight(callaza_l_iMaxNameLen, ' ').Substring(0, callaza_l_iMaxNameLen).Trim(), "", false);
                         callaza_l_sSQLComm += "<Nm>" + callaza_l_sValue + "</Nm>";
                         callaza_l_sSQLComm += "<PstlAdr>";
                         callaza_l_sValue = callaza_l_oBP["countrycode"].ToString();
@@ -328,86 +328,86 @@ namespace CALLAZA.BANKA
                         //
                         callaza_l_sSQLComm += "</CdtTrfTxInf>";
                         //
-                        callaza_l_sXMLString2 += callaza_l_sSQLComm;
+                        callaza_l_sGroupTxXml += callaza_l_sSQLComm;
                     }
 
-                    callaza_l_sXMLString1 = "<PmtInf>";
+                    callaza_l_sXml = "<PmtInf>";
                     callaza_l_sValue = "PM-" + callaza_l_sFilePrefix + "-" + callaza_l_iCounter.ToString();
-                    callaza_l_sXMLString1 += "<PmtInfId>" + callaza_l_sValue + "</PmtInfId>";
-                    callaza_l_sXMLString1 += "<PmtMtd>TRF</PmtMtd>";
+                    callaza_l_sXml += "<PmtInfId>" + callaza_l_sValue + "</PmtInfId>";
+                    callaza_l_sXml += "<PmtMtd>TRF</PmtMtd>";
                     // The group NbOfTxs is recounted with the same filter used for the loop, so it
                     // matches the number of CdtTrfTxInf blocks. CtrlSum comes from the group row's
                     // own Amount.
-                    callaza_l_iTransactCount = callaza_l_dboRecordSet.Select("DueDate='" + callaza_l_sDueDate + "'").Length;
+                    callaza_l_iTransactCount = callaza_l_dtPayments.Select("DueDate='" + callaza_l_sDueDate + "'").Length;
                     callaza_l_sValue = callaza_l_iTransactCount.ToString();
-                    callaza_l_sXMLString1 += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
-                    callaza_l_sValue = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_oRecord2["Amount"].ToString()), 2);
-                    callaza_l_sXMLString1 += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
-                    callaza_l_sXMLString1 += "<PmtTpInf>";
-                    callaza_l_sXMLString1 += "<LclInstrm>";
+                    callaza_l_sXml += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
+                    callaza_l_sValue = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drDueDateGroup["Amount"].ToString()), 2);
+                    callaza_l_sXml += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
+                    callaza_l_sXml += "<PmtTpInf>";
+                    callaza_l_sXml += "<LclInstrm>";
                     // TX layout marker; the ZX layout uses CITI574 in the same place.
-                    callaza_l_sXMLString1 += "<Prtry>CITI555</Prtry>";
-                    callaza_l_sXMLString1 += "</LclInstrm>";
-                    callaza_l_sXMLString1 += "</PmtTpInf>";
+                    callaza_l_sXml += "<Prtry>CITI555</Prtry>";
+                    callaza_l_sXml += "</LclInstrm>";
+                    callaza_l_sXml += "</PmtTpInf>";
                     // The due date of the group becomes the requested execution date, with "-" as
                     // the separator.
                     callaza_l_sValue = CALLAZA_m_DateToSep(callaza_l_sDueDate, "-");
-                    callaza_l_sXMLString1 += "<ReqdExctnDt>" + callaza_l_sValue + "</ReqdExctnDt>";
+                    callaza_l_sXml += "<ReqdExctnDt>" + callaza_l_sValue + "</ReqdExctnDt>";
                     //
-                    callaza_l_sXMLString1 += "<Dbtr>";
-                    callaza_l_sXMLString1 += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
+                    callaza_l_sXml += "<Dbtr>";
+                    callaza_l_sXml += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
                     // PstlAdr is written when any of ADDR1, ADDR2 or Cop is non-empty. Cop itself
                     // is never output, so an address with only Cop set gets a PstlAdr holding just
                     // the country.
                     if (callaza_l_sADDR1 + callaza_l_sADDR2 + callaza_l_sCop != "")
                     {
-                        callaza_l_sXMLString1 += "<PstlAdr>";
-                        callaza_l_sXMLString1 += "<Ctry>" + callaza_l_sCountry + "</Ctry>";
+                        callaza_l_sXml += "<PstlAdr>";
+                        callaza_l_sXml += "<Ctry>" + callaza_l_sCountry + "</Ctry>";
                         if (callaza_l_sADDR1 != "")
-                            callaza_l_sXMLString1 += "<AdrLine>" + callaza_l_sADDR1 + "</AdrLine>";
+                            callaza_l_sXml += "<AdrLine>" + callaza_l_sADDR1 + "</AdrLine>";
                         if (callaza_l_sADDR2 != "")
-                            callaza_l_sXMLString1 += "<AdrLine>" + callaza_l_sADDR2 + "</AdrLine>";
-                        callaza_l_sXMLString1 += "</PstlAdr>";
+                            callaza_l_sXml += "<AdrLine>" + callaza_l_sADDR2 + "</AdrLine>";
+                        callaza_l_sXml += "</PstlAdr>";
                     }
-                    callaza_l_sXMLString1 += "</Dbtr>";
+                    callaza_l_sXml += "</Dbtr>";
                     //
-                    callaza_l_sXMLString1 += "<DbtrAcct>";
-                    callaza_l_sXMLString1 += "<Id>";
+                    callaza_l_sXml += "<DbtrAcct>";
+                    callaza_l_sXml += "<Id>";
                     // The own IBAN has its spaces removed, and the account currency is the
                     // file-wide currency taken from the first row.
                     callaza_l_sValue = callaza_l_oMyBank["iban"].ToString().Replace(" ", "");
-                    callaza_l_sXMLString1 += "<IBAN>" + callaza_l_sValue + "</IBAN>";
-                    callaza_l_sXMLString1 += "</Id>";
-                    callaza_l_sXMLString1 += "<Ccy>" + callaza_l_sCurrency + "</Ccy>";
-                    callaza_l_sXMLString1 += "</DbtrAcct>";
+                    callaza_l_sXml += "<IBAN>" + callaza_l_sValue + "</IBAN>";
+                    callaza_l_sXml += "</Id>";
+                    callaza_l_sXml += "<Ccy>" + callaza_l_sCurrency + "</Ccy>";
+                    callaza_l_sXml += "</DbtrAcct>";
                     //
-                    callaza_l_sXMLString1 += "<DbtrAgt>";
-                    callaza_l_sXMLString1 += "<FinInstnId>";
+                    callaza_l_sXml += "<DbtrAgt>";
+                    callaza_l_sXml += "<FinInstnId>";
                     callaza_l_sValue = callaza_l_oMyBank["swift"].ToString();
-                    callaza_l_sXMLString1 += "<BIC>" + callaza_l_sValue + "</BIC>";
-                    callaza_l_sXMLString1 += "</FinInstnId>";
-                    callaza_l_sXMLString1 += "</DbtrAgt>";
+                    callaza_l_sXml += "<BIC>" + callaza_l_sValue + "</BIC>";
+                    callaza_l_sXml += "</FinInstnId>";
+                    callaza_l_sXml += "</DbtrAgt>";
                     //
-                    callaza_l_sXMLString1 += "<ChrgBr>" + callaza_l_sCharges + "</ChrgBr>";
+                    callaza_l_sXml += "<ChrgBr>" + callaza_l_sCharges + "</ChrgBr>";
                     //
-                    callaza_l_sXMLString1 += callaza_l_sXMLString2;
-                    callaza_l_sXMLString1 += "</PmtInf>";
+                    callaza_l_sXml += callaza_l_sGroupTxXml;
+                    callaza_l_sXml += "</PmtInf>";
                     //
-                    callaza_l_sSum += callaza_l_sXMLString1;
+                    callaza_l_sSum += callaza_l_sXml;
                 }
 
                 // Parsing all PmtInf blocks at once means a markup error in any of them fails the
                 // whole file before anything is written.
-                callaza_l_xmlDocFrgmnt3.InnerXml = callaza_l_sSum;
+                callaza_l_xmlDocFrgmntPmtInf.InnerXml = callaza_l_sSum;
 
                 //
-                callaza_l_sXMLString1 = "<CstmrCdtTrfInitn>";
-                callaza_l_sXMLString1 += callaza_l_xmlDocFrgmnt1.InnerXml;
-                callaza_l_sXMLString1 += callaza_l_xmlDocFrgmnt3.InnerXml;
-                callaza_l_sXMLString1 += "</CstmrCdtTrfInitn>";
-                callaza_l_xmlDocFrgmnt2.InnerXml = callaza_l_sXMLString1;
+                callaza_l_sXml = "<CstmrCdtTrfInitn>";
+                callaza_l_sXml += callaza_l_xmlDocFrgmntGrpHdr.InnerXml;
+                callaza_l_sXml += callaza_l_xmlDocFrgmntPmtInf.InnerXml;
+                callaza_l_sXml += "</CstmrCdtTrfInitn>";
+                callaza_l_xmlDocFrgmntInitn.InnerXml = callaza_l_sXml;
                 //
-                callaza_l_xmlRootElmnt.InnerXml = callaza_l_xmlDocFrgmnt2.InnerXml;
+                callaza_l_xmlRootElmnt.InnerXml = callaza_l_xmlDocFrgmntInitn.InnerXml;
                 //
                 callaza_l_xtw = new XmlTextWriter(callaza_a_sOutputFile, Encoding.UTF8);
                 callaza_l_xtw.Formatting = Formatting.Indented;
@@ -417,7 +417,7 @@ namespace CALLAZA.BANKA
                 //
                 System.IO.File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
                 //
-                callaza_retVal = true;
+                callaza_l_bReturn = true;
             }
             catch (Exception ex)
             {
@@ -450,11 +450,11 @@ namespace CALLAZA.BANKA
             finally
             {
                 // The tables are released on every path, including the early returns.
-                CALLAZA_m_ReleaseDataTable(callaza_l_dboRecordSet);
-                CALLAZA_m_ReleaseDataTable(callaza_l_dboRecordSet2);
+                CALLAZA_m_ReleaseDataTable(callaza_l_dtPayments);
+                CALLAZA_m_ReleaseDataTable(callaza_l_dtDueDateGroups);
             }
             //
-            return callaza_retVal;
+            return callaza_l_bReturn;
         }
 
         /// <summary>
@@ -467,12 +467,12 @@ namespace CALLAZA.BANKA
                                                 String callaza_a_sExt, Int32 callaza_a_iLength, String callaza_a_sPayMethCod,
                                                 Boolean callaza_a_bGroupPayments, String callaza_a_sSeries, out String callaza_a_sOutputFile)
         {
-            Boolean callaza_retVal = false;
+            Boolean callaza_l_bReturn = false;
             callaza_a_sOutputFile = "";
             XmlTextWriter callaza_l_xtw = null;
             String callaza_l_sSQLComm;
-            DataTable callaza_l_dboRecordSet = null;
-            DataTable callaza_l_dboRecordSet2 = null;
+            DataTable callaza_l_dtPayments = null;
+            DataTable callaza_l_dtDueDateGroups = null;
             Int32 callaza_l_iCounter = 0;
             //
             String callaza_l_sDueDate, callaza_l_sValue, callaza_l_sCompanyName = "";
@@ -481,13 +481,13 @@ namespace CALLAZA.BANKA
             ArrayList callaza_l_aZloz;
             Hashtable callaza_l_oMyBank, callaza_l_oBPBank;
             String callaza_l_sQuote = "\"";
-            Int32 callaza_l_iLenStr1 = 35;
-            Int32 callaza_l_iLenStr2 = 70;
-            String callaza_l_sXMLString1, callaza_l_sXMLString2;
+            Int32 callaza_l_iMaxLineLen = 35;
+            Int32 callaza_l_iMaxNameLen = 70;
+            String callaza_l_sXml, callaza_l_sGroupTxXml;
             String callaza_l_sCurrency, callaza_l_sCharges, callaza_l_sADDR1, callaza_l_sADDR2, callaza_l_sCop;
             XmlDocument callaza_l_xmlDoc;
             XmlElement callaza_l_xmlRootElmnt;
-            XmlDocumentFragment callaza_l_xmlDocFrgmnt1, callaza_l_xmlDocFrgmnt2, callaza_l_xmlDocFrgmnt3;
+            XmlDocumentFragment callaza_l_xmlDocFrgmntGrpHdr, callaza_l_xmlDocFrgmntInitn, callaza_l_xmlDocFrgmntPmtInf;
             String callaza_l_sSum;
             String callaza_l_sFilePrefix;
             //
@@ -503,17 +503,17 @@ namespace CALLAZA.BANKA
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
                 callaza_l_sSQLComm = callaza_l_sSQLComm.Replace("callaza_parameter(Grouped)", callaza_a_bGroupPayments ? "1" : "0");
-                callaza_l_dboRecordSet = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
+                callaza_l_dtPayments = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectSepa_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-                callaza_l_dboRecordSet2 = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
+                callaza_l_dtDueDateGroups = CALLAZA_m_GetDataTable(callaza_l_sSQLComm);
                 //
                 callaza_l_sSQLComm = callaza_i_sSelectSepa_02.Replace("callaza_parameter(Series)", callaza_a_sSeries);
                 callaza_l_dCtrlSum = CALLAZA_m_ParseDecimal(CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSQLComm));
                 //
-                if ((callaza_l_dboRecordSet != null) && (callaza_l_dboRecordSet.Rows.Count == 1) && (callaza_l_dboRecordSet.Columns.Count == 1) && (callaza_l_dboRecordSet.Columns[0].ColumnName == "ERR"))
+                if ((callaza_l_dtPayments != null) && (callaza_l_dtPayments.Rows.Count == 1) && (callaza_l_dtPayments.Columns.Count == 1) && (callaza_l_dtPayments.Columns[0].ColumnName == "ERR"))
                 {
-                    callaza_l_sValue = callaza_l_dboRecordSet.Rows[0][0].ToString();
+                    callaza_l_sValue = callaza_l_dtPayments.Rows[0][0].ToString();
                     callaza_i_sErrMsg = Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sValue);
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", "\r\n");
                     CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
@@ -537,12 +537,12 @@ namespace CALLAZA.BANKA
                 callaza_l_sCompanyName = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sCompanyName), "", false);
                 // The company name is capped at 70 characters, and the address lines below at 35
                 // each.
-                callaza_l_sCompanyName = callaza_l_sCompanyName.PadRight(callaza_l_iLenStr2, ' ').Substring(0, callaza_l_iLenStr2).Trim();
+                callaza_l_sCompanyName = callaza_l_sCompanyName.PadRight(callaza_l_iMaxNameLen, ' ').Substring(0, callaza_l_iMaxNameLen).Trim();
                 //
                 CALLAZA_m_GetCompanyAddresses(out callaza_l_sADDR1, out callaza_l_sADDR2, out callaza_l_sCop, true);
                 //
-                callaza_l_sADDR1 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR1).PadRight(callaza_l_iLenStr1, ' ').Substring(0, callaza_l_iLenStr1).Trim(), "", false);
-                callaza_l_sADDR2 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR2).PadRight(callaza_l_iLenStr1, ' ').Substring(0, callaza_l_iLenStr1).Trim(), "", false);
+                callaza_l_sADDR1 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR1).PadRight(callaza_l_iMaxLineLen, ' ').Substring(0, callaza_l_iMaxLineLen).Trim(), "", false);
+                callaza_l_sADDR2 = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_sADDR2).PadRight(callaza_l_iMaxLineLen, ' ').Substring(0, callaza_l_iMaxLineLen).Trim(), "", false);
                 //
                 CALLAZA_m_GetAdminInfo("Country", ref callaza_l_sCountry);
                 //
@@ -552,61 +552,61 @@ namespace CALLAZA.BANKA
                 callaza_l_sFilePrefix = System.DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + callaza_l_sValue;
                 //
                 callaza_l_xmlDoc = new XmlDocument();
-                callaza_l_sXMLString1 = "<?xml version='1.0' encoding='UTF-8'?>";
+                callaza_l_sXml = "<?xml version='1.0' encoding='UTF-8'?>";
                 // Every element is placed in the default ISO namespace of this root.
-                callaza_l_sXMLString1 += "<Document xmlns='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03' xmlns:xsi='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03'>";
-                callaza_l_sXMLString1 += "</Document>";
-                callaza_l_xmlDoc.LoadXml(callaza_l_sXMLString1);
+                callaza_l_sXml += "<Document xmlns='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03' xmlns:xsi='urn:iso:std:iso:20022:tech:xsd:pain.001.001.03'>";
+                callaza_l_sXml += "</Document>";
+                callaza_l_xmlDoc.LoadXml(callaza_l_sXml);
                 //
                 callaza_l_xmlRootElmnt = callaza_l_xmlDoc.DocumentElement;
                 //
-                callaza_l_xmlDocFrgmnt1 = callaza_l_xmlDoc.CreateDocumentFragment();
-                callaza_l_xmlDocFrgmnt2 = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntGrpHdr = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntInitn = callaza_l_xmlDoc.CreateDocumentFragment();
                 //
-                callaza_l_sXMLString1 = "<GrpHdr>";
+                callaza_l_sXml = "<GrpHdr>";
                 //
                 callaza_l_sMsgId = "MS-" + callaza_l_sFilePrefix;
-                callaza_l_sXMLString1 += "<MsgId>" + callaza_l_sMsgId + "-" + _sAddonVersionNum + "N</MsgId>";
-                callaza_l_sXMLString1 += "<CreDtTm>" + callaza_l_sCreDtTm + "</CreDtTm>";
+                callaza_l_sXml += "<MsgId>" + callaza_l_sMsgId + "-" + _sAddonVersionNum + "N</MsgId>";
+                callaza_l_sXml += "<CreDtTm>" + callaza_l_sCreDtTm + "</CreDtTm>";
                 // NbOfTxs counts all payment-order rows, while CtrlSum comes from its own query.
-                callaza_l_iTransactCount = callaza_l_dboRecordSet.Rows.Count;
+                callaza_l_iTransactCount = callaza_l_dtPayments.Rows.Count;
                 callaza_l_sValue = callaza_l_iTransactCount.ToString();
-                callaza_l_sXMLString1 += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
+                callaza_l_sXml += "<NbOfTxs>" + callaza_l_sValue + "</NbOfTxs>";
                 callaza_l_sValue = CALLAZA_m_TransformNumberToString(callaza_l_dCtrlSum, 2);
-                callaza_l_sXMLString1 += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
-                callaza_l_sXMLString1 += "<InitgPty>";
-                callaza_l_sXMLString1 += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
-                callaza_l_sXMLString1 += "</InitgPty>";
-                callaza_l_sXMLString1 += "</GrpHdr>";
-                callaza_l_xmlDocFrgmnt1.InnerXml = callaza_l_sXMLString1;
+                callaza_l_sXml += "<CtrlSum>" + callaza_l_sValue + "</CtrlSum>";
+                callaza_l_sXml += "<InitgPty>";
+                callaza_l_sXml += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
+                callaza_l_sXml += "</InitgPty>";
+                callaza_l_sXml += "</GrpHdr>";
+                callaza_l_xmlDocFrgmntGrpHdr.InnerXml = callaza_l_sXml;
                 //
-                callaza_l_xmlDocFrgmnt3 = callaza_l_xmlDoc.CreateDocumentFragment();
+                callaza_l_xmlDocFrgmntPmtInf = callaza_l_xmlDoc.CreateDocumentFragment();
                 callaza_l_sSum = "";
                 //
-                foreach (DataRow callaza_l_oRecord2 in callaza_l_dboRecordSet2.Rows)
+                foreach (DataRow callaza_l_drDueDateGroup in callaza_l_dtDueDateGroups.Rows)
                 {
                     callaza_l_iCounter = callaza_l_iCounter + 1;
                     //
-                    callaza_l_sXMLString1 = "";
+                    callaza_l_sXml = "";
                     //
-                    callaza_l_sDueDate = callaza_l_oRecord2["DueDate"].ToString();
+                    callaza_l_sDueDate = callaza_l_drDueDateGroup["DueDate"].ToString();
                     //
-                    callaza_l_sXMLString2 = "";
+                    callaza_l_sGroupTxXml = "";
                     //
                     Int32 i = 0;
                     // Rows are matched by the group's DueDate text. Rows with no matching group
                     // are counted in the header but not written.
-                    foreach (var callaza_l_oRecord in callaza_l_dboRecordSet.Select("DueDate='" + callaza_l_sDueDate + "'"))
+                    foreach (var callaza_l_oRecord in callaza_l_dtPayments.Select("DueDate='" + callaza_l_sDueDate + "'"))
                     {
                         i = i + 1;
                         //
                         CALLAZA_m_GetBPInfo(callaza_l_oRecord["CardCode"].ToString());
                         callaza_l_oBPBank = CALLAZA_m_GetBPBankInfo(callaza_l_oRecord);
                         //
-                        callaza_l_sXMLString1 = "<CdtTrfTxInf>";
-                        callaza_l_sXMLString1 += "<PmtId>";
+                        callaza_l_sXml = "<CdtTrfTxInf>";
+                        callaza_l_sXml += "<PmtId>";
                         callaza_l_sValue = "IN-" + callaza_l_sFilePrefix + "-" + callaza_l_iCounter.ToString() + "-" + i.ToString();
-                        callaza_l_sXMLString1 += "<InstrId>" + callaza_l_sValue + "</InstrId>";
+                        callaza_l_sXml += "<InstrId>" + callaza_l_sValue + "</InstrId>";
                         //
                         callaza_l_sValue = "";
                         // Avizo takes precedence over VarSym. Symbols are padded or cut to 10
@@ -623,44 +623,44 @@ namespace CALLAZA.BANKA
                                         ? "/KS" + callaza_l_oRecord["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4)
                                         : "/KS";
                         //
-                        callaza_l_sXMLString1 += "<EndToEndId>" + callaza_l_sValue + "</EndToEndId>";
-                        callaza_l_sXMLString1 += "</PmtId>";
+                        callaza_l_sXml += "<EndToEndId>" + callaza_l_sValue + "</EndToEndId>";
+                        callaza_l_sXml += "</PmtId>";
                         //
-                        callaza_l_sXMLString1 += "<Amt>";
+                        callaza_l_sXml += "<Amt>";
                         //
                         callaza_l_sCurrency = callaza_l_oRecord["DocCur"].ToString();
                         //
-                        callaza_l_sXMLString1 += "<InstdAmt Ccy=" + callaza_l_sQuote + callaza_l_sCurrency + callaza_l_sQuote + ">";
+                        callaza_l_sXml += "<InstdAmt Ccy=" + callaza_l_sQuote + callaza_l_sCurrency + callaza_l_sQuote + ">";
                         callaza_l_sValue = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_oRecord["Amount"].ToString()), 2);
-                        callaza_l_sXMLString1 += callaza_l_sValue + "</InstdAmt>";
-                        callaza_l_sXMLString1 += "</Amt>";
+                        callaza_l_sXml += callaza_l_sValue + "</InstdAmt>";
+                        callaza_l_sXml += "</Amt>";
                         //
                         callaza_l_sCharges = callaza_l_oRecord["Charges"].ToString();
-                        callaza_l_sXMLString1 += "<ChrgBr>" + callaza_l_sCharges + "</ChrgBr>";
+                        callaza_l_sXml += "<ChrgBr>" + callaza_l_sCharges + "</ChrgBr>";
                         //
-                        callaza_l_sXMLString1 += "<CdtrAgt>";
-                        callaza_l_sXMLString1 += "<FinInstnId>";
+                        callaza_l_sXml += "<CdtrAgt>";
+                        callaza_l_sXml += "<FinInstnId>";
                         callaza_l_sValue = callaza_l_oBPBank["swift"].ToString();
                         // The BIC element is written even when the value is empty.
-                        callaza_l_sXMLString1 += "<BIC>" + callaza_l_sValue + "</BIC>";
-                        callaza_l_sXMLString1 += "</FinInstnId>";
-                        callaza_l_sXMLString1 += "</CdtrAgt>";
+                        callaza_l_sXml += "<BIC>" + callaza_l_sValue + "</BIC>";
+                        callaza_l_sXml += "</FinInstnId>";
+                        callaza_l_sXml += "</CdtrAgt>";
                         //
-                        callaza_l_sXMLString1 += "<Cdtr>";
-                        callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_oRecord["CardName"].ToString()).PadRight(callaza_l_iLenStr2, ' ').Substring(0, callaza_l_iLenStr2).Trim(), "", false);
-                        callaza_l_sXMLString1 += "<Nm>" + callaza_l_sValue + "</Nm>";
-                        callaza_l_sXMLString1 += "</Cdtr>";
+                        callaza_l_sXml += "<Cdtr>";
+                        callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_oRecord["CardName"].ToString()).PadRight(callaza_l_iMaxNameLen, ' ').Substring(0, callaza_l_iMaxNameLen).Trim(), "", false);
+                        callaza_l_sXml += "<Nm>" + callaza_l_sValue + "</Nm>";
+                        callaza_l_sXml += "</Cdtr>";
                         // 
-                        callaza_l_sXMLString1 += "<CdtrAcct>";
-                        callaza_l_sXMLString1 += "<Id>";
-                        callaza_l_sXMLString1 += "<Othr>";
+                        callaza_l_sXml += "<CdtrAcct>";
+                        callaza_l_sXml += "<Id>";
+                        callaza_l_sXml += "<Othr>";
                         // The creditor account is taken from the IBAN column but is written under
                         // Othr, not under IBAN.
                         callaza_l_sValue = callaza_l_oRecord["IBAN"].ToString();
-                        callaza_l_sXMLString1 += "<Id>" + callaza_l_sValue + "</Id>";
-                        callaza_l_sXMLString1 += "</Othr>";
-                        callaza_l_sXMLString1 += "</Id>";
-                        callaza_l_sXMLString1 += "</CdtrAcct>";
+                        callaza_l_sXml += "<Id>" + callaza_l_sValue + "</Id>";
+                        callaza_l_sXml += "</Othr>";
+                        callaza_l_sXml += "</Id>";
+                        callaza_l_sXml += "</CdtrAcct>";
                         //
                         callaza_l_bZlozenka = false;
                         // Journal remittance lines switch on only when item 1, 2 or 3 is
@@ -681,114 +681,114 @@ namespace CALLAZA.BANKA
 
                         if (callaza_l_bZlozenka)
                         {
-                            callaza_l_sXMLString1 += "<RmtInf>";
+                            callaza_l_sXml += "<RmtInf>";
                             for (Int32 ii = 0; ii < 4; ii++)
                             {
                                 if (callaza_l_aZloz[ii].ToString() != "")
                                 {
                                     callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_aZloz[ii].ToString()), "", false);
-                                    callaza_l_sXMLString1 += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
+                                    callaza_l_sXml += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
                                 }
                             }
-                            callaza_l_sXMLString1 += "</RmtInf>";
+                            callaza_l_sXml += "</RmtInf>";
                         }
                         else
                         {
                             // Otherwise the note, if any, is written first, then the /EMCV/ and
                             // /EMCS/ lines, which are always present.
-                            callaza_l_sXMLString1 += "<RmtInf>";
+                            callaza_l_sXml += "<RmtInf>";
 
                             callaza_l_sValue = CALLAZA_m_PrekodujRetazec(CALLAZA_m_OcistiRetazecPreXML(callaza_l_oRecord["Pozn"].ToString()), "", false);
                             if (callaza_l_sValue != "")
-                                callaza_l_sXMLString1 += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
+                                callaza_l_sXml += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
 
                             callaza_l_sValue = callaza_l_oRecord["Avizo"].ToString() != ""
                                             ? "/EMCV/" + callaza_l_oRecord["Avizo"].ToString().PadLeft(10, '0').Substring(0, 10)
                                             : "/EMCV/" + callaza_l_oRecord["VarSym"].ToString().PadLeft(10, '0').Substring(0, 10);
-                            callaza_l_sXMLString1 += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
+                            callaza_l_sXml += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
 
                             callaza_l_sValue = callaza_l_oRecord["SpecSym"].ToString().Trim() != ""
                                             ? "/EMCS/" + callaza_l_oRecord["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10)
                                             : "/EMCS/";
-                            callaza_l_sXMLString1 += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
+                            callaza_l_sXml += "<Ustrd>" + callaza_l_sValue + "</Ustrd>";
 
-                            callaza_l_sXMLString1 += "</RmtInf>";
+                            callaza_l_sXml += "</RmtInf>";
                         }
 
                         //
-                        callaza_l_sXMLString1 += "</CdtTrfTxInf>";
+                        callaza_l_sXml += "</CdtTrfTxInf>";
                         //
-                        callaza_l_sXMLString2 += callaza_l_sXMLString1;
+                        callaza_l_sGroupTxXml += callaza_l_sXml;
                     }
 
                     //
-                    callaza_l_sXMLString1 = "<PmtInf>";
+                    callaza_l_sXml = "<PmtInf>";
                     callaza_l_sValue = "PM-" + callaza_l_sFilePrefix + "-" + callaza_l_iCounter.ToString();
-                    callaza_l_sXMLString1 += "<PmtInfId>" + callaza_l_sValue + "</PmtInfId>";
+                    callaza_l_sXml += "<PmtInfId>" + callaza_l_sValue + "</PmtInfId>";
                     // This layout writes no NbOfTxs or CtrlSum at the group level.
-                    callaza_l_sXMLString1 += "<PmtMtd>TRF</PmtMtd>";
-                    callaza_l_sXMLString1 += "<PmtTpInf>";
-                    callaza_l_sXMLString1 += "<LclInstrm>";
+                    callaza_l_sXml += "<PmtMtd>TRF</PmtMtd>";
+                    callaza_l_sXml += "<PmtTpInf>";
+                    callaza_l_sXml += "<LclInstrm>";
                     // ZX layout marker; the TX layout uses CITI555 in the same place.
-                    callaza_l_sXMLString1 += "<Prtry>CITI574</Prtry>";
-                    callaza_l_sXMLString1 += "</LclInstrm>";
-                    callaza_l_sXMLString1 += "</PmtTpInf>";
+                    callaza_l_sXml += "<Prtry>CITI574</Prtry>";
+                    callaza_l_sXml += "</LclInstrm>";
+                    callaza_l_sXml += "</PmtTpInf>";
                     callaza_l_sValue = CALLAZA_m_DateToSep(callaza_l_sDueDate, "-");
-                    callaza_l_sXMLString1 += "<ReqdExctnDt>" + callaza_l_sValue + "</ReqdExctnDt>";
+                    callaza_l_sXml += "<ReqdExctnDt>" + callaza_l_sValue + "</ReqdExctnDt>";
                     //
-                    callaza_l_sXMLString1 += "<Dbtr>";
-                    callaza_l_sXMLString1 += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
+                    callaza_l_sXml += "<Dbtr>";
+                    callaza_l_sXml += "<Nm>" + callaza_l_sCompanyName + "</Nm>";
                     // PstlAdr is written when any of ADDR1, ADDR2 or Cop is non-empty. Cop itself
                     // is not output.
                     if (callaza_l_sADDR1 + callaza_l_sADDR2 + callaza_l_sCop != "")
                     {
-                        callaza_l_sXMLString1 += "<PstlAdr>";
-                        callaza_l_sXMLString1 += "<Ctry>" + callaza_l_sCountry + "</Ctry>";
+                        callaza_l_sXml += "<PstlAdr>";
+                        callaza_l_sXml += "<Ctry>" + callaza_l_sCountry + "</Ctry>";
                         if (callaza_l_sADDR1 != "")
-                            callaza_l_sXMLString1 += "<AdrLine>" + callaza_l_sADDR1 + "</AdrLine>";
+                            callaza_l_sXml += "<AdrLine>" + callaza_l_sADDR1 + "</AdrLine>";
                         if (callaza_l_sADDR2 != "")
-                            callaza_l_sXMLString1 += "<AdrLine>" + callaza_l_sADDR2 + "</AdrLine>";
-                        callaza_l_sXMLString1 += "</PstlAdr>";
+                            callaza_l_sXml += "<AdrLine>" + callaza_l_sADDR2 + "</AdrLine>";
+                        callaza_l_sXml += "</PstlAdr>";
                     }
 
-                    callaza_l_sXMLString1 += "</Dbtr>";
+                    callaza_l_sXml += "</Dbtr>";
                     //
-                    callaza_l_sXMLString1 += "<DbtrAcct>";
-                    callaza_l_sXMLString1 += "<Id>";
-                    callaza_l_sXMLString1 += "<Othr>";
+                    callaza_l_sXml += "<DbtrAcct>";
+                    callaza_l_sXml += "<Id>";
+                    callaza_l_sXml += "<Othr>";
                     // The own IBAN has its spaces removed and is written under Othr, with no
                     // currency element.
                     callaza_l_sValue = callaza_l_oMyBank["iban"].ToString().Replace(" ", "");
-                    callaza_l_sXMLString1 += "<Id>" + callaza_l_sValue + "</Id>";
-                    callaza_l_sXMLString1 += "</Othr>";
-                    callaza_l_sXMLString1 += "</Id>";
-                    callaza_l_sXMLString1 += "</DbtrAcct>";
+                    callaza_l_sXml += "<Id>" + callaza_l_sValue + "</Id>";
+                    callaza_l_sXml += "</Othr>";
+                    callaza_l_sXml += "</Id>";
+                    callaza_l_sXml += "</DbtrAcct>";
                     //
-                    callaza_l_sXMLString1 += "<DbtrAgt>";
-                    callaza_l_sXMLString1 += "<FinInstnId>";
+                    callaza_l_sXml += "<DbtrAgt>";
+                    callaza_l_sXml += "<FinInstnId>";
                     callaza_l_sValue = callaza_l_oMyBank["swift"].ToString();
-                    callaza_l_sXMLString1 += "<BIC>" + callaza_l_sValue + "</BIC>";
-                    callaza_l_sXMLString1 += "</FinInstnId>";
-                    callaza_l_sXMLString1 += "</DbtrAgt>";
+                    callaza_l_sXml += "<BIC>" + callaza_l_sValue + "</BIC>";
+                    callaza_l_sXml += "</FinInstnId>";
+                    callaza_l_sXml += "</DbtrAgt>";
                     //
-                    callaza_l_sXMLString1 += callaza_l_sXMLString2;
-                    callaza_l_sXMLString1 += "</PmtInf>";
+                    callaza_l_sXml += callaza_l_sGroupTxXml;
+                    callaza_l_sXml += "</PmtInf>";
                     //
-                    callaza_l_sSum += callaza_l_sXMLString1;
+                    callaza_l_sSum += callaza_l_sXml;
                 }
 
                 // Parsing all blocks at once means one malformed block aborts the whole file
                 // before anything is written.
-                callaza_l_xmlDocFrgmnt3.InnerXml = callaza_l_sSum;
+                callaza_l_xmlDocFrgmntPmtInf.InnerXml = callaza_l_sSum;
 
                 //
-                callaza_l_sXMLString1 = "<CstmrCdtTrfInitn>";
-                callaza_l_sXMLString1 += callaza_l_xmlDocFrgmnt1.InnerXml;
-                callaza_l_sXMLString1 += callaza_l_xmlDocFrgmnt3.InnerXml;
-                callaza_l_sXMLString1 += "</CstmrCdtTrfInitn>";
-                callaza_l_xmlDocFrgmnt2.InnerXml = callaza_l_sXMLString1;
+                callaza_l_sXml = "<CstmrCdtTrfInitn>";
+                callaza_l_sXml += callaza_l_xmlDocFrgmntGrpHdr.InnerXml;
+                callaza_l_sXml += callaza_l_xmlDocFrgmntPmtInf.InnerXml;
+                callaza_l_sXml += "</CstmrCdtTrfInitn>";
+                callaza_l_xmlDocFrgmntInitn.InnerXml = callaza_l_sXml;
                 //
-                callaza_l_xmlRootElmnt.InnerXml = callaza_l_xmlDocFrgmnt2.InnerXml;
+                callaza_l_xmlRootElmnt.InnerXml = callaza_l_xmlDocFrgmntInitn.InnerXml;
                 //
                 callaza_l_xtw = new XmlTextWriter(callaza_a_sOutputFile, Encoding.UTF8);
                 callaza_l_xtw.Formatting = Formatting.Indented;
@@ -798,7 +798,7 @@ namespace CALLAZA.BANKA
                 //
                 System.IO.File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
                 //
-                callaza_retVal = true;
+                callaza_l_bReturn = true;
             }
             catch (Exception ex)
             {
@@ -830,11 +830,11 @@ namespace CALLAZA.BANKA
             finally
             {
                 // The tables are released on every path, including the early returns.
-                CALLAZA_m_ReleaseDataTable(callaza_l_dboRecordSet);
-                CALLAZA_m_ReleaseDataTable(callaza_l_dboRecordSet2);
+                CALLAZA_m_ReleaseDataTable(callaza_l_dtPayments);
+                CALLAZA_m_ReleaseDataTable(callaza_l_dtDueDateGroups);
             }
             //
-            return callaza_retVal;
+            return callaza_l_bReturn;
         }
         #endregion
     }
