@@ -41,11 +41,11 @@ namespace CALLAZA.BANKA
 		{
             // Returns true only when the whole file was written and closed. Every early return or
             // exception gives false.
-            bool callaza_i_bReturnValue = false;
+            bool callaza_l_bReturnValue = false;
 			
 			callaza_a_sOutputFile = "";
 			       
-			StreamWriter callaza_i_oStreamWriter = null; 
+			StreamWriter callaza_l_swFile = null; 
 
 			// Whatever extension the caller passes is replaced here, so every file from this
 			// method ends in .CFA. The dot is part of the value because it is appended directly to
@@ -65,7 +65,7 @@ namespace CALLAZA.BANKA
 			string callaza_l_sCompanyCity;
 			string callaza_l_sCompanyCountry;
 			string callaza_l_sStr;
-			DataTable callaza_l_oTable_02;
+			DataTable callaza_l_dtVarSyms;
 			
 			string callaza_l_sVarSym;
 
@@ -102,7 +102,7 @@ namespace CALLAZA.BANKA
                                                               callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sValue);
 					callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", "\r\n");
 					base.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
-                    return callaza_i_bReturnValue;
+                    return callaza_l_bReturnValue;
 				}
 
 				// The file name is only reserved once the query has succeeded, so a failed query
@@ -112,7 +112,7 @@ namespace CALLAZA.BANKA
 							callaza_a_sFileName, callaza_a_sExt, 
 							callaza_a_iLength, callaza_a_sSeries, out callaza_a_sFileName))
 				{
-					return callaza_i_bReturnValue;
+					return callaza_l_bReturnValue;
 				}
 
 				   
@@ -124,7 +124,7 @@ namespace CALLAZA.BANKA
 				// The file is opened for overwrite (append is false) with a fixed code page, so
 				// every character written below is in that encoding. Text that encoding cannot
 				// represent is replaced by the encoder's fallback character.
-				callaza_i_oStreamWriter = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt,
+				callaza_l_swFile = new StreamWriter(callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt,
                                                         false, System.Text.Encoding.GetEncoding(852));
                 
 				// The output path is set as soon as the file exists, so the catch block can still
@@ -150,9 +150,9 @@ namespace CALLAZA.BANKA
 				callaza_l_sStr = CALLAZA_m_GetFirstValueFromRecord(callaza_l_sSql);
 				callaza_l_sTemp = "";
 				
-				callaza_i_oStreamWriter.WriteLine("");				
+				callaza_l_swFile.WriteLine("");				
 				callaza_l_sValue = ":01:";
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 				
 				callaza_l_sValue = ":02:";
 				// The batch total from the series query is written with two decimals and a comma
@@ -160,7 +160,7 @@ namespace CALLAZA.BANKA
 				// "1234,50" followed by ten spaces.
 				callaza_l_sTemp = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_sStr), 2, false).Replace(".", ",").PadRight(17, ' ');
 				callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 				
 				callaza_l_sValue = ":03:";
 				// The count comes from the rows of the payment query, so with grouping it counts
@@ -168,7 +168,7 @@ namespace CALLAZA.BANKA
 				// than five digits is written in full.
 				callaza_l_sTemp = callaza_l_oTable.Rows.Count.ToString().PadLeft(5, '0');
 				callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 				
 				callaza_l_sValue = ":04:";
 				callaza_l_sTemp = callaza_l_oMyBankInfo["swift"].ToString().ToUpper();
@@ -185,43 +185,43 @@ namespace CALLAZA.BANKA
 				}
 				
 				callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 
 				callaza_l_sValue = ":05:";				
 				CALLAZA_m_GetAdminInfo("CompanyName", ref callaza_l_sTemp);
 				callaza_l_sTemp = callaza_l_sTemp.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
 				callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 
                 if (callaza_l_sCompanyStreet != "")
                 {
                     callaza_l_sValue = callaza_l_sCompanyStreet;
-                    callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                    callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 }
                 
                 if (callaza_l_sCompanyCity != "")
                 {
                     callaza_l_sValue = callaza_l_sCompanyCity;
-                    callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                    callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 }
                 
                 if (callaza_l_sCompanyCountry != "")
                 {
                     callaza_l_sValue = callaza_l_sCompanyCountry;
-                    callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                    callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 }
                 
 				callaza_l_sValue = ":07:";
 				callaza_l_sTemp = callaza_a_sFileName + callaza_a_sExt;
 				callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-				callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+				callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                                 
-				foreach (DataRow callaza_i_oDataRowPayment in callaza_l_oTable.Rows)
+				foreach (DataRow callaza_l_drPayment in callaza_l_oTable.Rows)
                 {	
 					callaza_l_iLineCount++;
                     
-					callaza_l_oBPInfo = CALLAZA_m_GetBPInfo(callaza_i_oDataRowPayment["CardCode"].ToString());
-					callaza_l_oBPBankInfo = CALLAZA_m_GetBPBankInfo(callaza_i_oDataRowPayment);
+					callaza_l_oBPInfo = CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
+					callaza_l_oBPBankInfo = CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 
 					// Every block after the first starts with the closing "-}$" of the block
 					// before it. Only the last block gets a bare "-}", written at the end of the
@@ -265,55 +265,55 @@ namespace CALLAZA.BANKA
 					callaza_l_sValue = callaza_l_sValue + "1}";
                     
 					callaza_l_sValue = callaza_l_sValue + "{4:";
-					callaza_i_oStreamWriter.WriteLine( CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine( CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					callaza_l_sValue = ":20:";				
 					// The reference always takes 16 characters: it is space-padded or cut.
-					callaza_l_sTemp = callaza_i_oDataRowPayment["Avizo"].ToString().PadRight(16, ' ').Substring(0, 16);					
+					callaza_l_sTemp = callaza_l_drPayment["Avizo"].ToString().PadRight(16, ' ').Substring(0, 16);					
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					callaza_l_sValue = ":32A:";				
-					callaza_l_sTemp = callaza_i_oDataRowPayment["DueDate"].ToString();
+					callaza_l_sTemp = callaza_l_drPayment["DueDate"].ToString();
 					// The due date is expected as a string of at least 8 characters with the year
 					// in the first four, for example 20240315. Characters 3-8 give YYMMDD, for
 					// example 240315. A shorter value throws, and the catch block then removes the
 					// file and the series.
 					callaza_l_sTemp = callaza_l_sTemp.Substring(2, 2) + callaza_l_sTemp.Substring(4, 2) + callaza_l_sTemp.Substring(6, 2);
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_l_sTemp = callaza_i_oDataRowPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+					callaza_l_sTemp = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
 					// No padding is added to the amount here, unlike the header total, so the line
 					// ends right after the amount.
-					callaza_l_sTemp = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_i_oDataRowPayment["Amount"].ToString()), 2, false).Replace(".", ",");
+					callaza_l_sTemp = CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()), 2, false).Replace(".", ",");
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     
 					               
 					callaza_l_sValue = ":50:";				
 					CALLAZA_m_GetAdminInfo("CompanyName", ref callaza_l_sTemp);
 					callaza_l_sTemp = callaza_l_sTemp.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     
                     if (callaza_l_sCompanyStreet != "")
                     {
                         callaza_l_sValue = callaza_l_sCompanyStreet;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
                     
                     if (callaza_l_sCompanyCity != "")
                     {
                         callaza_l_sValue = callaza_l_sCompanyCity;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
                     
                     if (callaza_l_sCompanyCountry != "")
                     {
                         callaza_l_sValue = callaza_l_sCompanyCountry;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
                     
 					               
@@ -325,12 +325,12 @@ namespace CALLAZA.BANKA
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
 					callaza_l_sTemp = CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_oMyBankInfo["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               					
 					// With charge code BN2 this line is 16 zeros. With any other code it repeats
 					// the own account in the same 6+10 layout.
-					if (callaza_i_oDataRowPayment["Charges"].ToString() == "BN2")
+					if (callaza_l_drPayment["Charges"].ToString() == "BN2")
 					{
 						callaza_l_sValue = "0000000000000000";
 					}
@@ -341,23 +341,23 @@ namespace CALLAZA.BANKA
 						callaza_l_sTemp = CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_oMyBankInfo["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 						callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
 					}
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
-					callaza_l_sTemp = callaza_i_oDataRowPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+					callaza_l_sTemp = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
 					callaza_l_sValue = callaza_l_sTemp + " ";
-					callaza_l_sTemp = callaza_i_oDataRowPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+					callaza_l_sTemp = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     
 					               
-					if (callaza_i_oDataRowPayment["ConsSym"].ToString() != "")
+					if (callaza_l_drPayment["ConsSym"].ToString() != "")
 					{
 						// The code is left-padded to 4 characters and then characters 2-4 are
 						// taken. For example, "308" becomes "0308", which gives "308". With 5 or
 						// more characters the first one is dropped, and the rest is then cut to 3.
 						// An empty value uses 120.
-						callaza_l_sValue = callaza_i_oDataRowPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3) + " ";
+						callaza_l_sValue = callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3) + " ";
 					}
 					else
 					{
@@ -368,7 +368,7 @@ namespace CALLAZA.BANKA
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp + " ";
 					callaza_l_sTemp = callaza_l_oBPBankInfo["countrycode"].ToString().PadRight(2, ' ').Substring(0, 2).ToUpper();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					      		
 					               
 					callaza_l_sValue = ":57A:";				
@@ -384,7 +384,7 @@ namespace CALLAZA.BANKA
 					}
 					
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					callaza_l_sValue = ":57D:";				
@@ -395,21 +395,21 @@ namespace CALLAZA.BANKA
 					if (callaza_l_sTemp.Length > 35)
 					{
 						callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp.Substring(0, 35);
-						callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+						callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 						callaza_l_sValue = callaza_l_sTemp.Substring(35);
 					}
 					else
 					{
 						callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
 					}
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 				    callaza_l_sTemp =  callaza_l_oBPBankInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
 
                     if (callaza_l_sTemp.Length > 0)
                     {
                         callaza_l_sValue = callaza_l_sTemp;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
 
 					callaza_l_sTemp = callaza_l_oBPBankInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
@@ -417,37 +417,37 @@ namespace CALLAZA.BANKA
                     if (callaza_l_sTemp.Length > 0)
                     {
                         callaza_l_sValue = callaza_l_sTemp;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
 						
 					               
 					callaza_l_sValue = ":59:";
 					
 					callaza_l_sValue = callaza_l_sValue + "/";
-					callaza_l_sTemp = callaza_i_oDataRowPayment["IBAN"].ToString().Replace(" ", "").ToUpper();
+					callaza_l_sTemp = callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").ToUpper();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					callaza_l_sTemp = callaza_l_oBPInfo["name"].ToString().ToUpper();
 
 					if (callaza_l_sTemp.Length > 35)
 					{
 						callaza_l_sValue =  callaza_l_sTemp.Substring(0, 35);
-						callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+						callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 						callaza_l_sValue = callaza_l_sTemp.Substring(35);
 					}
 					else
 					{
 						callaza_l_sValue = callaza_l_sTemp;
 					}
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 				    callaza_l_sTemp =  callaza_l_oBPInfo["street"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
 
                     if (callaza_l_sTemp.Length > 0)
                     {
                         callaza_l_sValue = callaza_l_sTemp;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
 
 					callaza_l_sTemp = callaza_l_oBPInfo["city"].ToString().PadRight(35, ' ').Substring(0, 35).Trim().ToUpper();
@@ -455,7 +455,7 @@ namespace CALLAZA.BANKA
                     if (callaza_l_sTemp.Length > 0)
                     {
                         callaza_l_sValue = callaza_l_sTemp;
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
 
 					               
@@ -472,22 +472,22 @@ namespace CALLAZA.BANKA
 						    callaza_l_sSql = callaza_i_sSelectMC3_2_04.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 						    // Each value is put into the SQL text with single quotes doubled. The
 						    // template is expected to quote these parameters as string literals.
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(DueDate)", callaza_i_oDataRowPayment["DueDate"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(IBAN)", callaza_i_oDataRowPayment["IBAN"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(Account)", callaza_i_oDataRowPayment["Account"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(BankCode)", callaza_i_oDataRowPayment["BankCode"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(CardName)", callaza_i_oDataRowPayment["CardName"].ToString().Replace("'", "''"));
-							callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(CardCode)", callaza_i_oDataRowPayment["CardCode"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(DocCur)", callaza_i_oDataRowPayment["DocCur"].ToString().Replace("'", "''"));
-						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(Charges)", callaza_i_oDataRowPayment["Charges"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(DueDate)", callaza_l_drPayment["DueDate"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(IBAN)", callaza_l_drPayment["IBAN"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(Account)", callaza_l_drPayment["Account"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(BankCode)", callaza_l_drPayment["BankCode"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(CardName)", callaza_l_drPayment["CardName"].ToString().Replace("'", "''"));
+							callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(CardCode)", callaza_l_drPayment["CardCode"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(DocCur)", callaza_l_drPayment["DocCur"].ToString().Replace("'", "''"));
+						    callaza_l_sSql = callaza_l_sSql.Replace("callaza_parameter(Charges)", callaza_l_drPayment["Charges"].ToString().Replace("'", "''"));
 							
-					callaza_l_oTable_02 = CALLAZA_m_GetDataTable(callaza_l_sSql);
+					callaza_l_dtVarSyms = CALLAZA_m_GetDataTable(callaza_l_sSql);
 
                     // Only a group with more than one invoice is listed here. A single-row result
                     // falls back to the VarSym of the payment row itself.
-                    if (callaza_l_oTable_02.Rows.Count > 1)
+                    if (callaza_l_dtVarSyms.Rows.Count > 1)
                     {
-                        foreach (DataRow drVarSym in callaza_l_oTable_02.Rows)
+                        foreach (DataRow drVarSym in callaza_l_dtVarSyms.Rows)
                         {
                             // At most 4 lines are written for grouped invoice references. Symbols
                             // that come after the fourth full line are dropped. Each line is kept
@@ -511,7 +511,7 @@ namespace CALLAZA.BANKA
                     	        else
                 	            {
                                     callaza_l_sValue = callaza_l_sValue + callaza_l_sStr;                                                       
-                                    callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                                    callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                                     count = count + 1;
                                     // Only the first line carries the ":70:" tag. Later lines are
                                     // written without a tag.
@@ -527,79 +527,79 @@ namespace CALLAZA.BANKA
                         if ((count < 4) && (callaza_l_sStr != ""))
                         {
                         	callaza_l_sValue = callaza_l_sValue + callaza_l_sStr;
-                            callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                            callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                         }
                     }
                     else
                     {
-                        callaza_l_sStr = callaza_i_oDataRowPayment["VarSym"].ToString().Trim();
+                        callaza_l_sStr = callaza_l_drPayment["VarSym"].ToString().Trim();
                         callaza_l_sValue = callaza_l_sValue + callaza_l_sStr;
 
-                        callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                        callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                     }
                 }
 				else
                 {
-                    callaza_l_sStr = callaza_i_oDataRowPayment["VarSym"].ToString().Trim();
+                    callaza_l_sStr = callaza_l_drPayment["VarSym"].ToString().Trim();
                     callaza_l_sValue = callaza_l_sValue + callaza_l_sStr;
                     
-                    callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+                    callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
                 }
                     
 					               
 					callaza_l_sValue = ":71A:";				
-					callaza_l_sTemp = callaza_i_oDataRowPayment["Charges"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
+					callaza_l_sTemp = callaza_l_drPayment["Charges"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					callaza_l_sValue = ":72:";				
 					callaza_l_sTemp = "01 00 00 00";
 					callaza_l_sValue = callaza_l_sValue + callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					callaza_l_sValue = "".PadRight(35, ' ').Substring(0, 35).ToUpper();
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					               
 					// A non-empty note is used in place of the variable symbol. Either value is
 					// padded to 35 characters but not cut.
-					if (callaza_i_oDataRowPayment["Pozn"].ToString() != "")
+					if (callaza_l_drPayment["Pozn"].ToString() != "")
 					{
-						callaza_l_sTemp = callaza_i_oDataRowPayment["Pozn"].ToString().PadRight(35, ' ');
+						callaza_l_sTemp = callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ');
 					}
 					else
 					{
-						callaza_l_sTemp = callaza_i_oDataRowPayment["VarSym"].ToString().PadRight(35, ' ');
+						callaza_l_sTemp = callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ');
 					}
 					
 					callaza_l_sValue = callaza_l_sTemp;
-					callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+					callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					
 					if (callaza_l_iLineCount == callaza_l_oTable.Rows.Count)
 					{
 						callaza_l_sValue = "-}";
-						callaza_i_oStreamWriter.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
+						callaza_l_swFile.WriteLine(CALLAZA_m_PrekodujRetazec(callaza_l_sValue, "", false));
 					}
 				}
 
-				callaza_i_oStreamWriter.Flush();
-                callaza_i_oStreamWriter.Close();
+				callaza_l_swFile.Flush();
+                callaza_l_swFile.Close();
 
 				// The finished file is set read-only so it is not changed before the bank takes
 				// it. This happens after Close, because the writer holds the file open until then.
 				File.SetAttributes(callaza_a_sOutputFile, FileAttributes.ReadOnly | FileAttributes.Archive);
 
-				callaza_i_bReturnValue = true;
+				callaza_l_bReturnValue = true;
             }
-			catch (Exception callaza_i_oException)
+			catch (Exception callaza_l_oException)
 			{
-				if (callaza_i_oStreamWriter != null)
+				if (callaza_l_swFile != null)
 				{
 					try
 					{
-						callaza_i_oStreamWriter.Close();
+						callaza_l_swFile.Close();
 						// The partly written file is deleted, so a failed export leaves no file
 						// behind. callaza_a_sOutputFile still names the deleted path when the
 						// method returns false.
@@ -627,9 +627,9 @@ namespace CALLAZA.BANKA
 					;
 				}
 
-				base.CALLAZA_p_SboApplication.MessageBox(callaza_i_oException.Message, 1, "", "", "");
+				base.CALLAZA_p_SboApplication.MessageBox(callaza_l_oException.Message, 1, "", "", "");
 			}			
-			return(callaza_i_bReturnValue);
+			return(callaza_l_bReturnValue);
 		}
 		
 
