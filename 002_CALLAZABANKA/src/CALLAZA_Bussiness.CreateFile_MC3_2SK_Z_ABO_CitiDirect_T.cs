@@ -88,7 +88,7 @@ namespace CALLAZA.BANKA
                 System.Collections.Hashtable callaza_l_htMyBank = CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod, true);
 
                 // mena bankoveho uctu
-                string abc = CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectBankAccountCurr.Replace("callaza_parameter", callaza_a_sPayMethCod));
+                string callaza_l_sAccountCurrency = CALLAZA_m_GetFirstValueFromRecord(callaza_i_sSelectBankAccountCurr.Replace("callaza_parameter", callaza_a_sPayMethCod));
 
                 string companyaddress_1, companyaddress_2, companyaddress_3;
                 CALLAZA_m_GetCompanyAddresses(out companyaddress_1, out companyaddress_2, out companyaddress_3, false);
@@ -101,9 +101,9 @@ namespace CALLAZA.BANKA
                 sSelect = callaza_i_sSelectMC3_2_03.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 
 
-                String kontrola = CALLAZA_m_GetFirstValueFromRecord(sSelect);
+                String callaza_l_sBatchTotal = CALLAZA_m_GetFirstValueFromRecord(sSelect);
 
-                string znak = "";
+                string callaza_l_sVarSym = "";
 
 
                 // Hlavicka suboru
@@ -122,7 +122,7 @@ namespace CALLAZA.BANKA
                 str = ":02:";
                 // The header total comes from a separate select over the series, not from summing
                 // the rows written below.
-                string callaza_l_sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(kontrola)), 2, false).Replace(".", ",").PadRight(17, ' ');
+                string callaza_l_sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(callaza_l_sBatchTotal)), 2, false).Replace(".", ",").PadRight(17, ' ');
                 str += callaza_l_sValue;
                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
@@ -318,8 +318,8 @@ namespace CALLAZA.BANKA
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
                     // Mena účtu a mena poplatkov
-                    if (abc != "" && abc != "##")
-                        callaza_l_sValue = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
+                    if (callaza_l_sAccountCurrency != "" && callaza_l_sAccountCurrency != "##")
+                        callaza_l_sValue = callaza_l_sAccountCurrency.PadRight(3, ' ').Substring(0, 3).ToUpper();
                     else
                         callaza_l_sValue = callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0, 3).ToUpper();
                     str = callaza_l_sValue + " ";
@@ -328,9 +328,9 @@ namespace CALLAZA.BANKA
                     {
                         callaza_l_sValue = "   ";
                     }
-                    else if (abc != "" && abc != "##")
+                    else if (callaza_l_sAccountCurrency != "" && callaza_l_sAccountCurrency != "##")
                     {
-                        callaza_l_sValue = abc.PadRight(3, ' ').Substring(0, 3).ToUpper();
+                        callaza_l_sValue = callaza_l_sAccountCurrency.PadRight(3, ' ').Substring(0, 3).ToUpper();
                     }
                     else
                     {
@@ -447,7 +447,7 @@ namespace CALLAZA.BANKA
                     str = ":70:";
                     if (callaza_a_bGroupPayments)
                     {
-                        int conQS164 = 0;
+                        int callaza_l_iLineCount = 0;
                         callaza_l_sValue = "";
 
                         sSelect = callaza_i_sSelectMC3_2_04.Replace("callaza_parameter(Series)", callaza_a_sSeries);
@@ -468,17 +468,17 @@ namespace CALLAZA.BANKA
                         // the row's own VarSym.
                         if (dt.Rows.Count > 1)
                         {
-                            foreach (System.Data.DataRow WR2 in dt.Rows)
+                            foreach (System.Data.DataRow callaza_l_drVarSym in dt.Rows)
                             {
                                 // At most four full lines are written. After four, any further
                                 // variable symbols are dropped, and the pending remainder is not
                                 // written either.
-                                if (conQS164 >= 4)
+                                if (callaza_l_iLineCount >= 4)
                                 {
                                     break;
                                 }
 
-                                znak = WR2["VarSym"].ToString().Trim();
+                                callaza_l_sVarSym = callaza_l_drVarSym["VarSym"].ToString().Trim();
 
                                 // The :70: line is packed to at most 35 characters. A symbol is
                                 // added with a trailing ";" while it still fits, added without ";"
@@ -486,28 +486,28 @@ namespace CALLAZA.BANKA
                                 // written and a new one starts with that symbol. For example, with
                                 // ten-character symbols the first line gets "A;B;C;" (33
                                 // characters), and the fourth symbol goes to the next line.
-                                if (callaza_l_sValue.Length < 35 - znak.Length)
+                                if (callaza_l_sValue.Length < 35 - callaza_l_sVarSym.Length)
                                 {
-                                    callaza_l_sValue = callaza_l_sValue + znak + ";";
+                                    callaza_l_sValue = callaza_l_sValue + callaza_l_sVarSym + ";";
                                 }
-                                else if (callaza_l_sValue.Length == 35 - znak.Length)
+                                else if (callaza_l_sValue.Length == 35 - callaza_l_sVarSym.Length)
                                 {
-                                    callaza_l_sValue = callaza_l_sValue + znak;
+                                    callaza_l_sValue = callaza_l_sValue + callaza_l_sVarSym;
                                 }
                                 else
                                 {
                                     str += callaza_l_sValue;
                                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
-                                    conQS164++;
+                                    callaza_l_iLineCount++;
                                     str = "";
-                                    callaza_l_sValue = znak + ";";
+                                    callaza_l_sValue = callaza_l_sVarSym + ";";
                                 }
                             }
 
                             // This writes the last partial line, but only when fewer than four
                             // lines have been written. If the group has a single row, the else
                             // branch writes just that row's VarSym.
-                            if (conQS164 < 4 && callaza_l_sValue != "")
+                            if (callaza_l_iLineCount < 4 && callaza_l_sValue != "")
                             {
                                 str += callaza_l_sValue;
                                 sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
@@ -545,7 +545,6 @@ namespace CALLAZA.BANKA
                     // This is a fixed line of 35 spaces.
                     callaza_l_sValue = "".PadRight(35, ' ').Substring(0, 35).ToUpper();
 
-                    str = "";
                     str = callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
@@ -556,7 +555,6 @@ namespace CALLAZA.BANKA
                         callaza_l_sValue = callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ');
 
 
-                    str = "";
                     str = callaza_l_sValue;
                     sw.WriteLine(CALLAZA_m_PrekodujRetazec(str, "", false));
 
@@ -1008,14 +1006,14 @@ namespace CALLAZA.BANKA
                 // Each payment is written as pairs of lines: a field number, then its value. Each
                 // payment ends with "-1". The record number is the running index tc, starting at
                 // 1.
-                foreach (System.Data.DataRow c_wr1 in dt.Rows)
+                foreach (System.Data.DataRow drPayment in dt.Rows)
                 {
                     tc = tc + 1;
 
                     //
                     sLayout = "0";
 
-                    sValue = c_wr1["DocCur"].ToString();
+                    sValue = drPayment["DocCur"].ToString();
                     sValue = sValue.PadRight(3, ' ').Substring(0, 3);
 
                     sw.WriteLine(sLayout);
@@ -1024,16 +1022,16 @@ namespace CALLAZA.BANKA
 
                     sLayout = "1";
 
-                    sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(c_wr1["Amount"].ToString())), 2, false);
+                    sValue = CALLAZA_m_TransformNumberToString((CALLAZA_m_ParseDecimal(drPayment["Amount"].ToString())), 2, false);
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
                     //---
 
                     sLayout = "2";
-                    string wString = c_wr1["DueDate"].ToString();
+                    string sText = drPayment["DueDate"].ToString();
                     // yyyyMMdd is written as dd/MM/yy.
-                    sValue = wString.Substring(6,2) + "/" + wString.Substring(4,2) + "/" + wString.Substring(2,2);
+                    sValue = sText.Substring(6,2) + "/" + sText.Substring(4,2) + "/" + sText.Substring(2,2);
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
@@ -1071,7 +1069,7 @@ namespace CALLAZA.BANKA
                     // BENEFICIARY (TO)
 
                     sLayout = "10";
-                    sValue = CALLAZA_m_GetPureBankCode(c_wr1["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
+                    sValue = CALLAZA_m_GetPureBankCode(drPayment["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
 
 
                     sw.WriteLine(sLayout);
@@ -1079,14 +1077,14 @@ namespace CALLAZA.BANKA
 
 
                     sLayout = "11";
-                    sValue = CALLAZA_m_GetAccountOnlyFromAccount(c_wr1["Account"].ToString()).Trim();
+                    sValue = CALLAZA_m_GetAccountOnlyFromAccount(drPayment["Account"].ToString()).Trim();
 
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
 
                     sLayout = "12";
-                    sValue = CALLAZA_m_GetPrefixOnlyFromAccount(c_wr1["Account"].ToString()).Trim();
+                    sValue = CALLAZA_m_GetPrefixOnlyFromAccount(drPayment["Account"].ToString()).Trim();
 
 
                     sw.WriteLine(sLayout);
@@ -1094,7 +1092,7 @@ namespace CALLAZA.BANKA
 
                     sLayout = "13";
                     // An all-zero ten-digit specific symbol becomes empty after Trim.
-                    sValue = c_wr1["SpecSym"].ToString().Replace("0000000000", "          ").Trim();
+                    sValue = drPayment["SpecSym"].ToString().Replace("0000000000", "          ").Trim();
 
 
                     sw.WriteLine(sLayout);
@@ -1102,13 +1100,13 @@ namespace CALLAZA.BANKA
 
                     sLayout = "14";
                     // The advice number takes precedence over the variable symbol.
-                    if (c_wr1["Avizo"].ToString().Trim() != "")
+                    if (drPayment["Avizo"].ToString().Trim() != "")
                     {
-                        sValue = c_wr1["Avizo"].ToString().Trim();
+                        sValue = drPayment["Avizo"].ToString().Trim();
                     }
                     else
                     {
-                        sValue = c_wr1["VarSym"].ToString().Trim();
+                        sValue = drPayment["VarSym"].ToString().Trim();
                     }
 
                     sw.WriteLine(sLayout);
@@ -1116,8 +1114,8 @@ namespace CALLAZA.BANKA
 
                     sLayout = "15";
                     // The partner name is cut to 20 characters before recoding.
-                    wString = c_wr1["CardName"].ToString().PadRight(20, ' ').Substring(0, 20).Trim();
-                    sValue = CALLAZA_m_PrekodujRetazec(wString, "", false);
+                    sText = drPayment["CardName"].ToString().PadRight(20, ' ').Substring(0, 20).Trim();
+                    sValue = CALLAZA_m_PrekodujRetazec(sText, "", false);
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
@@ -1129,18 +1127,18 @@ namespace CALLAZA.BANKA
                     sw.WriteLine(sValue);
 
                     sLayout = "17";
-                    sValue = c_wr1["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
+                    sValue = drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
 
                     sw.WriteLine(sLayout);
                     sw.WriteLine(sValue);
 
                     // Field 20 is written only when a note exists. It is followed by three empty
                     // lines.
-                    if (c_wr1["Pozn"].ToString() != "")
+                    if (drPayment["Pozn"].ToString() != "")
                     {
                         sLayout = "20";
-                        wString = c_wr1["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
-                        sValue = CALLAZA_m_PrekodujRetazec(wString, "", false);
+                        sText = drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0, 35).Trim();
+                        sValue = CALLAZA_m_PrekodujRetazec(sText, "", false);
 
                         sw.WriteLine(sLayout);
                         sw.WriteLine(sValue);
