@@ -34,7 +34,7 @@ namespace CALLAZA.BANKA
 			callaza_a_sOutputFile	= "";
 
 			System.IO.StreamWriter		sw								= null;
-			string						callaza_tmp_sQ						= "";
+			string						callaza_l_sQuery						= "";
 
 			try
 			{
@@ -43,45 +43,45 @@ namespace CALLAZA.BANKA
 				string					sRow;
 				string					sColumn;
 
-				System.Data.DataTable	callaza_tmp_oDataTable				= new System.Data.DataTable();
+				System.Data.DataTable	callaza_l_dtPayments				= new System.Data.DataTable();
 
 				//*** GROUPED
 				if ( callaza_a_bGroupPayments )
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
 				    // The same query serves both modes. Only the Grouped placeholder changes, to
 				    // "1" or "0", so the procedure decides whether rows are merged.
-				    callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "1");
-					callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+				    callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "1");
+					callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 				else
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "0");
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "0");
 
-                    callaza_tmp_oDataTable = CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+                    callaza_l_dtPayments = CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 
 				//***
 
 				// Error in stored procedure 
 
-                if (   callaza_tmp_oDataTable != null
-                    && callaza_tmp_oDataTable.Rows.Count			== 1
-                    && callaza_tmp_oDataTable.Columns.Count			== 1
-                    && callaza_tmp_oDataTable.Columns[0].ColumnName == "ERR")
+                if (   callaza_l_dtPayments != null
+                    && callaza_l_dtPayments.Rows.Count			== 1
+                    && callaza_l_dtPayments.Columns.Count			== 1
+                    && callaza_l_dtPayments.Columns[0].ColumnName == "ERR")
                 {
 					// A result of exactly one row and one column named ERR is the procedure's way
 					// of reporting a failure. No file has been opened yet, and the batch is not
 					// rolled back on this path.
-					string callaza_tmp_s = callaza_tmp_oDataTable.Rows[0][0].ToString();
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
 
 					// %par1% in the localized message becomes a line break.
-					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_tmp_s);
+					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					callaza_i_sErrMsg	= callaza_i_sErrMsg.Replace("%par1%",
 															"\r\n");
 
@@ -123,20 +123,20 @@ namespace CALLAZA.BANKA
 				callaza_a_sOutputFile	= callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 
 				// The own-bank data is read once per file, and every row reuses its account.
-				Hashtable		callaza_i_clsMapBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
+				Hashtable		callaza_l_htMyBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
 																			false);
 
-				foreach (DataRow callaza_tmp_r in callaza_tmp_oDataTable.Rows )
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows )
 				{
 
 					i++;
 
 					// Every column is padded and then cut to an exact width, so each line keeps a
 					// fixed layout whatever the data length. For example, "EU" becomes "EU ".
-					sColumn	= callaza_tmp_r["DocCur"].ToString().PadRight(3, ' ').Substring(0,3);
+					sColumn	= callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0,3);
 					sRow	= sColumn;
 
-					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString()),
+					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()),
 															2,
 															false);
 					// Zero-filled on the left to 12 characters. A value longer than 12 is not cut
@@ -146,7 +146,7 @@ namespace CALLAZA.BANKA
 
 					// The value is padded first and then the leftmost 10 characters are kept. A
 					// longer account loses its rightmost digits.
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_i_clsMapBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					sRow	+= sColumn;
 
 					sColumn	= CALLAZA_m_GetCurrentDateForSQL(false);
@@ -154,52 +154,52 @@ namespace CALLAZA.BANKA
 
 					// DueDate is written as the query returns it, with no padding, so its width
 					// must already match the layout.
-					sColumn	= callaza_tmp_r["DueDate"].ToString();
+					sColumn	= callaza_l_drPayment["DueDate"].ToString();
 					sRow	+= sColumn;
 
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_tmp_r["Account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_drPayment["Account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					sRow	+= sColumn;
 
-					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_tmp_r["Account"].ToString()).PadLeft(6, '0').Substring(0, 6);
+					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_drPayment["Account"].ToString()).PadLeft(6, '0').Substring(0, 6);
 					sRow	+= sColumn;
 
-					sColumn	= CALLAZA_m_GetPureBankCode(callaza_tmp_r["BankCode"].ToString()).PadRight(4, ' ').Substring(0, 4);
+					sColumn	= CALLAZA_m_GetPureBankCode(callaza_l_drPayment["BankCode"].ToString()).PadRight(4, ' ').Substring(0, 4);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_tmp_r["CardName"].ToString().PadRight(20, ' ').Substring(0, 20);
+					sColumn	= callaza_l_drPayment["CardName"].ToString().PadRight(20, ' ').Substring(0, 20);
 					sRow	+= sColumn;
 
 					// 04/2018: zmena z explicit regex na ConstantSymbol zo SAP
-					sColumn = callaza_tmp_r["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
+					sColumn = callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
 					sRow	+= sColumn;
 
 					//****************************************************
 					// This file format requires Avizo number primary
 					// 15/03/2018: priorita Avizo (Assign) pred VarSym, len ak je prazdny
-					if ( callaza_tmp_r["Avizo"].ToString() != "" )
+					if ( callaza_l_drPayment["Avizo"].ToString() != "" )
 					{
 						// A non-empty Avizo takes priority over VarSym. Only when Avizo is empty
 						// is VarSym used, in the same 10-character zero-filled slot.
-						sColumn	= callaza_tmp_r["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 					else
 					{
-						sColumn	= callaza_tmp_r["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 
 					sRow	+= sColumn;
 					//****************************************************
 
-					sColumn	= callaza_tmp_r["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
+					sColumn	= callaza_l_drPayment["SpecSym"].ToString().PadLeft(10, '0').Substring(0, 10);
 					sRow	+= sColumn;
 
 					// A fixed literal occupies this single-character position.
 					sRow	+= "1";
 
-					sColumn	= callaza_tmp_r["DocNum"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_drPayment["DocNum"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_tmp_r["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					// Blank 35-character fields keep the trailing positions of the record.
@@ -245,8 +245,8 @@ namespace CALLAZA.BANKA
 					// message still reaches the user.
 					if ( callaza_a_sSeries != "" )
 					{
-						callaza_tmp_sQ			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
-						CALLAZA_m_ExecSQLCommand(callaza_tmp_sQ);
+						callaza_l_sQuery			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
+						CALLAZA_m_ExecSQLCommand(callaza_l_sQuery);
 					}
 				}
 				catch
@@ -285,7 +285,7 @@ namespace CALLAZA.BANKA
 			callaza_a_sOutputFile	= "";
 
 			System.IO.StreamWriter		sw								= null;
-			string						callaza_tmp_sQ						= "";
+			string						callaza_l_sQuery						= "";
 
 			try
 			{
@@ -294,39 +294,39 @@ namespace CALLAZA.BANKA
 				string					sRow;
 				string					sColumn;
 
-				System.Data.DataTable	callaza_tmp_oDataTable				= new System.Data.DataTable();
+				System.Data.DataTable	callaza_l_dtPayments				= new System.Data.DataTable();
 
 				//*** GROUPED
 				if ( callaza_a_bGroupPayments )
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "1");
-					callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "1");
+					callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 				else
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "0");
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "0");
 
-                    callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+                    callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 
 				//***
 
 				// Error in stored procedure 
 
-				if (   callaza_tmp_oDataTable != null
-					&& callaza_tmp_oDataTable.Rows.Count			== 1
-					&& callaza_tmp_oDataTable.Columns.Count			== 1
-					&& callaza_tmp_oDataTable.Columns[0].ColumnName == "ERR" )
+				if (   callaza_l_dtPayments != null
+					&& callaza_l_dtPayments.Rows.Count			== 1
+					&& callaza_l_dtPayments.Columns.Count			== 1
+					&& callaza_l_dtPayments.Columns[0].ColumnName == "ERR" )
 				{
-					string callaza_tmp_s = callaza_tmp_oDataTable.Rows[0][0].ToString();
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
 
-					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_tmp_s);
+					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					callaza_i_sErrMsg	= callaza_i_sErrMsg.Replace("%par1%",
 						"\r\n");
 
@@ -363,57 +363,57 @@ namespace CALLAZA.BANKA
 
 				callaza_a_sOutputFile	= callaza_a_sPathOut + callaza_a_sFileName + callaza_a_sExt;
 
-				Hashtable		callaza_i_clsMapBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
+				Hashtable		callaza_l_htMyBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
 					false);
 
-				foreach (DataRow callaza_tmp_r in callaza_tmp_oDataTable.Rows )
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows )
 				{
 					i++;
 
 					//*** Bussiness partner info
-					Hashtable callaza_i_clsMapBP  = CALLAZA_m_GetBPInfo(callaza_tmp_r["CardCode"].ToString());
+					Hashtable callaza_l_htBP  = CALLAZA_m_GetBPInfo(callaza_l_drPayment["CardCode"].ToString());
 
 					//*** Bussiness partner bank info
-					Hashtable callaza_i_clsMapBPBank  = CALLAZA_m_GetBPBankInfo(callaza_tmp_r);
+					Hashtable callaza_l_htBPBank  = CALLAZA_m_GetBPBankInfo(callaza_l_drPayment);
 
-					sColumn	= callaza_tmp_r["DocCur"].ToString().PadRight(3, ' ').Substring(0,3);
+					sColumn	= callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0,3);
 					sRow	= sColumn;
 
-					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString()),
+					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()),
 						2,
 						false);
 					sColumn	= sColumn.PadLeft(12, '0');
 					sRow	+= sColumn;
 
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_i_clsMapBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					sRow	+= sColumn;
 
 					// DueDate follows the own account directly, with no creation date between them
 					// as in the T layout.
-					sColumn	= callaza_tmp_r["DueDate"].ToString();
+					sColumn	= callaza_l_drPayment["DueDate"].ToString();
 					sRow	+= sColumn;
 
-					sColumn	= callaza_tmp_r["DocNum"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_drPayment["DocNum"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					//****************************************************
 					// 03/2018: Only if BA_FormatCode is 'VB-SDF-Z' Avizo have priority over VarSym
 					// 15/03/2018: priorita Avizo (Assign) pred VarSym, len ak je prazdny
-					if ( callaza_tmp_r["Avizo"].ToString() != "" )
+					if ( callaza_l_drPayment["Avizo"].ToString() != "" )
 					{
 						// A non-empty Avizo takes priority over VarSym, here left-aligned in a
 						// 35-character field.
-						sColumn	= callaza_tmp_r["Avizo"].ToString().PadRight(35, ' ').Substring(0,35);
+						sColumn	= callaza_l_drPayment["Avizo"].ToString().PadRight(35, ' ').Substring(0,35);
 					}
 					else
 					{
-						sColumn	= callaza_tmp_r["VarSym"].ToString().PadRight(35, ' ').Substring(0,35);
+						sColumn	= callaza_l_drPayment["VarSym"].ToString().PadRight(35, ' ').Substring(0,35);
 					}
 
 					sRow	+= sColumn;
 					//****************************************************
 
-					sColumn	= callaza_tmp_r["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					sColumn	= "".PadRight(35, ' ').Substring(0,35);
@@ -422,10 +422,10 @@ namespace CALLAZA.BANKA
                     // Charges must hold at least two characters. A shorter value throws, and the
                     // catch deletes the file and rolls back the batch. Each character fills its
                     // own one-character position.
-                    sColumn = callaza_tmp_r["Charges"].ToString().Substring(0, 1);
+                    sColumn = callaza_l_drPayment["Charges"].ToString().Substring(0, 1);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_tmp_r["Charges"].ToString().Substring(1, 1);
+					sColumn	= callaza_l_drPayment["Charges"].ToString().Substring(1, 1);
                     sRow    += sColumn;
                     //********************************************************************
 
@@ -434,13 +434,13 @@ namespace CALLAZA.BANKA
 					// The value is zero-filled to 4 and then characters 1 to 3 are kept, which are
 					// the last three. For example, "308" becomes "0308" and is written as "308".
 					// When ConsSym is empty, the fixed value 120 is written instead.
-					if (callaza_tmp_r["ConsSym"].ToString() != "")
-						sRow += callaza_tmp_r["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3);
+					if (callaza_l_drPayment["ConsSym"].ToString() != "")
+						sRow += callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(1, 3);
 					else
 						sRow += "120";
 
                     //03/2018: Fixed length of these strins: 35+35+35+35
-                    sColumn = callaza_tmp_r["CardName"].ToString().PadRight(35, ' ').Substring(0, 35);
+                    sColumn = callaza_l_drPayment["CardName"].ToString().PadRight(35, ' ').Substring(0, 35);
                     //********************************************
 
                     sRow += sColumn;
@@ -448,43 +448,43 @@ namespace CALLAZA.BANKA
 					// This holds the second 35 characters of the name. Padding to 70 first keeps
 					// Substring(35, 35) from throwing on short names. A 40-character name gives
 					// its last 5 characters plus 30 spaces, and characters beyond 70 are dropped.
-					sColumn	= callaza_tmp_r["CardName"].ToString().PadRight(70, ' ').Substring(35,35);
+					sColumn	= callaza_l_drPayment["CardName"].ToString().PadRight(70, ' ').Substring(35,35);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_i_clsMapBP["street"].ToString().PadRight(35, ' ').Substring(0, 35);
+					sColumn	= callaza_l_htBP["street"].ToString().PadRight(35, ' ').Substring(0, 35);
                     sRow	+= sColumn;
 
-					sColumn	= callaza_i_clsMapBP["city"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_htBP["city"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_i_clsMapBP["country"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_htBP["country"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					sColumn	= "".PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					//SWIFT
-					sColumn	= callaza_i_clsMapBPBank["swift"].ToString().PadRight(11, ' ').Substring(0,11);
+					sColumn	= callaza_l_htBPBank["swift"].ToString().PadRight(11, ' ').Substring(0,11);
 					sRow	+= sColumn;
 
 					sColumn	= "".PadRight(12, ' ').Substring(0,12);
 					sRow	+= sColumn;
 
 					//Bank - first 35 characters 
-					sColumn	= callaza_i_clsMapBPBank["name"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_htBPBank["name"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					//Bank - second 35 characters
-					sColumn	= callaza_i_clsMapBPBank["name"].ToString().PadRight(70, ' ').Substring(35,35);
+					sColumn	= callaza_l_htBPBank["name"].ToString().PadRight(70, ' ').Substring(35,35);
 					sRow	+= sColumn;
 
-					sColumn	= callaza_i_clsMapBPBank["street"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_htBPBank["street"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 
 					// 03/2018: Correction for this: aj ked je prazne, vrati sa prazdne pole a je nutne pouzit branch.
 					// Problem bol v property city v collection Banks. Potrebovali sme teda dat MID Branch ako City.
-					sColumn = callaza_i_clsMapBPBank["city"].ToString().Trim();
-					sColumn = sColumn == "" ? callaza_i_clsMapBPBank["branch"].ToString() : sColumn;
+					sColumn = callaza_l_htBPBank["city"].ToString().Trim();
+					sColumn = sColumn == "" ? callaza_l_htBPBank["branch"].ToString() : sColumn;
 
 					sColumn = sColumn.PadRight(35, ' ').Substring(0, 35);
                     //************************************************
@@ -504,11 +504,11 @@ namespace CALLAZA.BANKA
 					sRow	+= sColumn;
 
 					//Bank, Country Code
-					sColumn	= callaza_i_clsMapBPBank["countrycode"].ToString().PadRight(3, ' ').Substring(0,3);
+					sColumn	= callaza_l_htBPBank["countrycode"].ToString().PadRight(3, ' ').Substring(0,3);
 					sRow	+= sColumn;
 
 					//IBAN
-					sColumn	= callaza_tmp_r["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0,34);
+					sColumn	= callaza_l_drPayment["IBAN"].ToString().Replace(" ", "").PadRight(34, ' ').Substring(0,34);
 					sRow	+= sColumn;
 
 					// 03/2018: Diakritika prec
@@ -543,8 +543,8 @@ namespace CALLAZA.BANKA
 				{
 					if ( callaza_a_sSeries != "" )
 					{
-						callaza_tmp_sQ			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
-						CALLAZA_m_ExecSQLCommand(callaza_tmp_sQ);
+						callaza_l_sQuery			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
+						CALLAZA_m_ExecSQLCommand(callaza_l_sQuery);
 					}
 				}
 				catch
@@ -592,7 +592,7 @@ namespace CALLAZA.BANKA
 			// the path both use .CFD whatever the caller passed.
 			callaza_a_sExt			= ".CFD";
 
-			string						callaza_tmp_sQ						= "";
+			string						callaza_l_sQuery						= "";
 
 			try
 			{
@@ -601,39 +601,39 @@ namespace CALLAZA.BANKA
 				string					sRow;
 				string					sColumn;
 
-				System.Data.DataTable	callaza_tmp_oDataTable				= new System.Data.DataTable();
+				System.Data.DataTable	callaza_l_dtPayments				= new System.Data.DataTable();
 
 				//*** GROUPED
 				if ( callaza_a_bGroupPayments )
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "1");
-					callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "1");
+					callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 				else
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "0");
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "0");
 
-                    callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+                    callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 
 				//***
 
 				// Error in stored procedure 
 
-				if (   callaza_tmp_oDataTable != null
-					&& callaza_tmp_oDataTable.Rows.Count			== 1
-					&& callaza_tmp_oDataTable.Columns.Count			== 1
-					&& callaza_tmp_oDataTable.Columns[0].ColumnName == "ERR" )
+				if (   callaza_l_dtPayments != null
+					&& callaza_l_dtPayments.Rows.Count			== 1
+					&& callaza_l_dtPayments.Columns.Count			== 1
+					&& callaza_l_dtPayments.Columns[0].ColumnName == "ERR" )
 				{
-					string callaza_tmp_s = callaza_tmp_oDataTable.Rows[0][0].ToString();
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
 
-					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_tmp_s);
+					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					callaza_i_sErrMsg	= callaza_i_sErrMsg.Replace("%par1%",
 															"\r\n");
 
@@ -674,35 +674,35 @@ namespace CALLAZA.BANKA
 
 				//***	
 
-				Hashtable		callaza_i_clsMapBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
+				Hashtable		callaza_l_htMyBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
 																			false);
 
-				decimal			callaza_tmp_dSUM			= 0;
+				decimal			callaza_l_dSum			= 0;
 
 				// 03/2018: Detaily spolocnosti
-				string callaza_tmp_sStreet		= "";
-				string callaza_tmp_sCityState	= "";
-				string callaza_tmp_sZipCountry	= "";
+				string callaza_l_sStreet		= "";
+				string callaza_l_sCityState	= "";
+				string callaza_l_sZipCountry	= "";
 
 				// The company address is read once and repeated in every payment block.
-				CALLAZA_m_GetCompanyAddresses(out callaza_tmp_sStreet,
-										out callaza_tmp_sCityState,
-										out callaza_tmp_sZipCountry,
+				CALLAZA_m_GetCompanyAddresses(out callaza_l_sStreet,
+										out callaza_l_sCityState,
+										out callaza_l_sZipCountry,
 										false);
 
 				//*** Vsetko velke a len 35 max
-				callaza_tmp_sStreet		= callaza_tmp_sStreet.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
-				callaza_tmp_sCityState	= callaza_tmp_sCityState.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
-				callaza_tmp_sZipCountry	= callaza_tmp_sZipCountry.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
+				callaza_l_sStreet		= callaza_l_sStreet.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
+				callaza_l_sCityState	= callaza_l_sCityState.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
+				callaza_l_sZipCountry	= callaza_l_sZipCountry.ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
 				//***
 				//**********************************
 
-				foreach (DataRow callaza_tmp_r in callaza_tmp_oDataTable.Rows )
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows )
 				{
 					i++;
 					// The sum is accumulated as rows are written, so the S1 total always equals
 					// the sum of the KC amounts.
-					callaza_tmp_dSUM	+= CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString());
+					callaza_l_dSum	+= CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString());
 
 					// HD:
 					sRow	= "HD:";
@@ -711,17 +711,17 @@ namespace CALLAZA.BANKA
 					// The first two characters of DueDate are dropped. For example, "ab123456"
 					// becomes "123456". A value shorter than 2 characters throws and triggers the
 					// rollback path.
-					sColumn	= callaza_tmp_r["DueDate"].ToString().Substring(2);
+					sColumn	= callaza_l_drPayment["DueDate"].ToString().Substring(2);
 					sRow	+= sColumn + " ";
 
-					sColumn	= callaza_i_clsMapBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
+					sColumn	= callaza_l_htMyBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
 					sRow	+= sColumn + " ";
 
 					// The sequence number is the 1-based position of the row in this file.
 					sColumn	= i.ToString();
 					sRow	+= sColumn + " ";
 
-					sColumn = CALLAZA_m_GetPureBankCode(callaza_tmp_r["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
+					sColumn = CALLAZA_m_GetPureBankCode(callaza_l_drPayment["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
 					sRow	+= sColumn;
 
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -732,14 +732,14 @@ namespace CALLAZA.BANKA
 
 					// Removing the dot turns the amount into implied hundredths. If the formatted
 					// value is "1234.50", the line receives "123450".
-					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString()),
+					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()),
 															2,
 															false).Replace(".", "");
 
 					sRow	+= sColumn + " ";
 					sRow	+= "000000 ";
 
-					sColumn	= callaza_tmp_r["DocCur"].ToString().PadRight(3, ' ').Substring(0,3).ToUpper();
+					sColumn	= callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0,3).ToUpper();
 					sRow	+= sColumn;
 
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -747,10 +747,10 @@ namespace CALLAZA.BANKA
 
 					//UD:
 					sRow	= "UD:";
-					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_i_clsMapBank["account"].ToString());
+					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString());
 					sRow	+= sColumn + " ";
 
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_i_clsMapBank["account"].ToString());
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString());
 					sRow	+= sColumn + " ";
 
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -768,33 +768,33 @@ namespace CALLAZA.BANKA
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 
 					//-DI: pokracovanie. Ziadny tag nie je nutny, ani nie je potrebne dodrzanie poradia.
-					if ( callaza_tmp_sStreet != "" )
+					if ( callaza_l_sStreet != "" )
 					{
 						// Continuation lines have no tag and start with three spaces, so they
 						// belong to the preceding DI line.
-						sRow = "   " + callaza_tmp_sStreet;
+						sRow = "   " + callaza_l_sStreet;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 
-					if (callaza_tmp_sCityState != "" )
+					if (callaza_l_sCityState != "" )
 					{
-						sRow = "   " + callaza_tmp_sCityState;
+						sRow = "   " + callaza_l_sCityState;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 
-					if ( callaza_tmp_sZipCountry != "" )
+					if ( callaza_l_sZipCountry != "" )
 					{
-						sRow = "   " + callaza_tmp_sZipCountry;
+						sRow = "   " + callaza_l_sZipCountry;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 					//***************************************************************
 
 					// UK:
 					sRow	= "UK:";
-					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_tmp_r["Account"].ToString());
+					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_drPayment["Account"].ToString());
 					sRow	+= sColumn + " ";
 
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_tmp_r["Account"].ToString());
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_drPayment["Account"].ToString());
 
 					sRow	+= sColumn + " ";
 
@@ -804,7 +804,7 @@ namespace CALLAZA.BANKA
 					//AK:
 					sRow	= "AK:";
 
-					sColumn	= callaza_tmp_r["SpecSym"].ToString();
+					sColumn	= callaza_l_drPayment["SpecSym"].ToString();
 				    // An all-zero ten-character specific symbol is written as a single "0".
 				    sColumn = sColumn == "0000000000" ? "0" : sColumn;
 				    sRow	+= sColumn;
@@ -816,7 +816,7 @@ namespace CALLAZA.BANKA
 				sRow	= "KI:";
 
 					//03/2018: Fixed length of these strins: 35
-					sColumn = callaza_tmp_r["CardName"].ToString().ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
+					sColumn = callaza_l_drPayment["CardName"].ToString().ToUpper().PadRight(35, ' ').Substring(0, 35).Trim();
 				    //*******************************************
 
 				    sRow	+= sColumn;
@@ -827,7 +827,7 @@ namespace CALLAZA.BANKA
 					//EC:0 //Konštantný symbol
 					sRow	= "EC:";
 
-					sColumn = callaza_tmp_r["ConsSym"].ToString();
+					sColumn = callaza_l_drPayment["ConsSym"].ToString();
 					sRow	+= sColumn;
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					//************************
@@ -838,15 +838,15 @@ namespace CALLAZA.BANKA
 					//****************************************************
 					// 03/2018: Only if BA_FormatCode is 'MC3_2CZ-T' Avizo have priority over VarSym
 					// 15/03/2018: priorita Avizo (Assign) pred VarSym, len ak je prazdny
-					if ( callaza_tmp_r["Avizo"].ToString() != "" )
+					if ( callaza_l_drPayment["Avizo"].ToString() != "" )
 					{
 					    // A non-empty Avizo takes priority over VarSym. Both are written untrimmed
 					    // and unpadded.
-					    sColumn = callaza_tmp_r["Avizo"].ToString();
+					    sColumn = callaza_l_drPayment["Avizo"].ToString();
 					}
 					else
 					{
-						sColumn	= callaza_tmp_r["VarSym"].ToString();
+						sColumn	= callaza_l_drPayment["VarSym"].ToString();
 					}
 					sRow	+= sColumn;
 					//****************************************************
@@ -856,7 +856,7 @@ namespace CALLAZA.BANKA
 					//AV:
 					sRow	= "AV:";
 
-					sColumn	= callaza_tmp_r["Pozn"].ToString();
+					sColumn	= callaza_l_drPayment["Pozn"].ToString();
 					sRow	+= sColumn;
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 				}
@@ -871,7 +871,7 @@ namespace CALLAZA.BANKA
 				sRow += sColumn + " ";
 
 				// 03/2018
-				sColumn	= CALLAZA_m_TransformNumberToString(callaza_tmp_dSUM,
+				sColumn	= CALLAZA_m_TransformNumberToString(callaza_l_dSum,
 															2,
 															false).Replace(".", "");
 
@@ -918,8 +918,8 @@ namespace CALLAZA.BANKA
 				{
 					if ( callaza_a_sSeries != "" )
 					{
-						callaza_tmp_sQ			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
-						CALLAZA_m_ExecSQLCommand(callaza_tmp_sQ);
+						callaza_l_sQuery			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
+						CALLAZA_m_ExecSQLCommand(callaza_l_sQuery);
 					}
 				}
 				catch
@@ -966,7 +966,7 @@ namespace CALLAZA.BANKA
 		    // .CFD.
 		    callaza_a_sExt = ".SKI";
 
-            string						callaza_tmp_sQ						= "";
+            string						callaza_l_sQuery						= "";
 
 			try
 			{
@@ -975,39 +975,39 @@ namespace CALLAZA.BANKA
 				string					sRow;
 				string					sColumn;
 
-				System.Data.DataTable	callaza_tmp_oDataTable				= new System.Data.DataTable();
+				System.Data.DataTable	callaza_l_dtPayments				= new System.Data.DataTable();
 
 				//*** GROUPED
 				if ( callaza_a_bGroupPayments )
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "1");
-					callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "1");
+					callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 				else
 				{
 					// MSSQL DB query 
 
-					callaza_tmp_sQ	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
-					callaza_tmp_sQ = callaza_tmp_sQ.Replace("callaza_parameter(Grouped)", "0");
+					callaza_l_sQuery	= callaza_i_sSelectPLPR_01.Replace("callaza_parameter(Series)", callaza_a_sSeries);
+					callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter(Grouped)", "0");
 
-                    callaza_tmp_oDataTable	= CALLAZA_m_GetDataTable(callaza_tmp_sQ);
+                    callaza_l_dtPayments	= CALLAZA_m_GetDataTable(callaza_l_sQuery);
 				}
 
 				//***
 
 				// Error in stored procedure 
 
-				if (   callaza_tmp_oDataTable != null
-					&& callaza_tmp_oDataTable.Rows.Count			== 1
-					&& callaza_tmp_oDataTable.Columns.Count			== 1
-					&& callaza_tmp_oDataTable.Columns[0].ColumnName == "ERR" )
+				if (   callaza_l_dtPayments != null
+					&& callaza_l_dtPayments.Rows.Count			== 1
+					&& callaza_l_dtPayments.Columns.Count			== 1
+					&& callaza_l_dtPayments.Columns[0].ColumnName == "ERR" )
 				{
-					string callaza_tmp_s = callaza_tmp_oDataTable.Rows[0][0].ToString();
+					string callaza_l_sErrCode = callaza_l_dtPayments.Rows[0][0].ToString();
 
-					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_tmp_s);
+					callaza_i_sErrMsg	= Base.CALLAZA_Lang.CALLAZA_m_GetErrMsgBusiness(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_SP", callaza_l_sErrCode);
 					callaza_i_sErrMsg	= callaza_i_sErrMsg.Replace("%par1%",
 															"\r\n");
 
@@ -1048,47 +1048,47 @@ namespace CALLAZA.BANKA
 
 				//***
 
-				Hashtable		callaza_i_clsMapBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
+				Hashtable		callaza_l_htMyBank		= CALLAZA_m_GetMyBankInfo(callaza_a_sPayMethCod,
 																			false);
 
-				decimal			callaza_tmp_dSUM			= 0;
+				decimal			callaza_l_dSum			= 0;
 
 				// 03/2018: Detaily spolocnosti
-				string callaza_tmp_sStreet		= "";
-				string callaza_tmp_sCityState	= "";
-				string callaza_tmp_sZipCountry	= "";
+				string callaza_l_sStreet		= "";
+				string callaza_l_sCityState	= "";
+				string callaza_l_sZipCountry	= "";
 
-				CALLAZA_m_GetCompanyAddresses(out callaza_tmp_sStreet,
-										out callaza_tmp_sCityState,
-										out callaza_tmp_sZipCountry,
+				CALLAZA_m_GetCompanyAddresses(out callaza_l_sStreet,
+										out callaza_l_sCityState,
+										out callaza_l_sZipCountry,
 										false);
 
 				//*** Vsetko velke a len 35 max
-				callaza_tmp_sStreet		= callaza_tmp_sStreet.ToUpper().PadRight(35, ' ').Substring(0, 35);
-				callaza_tmp_sCityState	= callaza_tmp_sCityState.ToUpper().PadRight(35, ' ').Substring(0, 35);
-				callaza_tmp_sZipCountry	= callaza_tmp_sZipCountry.ToUpper().PadRight(35, ' ').Substring(0, 35);
+				callaza_l_sStreet		= callaza_l_sStreet.ToUpper().PadRight(35, ' ').Substring(0, 35);
+				callaza_l_sCityState	= callaza_l_sCityState.ToUpper().PadRight(35, ' ').Substring(0, 35);
+				callaza_l_sZipCountry	= callaza_l_sZipCountry.ToUpper().PadRight(35, ' ').Substring(0, 35);
 				//***
 				//**********************************
 
-				foreach (DataRow callaza_tmp_r in callaza_tmp_oDataTable.Rows )
+				foreach (DataRow callaza_l_drPayment in callaza_l_dtPayments.Rows )
 				{
 					i++;
-					callaza_tmp_dSUM	+= CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString());
+					callaza_l_dSum	+= CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString());
 
 					// HD:
 					sRow	= "HD:";
 					sRow	+= "11 ";
 
-					sColumn	= callaza_tmp_r["DueDate"].ToString().Substring(2);
+					sColumn	= callaza_l_drPayment["DueDate"].ToString().Substring(2);
 					sRow	+= sColumn + " ";
 
-					sColumn	= callaza_i_clsMapBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
+					sColumn	= callaza_l_htMyBank["bankcode"].ToString().PadLeft(4, '0').Substring(0, 4);
 					sRow	+= sColumn + " ";
 
 					sColumn	= i.ToString();
 					sRow	+= sColumn + " ";
 
-					sColumn = CALLAZA_m_GetPureBankCode(callaza_tmp_r["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
+					sColumn = CALLAZA_m_GetPureBankCode(callaza_l_drPayment["BankCode"].ToString()).PadLeft(4, '0').Substring(0, 4);
 					sRow	+= sColumn;
 
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -1097,14 +1097,14 @@ namespace CALLAZA.BANKA
 					//KC:
 					sRow	= "KC:";
 
-					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_tmp_r["Amount"].ToString()),
+					sColumn	= CALLAZA_m_TransformNumberToString(CALLAZA_m_ParseDecimal(callaza_l_drPayment["Amount"].ToString()),
 															2,
 															false).Replace(".", "");
 
 					sRow	+= sColumn + " ";
 					sRow	+= "000000 ";
 
-					sColumn	= callaza_tmp_r["DocCur"].ToString().PadRight(3, ' ').Substring(0,3).ToUpper();
+					sColumn	= callaza_l_drPayment["DocCur"].ToString().PadRight(3, ' ').Substring(0,3).ToUpper();
 					sRow	+= sColumn;
 
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -1112,12 +1112,12 @@ namespace CALLAZA.BANKA
 
 					//UD:
 					sRow	= "UD:";
-					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_i_clsMapBank["account"].ToString());
+					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_htMyBank["account"].ToString());
 					sRow	+= sColumn + " ";
 
 					// Unlike the CZ variant, the own account number is zero-filled and cut to
 					// exactly 10 digits here.
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_i_clsMapBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_htMyBank["account"].ToString()).PadLeft(10, '0').Substring(0, 10);
 					sRow	+= sColumn + " ";
 
 					// 03/2018: Skratena verzia nazvu spolocnosti iba na 20 char
@@ -1133,7 +1133,7 @@ namespace CALLAZA.BANKA
 					//AD:
 					sRow = "AD:";
 
-					sColumn = callaza_tmp_r["SpecSym"].ToString();
+					sColumn = callaza_l_drPayment["SpecSym"].ToString();
 					sColumn = sColumn == "0000000000" ? "0" : sColumn;
 					sRow += sColumn;
 
@@ -1150,31 +1150,31 @@ namespace CALLAZA.BANKA
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 
 					//-DI: pokracovanie. Ziadny tag nie je nutny, ani nie je potrebne dodrzanie poradia.
-					if ( callaza_tmp_sStreet != "" )
+					if ( callaza_l_sStreet != "" )
 					{
-						sRow = "   " + callaza_tmp_sStreet;
+						sRow = "   " + callaza_l_sStreet;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 
-					if (callaza_tmp_sCityState != "" )
+					if (callaza_l_sCityState != "" )
 					{
-						sRow = "   " + callaza_tmp_sCityState;
+						sRow = "   " + callaza_l_sCityState;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 
-					if ( callaza_tmp_sZipCountry != "" )
+					if ( callaza_l_sZipCountry != "" )
 					{
-						sRow = "   " + callaza_tmp_sZipCountry;
+						sRow = "   " + callaza_l_sZipCountry;
 						sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 					}
 					//***************************************************************
 
 					// UK:
 					sRow	= "UK:";
-					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_tmp_r["Account"].ToString());
+					sColumn	= CALLAZA_m_GetPrefixOnlyFromAccount(callaza_l_drPayment["Account"].ToString());
 					sRow	+= sColumn + " ";
 
-					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_tmp_r["Account"].ToString());
+					sColumn	= CALLAZA_m_GetAccountOnlyFromAccount(callaza_l_drPayment["Account"].ToString());
 
 					sRow	+= sColumn + " ";
 
@@ -1188,7 +1188,7 @@ namespace CALLAZA.BANKA
 					//AK:
 					sRow	= "AK:";
 
-					sColumn	= callaza_tmp_r["SpecSym"].ToString();
+					sColumn	= callaza_l_drPayment["SpecSym"].ToString();
 				    sColumn = sColumn == "0000000000" ? "0" : sColumn;
 
 				    sRow	+= sColumn;
@@ -1200,7 +1200,7 @@ namespace CALLAZA.BANKA
 					sRow	= "KI:";
 
 					//03/2018: Fixed length of these strins: 35
-					sColumn = callaza_tmp_r["CardName"].ToString().ToUpper().PadRight(35, ' ').Substring(0, 35);
+					sColumn = callaza_l_drPayment["CardName"].ToString().ToUpper().PadRight(35, ' ').Substring(0, 35);
 					//*******************************************
 
 					sRow	+= sColumn;
@@ -1213,7 +1213,7 @@ namespace CALLAZA.BANKA
 
 					// The constant symbol is zero-filled and cut to 4 characters, unlike the raw
 					// value in the CZ EC line.
-					sColumn = callaza_tmp_r["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
+					sColumn = callaza_l_drPayment["ConsSym"].ToString().PadLeft(4, '0').Substring(0, 4);
 
 					sRow	+= sColumn;
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
@@ -1225,15 +1225,15 @@ namespace CALLAZA.BANKA
 					//****************************************************
 					// 03/2018: Only if BA_FormatCode is 'SKI' Avizo have priority over VarSym
 					// 15/03/2018: priorita Avizo (Assign) pred VarSym, len ak je prazdny
-					if ( callaza_tmp_r["Avizo"].ToString() != "" )
+					if ( callaza_l_drPayment["Avizo"].ToString() != "" )
 					{
 						// ZD and ZK both receive the same value: Avizo when non-empty, otherwise
 						// VarSym, zero-filled to 10 characters.
-						sColumn	= callaza_tmp_r["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 					else
 					{
-						sColumn	= callaza_tmp_r["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 
 					sRow	+= sColumn;
@@ -1248,13 +1248,13 @@ namespace CALLAZA.BANKA
 					//****************************************************
 					// 03/2018: Only if BA_FormatCode is 'SKI' Avizo have priority over VarSym
 					// 15/03/2018: priorita Avizo (Assign) pred VarSym, len ak je prazdny
-					if ( callaza_tmp_r["Avizo"].ToString() != "" )
+					if ( callaza_l_drPayment["Avizo"].ToString() != "" )
 					{
-						sColumn	= callaza_tmp_r["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["Avizo"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 					else
 					{
-						sColumn	= callaza_tmp_r["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
+						sColumn	= callaza_l_drPayment["VarSym"].ToString().PadLeft(10, '0').Substring(0,10);
 					}
 
 					sRow	+= sColumn;
@@ -1265,7 +1265,7 @@ namespace CALLAZA.BANKA
 					//AV:
 					sRow	= "AV:";
 
-					sColumn	= callaza_tmp_r["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
+					sColumn	= callaza_l_drPayment["Pozn"].ToString().PadRight(35, ' ').Substring(0,35);
 					sRow	+= sColumn;
 					sw.WriteLine(CALLAZA_m_PrekodujRetazec(sRow, "", false));
 				}
@@ -1277,7 +1277,7 @@ namespace CALLAZA.BANKA
 				sRow += sColumn + " ";
 
 				// 03/2018
-				sColumn	= CALLAZA_m_TransformNumberToString(callaza_tmp_dSUM,
+				sColumn	= CALLAZA_m_TransformNumberToString(callaza_l_dSum,
 															2,
 															false).Replace(".", "");
 
@@ -1328,8 +1328,8 @@ namespace CALLAZA.BANKA
 				{
 					if ( callaza_a_sSeries != "" )
 					{
-						callaza_tmp_sQ			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
-						CALLAZA_m_ExecSQLCommand(callaza_tmp_sQ);
+						callaza_l_sQuery			= callaza_i_sSelectDeleteBABO1.Replace("callaza_parameter", callaza_a_sSeries);
+						CALLAZA_m_ExecSQLCommand(callaza_l_sQuery);
 					}
 				}
 				catch
