@@ -357,7 +357,7 @@ namespace CALLAZA.QUAMEZO
 					case "1":
 						// Button "1" acts only in update mode (2). In other modes the press passes
 						// through to the base handler untouched.
-						if (pVal.FormMode == 2)
+						if (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE)
 						{
 							if (callaza_i_bEnabled)
 							{
@@ -392,7 +392,7 @@ namespace CALLAZA.QUAMEZO
 					case "CALLAZA_BS5A":
 					case "CALLAZA_BS6A":
 						// Module buttons act only in OK mode (1).
-						if (pVal.FormMode == 1)
+						if (pVal.FormMode == (int)BoFormMode.fm_OK_MODE)
 						{
 							if (callaza_i_bEnabled)
 							{
@@ -1291,7 +1291,7 @@ namespace CALLAZA.QUAMEZO
 					string callaza_sIndex = "";
 					
 					int callaza_iStart;
-					bool callaza_b1; bool callaza_b2; bool callaza_b3; bool callaza_b4; bool callaza_b5; bool callaza_b6; bool callaza_b7; bool callaza_b8; bool callaza_b9; bool callaza_b10; bool callaza_b11;
+					bool callaza_bIsFirstStep; bool callaza_bBeforeSqlOK; bool callaza_bStructureOK; bool callaza_bStoredProcsOK; bool callaza_bObjectsOK; bool callaza_bBatchOK; bool callaza_bCodeListOK; bool callaza_bAfterActionsOK; bool callaza_bModulsOK; bool callaza_bRptsOK; bool callaza_bRptMenusOK;
 					
 					int callaza_iCompanyCount = 0;
 					// This running counter is passed by ref through every generator step, so
@@ -1336,7 +1336,7 @@ namespace CALLAZA.QUAMEZO
 					// name.
 					if (CALLAZA_m_CreateLog(callaza_i_sLogFile == ""))
 					{
-						bool callaza_bSuccess1 = true;
+						bool callaza_bAllSucceeded = true;
 						CALLAZA.Base.AddOn.CALLAZA_AddOn callaza_clsTempAddSeg = null;
 						string      callaza_sAttachments = "";
 						foreach (Hashtable callaza_htTemp in callaza_i_alWork)
@@ -1354,7 +1354,7 @@ namespace CALLAZA.QUAMEZO
 								callaza_iStart = 0;
 								// All step flags start true, so a step that is skipped counts as
 								// passed and does not block the steps after it.
-								callaza_b1 = true; callaza_b2 = true; callaza_b3 = true; callaza_b4 = true; callaza_b5 = true; callaza_b6 = true; callaza_b7 = true; callaza_b8 = true; callaza_b9 = true; callaza_b10 = true; callaza_b11 = true;
+								callaza_bIsFirstStep = true; callaza_bBeforeSqlOK = true; callaza_bStructureOK = true; callaza_bStoredProcsOK = true; callaza_bObjectsOK = true; callaza_bBatchOK = true; callaza_bCodeListOK = true; callaza_bAfterActionsOK = true; callaza_bModulsOK = true; callaza_bRptsOK = true; callaza_bRptMenusOK = true;
 								
 								callaza_clsTempAddSeg = (CALLAZA.Base.AddOn.CALLAZA_AddOn)callaza_htTemp["CLASS"];
 								
@@ -1366,14 +1366,14 @@ namespace CALLAZA.QUAMEZO
 								if ((string)callaza_htTemp["BEFORESQL"] != "")
 								{
 									callaza_i_bAction = true;
-									callaza_b2 = false;
+									callaza_bBeforeSqlOK = false;
 									// START is true only for the first step that actually runs for
 									// this entry. Each step sets it before running, so the callee
 									// can tell whether it is opening the entry's work.
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b2 = CALLAZA_m_BeforeSQLActions(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bBeforeSqlOK = CALLAZA_m_BeforeSQLActions(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
@@ -1383,14 +1383,14 @@ namespace CALLAZA.QUAMEZO
 								// The steps form a chain: each one runs only if every earlier step
 								// that ran succeeded. The first failure stops the remaining steps
 								// for this entry.
-								if (callaza_b2 && !(bool)callaza_htTemp["COMPANY_OK"])
+								if (callaza_bBeforeSqlOK && !(bool)callaza_htTemp["COMPANY_OK"])
 								{
 									callaza_i_bAction = true;
-									callaza_b3 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bStructureOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b3 = CALLAZA_m_GenerateStructureDB(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bStructureOK = CALLAZA_m_GenerateStructureDB(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
 								}
 								
 								#endregion
@@ -1400,28 +1400,28 @@ namespace CALLAZA.QUAMEZO
 								// Stored procedures are generated only when the source declares a
 								// version (SP_FV not empty) and the database is not already
 								// current.
-								if (callaza_b2 && callaza_b3 && (string)callaza_htTemp["SP_FV"] != string.Empty && !(bool)callaza_htTemp["SP_OK"])
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && (string)callaza_htTemp["SP_FV"] != string.Empty && !(bool)callaza_htTemp["SP_OK"])
 								{
 									callaza_i_bAction = true;
-									callaza_b4 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bStoredProcsOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b4 = CALLAZA_m_GenerateStoredProcedures(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bStoredProcsOK = CALLAZA_m_GenerateStoredProcedures(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
 								}
 								
 								#endregion
 								
 								#region ZALOZENIE OBJEKTOV
 								
-								if (callaza_b2 && callaza_b3 && callaza_b4 && (string)callaza_htTemp["OB_FV"] != string.Empty && !(bool)callaza_htTemp["OB_OK"])
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && (string)callaza_htTemp["OB_FV"] != string.Empty && !(bool)callaza_htTemp["OB_OK"])
 								{
 									callaza_i_bAction = true;
-									callaza_b5 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bObjectsOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b5 = CALLAZA_m_GenerateObjects(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bObjectsOK = CALLAZA_m_GenerateObjects(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
 								}
 								
 								#endregion
@@ -1431,14 +1431,14 @@ namespace CALLAZA.QUAMEZO
 								// Batch actions have no "already done" flag. They run on every
 								// pass that gets this far, and succeed trivially when the
 								// procedure does not exist.
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK)
 								{
 									callaza_i_bAction = true;
-									callaza_b6 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bBatchOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b6 = CALLAZA_m_BatchActions(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bBatchOK = CALLAZA_m_BatchActions(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
@@ -1447,14 +1447,14 @@ namespace CALLAZA.QUAMEZO
 								
 								// The code list is imported only when a required version exists
 								// and the company's code list is not current.
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && (string)callaza_htTemp["CL_FV"] != string.Empty && !(bool)callaza_htTemp["CL_OK"])
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && (string)callaza_htTemp["CL_FV"] != string.Empty && !(bool)callaza_htTemp["CL_OK"])
 								{
 									callaza_i_bAction = true;
-									callaza_b7 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bCodeListOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b7 = CALLAZA_m_ImportCodeList(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bCodeListOK = CALLAZA_m_ImportCodeList(callaza_clsTempAddSeg, callaza_htTemp, callaza_iCompanyCount, ref callaza_iSPObCount);
 								}
 								
 								#endregion
@@ -1464,56 +1464,56 @@ namespace CALLAZA.QUAMEZO
 								// After-actions and the later module, report and menu steps also
 								// have no "already done" flag, so they repeat on each pass that
 								// reaches them.
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && callaza_b7)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && callaza_bCodeListOK)
 								{
 									callaza_i_bAction = true;
-									callaza_b8 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bAfterActionsOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b8 = CALLAZA_m_AfterActions(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bAfterActionsOK = CALLAZA_m_AfterActions(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
 								
 								#region NASTAVENIE MODULOV
 								
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && callaza_b7 && callaza_b8)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && callaza_bCodeListOK && callaza_bAfterActionsOK)
 								{
 									callaza_i_bAction = true;
-									callaza_b9 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bModulsOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b9 = CALLAZA_m_SetModuls(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bModulsOK = CALLAZA_m_SetModuls(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
 								
 								#region NASTAVENIE REPORTOV
 								
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && callaza_b7 && callaza_b8 && callaza_b9)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && callaza_bCodeListOK && callaza_bAfterActionsOK && callaza_bModulsOK)
 								{
 									callaza_i_bAction = true;
-									callaza_b10 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bRptsOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b10 = CALLAZA_m_SetRpts(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bRptsOK = CALLAZA_m_SetRpts(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
 								
 								#region NASTAVENIE REPORTOV SAP MENU
 								
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && callaza_b7 && callaza_b8 && callaza_b9 && callaza_b10)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && callaza_bCodeListOK && callaza_bAfterActionsOK && callaza_bModulsOK && callaza_bRptsOK)
 								{
 									callaza_i_bAction = true;
-									callaza_b11 = false;
-									callaza_b1 = callaza_iStart == 0;
+									callaza_bRptMenusOK = false;
+									callaza_bIsFirstStep = callaza_iStart == 0;
 									callaza_iStart++;
-									callaza_htTemp["START"] = callaza_b1;
-									callaza_b11 = CALLAZA_m_SetRptSAPMenus(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_htTemp["START"] = callaza_bIsFirstStep;
+									callaza_bRptMenusOK = CALLAZA_m_SetRptSAPMenus(callaza_clsTempAddSeg, callaza_htTemp);
 								}
 								
 								#endregion
@@ -1521,9 +1521,9 @@ namespace CALLAZA.QUAMEZO
 								// The version record is written only when every step passed. Any
 								// failure leaves the version table untouched, so the entry is
 								// offered again next time.
-								if (callaza_b2 && callaza_b3 && callaza_b4 && callaza_b5 && callaza_b6 && callaza_b7 && callaza_b8 && callaza_b9 && callaza_b10 && callaza_b11)
+								if (callaza_bBeforeSqlOK && callaza_bStructureOK && callaza_bStoredProcsOK && callaza_bObjectsOK && callaza_bBatchOK && callaza_bCodeListOK && callaza_bAfterActionsOK && callaza_bModulsOK && callaza_bRptsOK && callaza_bRptMenusOK)
 								{
-									callaza_bSuccess1 &= CALLAZA_m_WriteResultToCompany(callaza_clsTempAddSeg, callaza_htTemp);
+									callaza_bAllSucceeded &= CALLAZA_m_WriteResultToCompany(callaza_clsTempAddSeg, callaza_htTemp);
 									
 									// Attachments are collected per successful entry and sent in
 									// one mail after the loop, and only if the whole run
@@ -1532,7 +1532,7 @@ namespace CALLAZA.QUAMEZO
 								}
 								else
 								{
-									callaza_bSuccess1 = false;
+									callaza_bAllSucceeded = false;
 								}
 							}
 							else if (!(bool)callaza_htTemp["MAIN"])
@@ -1547,7 +1547,7 @@ namespace CALLAZA.QUAMEZO
 							}
 						}
 
-						if (callaza_bSuccess1)
+						if (callaza_bAllSucceeded)
 						{
 							if (callaza_sAttachments != "")
 							{
@@ -1832,7 +1832,7 @@ namespace CALLAZA.QUAMEZO
 		private bool CALLAZA_m_BatchActions(CALLAZA.Base.AddOn.CALLAZA_AddOn callaza_a_clsAddSegm, Hashtable callaza_a_htTemp)
 		{
 			bool callaza_bReturn = false;
-			bool callaza_result = false;
+			bool callaza_bProcedureFound = false;
 
 			string callaza_sProcedure;
 			CALLAZA_StoredProc callaza_clsStoredProc = null;
@@ -1854,7 +1854,7 @@ namespace CALLAZA.QUAMEZO
 				if (CALLAZA_m_VerifySP(callaza_sProcedure))
 				{
 					CALLAZA_UpgradeLog.CALLAZA_m_StartLog(callaza_i_swLog, callaza_a_clsAddSegm, callaza_a_htTemp, "DATA UPDATE");
-					callaza_result = true;
+					callaza_bProcedureFound = true;
 
 					callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_BatchActions_01");
 					CALLAZA_m_ProgressMessage(callaza_i_sMessageIdent + callaza_i_sErrMsg);
@@ -1864,20 +1864,20 @@ namespace CALLAZA.QUAMEZO
 
 					if ((bool)callaza_a_htTemp["MAIN"])
 					{
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
-                        callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
+                        callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
 					}
 					else
 					{
                         // A segment passes its second prefix when it has one, otherwise its main
                         // prefix. This is the same choice used for the code list field prefix.
-                        callaza_alParams.Add((object)(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 != "" ? callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 : callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace));
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix);
+                        callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 != "" ? callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 : callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix);
 						// The fourth parameter is the add-on code or the add-on prefix, depending
 						// on the segment's table prefix setting.
-						callaza_alParams.Add((object)(callaza_a_clsAddSegm.CALLAZA_p_TablePrefix == ((int)PREFIXYPOUZIVANIA.AddOnCode) ? callaza_a_clsAddSegm.CALLAZA_p_AddOnCode : callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix));
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_TablePrefix == ((int)PREFIXYPOUZIVANIA.AddOnCode) ? callaza_a_clsAddSegm.CALLAZA_p_AddOnCode : callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix);
 					}
 
 					callaza_clsResultSP = callaza_clsStoredProc.CALLAZA_m_RunSP(callaza_sProcedure, callaza_alParams);
@@ -1924,7 +1924,7 @@ namespace CALLAZA.QUAMEZO
 			{
 				// The follow-up batch runs only when the procedure existed and succeeded; an
 				// exception makes callaza_bReturn false.
-				if (callaza_result)
+				if (callaza_bProcedureFound)
 				{
 					if (callaza_bReturn)
 					{
@@ -2139,11 +2139,11 @@ namespace CALLAZA.QUAMEZO
 					if ((bool)callaza_a_htTemp["MAIN"])
 					{
 						// Both branches pass the same single version parameter.
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnVersion);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnVersion);
 					}
 					else
 					{
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnVersion);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnVersion);
 					}
 
 					callaza_clsResultSP = callaza_clsStoredProc.CALLAZA_m_RunSP(callaza_sProcedure, callaza_alParams);
@@ -2364,10 +2364,10 @@ namespace CALLAZA.QUAMEZO
 				{
 					// Each module entry is "table;code;value". An entry with fewer than three
 					// parts throws and fails the segment.
-					string[] callaza_a_sTemp = callaza_sTemp.Split(';');
-					string callaza_sTable = callaza_a_sTemp[0];
-					string callaza_sCode = callaza_a_sTemp[1];
-					string callaza_sValue = callaza_a_sTemp[2];
+					string[] callaza_asModulParts = callaza_sTemp.Split(';');
+					string callaza_sTable = callaza_asModulParts[0];
+					string callaza_sCode = callaza_asModulParts[1];
+					string callaza_sValue = callaza_asModulParts[2];
 					callaza_alParams.Clear();
                     callaza_alParams.Add(callaza_sTable);
 					callaza_alParams.Add(callaza_sCode);
@@ -2721,7 +2721,7 @@ namespace CALLAZA.QUAMEZO
 
 		private bool CALLAZA_m_CreateLog(bool callaza_a_bCreate)
 		{
-			bool callaza_b = false;
+			bool callaza_bReturn = false;
 
 			try
 			{
@@ -2756,7 +2756,7 @@ namespace CALLAZA.QUAMEZO
 					callaza_i_swLog = new StreamWriter(callaza_i_sLogFile, true, Encoding.UTF8);
 				}
 
-				callaza_b = true;
+				callaza_bReturn = true;
 			}
 			catch (System.Exception e)
 			{
@@ -2769,7 +2769,7 @@ namespace CALLAZA.QUAMEZO
 				callaza_i_swLog = null;
 			}
 
-			return callaza_b;
+			return callaza_bReturn;
 		}
 
 		private void CALLAZA_m_CloseLog()
@@ -2826,18 +2826,18 @@ namespace CALLAZA.QUAMEZO
 
 					if ((bool)callaza_a_htTemp["MAIN"])
 					{
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
-					    callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
-						callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
+					    callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_AddOnCode);
+						callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
 					}
 					else
 					{
 
-					    callaza_alParams.Add((object)(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 != "" ? callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 : callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace));
+					    callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 != "" ? callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace2 : callaza_a_clsAddSegm.CALLAZA_p_PrefixNamespace);
 					    // The parameter order differs from batch actions: the table prefix comes
 					    // second here and the global prefix third.
-					    callaza_alParams.Add((object)(callaza_a_clsAddSegm.CALLAZA_p_TablePrefix == ((int)PREFIXYPOUZIVANIA.AddOnCode) ? callaza_a_clsAddSegm.CALLAZA_p_AddOnCode : callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix));
-					    callaza_alParams.Add((object)callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
+					    callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_TablePrefix == ((int)PREFIXYPOUZIVANIA.AddOnCode) ? callaza_a_clsAddSegm.CALLAZA_p_AddOnCode : callaza_a_clsAddSegm.CALLAZA_p_AddOnPrefix);
+					    callaza_alParams.Add(callaza_a_clsAddSegm.CALLAZA_p_GlobalTablePrefix);
 					}
 					
 					callaza_clsResultSP = callaza_clsStoredProc.CALLAZA_m_RunSP(callaza_sProcedure, callaza_alParams);
@@ -2904,14 +2904,14 @@ namespace CALLAZA.QUAMEZO
 						// The sub-module key is "module;sub-module". The module value and
 						// sub-module value must each have at least three ';'-separated parts; the
 						// third part of each is passed.
-						string[] callazaKeyValue = callaza_item.Key.ToString().Split(';');
-						string[] callazaValueValue1 = callaza_a_clsAddSegm.CALLAZA_p_Moduls[callazaKeyValue[0]].ToString().Split(';');
-						string[] callazaValueValue2 = callaza_item.Value.ToString().Split(';');
+						string[] callaza_asKeyParts = callaza_item.Key.ToString().Split(';');
+						string[] callaza_asModulParts = callaza_a_clsAddSegm.CALLAZA_p_Moduls[callaza_asKeyParts[0]].ToString().Split(';');
+						string[] callaza_asSubModulParts = callaza_item.Value.ToString().Split(';');
 						callaza_alParams.Clear();
-						callaza_alParams.Add((object)callazaKeyValue[0]);
-						callaza_alParams.Add((object)callazaKeyValue[1]);
-						callaza_alParams.Add((object)callazaValueValue1[2]);
-						callaza_alParams.Add((object)callazaValueValue2[2]);
+						callaza_alParams.Add(callaza_asKeyParts[0]);
+						callaza_alParams.Add(callaza_asKeyParts[1]);
+						callaza_alParams.Add(callaza_asModulParts[2]);
+						callaza_alParams.Add(callaza_asSubModulParts[2]);
 						callaza_a_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_SetModuls(callaza_alParams);
 					}
 					CALLAZA_UpgradeLog.CALLAZA_m_AlignMessage(callaza_i_swLog, callaza_i_clsAddOn, callaza_i_iProcessMessageWidth, "SetModuls" + callaza_i_sDistance + callaza_i_sGenOK, callaza_i_sDistance);
@@ -2945,25 +2945,25 @@ namespace CALLAZA.QUAMEZO
 					callaza_bReturn = false;
 					
 					ArrayList callaza_alParams = new ArrayList();
-					string callazaKeyValue;
-					string[] callazaValueValue;
+					string callaza_sKey;
+					string[] callaza_asRptParts;
 					
 					ArrayList callaza_alLog = new ArrayList();
 					bool callaza_allSuccess = true;
 					bool callaza_oneSuccess;
 					foreach (DictionaryEntry callaza_item in callaza_a_clsAddSegm.CALLAZA_p_Rpts)
 					{
-						callazaKeyValue = callaza_item.Key.ToString();
+						callaza_sKey = callaza_item.Key.ToString();
 						// Each report value must have at least five ';'-separated parts, or an
 						// index error fails the step.
-						callazaValueValue = callaza_item.Value.ToString().Split(';');
+						callaza_asRptParts = callaza_item.Value.ToString().Split(';');
 						callaza_alParams.Clear();
-						callaza_alParams.Add((object)callazaKeyValue);
-						callaza_alParams.Add((object)callazaValueValue[0]);
-						callaza_alParams.Add((object)callazaValueValue[1]);
-						callaza_alParams.Add((object)callazaValueValue[2]);
-						callaza_alParams.Add((object)callazaValueValue[3]);
-						callaza_alParams.Add((object)callazaValueValue[4]);
+						callaza_alParams.Add(callaza_sKey);
+						callaza_alParams.Add(callaza_asRptParts[0]);
+						callaza_alParams.Add(callaza_asRptParts[1]);
+						callaza_alParams.Add(callaza_asRptParts[2]);
+						callaza_alParams.Add(callaza_asRptParts[3]);
+						callaza_alParams.Add(callaza_asRptParts[4]);
 						callaza_oneSuccess = callaza_a_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_SetRpts(callaza_alParams, ref callaza_alLog);
 						// One failing report does not stop the others; the step fails after all
 						// have run.
@@ -3009,26 +3009,26 @@ namespace CALLAZA.QUAMEZO
 					CALLAZA_m_ProgressMessage(callaza_i_sMessageIdent + callaza_i_sErrMsg);
 					callaza_bReturn = false;
 					ArrayList callaza_alParams = new ArrayList();
-					string callazaKeyValue;
-					string[] callazaValueValue;
+					string callaza_sKey;
+					string[] callaza_asMenuParts;
 					
 					ArrayList callaza_alLog = new ArrayList();
 					bool callaza_allSuccess = true;
 					bool callaza_oneSuccess;
 					foreach (DictionaryEntry callaza_item in callaza_a_clsAddSegm.CALLAZA_p_RptSAPMenus)
 					{
-						callazaKeyValue = callaza_item.Key.ToString();
+						callaza_sKey = callaza_item.Key.ToString();
 						// Menu values are separated by '|' and must have at least seven parts.
-						callazaValueValue = callaza_item.Value.ToString().Split('|');
+						callaza_asMenuParts = callaza_item.Value.ToString().Split('|');
 						callaza_alParams.Clear();
-						callaza_alParams.Add((object)callazaKeyValue);
-						callaza_alParams.Add((object)callazaValueValue[0]);
-						callaza_alParams.Add((object)callazaValueValue[1]);
-						callaza_alParams.Add((object)callazaValueValue[2]);
-						callaza_alParams.Add((object)callazaValueValue[3]);
-						callaza_alParams.Add((object)callazaValueValue[4]);
-						callaza_alParams.Add((object)callazaValueValue[5]);
-						callaza_alParams.Add((object)callazaValueValue[6]);
+						callaza_alParams.Add(callaza_sKey);
+						callaza_alParams.Add(callaza_asMenuParts[0]);
+						callaza_alParams.Add(callaza_asMenuParts[1]);
+						callaza_alParams.Add(callaza_asMenuParts[2]);
+						callaza_alParams.Add(callaza_asMenuParts[3]);
+						callaza_alParams.Add(callaza_asMenuParts[4]);
+						callaza_alParams.Add(callaza_asMenuParts[5]);
+						callaza_alParams.Add(callaza_asMenuParts[6]);
 						callaza_oneSuccess = callaza_a_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_SetRptSAPMenus(callaza_alParams, ref callaza_alLog);
 						callaza_allSuccess = callaza_allSuccess && callaza_oneSuccess;
 						foreach (string callaza_sLog in callaza_alLog)
