@@ -64,7 +64,7 @@ namespace CALLAZA.QUAMEZO
 				case "1":
 					// Module selection is returned only when button "1" is pressed in form mode 2;
 					// presses in other modes leave the result unset.
-					if(pVal.FormMode == 2)
+					if(pVal.FormMode == (int)SAPbouiCOM.BoFormMode.fm_UPDATE_MODE)
 						CALLAZA_m_SetActiveModuls();
 					break;
 				case "CALLAZA_MMOD":

@@ -33,7 +33,7 @@ namespace CALLAZA.QUAMEZO {
         /// <param name="callaza_a_clsAddOn">Ukazovatel na objekt typu CALLAZA_AddOn</param>
         /// <param name="callaza_a_sFormName">Titulok novo vytvaraneho okna</param>
         public CALLAZA_FDNASX(CALLAZA_AddOn callaza_a_clsAddOn, string callaza_a_sFormName, object callaza_a_ParentObject)
-            : base((CALLAZA.Base.AddOn.CALLAZA_AddOn)callaza_a_clsAddOn, callaza_a_sFormName, callaza_a_ParentObject) {
+            : base(callaza_a_clsAddOn, callaza_a_sFormName, callaza_a_ParentObject) {
             callaza_i_clsAddOn = callaza_a_clsAddOn;
             // The settings select is read once, at construction, from the form's SQL source file,
             // and reused on every load.
@@ -127,7 +127,7 @@ namespace CALLAZA.QUAMEZO {
                 switch (pVal.ItemUID) {
                     case "1":
                         //OK - Aktualizuj nastavenie spolocnosti 
-                        if (pVal.FormMode == 2) //Update
+                        if (pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE) //Update
                         {
                             CALLAZA_m_AktualizujNastavenie();
                         }

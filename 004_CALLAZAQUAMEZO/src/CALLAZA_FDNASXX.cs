@@ -20,7 +20,7 @@ namespace CALLAZA.QUAMEZO {
         #region Konstruktory triedy
 
         public CALLAZA_FDNASXX(CALLAZA_AddOn callaza_a_clsAddOn, string callaza_a_sFormName, object callaza_a_ParentObject)
-            : base((CALLAZA.Base.AddOn.CALLAZA_AddOn)callaza_a_clsAddOn, callaza_a_sFormName, callaza_a_ParentObject) {
+            : base(callaza_a_clsAddOn, callaza_a_sFormName, callaza_a_ParentObject) {
             callaza_i_clsAddOn = callaza_a_clsAddOn;
             callaza_i_sSelectNastavenia = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(CALLAZA_p_SqlSourceFileName, 1);
         }
@@ -64,7 +64,7 @@ namespace CALLAZA.QUAMEZO {
         protected override void CALLAZA_m_ITEM_PRESSED_BeforeActionTRUE(ref ItemEvent pVal, out bool BubbleEvent) {
             try {
                 //OK - Aktualizuj nastavenie
-                if (pVal.ItemUID == "1" && pVal.FormMode == 2) {
+                if (pVal.ItemUID == "1" && pVal.FormMode == (int)BoFormMode.fm_UPDATE_MODE) {
                     // heslo reportov sa uklada sifrovane ("G"), ako ho cita CALLAZA_ReportView
                     CALLAZA_p_AdditiveValues.Clear();
                     CALLAZA_p_AdditiveValues.CALLAZA_m_Add("CALLAZA_RPTP", callaza_i_clsAddOn.CALLAZA_p_TableNASXX, "U_CALLAZA_RPTP", callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_p_GlobalCrypting.CALLAZA_m_EncryptDataG("G", CALLAZA_p_Items["CALLAZA_ERPTP"].CALLAZA_p_ValueConverted));
