@@ -181,8 +181,8 @@ namespace CALLAZA.QUAMEZO
                 string callaza_l_sRptp = "";
                 string callaza_l_sStandardVersion = "8.80.01.03";
 
-                string l_queryString = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsParentForm.CALLAZA_p_SqlSourceFileName, 1101);
-                DataTable callaza_l_dt = callaza_i_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(l_queryString);
+                string callaza_l_sQueryString = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsParentForm.CALLAZA_p_SqlSourceFileName, 1101);
+                DataTable callaza_l_dt = callaza_i_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sQueryString);
 
                 if (callaza_l_dt.Rows.Count > 0)
                 {
@@ -222,12 +222,12 @@ namespace CALLAZA.QUAMEZO
 
                 if (!callaza_l_bOK)
                 {
-                    l_queryString = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsParentForm.CALLAZA_p_SqlSourceFileName, 1102);
+                    callaza_l_sQueryString = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsParentForm.CALLAZA_p_SqlSourceFileName, 1102);
                     // Single quotes are doubled because the value is placed straight into SQL
                     // text.
-                    l_queryString = l_queryString.Replace("callaza_parameter1", callaza_l_sRptp.Replace("'", "''"));
-                    l_queryString = l_queryString.Replace("callaza_parameter2", callaza_l_sStandardVersion);
-                    callaza_i_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(l_queryString, out callaza_a_sErrorMessage);                    
+                    callaza_l_sQueryString = callaza_l_sQueryString.Replace("callaza_parameter1", callaza_l_sRptp.Replace("'", "''"));
+                    callaza_l_sQueryString = callaza_l_sQueryString.Replace("callaza_parameter2", callaza_l_sStandardVersion);
+                    callaza_i_clsAddSegm.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(callaza_l_sQueryString, out callaza_a_sErrorMessage);                    
                 }
             }
             catch (Exception Ex)
