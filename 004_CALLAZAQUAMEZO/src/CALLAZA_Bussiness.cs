@@ -447,7 +447,7 @@ namespace CALLAZA.QUAMEZO
     /// </summary>
     public bool CALLAZA_m_CheckCLC(Hashtable callaza_a_htSegmentsInfo, ref string callaza_a_sCLCEx, ref string callaza_a_sCLCReq)
     {
-      bool callaza_a_bResult = false;
+      bool callaza_l_bResult = false;
       callaza_a_sCLCEx = "";
       callaza_a_sCLCReq = "";
 
@@ -462,7 +462,7 @@ namespace CALLAZA.QUAMEZO
          out callaza_i_sErrMsg))
         {
           this.CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
-          return callaza_a_bResult;
+          return callaza_l_bResult;
         }
 
         bool aux = false;
@@ -599,7 +599,7 @@ namespace CALLAZA.QUAMEZO
             // the ref outputs stay empty.
             if (pego != "")
             {
-              callaza_a_bResult = true;
+              callaza_l_bResult = true;
             }
             else
             {
@@ -614,17 +614,17 @@ namespace CALLAZA.QUAMEZO
               {
                 case 1:
                   pego = "SK";
-                  callaza_a_bResult = true;
+                  callaza_l_bResult = true;
                   break;
                 case 2:
                   pego = "CZ";
-                  callaza_a_bResult = true;
+                  callaza_l_bResult = true;
                   break;
               }
             }
             // The ref outputs are written only on success, so callers see empty strings whenever
             // the check fails or the user cancels.
-            if (callaza_a_bResult)
+            if (callaza_l_bResult)
             {
               callaza_a_sCLCEx = dna;
               callaza_a_sCLCReq = pego;
@@ -637,7 +637,7 @@ namespace CALLAZA.QUAMEZO
         throw e;
       }
 
-      return callaza_a_bResult;
+      return callaza_l_bResult;
     }
  
     /// <summary>
@@ -664,13 +664,13 @@ namespace CALLAZA.QUAMEZO
               // level in the path matched.
               continueSearch = false;
               string realID = aIDs[i];
-              bool aux = oMenuItem.SubMenus.Exists(realID);
-              if (!aux)
+              bool bFound = oMenuItem.SubMenus.Exists(realID);
+              if (!bFound)
               {
                 realID = callaza_a_sPrefix + aIDs[i];
-                aux = oMenuItem.SubMenus.Exists(realID);
+                bFound = oMenuItem.SubMenus.Exists(realID);
               } 
-              if (aux)
+              if (bFound)
               {
                 oMenus = oMenuItem.SubMenus;
                 foreach (SAPbouiCOM.MenuItem item in oMenus)
@@ -711,7 +711,7 @@ namespace CALLAZA.QUAMEZO
     /// </summary>
     private bool CALLAZA_m_CreateDBObject(string callaza_a_sType, string callaza_a_sName, string callaza_a_sContent, string callaza_a_sTableName, out string callaza_a_sErrMsg)
     {
-      bool callaza_a_bResult = false;
+      bool callaza_l_bResult = false;
       callaza_a_sErrMsg = "";
 
       try
@@ -722,14 +722,14 @@ namespace CALLAZA.QUAMEZO
 
         if (base.CALLAZA_m_VerifyDBObject(callaza_a_sType, sName))
         {
-          callaza_a_bResult = true;
-          return callaza_a_bResult;
+          callaza_l_bResult = true;
+          return callaza_l_bResult;
         }
 
         // ANSI_NULLS is switched on before and after creating the object so that the procedure is
         // compiled with this setting.
-        string sAux = "EXEC ('SET ANSI_NULLS ON')";
-        this.callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(sAux);
+        string sAnsiNullsOn = "EXEC ('SET ANSI_NULLS ON')";
+        this.callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(sAnsiNullsOn);
 
         // The script runs as dynamic SQL inside EXEC('...'), so single quotes are doubled to keep
         // it a valid literal.
@@ -739,16 +739,16 @@ namespace CALLAZA.QUAMEZO
         sExecute = "EXEC " + sContent;
 
         this.callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(sExecute);
-        this.callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(sAux);
+        this.callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ExecSQLCommand(sAnsiNullsOn);
 
-        callaza_a_bResult = true;
+        callaza_l_bResult = true;
       }
       catch (Exception e)
       {
         callaza_a_sErrMsg = e.Message;
       }
 
-      return callaza_a_bResult;
+      return callaza_l_bResult;
     }
 
     //METHOD for upgrade mail
