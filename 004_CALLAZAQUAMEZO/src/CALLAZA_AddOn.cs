@@ -80,7 +80,7 @@ namespace CALLAZA.QUAMEZO
 
             // Only a company whose DI API version number is above 880000 gets this flag; an equal
             // version does not count.
-            callaza_i_bFunctionality88 = ((TorneVoCOM.ICompany)base.CALLAZA_p_SboCompany).Version > 880000;
+            callaza_i_bFunctionality88 = base.CALLAZA_p_SboCompany.Version > 880000;
 
             CALLAZA_p_Bussiness.CALLAZA_m_GetAdminInfo("SystemCurrency", ref callaza_i_sSystemCurrency);
 
