@@ -27,8 +27,8 @@ namespace CALLAZA.BANKA
 
             if (callaza_a_ParentObject != null)
             {
-                string callaza_a_sParentClassName = CALLAZA_p_ParentObject.GetType().FullName;
-                switch (callaza_a_sParentClassName)
+                string callaza_b_sParentClassName = CALLAZA_p_ParentObject.GetType().FullName;
+                switch (callaza_b_sParentClassName)
                 {
                     //---------------------
                     case "CALLAZA.BANKA.CALLAZA_FVPZP":
@@ -94,9 +94,9 @@ namespace CALLAZA.BANKA
             {
                 if (ContextMenuInfo.ColUID == "Col0")
                 {
-                    string callaza_a_sItemUID = ContextMenuInfo.ItemUID;
+                    string callaza_b_sItemUID = ContextMenuInfo.ItemUID;
 
-                    if (callaza_a_sItemUID == callaza_i_sMatrixFakt)
+                    if (callaza_b_sItemUID == callaza_i_sMatrixFakt)
                     {
                         if (callaza_i_sboMatrixFakt.RowCount > 0 && ContextMenuInfo.Row <= callaza_i_sboMatrixFakt.RowCount &&
                             CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_i_sboMatrixFakt, "Col3", ContextMenuInfo.Row) != "")
@@ -120,8 +120,8 @@ namespace CALLAZA.BANKA
 
         protected override void CALLAZA_m_RIGHT_CLICK_BeforeActionFALSE(ref ContextMenuInfo ContextMenuInfo, out bool BubbleEvent)
         {
-            string callaza_a_sItemUID = ContextMenuInfo.ItemUID;
-            if (callaza_a_sItemUID == callaza_i_sMatrixFakt)
+            string callaza_b_sItemUID = ContextMenuInfo.ItemUID;
+            if (callaza_b_sItemUID == callaza_i_sMatrixFakt)
             {
                 CALLAZA_m_RemoveContextMenu("CALLAZA_1292");
                 CALLAZA_m_RemoveContextMenu("CALLAZA_1293");
@@ -134,8 +134,8 @@ namespace CALLAZA.BANKA
 
         protected override void CALLAZA_m_RowDelete_BeforeActionTRUE(ref Form callaza_a_sboForm, ref MenuEvent pVal, out bool BubbleEvent)
         {
-            string callaza_a_sItemUID = callaza_a_sboForm.Settings.MatrixUID;
-            if (callaza_a_sItemUID == callaza_i_sMatrixFakt)
+            string callaza_b_sItemUID = callaza_a_sboForm.Settings.MatrixUID;
+            if (callaza_b_sItemUID == callaza_i_sMatrixFakt)
             {
                 CALLAZA_m_DeleteUserMatrixRow();
             }
@@ -150,9 +150,9 @@ namespace CALLAZA.BANKA
             // podmienena akcia vrati true ak je mozne pokracovat v spusteni standardneho SBO RowAdd
 
             BubbleEvent = true;
-            string callaza_a_sItemUID = callaza_a_sboForm.Settings.MatrixUID;
+            string callaza_b_sItemUID = callaza_a_sboForm.Settings.MatrixUID;
 
-            if (callaza_a_sItemUID == callaza_i_sMatrixFakt)
+            if (callaza_b_sItemUID == callaza_i_sMatrixFakt)
             {
                 CALLAZA_m_AddEmptyUserMatrixRow();
             }
@@ -342,8 +342,8 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                string callaza_a_sUID = pVal.ItemUID;
-                switch (callaza_a_sUID)
+                string callaza_b_sUID = pVal.ItemUID;
+                switch (callaza_b_sUID)
                 {
                     case "3":
                         {
@@ -382,7 +382,7 @@ namespace CALLAZA.BANKA
                                 }
 
                                 ArrayList callaza_b_alErrors = new ArrayList();
-                                int callaza_i_iInvalidIBAN = 0;
+                                int callaza_b_iInvalidIBAN = 0;
                                 for (int callaza_b_i = 1; callaza_b_i <= callaza_i_sboMatrixFakt.RowCount; callaza_b_i++)
                                 {
                                     if (_bVerifyIBAN)
@@ -393,17 +393,17 @@ namespace CALLAZA.BANKA
                                             callaza_i_sboMatrixFakt.CommonSetting.SetCellFontColor(callaza_b_i, _iColumnIBAN, _iColorB);
                                         }
                                     }
-                                    CALLAZA_m_ProcessEnabled(callaza_b_i, ref callaza_b_alErrors, ref callaza_i_iInvalidIBAN);
+                                    CALLAZA_m_ProcessEnabled(callaza_b_i, ref callaza_b_alErrors, ref callaza_b_iInvalidIBAN);
                                 }
                                 if (callaza_b_alErrors.Count > 0)
                                 {
-                                    if (callaza_i_iInvalidIBAN > 0)
+                                    if (callaza_b_iInvalidIBAN > 0)
                                     {
                                         callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_04");
                                         callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", _sDatumIBAN).Replace("%par2%", "\r\n");
                                         CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg);
                                     }
-                                    if ((callaza_b_alErrors.Count - callaza_i_iInvalidIBAN) > 0)
+                                    if ((callaza_b_alErrors.Count - callaza_b_iInvalidIBAN) > 0)
                                     {
                                         bResult = false;
                                         callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_03");
@@ -458,17 +458,17 @@ namespace CALLAZA.BANKA
 
                                                     try
                                                     {
-                                                        string callaza_a_sSelect = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\"=@Series ORDER BY 1";
-                                                        _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_a_sSelect.Replace("@Series", callaza_i_sSeries));
+                                                        string callaza_b_sSelect = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\"=@Series ORDER BY 1";
+                                                        _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_b_sSelect.Replace("@Series", callaza_i_sSeries));
                                                         if (_dtRptExport != null && _dtRptExport.Rows.Count > 0)
                                                         {
                                                             callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_06");
                                                             CALLAZA_p_AddOn.CALLAZA_p_SboApplication.StatusBar.SetText(callaza_i_sErrMsg, BoMessageTime.bmt_Short, BoStatusBarMessageType.smt_Warning);
-                                                            string callaza_a_sFile = "";
+                                                            string callaza_b_sFile = "";
                                                             foreach (DataRow dr in _dtRptExport.Rows)
                                                             {
-                                                                callaza_a_sFile = CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_" + callaza_i_sSeries.ToString() + "_" + dr[0].ToString() + ".pdf";
-                                                                CALLAZA_m_TlacPlatAviza(callaza_i_sSeries, dr[0].ToString(), callaza_a_sFile);
+                                                                callaza_b_sFile = CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_" + callaza_i_sSeries.ToString() + "_" + dr[0].ToString() + ".pdf";
+                                                                CALLAZA_m_TlacPlatAviza(callaza_i_sSeries, dr[0].ToString(), callaza_b_sFile);
                                                             }
                                                             callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE_05");
                                                             callaza_i_sErrMsg = callaza_i_sErrMsg + CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_" + callaza_i_sSeries.ToString() + "_*.pdf";
@@ -1124,7 +1124,7 @@ namespace CALLAZA.BANKA
                 callaza_b_bContinue = true;
                 EditText callaza_b_sboEdit;
                 string callaza_b_sCardCode, callaza_b_sCardName, callaza_b_sCharges, callaza_b_sDSpl, callaza_b_sBankCode, callaza_b_sAccountNumber, callaza_b_sVariableSymbol, callaza_b_sConstSymbol, callaza_b_sSpecifSymbol, callaza_b_sSum, callaza_b_sPoznamka;
-                string callaza_a_sIban;
+                string callaza_b_sIban;
                 ArrayList callaza_b_alSql = new ArrayList();
                 for (int callaza_b_i = 1; callaza_b_i <= callaza_i_sboMatrixFakt.RowCount; callaza_b_i++)
                 {
@@ -1141,7 +1141,7 @@ namespace CALLAZA.BANKA
                     callaza_b_sboEdit = (EditText)(callaza_i_sboMatrixFakt.Columns.Item("Col4").Cells.Item(callaza_b_i).Specific);
                     callaza_b_sAccountNumber = callaza_b_sboEdit.String.Replace("'", "''");
                     callaza_b_sboEdit = (EditText)(callaza_i_sboMatrixFakt.Columns.Item("Col4_1").Cells.Item(callaza_b_i).Specific);
-                    callaza_a_sIban = callaza_b_sboEdit.String.Replace("'", "''");
+                    callaza_b_sIban = callaza_b_sboEdit.String.Replace("'", "''");
 
                     callaza_b_sboEdit = (EditText)(callaza_i_sboMatrixFakt.Columns.Item("Col5").Cells.Item(callaza_b_i).Specific);
                     callaza_b_sVariableSymbol = callaza_b_sboEdit.String.PadLeft(10, '0').Replace("'", "''");
@@ -1191,7 +1191,7 @@ namespace CALLAZA.BANKA
                     callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(UserSign)", callaza_b_iUserSign.ToString());
                     callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(Date)", callaza_b_sCurrentDate);
                     callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(PayMethCod)", callaza_i_sMet);
-                    callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(IBAN)", callaza_a_sIban);
+                    callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(IBAN)", callaza_b_sIban);
                     callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(DateReq)", callaza_i_sDSpl);
                     callaza_b_sSelect = callaza_b_sSelect.Replace("callaza_parameter(Pozn)", callaza_b_sPoznamka);
 
@@ -1256,14 +1256,14 @@ namespace CALLAZA.BANKA
 
         private void CALLAZA_m_AddEmptyUserMatrixRow()
         {
-            Matrix callaza_a_sboMatrix = callaza_i_sboMatrixFakt;
-            CALLAZA_Matrix callaza_a_clsMatrix = callaza_i_clsMatrixFakt;
+            Matrix callaza_b_sboMatrix = callaza_i_sboMatrixFakt;
+            CALLAZA_Matrix callaza_b_clsMatrix = callaza_i_clsMatrixFakt;
 
             try
             {
-                callaza_a_clsMatrix.CALLAZA_m_AddRow();
+                callaza_b_clsMatrix.CALLAZA_m_AddRow();
 
-                callaza_a_sboMatrix.Columns.Item("Col3").Cells.Item(callaza_i_sboMatrixFakt.RowCount).Click();
+                callaza_b_sboMatrix.Columns.Item("Col3").Cells.Item(callaza_i_sboMatrixFakt.RowCount).Click();
             }
             catch (Exception ex)
             {
@@ -1275,27 +1275,27 @@ namespace CALLAZA.BANKA
 
         private void CALLAZA_m_DeleteUserMatrixRow()
         {
-            Matrix callaza_a_sboMatrix = callaza_i_sboMatrixFakt;
-            string callaza_a_sMatrixName = callaza_i_sMatrixFakt;
-            int callaza_a_iRow = callaza_i_iMatrixRowFakt;
+            Matrix callaza_b_sboMatrix = callaza_i_sboMatrixFakt;
+            string callaza_b_sMatrixName = callaza_i_sMatrixFakt;
+            int callaza_b_iRow = callaza_i_iMatrixRowFakt;
 
-            if (callaza_a_iRow > 0)
+            if (callaza_b_iRow > 0)
             {
                 try
                 {
-                    if (CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_a_sboMatrix, "Col3", callaza_a_iRow) != "")
+                    if (CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(callaza_b_sboMatrix, "Col3", callaza_b_iRow) != "")
                     {
                         callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_DeleteMatrixRow_01");
                         if (CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 2, CALLAZA_p_Bussiness.CALLAZA_p_MessageOK, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel) == 1)
                         {
-                            callaza_i_sboMatrixFakt.DeleteRow(callaza_a_iRow);
+                            callaza_i_sboMatrixFakt.DeleteRow(callaza_b_iRow);
 
-                            for (int i = callaza_a_iRow; i <= callaza_a_sboMatrix.RowCount; i++)
+                            for (int i = callaza_b_iRow; i <= callaza_b_sboMatrix.RowCount; i++)
                             {
-                                CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(callaza_a_sboMatrix, "Col0", i, i.ToString());
+                                CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(callaza_b_sboMatrix, "Col0", i, i.ToString());
                             }
 
-                            CALLAZA_p_SboForm.Items.Item(callaza_a_sMatrixName).Update();
+                            CALLAZA_p_SboForm.Items.Item(callaza_b_sMatrixName).Update();
 
                             if (CALLAZA_p_SboForm.Mode != BoFormMode.fm_ADD_MODE)
                             {
@@ -1319,7 +1319,7 @@ namespace CALLAZA.BANKA
                 callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, "CALLAZA_FDPZP", "CALLAZA_m_DeleteMatrixRow_02");
                 CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg);
             }
-            callaza_a_sboMatrix.ClearSelections();
+            callaza_b_sboMatrix.ClearSelections();
             callaza_i_iMatrixRowFakt = 0;
         }
 
