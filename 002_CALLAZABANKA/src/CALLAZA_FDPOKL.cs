@@ -1165,13 +1165,13 @@ namespace CALLAZA.BANKA
 				if (callaza_l_sboCFLCollection.Count > 0)
 				{
 					// pokud není prázdná, vyhledáme požadovaný CFL podle callaza_a_sCFLUID
-					foreach (ChooseFromList callaza_a_sboTempCFL in callaza_l_sboCFLCollection)
+					foreach (ChooseFromList callaza_l_sboCFL in callaza_l_sboCFLCollection)
 					{
 						// An existing chooser with the same UID is returned as is, without adding
 						// conditions or binding it to the item again.
-						if(callaza_a_sboTempCFL.UniqueID == callaza_a_sCFLUID)
+						if(callaza_l_sboCFL.UniqueID == callaza_a_sCFLUID)
 						{
-							return callaza_a_sboTempCFL;
+							return callaza_l_sboCFL;
 						}
 					}
 				}
@@ -1243,11 +1243,11 @@ namespace CALLAZA.BANKA
 				if (callaza_l_sboCFLCollection.Count > 0)
 				{
 					// pokud není prázdná, vyhledáme požadovaný CFL podle callaza_a_sCFLUID
-					foreach (ChooseFromList callaza_a_sboTempCFL in callaza_l_sboCFLCollection)
+					foreach (ChooseFromList callaza_l_sboCFL in callaza_l_sboCFLCollection)
 					{
-						if(callaza_a_sboTempCFL.UniqueID == callaza_a_sCFLUID)
+						if(callaza_l_sboCFL.UniqueID == callaza_a_sCFLUID)
 						{
-							return callaza_a_sboTempCFL;
+							return callaza_l_sboCFL;
 						}
 					}
 				}
@@ -1311,14 +1311,14 @@ namespace CALLAZA.BANKA
 				{
 					string callaza_l_ItemUID = "";
 
-					foreach (CALLAZA_Item callaza_a_iCALLAZA_Item in CALLAZA_p_Items.CALLAZA_p_MandatoryItems)
+					foreach (CALLAZA_Item callaza_l_clsItem in CALLAZA_p_Items.CALLAZA_p_MandatoryItems)
 					{
 						// A mandatory item counts as missing only when its value is an empty
 						// string.
-						if(callaza_a_iCALLAZA_Item.CALLAZA_p_Value == "")
+						if(callaza_l_clsItem.CALLAZA_p_Value == "")
 						{
 							result = false;
-							callaza_l_ItemUID = callaza_a_iCALLAZA_Item.CALLAZA_p_ItemUID;
+							callaza_l_ItemUID = callaza_l_clsItem.CALLAZA_p_ItemUID;
 							// The label UID is the item UID with its ninth character changed to
 							// "L", e.g. "CALLAZA_EKOD" becomes "CALLAZA_LKOD". Replace swaps every
 							// occurrence of that character, not only the fifth.
@@ -1415,9 +1415,9 @@ namespace CALLAZA.BANKA
 
 			if(!result)
 			{
-				foreach (DictionaryEntry callaza_a_sDictionaryEntry in callaza_l_alHighLightCol)
+				foreach (DictionaryEntry callaza_l_deHighLight in callaza_l_alHighLightCol)
 				{
-					callaza_a_alHighLightCol.Add(callaza_a_sDictionaryEntry.Key);
+					callaza_a_alHighLightCol.Add(callaza_l_deHighLight.Key);
 				}
 			}
 
