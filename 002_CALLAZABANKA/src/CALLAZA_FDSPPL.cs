@@ -264,9 +264,9 @@ namespace CALLAZA.BANKA
 				callaza_i_bThread = true;
 				l_clsThread.Start();
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception l_Exception)
 			{
-				throw callaza_a_Exception;
+				throw l_Exception;
 			}
 		}
 
@@ -291,9 +291,9 @@ namespace CALLAZA.BANKA
 					this.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(this.CALLAZA_p_SboForm, "CALLAZA_EOut", l_sFolder);
 				}
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception l_Exception)
 			{
-				this.CALLAZA_p_SboApplication.MessageBox(this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadGetFolder :: " + callaza_a_Exception.Message, 1, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "", "");
+				this.CALLAZA_p_SboApplication.MessageBox(this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadGetFolder :: " + l_Exception.Message, 1, CALLAZA_p_Bussiness.CALLAZA_p_MessageCancel, "", "");
 			}
 			finally
 			{

@@ -164,9 +164,9 @@ namespace CALLAZA.BANKA
 						break;
 				}
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception ex)
 			{
-				throw callaza_a_Exception;
+				throw ex;
 			}
 
 			base.CALLAZA_m_ITEM_PRESSED_BeforeActionFALSE(ref pVal, out BubbleEvent);
@@ -241,10 +241,10 @@ namespace CALLAZA.BANKA
 						break;
 				}
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception ex)
 			{
 				BubbleEvent = false;
-				throw callaza_a_Exception;
+				throw ex;
 			}
 
 			if(BubbleEvent){
@@ -278,10 +278,10 @@ namespace CALLAZA.BANKA
 						break;
 				}
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception ex)
 			{
 				BubbleEvent = false;
-				throw callaza_a_Exception;
+				throw ex;
 			}
 
 			base.CALLAZA_m_VALIDATE_BeforeActionFALSE(ref pVal, out BubbleEvent);
@@ -330,9 +330,9 @@ namespace CALLAZA.BANKA
 
 				m_RefreshMatrix(false);
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception ex)
 			{
-				throw callaza_a_Exception;
+				throw ex;
 			}
 		}
 
@@ -354,9 +354,9 @@ namespace CALLAZA.BANKA
 
 				this.CALLAZA_p_Bussiness.m_SortTableBrowse(this.CALLAZA_p_SboForm, _sSrcFormType);
 			}
-			catch(Exception callaza_a_Exception)
+			catch(Exception ex)
 			{
-				throw callaza_a_Exception;
+				throw ex;
 			}
 			finally
 			{

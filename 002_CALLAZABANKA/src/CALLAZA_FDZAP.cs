@@ -919,9 +919,9 @@ namespace CALLAZA.BANKA
                 callaza_i_bDataAdded = false;
                 callaza_i_bDataAddStart = true;
             }
-            catch (Exception callaza_a_oException)
+            catch (Exception callaza_l_oException)
             {
-                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_a_oException.ToString(), 1, "", "", "");
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_oException.ToString(), 1, "", "", "");
             }
             finally
             {
@@ -1032,9 +1032,9 @@ namespace CALLAZA.BANKA
 
                 CALLAZA_m_ModeOk();
             }
-            catch (Exception callaza_a_oException)
+            catch (Exception callaza_l_oException)
             {
-                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_a_oException.ToString(), 1, "", "", "");
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_l_oException.ToString(), 1, "", "", "");
             }
         }
 
@@ -1184,9 +1184,9 @@ namespace CALLAZA.BANKA
                 CALLAZA_ReportView callaza_l_oReport = new CALLAZA_ReportView(CALLAZA_p_AddOn);
                 callaza_l_oReport.CALLAZA_m_ShowReport(callaza_i_sRptName, callaza_i_sRptLocation, callaza_i_htRptParams);
             }
-            catch (Exception callaza_s_oException)
+            catch (Exception callaza_l_oException)
             {
-                CALLAZA_p_SboApplication.MessageBox(this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + callaza_s_oException.Message, 1, "", "", "");
+                CALLAZA_p_SboApplication.MessageBox(this.CALLAZA_p_FormName + ".CALLAZA_m_ThreadTlac: " + callaza_l_oException.Message, 1, "", "", "");
             }
         }
 
