@@ -179,11 +179,11 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                var callaza_Item = pVal.ItemUID;
+                var callaza_sItemUID = pVal.ItemUID;
 
                 // Only a click on the row header column of a real row (Row > 0) selects a
                 // register; header clicks and other columns keep the previous selection.
-                if (callaza_Item == "CALLAZA_MPOKL" && pVal.Row > 0 && pVal.ColUID == "Col0")
+                if (callaza_sItemUID == "CALLAZA_MPOKL" && pVal.Row > 0 && pVal.ColUID == "Col0")
                 {
                     callaza_i_clsMatrix.CALLAZA_p_SboMatrix.ClearSelections();
                     callaza_i_sIDPokl = callaza_i_clsMatrix.CALLAZA_m_GetCellValue("Col1", pVal.Row);
@@ -202,12 +202,12 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                var callaza_Item = pVal.ItemUID;
+                var callaza_sItemUID = pVal.ItemUID;
 
                 // The link arrow on the code column opens the detail form in modify mode; the
                 // ADD/MODIFY flags must be set before CreateForm because the detail form reads
                 // them through this caller.
-                if (callaza_Item == "CALLAZA_MPOKL" && pVal.Row > 0 && pVal.ColUID == "CALLAZA_KOD")
+                if (callaza_sItemUID == "CALLAZA_MPOKL" && pVal.Row > 0 && pVal.ColUID == "CALLAZA_KOD")
                 {
                     callaza_i_sIDPokl = callaza_i_clsMatrix.CALLAZA_m_GetCellValue("Col1", pVal.Row);
                     callaza_i_sKodPokladny = callaza_i_clsMatrix.CALLAZA_m_GetCellValue("CALLAZA_KOD", pVal.Row);
@@ -299,9 +299,9 @@ namespace CALLAZA.BANKA
 
                 base.CALLAZA_m_ModeOk();
             }
-            catch (Exception callaza_a_ExceptionLoad)
+            catch (Exception callaza_e)
             {
-                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_a_ExceptionLoad.Message, 1, "OK", "", "");
+                CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_e.Message, 1, "OK", "", "");
             }
         }
 
@@ -312,7 +312,7 @@ namespace CALLAZA.BANKA
         /// </summary>
         private bool CALLAZA_m_Init(string callaza_a_sKodPokladny)
         {
-            bool Return = false;
+            bool callaza_bResult = false;
             try
             {
                 string callaza_sMultiDim1 = "";
@@ -325,8 +325,7 @@ namespace CALLAZA.BANKA
                 callaza_SelectCisPokl = callaza_SelectCisPokl.Replace("callaza_parameter2", callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator);
                 callaza_i_dtCiselnikPokladen = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_SelectCisPokl);
 
-                string callaza_SelectPoklOper = callaza_i_sSelectPoklOper;
-                callaza_i_dtPokladniOperace = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_SelectPoklOper);
+                callaza_i_dtPokladniOperace = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_i_sSelectPoklOper);
 
                 string callaza_sUzavPerMesic = CALLAZA_p_Bussiness.CALLAZA_m_GetOption("POKL", "MesecTimer");
                 // An unset option is treated as "0" rather than an empty string.
@@ -334,7 +333,7 @@ namespace CALLAZA.BANKA
 
                 CALLAZA_Pokladna.CALLAZA_m_PokladnaInit(callaza_i_clsAddOn, callaza_a_sKodPokladny, callaza_i_dtCiselnikPokladen, callaza_i_dtPokladniOperace, callaza_sMultiDim1, callaza_sMultiDim2, callaza_htMultiDim);
 
-                Return = true;
+                callaza_bResult = true;
             }
             catch (Exception)
             {
@@ -342,7 +341,7 @@ namespace CALLAZA.BANKA
                 CALLAZA_p_AddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
             }
 
-            return Return;
+            return callaza_bResult;
         }
 
         /// <summary>
