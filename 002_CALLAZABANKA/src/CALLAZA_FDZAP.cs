@@ -854,25 +854,25 @@ namespace CALLAZA.BANKA
                     callaza_i_sboDBDataSourceOITR.Offset = 0;
                     callaza_i_sboDBDataSourceOITR.Clear();
 
-                    ArrayList callaza_l_sControls = new ArrayList();
-                    callaza_l_sControls.Add("CALLAZA_EDN");
-                    callaza_l_sControls.Add("CALLAZA_BTNAV");
-                    callaza_l_sControls.Add("CALLAZA_BTZAP");
+                    ArrayList callaza_l_alDisable = new ArrayList();
+                    callaza_l_alDisable.Add("CALLAZA_EDN");
+                    callaza_l_alDisable.Add("CALLAZA_BTNAV");
+                    callaza_l_alDisable.Add("CALLAZA_BTZAP");
                     // The reconciliation number is locked when it came from the SAP form, and
                     // editable when the user enters it.
-                    if (callaza_a_bSAPFORM) callaza_l_sControls.Add("CALLAZA_ENUMO");
-                    ArrayList callaza_l_sControls2 = new ArrayList();
-                    if (!callaza_a_bSAPFORM) callaza_l_sControls2.Add("CALLAZA_ENUMO");
+                    if (callaza_a_bSAPFORM) callaza_l_alDisable.Add("CALLAZA_ENUMO");
+                    ArrayList callaza_l_alEnable = new ArrayList();
+                    if (!callaza_a_bSAPFORM) callaza_l_alEnable.Add("CALLAZA_ENUMO");
 
-                    ArrayList callaza_l_sControls3 = new ArrayList();
-                    callaza_l_sControls3.Add("CALLAZA_EDN");
-                    callaza_l_sControls3.Add("CALLAZA_ENUMO");
-                    callaza_l_sControls3.Add("CALLAZA_EDTCR");
-                    callaza_l_sControls3.Add("CALLAZA_ECC");
-                    CALLAZA_p_Bussiness.CALLAZA_m_SetMandatoryItems(this.CALLAZA_p_SboForm, callaza_l_sControls3);
+                    ArrayList callaza_l_alMandatory = new ArrayList();
+                    callaza_l_alMandatory.Add("CALLAZA_EDN");
+                    callaza_l_alMandatory.Add("CALLAZA_ENUMO");
+                    callaza_l_alMandatory.Add("CALLAZA_EDTCR");
+                    callaza_l_alMandatory.Add("CALLAZA_ECC");
+                    CALLAZA_p_Bussiness.CALLAZA_m_SetMandatoryItems(this.CALLAZA_p_SboForm, callaza_l_alMandatory);
 
-                    this.CALLAZA_m_SwitchItemsEnable(callaza_l_sControls, false);
-                    this.CALLAZA_m_SwitchItemsEnable(callaza_l_sControls2, true);
+                    this.CALLAZA_m_SwitchItemsEnable(callaza_l_alDisable, false);
+                    this.CALLAZA_m_SwitchItemsEnable(callaza_l_alEnable, true);
 
                     this.CALLAZA_p_SboForm.DefButton = "1";
                     if (callaza_a_bSAPFORM) CALLAZA_m_LoadDataToForm(callaza_i_sNumOsdh);
