@@ -393,7 +393,7 @@ namespace CALLAZA.BANKA
 
                 string callaza_l_sDatumUctoDok;
 
-                string callaza_l_sDatumSplnDok;
+                string callaza_l_sDatumUctoDokDO;
 
                 string callaza_l_sCiselOrgOD;
 
@@ -406,7 +406,7 @@ namespace CALLAZA.BANKA
                 // Every free-text filter value has its quotes doubled before it is placed inside a
                 // quoted SQL literal. For example, O'Neil becomes O''Neil.
                 callaza_l_sDatumUctoDok = CALLAZA_m_SqlText(this.CALLAZA_p_Items["CALLAZA_EDUC1"].CALLAZA_p_ValueConverted);
-                callaza_l_sDatumSplnDok = CALLAZA_m_SqlText(this.CALLAZA_p_Items["CALLAZA_EDUC2"].CALLAZA_p_ValueConverted);
+                callaza_l_sDatumUctoDokDO = CALLAZA_m_SqlText(this.CALLAZA_p_Items["CALLAZA_EDUC2"].CALLAZA_p_ValueConverted);
 
                 string callaza_l_sDatumSplnDokOD = CALLAZA_m_SqlText(this.CALLAZA_p_Items["CALLAZA_EDSP1"].CALLAZA_p_ValueConverted);
                 string callaza_l_sDatumSplnDokDO = CALLAZA_m_SqlText(this.CALLAZA_p_Items["CALLAZA_EDSP2"].CALLAZA_p_ValueConverted);
@@ -424,12 +424,12 @@ namespace CALLAZA.BANKA
                 }
 
                 // Dátum účtovania dokladu
-                if (callaza_l_sDatumUctoDok != "" && callaza_l_sDatumSplnDok != "") {
-                    callaza_l_sInStr = "\"S_DatUct\">='" + callaza_l_sDatumUctoDok + "' AND \"S_DatUct\"<='" + callaza_l_sDatumSplnDok + "'";
-                } else if (callaza_l_sDatumUctoDok != "" && callaza_l_sDatumSplnDok == "") {
+                if (callaza_l_sDatumUctoDok != "" && callaza_l_sDatumUctoDokDO != "") {
+                    callaza_l_sInStr = "\"S_DatUct\">='" + callaza_l_sDatumUctoDok + "' AND \"S_DatUct\"<='" + callaza_l_sDatumUctoDokDO + "'";
+                } else if (callaza_l_sDatumUctoDok != "" && callaza_l_sDatumUctoDokDO == "") {
                     callaza_l_sInStr = "\"S_DatUct\">='" + callaza_l_sDatumUctoDok + "'";
-                } else if (callaza_l_sDatumUctoDok == "" && callaza_l_sDatumSplnDok != "") {
-                    callaza_l_sInStr = "\"S_DatUct\"<='" + callaza_l_sDatumSplnDok + "'";
+                } else if (callaza_l_sDatumUctoDok == "" && callaza_l_sDatumUctoDokDO != "") {
+                    callaza_l_sInStr = "\"S_DatUct\"<='" + callaza_l_sDatumUctoDokDO + "'";
                 } else {
                     callaza_l_sInStr = "1=1";
                 }
@@ -534,8 +534,8 @@ namespace CALLAZA.BANKA
 
             try
             {
-                SAPbouiCOM.Cells callaza_l_Cells = this.callaza_i_sboMatrix.Columns.Item("Col2").Cells;
-                SAPbouiCOM.Cells callaza_l_Cells2 = this.callaza_i_sboMatrix.Columns.Item("Col7U").Cells;
+                SAPbouiCOM.Cells callaza_l_sboCellsMark = this.callaza_i_sboMatrix.Columns.Item("Col2").Cells;
+                SAPbouiCOM.Cells callaza_l_sboCellsAmount = this.callaza_i_sboMatrix.Columns.Item("Col7U").Cells;
 
                 EditText callaza_l_EditText;
 
@@ -544,7 +544,7 @@ namespace CALLAZA.BANKA
                 // Rows are counted by position, starting at 1, as the matrix cells are enumerated.
                 // This keeps Col2 and Col7U aligned on the same row, because Cells.Item takes a
                 // 1-based index.
-                foreach (SAPbouiCOM.Cell callaza_l_Cell in callaza_l_Cells)
+                foreach (SAPbouiCOM.Cell callaza_l_Cell in callaza_l_sboCellsMark)
                 {
                     callaza_l_iRow++;
 
@@ -552,7 +552,7 @@ namespace CALLAZA.BANKA
 
                     if (callaza_l_CheckBox.Checked)
                     {
-                        callaza_l_EditText = (SAPbouiCOM.EditText)callaza_l_Cells2.Item(callaza_l_iRow).Specific;
+                        callaza_l_EditText = (SAPbouiCOM.EditText)callaza_l_sboCellsAmount.Item(callaza_l_iRow).Specific;
 
                         // Only checked rows add to the total. If a cell fails to parse or cast,
                         // the catch returns the sum built so far, so the total can come out short
