@@ -160,8 +160,8 @@ namespace CALLAZA.BANKA
                     case "CALLAZA_BT":
                         if (callaza_i_sID != "")
                         {
-                            var zserie = CALLAZA_p_Bussiness.CALLAZA_m_GetCurrType(callaza_i_sID);
-                            if (zserie != "")
+                            var callaza_l_sCurrType = CALLAZA_p_Bussiness.CALLAZA_m_GetCurrType(callaza_i_sID);
+                            if (callaza_l_sCurrType != "")
                             {
                                 try
                                 {
@@ -181,7 +181,7 @@ namespace CALLAZA.BANKA
                                     callaza_i_htRptParams.Add("Series", callaza_i_sID);
                                     callaza_i_htRptParams.Add("Lng", CALLAZA_p_AddOn.CALLAZA_p_MessagesLng);
 
-                                    if ((zserie == "Z")||(zserie == "G"))
+                                    if ((callaza_l_sCurrType == "Z")||(callaza_l_sCurrType == "G"))
                                     {
                                         callaza_i_sRptName = "PrikazZ";
                                     }
@@ -237,9 +237,9 @@ namespace CALLAZA.BANKA
                                     {
                                         try
                                         {
-                                            string value = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\"=@Series ORDER BY 1";
+                                            string callaza_l_sSelect = "SELECT DISTINCT \"U_WELRILIO_CardCode\" FROM \"@WELRILIO_BABO1\" WHERE \"U_WELRILIO_Series\"=@Series ORDER BY 1";
 
-                                            _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(value.Replace("@Series", callaza_i_sID));
+                                            _dtRptExport = CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sSelect.Replace("@Series", callaza_i_sID));
                                             if ((_dtRptExport != null) && (_dtRptExport.Rows.Count > 0))
                                             {
                                                 callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode,
@@ -248,10 +248,10 @@ namespace CALLAZA.BANKA
                                                 this.CALLAZA_p_SboApplication.StatusBar.SetText(callaza_i_sErrMsg, SAPbouiCOM.BoMessageTime.bmt_Short, SAPbouiCOM.BoStatusBarMessageType.smt_Warning);
 
                                                 string filename = "";
-                                                foreach (DataRow dt in _dtRptExport.Rows)
+                                                foreach (DataRow dr in _dtRptExport.Rows)
                                                 {
-                                                    filename = this.CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_" + callaza_i_sID.ToString() + "_" + dt[0].ToString() + ".pdf";
-                                                    CALLAZA_m_TlacPlatAviza(callaza_i_sID, dt[0].ToString(), filename);
+                                                    filename = this.CALLAZA_p_AddOn.CALLAZA_p_ReportsDirectoryPath + "PlatAvizo_" + callaza_i_sID.ToString() + "_" + dr[0].ToString() + ".pdf";
+                                                    CALLAZA_m_TlacPlatAviza(callaza_i_sID, dr[0].ToString(), filename);
                                                 }
 
                                                 callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode,
@@ -359,36 +359,36 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                string callaza_l_sValue = this.callaza_i_sSelectMatrix;
+                string callaza_l_sSelect = this.callaza_i_sSelectMatrix;
 
-                string value = "1=1";
+                string callaza_l_sNoFilter = "1=1";
 
                 // filtrovaci parametri
                 var outfil = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_EOUTF"].ToString();
-                if (outfil == "") callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_OUTF)", value);
-                else callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_OUTF)", "\"U_WELRILIO_OutFile\"=N'" + outfil.Replace("'", "''") + "'");
+                if (outfil == "") callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_OUTF)", callaza_l_sNoFilter);
+                else callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_OUTF)", "\"U_WELRILIO_OutFile\"=N'" + outfil.Replace("'", "''") + "'");
 
                 var serie = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_ESER"].ToString();
-                if (serie == "") callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_SER)", value);
-                else callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_SER)", "\"U_WELRILIO_Series\"=" + long.Parse(serie.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                if (serie == "") callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_SER)", callaza_l_sNoFilter);
+                else callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_SER)", "\"U_WELRILIO_Series\"=" + long.Parse(serie.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 var datum = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_EDAT"].ToString();
-                if (datum == "") callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_DAT)", value);
-                else callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_DAT)", "\"U_WELRILIO_Date\"='" + datum.Replace("'", "''") + "'");
+                if (datum == "") callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_DAT)", callaza_l_sNoFilter);
+                else callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_DAT)", "\"U_WELRILIO_Date\"='" + datum.Replace("'", "''") + "'");
 
                 var metoda = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_CMET"].ToString();
-                if (metoda == "") callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_MET)", value);
-                else callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_MET)", "\"U_WELRILIO_PayMethCod\"=N'" + metoda.Replace("'", "''") + "'");
+                if (metoda == "") callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_MET)", callaza_l_sNoFilter);
+                else callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_MET)", "\"U_WELRILIO_PayMethCod\"=N'" + metoda.Replace("'", "''") + "'");
 
                 var stornovane = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_OS"].ToString() == "Y";
                 var opravene = callaza_i_clsFVPPLN.CALLAZA_p_FormParams["CALLAZA_OP"].ToString() == "Y";
                 if (stornovane)
-                    callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_S)", "9");//uveden status stornovane
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_S)", "9");//uveden status stornovane
                 else
                     if (opravene)
-                    callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_S)", "8");//uveden status opravene
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_S)", "8");//uveden status opravene
                 else
-                    callaza_l_sValue = callaza_l_sValue.Replace("callaza_parameter(CALLAZA_S)", "1");//uveden status OK
+                    callaza_l_sSelect = callaza_l_sSelect.Replace("callaza_parameter(CALLAZA_S)", "1");//uveden status OK
 
                 this.CALLAZA_p_Items["CALLAZA_BS"].CALLAZA_p_SboItem.Enabled = (!stornovane && !opravene);
                 this.CALLAZA_p_Items["CALLAZA_BTA"].CALLAZA_p_SboItem.Enabled = (!stornovane && !opravene);
@@ -401,7 +401,7 @@ namespace CALLAZA.BANKA
                 this.CALLAZA_p_Matrixes["CALLAZA_MPLN"].CALLAZA_p_SboMatrix.Clear();
 
                 this.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixFromDataSupply(this.CALLAZA_p_SboForm,
-                    "CALLAZA_MPLN", callaza_l_sValue);
+                    "CALLAZA_MPLN", callaza_l_sSelect);
 
                 this.CALLAZA_p_Matrixes["CALLAZA_MPLN"].CALLAZA_p_SboMatrix.AutoResizeColumns();
 
