@@ -256,7 +256,7 @@ namespace CALLAZA.BANKA
         /// </summary>
         private bool CALLAZA_m_ValidateItems(out string callaza_a_sErrMsg)
         {
-            bool callaza_l_b = true;
+            bool callaza_l_bValid = true;
             callaza_a_sErrMsg = "";
             switch (callaza_i_sKodTlace)
             {
@@ -264,41 +264,41 @@ namespace CALLAZA.BANKA
                     // Dates are compared as integers, which works only if the converted values are
                     // digit-only dates ordered year, month, day. For example, 20240131 >=
                     // 20240101.
-                    callaza_l_b = base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDDO1"].CALLAZA_p_ValueConverted) >= base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDOD1"].CALLAZA_p_ValueConverted);
-                    if (!callaza_l_b)
+                    callaza_l_bValid = base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDDO1"].CALLAZA_p_ValueConverted) >= base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDOD1"].CALLAZA_p_ValueConverted);
+                    if (!callaza_l_bValid)
                     {
                         callaza_a_sErrMsg = this.CALLAZA_p_Items["CALLAZA_LDOD1"].CALLAZA_p_SboStaticText.Caption + ": ";
                     }
-                    if (callaza_l_b)
+                    if (callaza_l_bValid)
                     {
-                        callaza_l_b = this.CALLAZA_p_Items["CALLAZA_CUC1"].CALLAZA_p_ValueConverted != "";
-                        if (!callaza_l_b)
+                        callaza_l_bValid = this.CALLAZA_p_Items["CALLAZA_CUC1"].CALLAZA_p_ValueConverted != "";
+                        if (!callaza_l_bValid)
                         {
                             callaza_a_sErrMsg = this.CALLAZA_p_Items["CALLAZA_LUC1"].CALLAZA_p_SboStaticText.Caption + ": ";
                         }
                     }
                     break;
                 case "BankVypis":
-                    callaza_l_b = base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDDO2"].CALLAZA_p_ValueConverted) >= base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDOD2"].CALLAZA_p_ValueConverted);
-                    if (!callaza_l_b)
+                    callaza_l_bValid = base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDDO2"].CALLAZA_p_ValueConverted) >= base.CALLAZA_m_ParseInt(this.CALLAZA_p_Items["CALLAZA_EDOD2"].CALLAZA_p_ValueConverted);
+                    if (!callaza_l_bValid)
                     {
                         callaza_a_sErrMsg = this.CALLAZA_p_Items["CALLAZA_LDOD2"].CALLAZA_p_SboStaticText.Caption + ": ";
                     }
-                    if (callaza_l_b)
+                    if (callaza_l_bValid)
                     {
-                        callaza_l_b = this.CALLAZA_p_Items["CALLAZA_CUC2"].CALLAZA_p_ValueConverted != "";
-                        if (!callaza_l_b)
+                        callaza_l_bValid = this.CALLAZA_p_Items["CALLAZA_CUC2"].CALLAZA_p_ValueConverted != "";
+                        if (!callaza_l_bValid)
                         {
                             callaza_a_sErrMsg = this.CALLAZA_p_Items["CALLAZA_LUC2"].CALLAZA_p_SboStaticText.Caption + ": ";
                         }
                     }
                     break;
             }
-            if (!callaza_l_b)
+            if (!callaza_l_bValid)
             {
                 callaza_a_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_ValidateItems_01") + callaza_a_sErrMsg;
             }
-            return callaza_l_b;
+            return callaza_l_bValid;
         }
     }
 }
