@@ -416,9 +416,9 @@ namespace CALLAZA.BANKA
                         break;
                 }
             }
-            catch (Exception callaza_a_clsEx)
+            catch (Exception ex)
             {
-                throw callaza_a_clsEx;
+                throw ex;
             }
         }
 
@@ -499,9 +499,9 @@ namespace CALLAZA.BANKA
                     }
                 }
             }
-            catch (Exception callaza_a_clsEx)
+            catch (Exception ex)
             {
-                throw callaza_a_clsEx;
+                throw ex;
             }
         }
 		
@@ -564,9 +564,9 @@ namespace CALLAZA.BANKA
                     }
                 }
             }
-            catch (Exception callaza_a_clsEx)
+            catch (Exception ex)
             {
-                throw callaza_a_clsEx;
+                throw ex;
             }
         }
         
@@ -625,9 +625,9 @@ namespace CALLAZA.BANKA
                     }
                 }
             }
-            catch (Exception callaza_a_clsEx)
+            catch (Exception ex)
             {
-                throw callaza_a_clsEx;
+                throw ex;
             }
         }
         
@@ -656,7 +656,7 @@ namespace CALLAZA.BANKA
             /// </summary>
             public CALLAZA_IMPDItems(Form callaza_a_sboForm, ArrayList callaza_a_alSelects, string a_sUseMltDims, string a_sMDStyle)
             {
-                Columns callaza_l_maxCols = ((Matrix)callaza_a_sboForm.Items.Item("76").Specific).Columns;
+                Columns callaza_l_sboColumns = ((Matrix)callaza_a_sboForm.Items.Item("76").Specific).Columns;
                 CALLAZA_IMPDOptions callaza_l_io = new CALLAZA_IMPDOptions();
 
                 callaza_l_io.position = 0;
@@ -675,7 +675,7 @@ namespace CALLAZA.BANKA
                 // clash.
                 callaza_l_io.item = "AccountDB";
                 callaza_l_io.column = "1";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.mandatory = true;
                 callaza_l_io.verify = callaza_a_alSelects[0].ToString(); // 1
                 callaza_l_io.verify2 = callaza_a_alSelects[1].ToString(); // 2
@@ -686,7 +686,7 @@ namespace CALLAZA.BANKA
                 callaza_l_io.position = 2;
                 callaza_l_io.item = "AccountCR";
                 callaza_l_io.column = "1";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.mandatory = true;
                 callaza_l_io.verify = callaza_a_alSelects[0].ToString(); // 1
                 callaza_l_io.verify2 = callaza_a_alSelects[1].ToString(); // 2
@@ -697,7 +697,7 @@ namespace CALLAZA.BANKA
                 callaza_l_io.position = 3;
                 callaza_l_io.item = "Debit";
                 callaza_l_io.column = "5";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.datatype = "decimal";
                 OptionsItem.Add(callaza_l_io.item, callaza_l_io);
                 OptionsPosition.Add(callaza_l_io.position, callaza_l_io);
@@ -706,7 +706,7 @@ namespace CALLAZA.BANKA
                 callaza_l_io.position = 4;
                 callaza_l_io.item = "Credit";
                 callaza_l_io.column = "6";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.datatype = "decimal";
                 OptionsItem.Add(callaza_l_io.item, callaza_l_io);
                 OptionsPosition.Add(callaza_l_io.position, callaza_l_io);
@@ -722,7 +722,7 @@ namespace CALLAZA.BANKA
                     case "YS": callaza_l_io.column = "2006"; break;
                     default: callaza_l_io.column = "23"; break;
                 }
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.verify = callaza_a_alSelects[2].ToString(); // 3
                 OptionsItem.Add(callaza_l_io.item, callaza_l_io);
                 OptionsPosition.Add(callaza_l_io.position, callaza_l_io);
@@ -731,7 +731,7 @@ namespace CALLAZA.BANKA
                 callaza_l_io.position = 6;
                 callaza_l_io.item = "Project";
                 callaza_l_io.column = "16";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 callaza_l_io.verify = callaza_a_alSelects[3].ToString(); // 4
                 OptionsItem.Add(callaza_l_io.item, callaza_l_io);
                 OptionsPosition.Add(callaza_l_io.position, callaza_l_io);
@@ -740,7 +740,7 @@ namespace CALLAZA.BANKA
                 callaza_l_io.position = 7;
                 callaza_l_io.item = "LineMemo";
                 callaza_l_io.column = "9";
-                callaza_l_io.caption = ((Column)(callaza_l_maxCols.Item(callaza_l_io.column))).TitleObject.Caption;
+                callaza_l_io.caption = callaza_l_sboColumns.Item(callaza_l_io.column).TitleObject.Caption;
                 OptionsItem.Add(callaza_l_io.item, callaza_l_io);
                 OptionsPosition.Add(callaza_l_io.position, callaza_l_io);
             }
