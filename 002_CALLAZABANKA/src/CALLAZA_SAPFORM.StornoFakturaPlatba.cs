@@ -17,7 +17,7 @@ namespace CALLAZA.BANKA
 	{
 		private void CALLAZA_m_StornoFakturaPlatba(ref ItemEvent pVal)
 		{
-			int callaza_l_iDocEntryVPM = 0, callaza_l_iDocEntryOINV=0, callaza_l_iDocNumOINV=0, callaza_l_iDocEntryNew=0, callaza_l_iDocEntryTemp=0;
+			int callaza_l_iDocEntryVPM = 0, callaza_l_iDocEntryOINV=0, callaza_l_iDocNumOINV=0, callaza_l_iDocEntryNew=0, callaza_l_iDocEntryOVPMNew=0;
 			int callaza_l_iSeriesOINV=0, callaza_l_iSeriesOVPM=0, callaza_l_iErrCode=0;
 			decimal callaza_l_dcDocTotalOINV = 0.000000m;
 			int callaza_l_iUserID = CALLAZA_p_SboCompany.UserSignature;
@@ -271,15 +271,15 @@ namespace CALLAZA.BANKA
 					callaza_l_xmlDocumentDst.Load(callaza_l_sTransformedXml);
 					// Only direct children of BOM/BO are examined, and only the four document
 					// sections are pruned. Other sections go to the import unchanged.
-					foreach (XmlNode callaza_l_nodeTemp1 in callaza_l_xmlDocumentDst.ChildNodes)
+					foreach (XmlNode callaza_l_nodeBOM in callaza_l_xmlDocumentDst.ChildNodes)
 					{
-						if (callaza_l_nodeTemp1.Name == "BOM")
+						if (callaza_l_nodeBOM.Name == "BOM")
 						{
-							foreach (XmlNode callaza_l_nodeTemp2 in callaza_l_nodeTemp1.ChildNodes)
+							foreach (XmlNode callaza_l_nodeBO in callaza_l_nodeBOM.ChildNodes)
 							{
-								if (callaza_l_nodeTemp2.Name == "BO")
+								if (callaza_l_nodeBO.Name == "BO")
 								{
-									foreach (XmlNode callaza_l_nodeCurrent in callaza_l_nodeTemp2.ChildNodes)
+									foreach (XmlNode callaza_l_nodeCurrent in callaza_l_nodeBO.ChildNodes)
 									{
 										string callaza_l_sName;
 										callaza_l_sName = callaza_l_nodeCurrent.Name;
@@ -395,11 +395,11 @@ namespace CALLAZA.BANKA
 					// before copying.
 					if (callaza_l_sboPaymentSrc.Checks != null && (callaza_l_sboPaymentSrc.Checks.Count > 1 || callaza_l_sboPaymentSrc.Checks.CheckSum != 0))
 					{
-						for (int callaza_l_iCount1 = 0; callaza_l_iCount1 < callaza_l_sboPaymentSrc.Checks.Count; callaza_l_iCount1++)
+						for (int callaza_l_iLine = 0; callaza_l_iLine < callaza_l_sboPaymentSrc.Checks.Count; callaza_l_iLine++)
 						{
-							if (callaza_l_iCount1 > 0) { callaza_l_sboPaymentDst.Checks.Add(); }
-							callaza_l_sboPaymentSrc.Checks.SetCurrentLine(callaza_l_iCount1);
-							callaza_l_sboPaymentDst.Checks.SetCurrentLine(callaza_l_iCount1);
+							if (callaza_l_iLine > 0) { callaza_l_sboPaymentDst.Checks.Add(); }
+							callaza_l_sboPaymentSrc.Checks.SetCurrentLine(callaza_l_iLine);
+							callaza_l_sboPaymentDst.Checks.SetCurrentLine(callaza_l_iLine);
 							callaza_l_sboPaymentDst.Checks.BankCode = callaza_l_sboPaymentSrc.Checks.BankCode;
 							callaza_l_sboPaymentDst.Checks.CountryCode = callaza_l_sboPaymentSrc.Checks.CountryCode;
 							callaza_l_sboPaymentDst.Checks.CheckSum = callaza_l_sboPaymentSrc.Checks.CheckSum;
@@ -407,11 +407,11 @@ namespace CALLAZA.BANKA
 					}
 					if (callaza_l_sboPaymentSrc.CreditCards != null && (callaza_l_sboPaymentSrc.CreditCards.Count > 1 || callaza_l_sboPaymentSrc.CreditCards.CreditSum != 0))
 					{
-						for (int callaza_l_iCount1 = 0; callaza_l_iCount1 < callaza_l_sboPaymentSrc.CreditCards.Count; callaza_l_iCount1++)
+						for (int callaza_l_iLine = 0; callaza_l_iLine < callaza_l_sboPaymentSrc.CreditCards.Count; callaza_l_iLine++)
 						{
-							if (callaza_l_iCount1 > 0) { callaza_l_sboPaymentDst.CreditCards.Add(); }
-							callaza_l_sboPaymentSrc.CreditCards.SetCurrentLine(callaza_l_iCount1);
-							callaza_l_sboPaymentDst.CreditCards.SetCurrentLine(callaza_l_iCount1);
+							if (callaza_l_iLine > 0) { callaza_l_sboPaymentDst.CreditCards.Add(); }
+							callaza_l_sboPaymentSrc.CreditCards.SetCurrentLine(callaza_l_iLine);
+							callaza_l_sboPaymentDst.CreditCards.SetCurrentLine(callaza_l_iLine);
 							callaza_l_sboPaymentDst.CreditCards.CreditCard = callaza_l_sboPaymentSrc.CreditCards.CreditCard;
 							callaza_l_sboPaymentDst.CreditCards.CreditCardNumber = callaza_l_sboPaymentSrc.CreditCards.CreditCardNumber;
 							callaza_l_sboPaymentDst.CreditCards.CardValidUntil = callaza_l_sboPaymentSrc.CreditCards.CardValidUntil;
@@ -429,7 +429,7 @@ namespace CALLAZA.BANKA
 					if (callaza_l_iErrCodeTransaction == 0)
 					{
 						callaza_l_sboCompany.GetNewObjectCode(out callaza_l_sErrorMsg);
-						callaza_l_iDocEntryTemp = CALLAZA_m_ParseInt(callaza_l_sErrorMsg);
+						callaza_l_iDocEntryOVPMNew = CALLAZA_m_ParseInt(callaza_l_sErrorMsg);
 						callaza_l_bRun = true;
 					}
 					else
@@ -455,7 +455,7 @@ namespace CALLAZA.BANKA
 					// callaza_i_sErrMsg.
 					if (CALLAZA_m_ExecSQLCommand(callaza_l_sSQLCommand, out callaza_i_sErrMsg, callaza_l_sboCompany))
 					{
-						callaza_l_sSQLCommand = callaza_i_sSelectUpdateOVPMdst.Replace("callaza_parameter1", callaza_l_iDocEntryTemp.ToString());
+						callaza_l_sSQLCommand = callaza_i_sSelectUpdateOVPMdst.Replace("callaza_parameter1", callaza_l_iDocEntryOVPMNew.ToString());
 						callaza_l_sSQLCommand = callaza_l_sSQLCommand.Replace("callaza_parameter2", callaza_l_iUserID.ToString());
 						if (CALLAZA_m_ExecSQLCommand(callaza_l_sSQLCommand, out callaza_i_sErrMsg, callaza_l_sboCompany))
 						{
@@ -602,29 +602,29 @@ namespace CALLAZA.BANKA
 		/// those fields are left out of the import. Example:
 		/// &lt;DiscPrcnt&gt;0.000000&lt;/DiscPrcnt&gt; is dropped, but "0" or "0.00" is kept.
 		/// </summary>
-		private void CALLAZA_m_RemoveEmptyValuesFromObject(ref XmlDocument callaza_a_xmlDocumentDst, XmlNode callaza_a_nodeTemp2)
+		private void CALLAZA_m_RemoveEmptyValuesFromObject(ref XmlDocument callaza_a_xmlDocumentDst, XmlNode callaza_a_nodeSection)
 		{
 			try
 			{
-				foreach (XmlNode callaza_l_nodeTemp3 in callaza_a_nodeTemp2.ChildNodes)
+				foreach (XmlNode callaza_l_nodeRow in callaza_a_nodeSection.ChildNodes)
 				{
-					if (callaza_l_nodeTemp3.Name == "row")
+					if (callaza_l_nodeRow.Name == "row")
 					{
 						// Matches are collected first and removed afterwards, because removing
 						// nodes while enumerating ChildNodes would disturb the enumeration.
-						ArrayList callaza_l_arrayListTemp4 = new ArrayList();
-						foreach (XmlNode callaza_l_nodeTemp5 in callaza_l_nodeTemp3.ChildNodes)
+						ArrayList callaza_l_alEmpty = new ArrayList();
+						foreach (XmlNode callaza_l_nodeField in callaza_l_nodeRow.ChildNodes)
 						{
-							if (callaza_l_nodeTemp5.InnerText == "" || callaza_l_nodeTemp5.InnerText == "0.000000")
+							if (callaza_l_nodeField.InnerText == "" || callaza_l_nodeField.InnerText == "0.000000")
 							{
-								callaza_l_arrayListTemp4.Add(callaza_l_nodeTemp5);
+								callaza_l_alEmpty.Add(callaza_l_nodeField);
 							}
 						}
-						if (callaza_l_arrayListTemp4.Count > 0)
+						if (callaza_l_alEmpty.Count > 0)
 						{
-							foreach (XmlNode callaza_l_nodeTemp6 in callaza_l_arrayListTemp4)
+							foreach (XmlNode callaza_l_nodeEmpty in callaza_l_alEmpty)
 							{
-								callaza_l_nodeTemp3.RemoveChild(callaza_l_nodeTemp6);
+								callaza_l_nodeRow.RemoveChild(callaza_l_nodeEmpty);
 							}
 						}
 					}
