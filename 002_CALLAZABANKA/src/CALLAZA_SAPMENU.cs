@@ -330,15 +330,14 @@ namespace CALLAZA.BANKA
         /// <summary>
         /// Metóda, ktorá zoradí a uloží načítané menu do arraylistu.
         /// </summary>
-        /// <param name="dr1">Menu načítané zo súboru</param>
+        /// <param name="callaza_a_drMenu">Menu načítané zo súboru</param>
         /// <param name="callaza_a_sLng">Jazyk</param>
         /// <param name="callaza_a_sMainMenu">UID prvej položky menu</param>
         /// <returns>Arraylist s menu</returns>
-        private System.Collections.ArrayList CALLAZA_m_GetMenuDescription(System.Data.DataRow dr1, string callaza_a_sLng, out string callaza_a_sMainMenu)
+        private System.Collections.ArrayList CALLAZA_m_GetMenuDescription(System.Data.DataRow callaza_a_drMenu, string callaza_a_sLng, out string callaza_a_sMainMenu)
         {
             System.Collections.ArrayList callaza_l_alMenu = new System.Collections.ArrayList();
             callaza_a_sMainMenu = "";
-            int i_level1_2 = 1;
             int i_level2;
 
             string callaza_sl_sLevel1 = "level1";
@@ -354,27 +353,27 @@ namespace CALLAZA.BANKA
             {
                 // Holds the depth of the row being added. It goes up by one before each child loop
                 // and down by one after it, so it always matches the level written into slot 0.
-                i_level2 = i_level1_2;
+                i_level2 = 1;
                 callaza_l_alMenu.Add(i_level2.ToString());
                 // "par" is a placeholder type. It is replaced just below with POPUP when the row
                 // has children, or with STRING when it has none.
                 callaza_l_alMenu.Add("par");
-                callaza_l_sItem = dr1.ItemArray.GetValue(dr1.Table.Columns["item"].Ordinal).ToString();
+                callaza_l_sItem = callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["item"].Ordinal).ToString();
                 callaza_a_sMainMenu = (callaza_a_sMainMenu == "" && callaza_l_sItem.StartsWith(CALLAZA_p_AddOn.CALLAZA_p_PrefixNamespace + CALLAZA_p_AddOn.CALLAZA_p_AddOnCode))?callaza_l_sItem:callaza_a_sMainMenu;
                 callaza_l_alMenu.Add(callaza_l_sItem);
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["txt"].Ordinal));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["txt"].Ordinal));
                 // Only the first character of the info text is kept, so an empty info value throws
                 // here.
-                callaza_l_alMenu.Add(CALLAZA_m_ConvertStringToMenuInfo(dr1.ItemArray.GetValue(dr1.Table.Columns["info"].Ordinal).ToString()));
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["img"].Ordinal));
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["beforeitem"].Ordinal));
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["modul"].Ordinal));
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["submodul"].Ordinal));
-                callaza_l_alMenu.Add(dr1.ItemArray.GetValue(dr1.Table.Columns["demo"].Ordinal));
+                callaza_l_alMenu.Add(CALLAZA_m_ConvertStringToMenuInfo(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["info"].Ordinal).ToString()));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["img"].Ordinal));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["beforeitem"].Ordinal));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["modul"].Ordinal));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["submodul"].Ordinal));
+                callaza_l_alMenu.Add(callaza_a_drMenu.ItemArray.GetValue(callaza_a_drMenu.Table.Columns["demo"].Ordinal));
 
                 // The relation names must match the schema exactly, as levelN_levelN+1. A name
                 // that does not match finds no children, and the row becomes a STRING entry.
-                System.Data.DataRow[] childRows = dr1.GetChildRows(callaza_sl_sLevel1 + "_" + callaza_sl_sLevel2);
+                System.Data.DataRow[] childRows = callaza_a_drMenu.GetChildRows(callaza_sl_sLevel1 + "_" + callaza_sl_sLevel2);
                 if (childRows.Length == 0)
                 {
                     // The scan checks every record for the current level with the type still
@@ -415,8 +414,8 @@ namespace CALLAZA.BANKA
                     callaza_l_alMenu.Add(dr2.ItemArray.GetValue(dr2.Table.Columns["submodul"].Ordinal));
                     callaza_l_alMenu.Add(dr2.ItemArray.GetValue(dr2.Table.Columns["demo"].Ordinal));
 
-                    System.Data.DataRow[] childRows_11 = dr2.GetChildRows(callaza_sl_sLevel2 + "_" + callaza_sl_sLevel3);
-                    if (childRows_11.Length == 0)
+                    System.Data.DataRow[] childRowsLevel3 = dr2.GetChildRows(callaza_sl_sLevel2 + "_" + callaza_sl_sLevel3);
+                    if (childRowsLevel3.Length == 0)
                     {
                         for (int i_count = 0; i_count < callaza_l_alMenu.Count; i_count += 10)
                         {
@@ -438,7 +437,7 @@ namespace CALLAZA.BANKA
                     }
 
                     i_level2 += 1;
-                    foreach (System.Data.DataRow dr3 in childRows_11)
+                    foreach (System.Data.DataRow dr3 in childRowsLevel3)
                     {
                         callaza_l_alMenu.Add(i_level2.ToString());
                         callaza_l_alMenu.Add("par");
@@ -453,8 +452,8 @@ namespace CALLAZA.BANKA
                         callaza_l_alMenu.Add(dr3.ItemArray.GetValue(dr3.Table.Columns["submodul"].Ordinal));
                         callaza_l_alMenu.Add(dr3.ItemArray.GetValue(dr3.Table.Columns["demo"].Ordinal));
 
-                        System.Data.DataRow[] childRows_12 = dr3.GetChildRows(callaza_sl_sLevel3 + "_" + callaza_sl_sLevel4);
-                        if (childRows_12.Length == 0)
+                        System.Data.DataRow[] childRowsLevel4 = dr3.GetChildRows(callaza_sl_sLevel3 + "_" + callaza_sl_sLevel4);
+                        if (childRowsLevel4.Length == 0)
                         {
                             for (int i_count = 0; i_count < callaza_l_alMenu.Count; i_count += 10)
                             {
@@ -476,7 +475,7 @@ namespace CALLAZA.BANKA
                         }
  
                         i_level2 += 1;
-                        foreach (System.Data.DataRow dr4 in childRows_12)
+                        foreach (System.Data.DataRow dr4 in childRowsLevel4)
                         {
                             callaza_l_alMenu.Add(i_level2.ToString());
                             callaza_l_alMenu.Add("par");
@@ -491,8 +490,8 @@ namespace CALLAZA.BANKA
                             callaza_l_alMenu.Add(dr4.ItemArray.GetValue(dr4.Table.Columns["submodul"].Ordinal));
                             callaza_l_alMenu.Add(dr4.ItemArray.GetValue(dr4.Table.Columns["demo"].Ordinal));
 
-                            System.Data.DataRow[] childRows_13 = dr4.GetChildRows(callaza_sl_sLevel4 + "_" + callaza_sl_sLevel5);
-                            if (childRows_13.Length == 0)
+                            System.Data.DataRow[] childRowsLevel5 = dr4.GetChildRows(callaza_sl_sLevel4 + "_" + callaza_sl_sLevel5);
+                            if (childRowsLevel5.Length == 0)
                             {
                                 for (int i_count = 0; i_count < callaza_l_alMenu.Count; i_count += 10)
                                 {
@@ -514,7 +513,7 @@ namespace CALLAZA.BANKA
                             }
 
                             i_level2 += 1;
-                            foreach (System.Data.DataRow dr5 in childRows_13)
+                            foreach (System.Data.DataRow dr5 in childRowsLevel5)
                             {
                                 callaza_l_alMenu.Add(i_level2.ToString());
                                 callaza_l_alMenu.Add("par");
@@ -529,8 +528,8 @@ namespace CALLAZA.BANKA
                                 callaza_l_alMenu.Add(dr5.ItemArray.GetValue(dr5.Table.Columns["submodul"].Ordinal));
                                 callaza_l_alMenu.Add(dr5.ItemArray.GetValue(dr5.Table.Columns["demo"].Ordinal));
 
-                                System.Data.DataRow[] childRows_14 = dr5.GetChildRows(callaza_sl_sLevel5 + "_" + callaza_sl_sLevel6);
-                                if (childRows_14.Length == 0)
+                                System.Data.DataRow[] childRowsLevel6 = dr5.GetChildRows(callaza_sl_sLevel5 + "_" + callaza_sl_sLevel6);
+                                if (childRowsLevel6.Length == 0)
                                 {
                                     for (int i_count = 0; i_count < callaza_l_alMenu.Count; i_count += 10)
                                     {
@@ -552,7 +551,7 @@ namespace CALLAZA.BANKA
                                 }
 
                                 i_level2 += 1;
-                                foreach (System.Data.DataRow dr6 in childRows_14)
+                                foreach (System.Data.DataRow dr6 in childRowsLevel6)
                                 {
                                     callaza_l_alMenu.Add(i_level2.ToString());
                                     // Level 6 is the last depth read, so its entries are always
@@ -1151,12 +1150,12 @@ namespace CALLAZA.BANKA
                         // and the structure call says whether any upgrade entry exists in this
                         // root.
                         int i_MenuLength = 3;
-                        System.Collections.Hashtable callaza_l_htMenu1 = new System.Collections.Hashtable();
-                        System.Collections.Hashtable callaza_l_htMenu2 = new System.Collections.Hashtable();
+                        System.Collections.Hashtable callaza_l_htKeyToPos = new System.Collections.Hashtable();
+                        System.Collections.Hashtable callaza_l_htPosToKey = new System.Collections.Hashtable();
 
                         // Nothing is created for this root unless it holds at least one upgrade
                         // entry.
-                        if (CALLAZA_m_GetMenuStructure(ref callaza_l_htMenu1, ref callaza_l_htMenu2, dsMenuInfo_menu, 10, i_MenuLength, callaza_i_alInfoUpgrade))
+                        if (CALLAZA_m_GetMenuStructure(ref callaza_l_htKeyToPos, ref callaza_l_htPosToKey, dsMenuInfo_menu, 10, i_MenuLength, callaza_i_alInfoUpgrade))
                         {
                             string callaza_l_sIdx;
                             int idx_p, idx_d, idx_dd, idx_ddd;
@@ -1255,15 +1254,15 @@ namespace CALLAZA.BANKA
                                                 // upgrade entry. Its position is looked up through
                                                 // the index key, and the parent is created before
                                                 // the child.
-                                                if (sboLastMenu_0 == null && callaza_l_htMenu2.ContainsKey(i))
+                                                if (sboLastMenu_0 == null && callaza_l_htPosToKey.ContainsKey(i))
                                                 {
-                                                    callaza_l_sIdx = callaza_l_htMenu2[i].ToString();
+                                                    callaza_l_sIdx = callaza_l_htPosToKey[i].ToString();
                                                     // Takes the parent-position part of this record's
                                                     // key, which starts right after the counter and the
                                                     // level digit, and builds the parent's key from it
                                                     // with level 2 and the helper's value for 1.
                                                     callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "2" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                    idx_p = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                    idx_p = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
                                                     // Ancestors are checked against the namespace prefix
                                                     // alone, not prefix plus add-on code. Matching
@@ -1344,17 +1343,17 @@ namespace CALLAZA.BANKA
                                                 // Two ancestor levels may be missing. The key chain
                                                 // is followed upward first, and then the levels are
                                                 // built from the top down.
-                                                if (sboLastMenu_1 == null && callaza_l_htMenu2.ContainsKey(i))
+                                                if (sboLastMenu_1 == null && callaza_l_htPosToKey.ContainsKey(i))
                                                 {
-                                                    callaza_l_sIdx = callaza_l_htMenu2[i].ToString();
+                                                    callaza_l_sIdx = callaza_l_htPosToKey[i].ToString();
                                                     callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "3" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                    idx_d = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                    idx_d = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                    if (sboLastMenu_0 == null && callaza_l_htMenu2.ContainsKey(idx_d))
+                                                    if (sboLastMenu_0 == null && callaza_l_htPosToKey.ContainsKey(idx_d))
                                                     {
-                                                        callaza_l_sIdx = callaza_l_htMenu2[idx_d].ToString();
+                                                        callaza_l_sIdx = callaza_l_htPosToKey[idx_d].ToString();
                                                         callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "2" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                        idx_p = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                        idx_p = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
                                                         if (dsMenuInfo_menu[idx_p + 2].ToString().StartsWith(CALLAZA_p_AddOn.CALLAZA_p_PrefixNamespace))
                                                         {
                                                             if (dsMenuInfo_menu[idx_p + 6].ToString() == "")
@@ -1459,23 +1458,23 @@ namespace CALLAZA.BANKA
                                             {
                                                 // Same walk as at level 4, up to three ancestor
                                                 // levels.
-                                                if (sboLastMenu_2 == null && callaza_l_htMenu2.ContainsKey(i))
+                                                if (sboLastMenu_2 == null && callaza_l_htPosToKey.ContainsKey(i))
                                                 {
-                                                    callaza_l_sIdx = callaza_l_htMenu2[i].ToString();
+                                                    callaza_l_sIdx = callaza_l_htPosToKey[i].ToString();
                                                     callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "4" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                    idx_dd = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                    idx_dd = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                    if (sboLastMenu_1 == null && callaza_l_htMenu2.ContainsKey(idx_dd))
+                                                    if (sboLastMenu_1 == null && callaza_l_htPosToKey.ContainsKey(idx_dd))
                                                     {
-                                                        callaza_l_sIdx = callaza_l_htMenu2[idx_dd].ToString();
+                                                        callaza_l_sIdx = callaza_l_htPosToKey[idx_dd].ToString();
                                                         callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "3" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                        idx_d = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                        idx_d = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                        if (sboLastMenu_0 == null && callaza_l_htMenu2.ContainsKey(idx_d))
+                                                        if (sboLastMenu_0 == null && callaza_l_htPosToKey.ContainsKey(idx_d))
                                                         {
-                                                            callaza_l_sIdx = callaza_l_htMenu2[idx_d].ToString();
+                                                            callaza_l_sIdx = callaza_l_htPosToKey[idx_d].ToString();
                                                             callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "2" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                            idx_p = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                            idx_p = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
                                                             if (dsMenuInfo_menu[idx_p + 2].ToString().StartsWith(CALLAZA_p_AddOn.CALLAZA_p_PrefixNamespace))
                                                             {
                                                                 if (dsMenuInfo_menu[idx_p + 6].ToString() == "")
@@ -1609,29 +1608,29 @@ namespace CALLAZA.BANKA
                                             // At level 6, up to four missing ancestors are rebuilt
                                             // in the same way. The UID prefix is not checked
                                             // before the entry is added.
-                                            if (sboLastMenu_3 == null && callaza_l_htMenu2.ContainsKey(i))
+                                            if (sboLastMenu_3 == null && callaza_l_htPosToKey.ContainsKey(i))
                                             {
-                                                callaza_l_sIdx = callaza_l_htMenu2[i].ToString();
+                                                callaza_l_sIdx = callaza_l_htPosToKey[i].ToString();
                                                 callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "5" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                idx_ddd = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                idx_ddd = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                if (sboLastMenu_2 == null && callaza_l_htMenu2.ContainsKey(idx_ddd))
+                                                if (sboLastMenu_2 == null && callaza_l_htPosToKey.ContainsKey(idx_ddd))
                                                 {
-                                                    callaza_l_sIdx = callaza_l_htMenu2[idx_ddd].ToString();
+                                                    callaza_l_sIdx = callaza_l_htPosToKey[idx_ddd].ToString();
                                                     callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "4" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                    idx_dd = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                    idx_dd = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                    if (sboLastMenu_1 == null && callaza_l_htMenu2.ContainsKey(idx_dd))
+                                                    if (sboLastMenu_1 == null && callaza_l_htPosToKey.ContainsKey(idx_dd))
                                                     {
-                                                        callaza_l_sIdx = callaza_l_htMenu2[idx_dd].ToString();
+                                                        callaza_l_sIdx = callaza_l_htPosToKey[idx_dd].ToString();
                                                         callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "3" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                        idx_d = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                        idx_d = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
 
-                                                        if (sboLastMenu_0 == null && callaza_l_htMenu2.ContainsKey(idx_d))
+                                                        if (sboLastMenu_0 == null && callaza_l_htPosToKey.ContainsKey(idx_d))
                                                         {
-                                                            callaza_l_sIdx = callaza_l_htMenu2[idx_d].ToString();
+                                                            callaza_l_sIdx = callaza_l_htPosToKey[idx_d].ToString();
                                                             callaza_l_sIdx = callaza_l_sIdx.Substring(i_MenuLength + 1, i_MenuLength) + "2" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, i_MenuLength);
-                                                            idx_p = int.Parse(callaza_l_htMenu1[callaza_l_sIdx].ToString());
+                                                            idx_p = int.Parse(callaza_l_htKeyToPos[callaza_l_sIdx].ToString());
                                                             if (dsMenuInfo_menu[idx_p + 2].ToString().StartsWith(CALLAZA_p_AddOn.CALLAZA_p_PrefixNamespace))
                                                             {
                                                                 if (dsMenuInfo_menu[idx_p + 6].ToString() == "")
@@ -2102,12 +2101,12 @@ namespace CALLAZA.BANKA
             }
         }
 
-        private bool CALLAZA_m_GetMenuStructure(ref System.Collections.Hashtable callaza_a_htMenu1, ref System.Collections.Hashtable callaza_a_htMenu2, System.Collections.ArrayList callaza_a_alMenu, int callaza_a_iItems, int callaza_a_iMenuLength, System.Collections.ArrayList callaza_a_alInfo)
+        private bool CALLAZA_m_GetMenuStructure(ref System.Collections.Hashtable callaza_a_htKeyToPos, ref System.Collections.Hashtable callaza_a_htPosToKey, System.Collections.ArrayList callaza_a_alMenu, int callaza_a_iItems, int callaza_a_iMenuLength, System.Collections.ArrayList callaza_a_alInfo)
         {
             bool callaza_sl_bIsUpgrade = false;
 
-            callaza_a_htMenu1.Clear();
-            callaza_a_htMenu2.Clear();
+            callaza_a_htKeyToPos.Clear();
+            callaza_a_htPosToKey.Clear();
 
             string callaza_sl_sIdx;
             int callaza_sl_iPosition;
@@ -2174,7 +2173,7 @@ namespace CALLAZA.BANKA
                         // parent key.
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_p_1, callaza_a_iMenuLength) + "1" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(1, callaza_a_iMenuLength);
                         // Hashtable.Add throws if two records produce the same key.
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                     case "2":
                         if (i_level <= 2)
@@ -2188,7 +2187,7 @@ namespace CALLAZA.BANKA
                         i_level = 2; 
                         i_d_2++;
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_d_2, callaza_a_iMenuLength) + "2" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(d_i_pos, callaza_a_iMenuLength);
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                     case "3":
                         if (i_level <= 3)
@@ -2202,7 +2201,7 @@ namespace CALLAZA.BANKA
                         i_level = 3; 
                         i_d_1++;
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_d_1, callaza_a_iMenuLength) + "3" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(dd_l_pos, callaza_a_iMenuLength);
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                     case "4":
                         if (i_level <= 4)
@@ -2216,7 +2215,7 @@ namespace CALLAZA.BANKA
                         i_level = 4; 
                         i_dd_2++;
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_dd_2, callaza_a_iMenuLength) + "4" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(dd_p_pos, callaza_a_iMenuLength);
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                     case "5": 
                         if (i_level <= 5)
@@ -2230,24 +2229,24 @@ namespace CALLAZA.BANKA
                         i_level = 5; 
                         i_dd_1++;
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_dd_1, callaza_a_iMenuLength)+"5"+CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(ddd_l_pos, callaza_a_iMenuLength);
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                     case "6": 
                         i_level = 6; 
                         i_ddd_1++;
                         callaza_sl_sIdx = CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(i_ddd_1, callaza_a_iMenuLength) + "6" + CALLAZA_p_AddOn.CALLAZA_p_Bussiness.CALLAZA_m_DoplnNaPocetZnakov(ddd_p_pos, callaza_a_iMenuLength);
-                        callaza_a_htMenu1.Add(callaza_sl_sIdx, i);
+                        callaza_a_htKeyToPos.Add(callaza_sl_sIdx, i);
                         break;
                 }
             }
 
-            foreach (object callaza_l_item in callaza_a_htMenu1.Keys)
+            foreach (object callaza_l_item in callaza_a_htKeyToPos.Keys)
             {
                 callaza_sl_sIdx = callaza_l_item.ToString();
-                callaza_sl_iPosition = int.Parse(callaza_a_htMenu1[callaza_sl_sIdx].ToString());
+                callaza_sl_iPosition = int.Parse(callaza_a_htKeyToPos[callaza_sl_sIdx].ToString());
 
                 // Record offsets are unique, so the reverse map cannot collide.
-                callaza_a_htMenu2.Add(callaza_sl_iPosition, callaza_sl_sIdx);
+                callaza_a_htPosToKey.Add(callaza_sl_iPosition, callaza_sl_sIdx);
             }
 
             return callaza_sl_bIsUpgrade;
