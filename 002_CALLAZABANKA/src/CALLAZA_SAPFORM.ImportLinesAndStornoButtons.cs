@@ -272,7 +272,7 @@ namespace CALLAZA.BANKA
         /// "20240305". On empty input, or input that cannot be split or parsed, it returns an empty
         /// string and sets the error message instead of throwing.
         /// </summary>
-        private string CALLAZA_m_ConvertDateToSAP(string callaza_s_sDate, ref string callaza_a_sErrMsg)
+        private string CALLAZA_m_ConvertDateToSAP(string callaza_a_sDate, ref string callaza_a_sErrMsg)
         {
             string callaza_l_sDate = "";
 
@@ -280,18 +280,18 @@ namespace CALLAZA.BANKA
 
             try
             {
-                if (string.IsNullOrEmpty(callaza_s_sDate))
+                if (string.IsNullOrEmpty(callaza_a_sDate))
                 {
                     callaza_a_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode,
                                                                  callaza_i_sFormName, "CALLAZA_m_ConvertDateToSAP_01");
                 }
                 else
                 {
-                    var callaza_l_sDate1 = callaza_s_sDate.Split('.');
+                    var callaza_l_asDateParts = callaza_a_sDate.Split('.');
                     // The parts are read in reverse order, so the input must be day first; an
                     // invalid date such as 31.02 throws and is turned into the error message.
-                    DateTime callaza_l_dtDate = new DateTime(Convert.ToInt32(callaza_l_sDate1[2]),
-                                                         Convert.ToInt32(callaza_l_sDate1[1]), Convert.ToInt32(callaza_l_sDate1[0]));
+                    DateTime callaza_l_dtDate = new DateTime(Convert.ToInt32(callaza_l_asDateParts[2]),
+                                                         Convert.ToInt32(callaza_l_asDateParts[1]), Convert.ToInt32(callaza_l_asDateParts[0]));
                     callaza_l_sDate = CALLAZA_p_Bussiness.CALLAZA_m_ConvertDateSqlToSap(callaza_l_dtDate.ToString("yyyyMMdd"));
                 }
             }
