@@ -598,9 +598,8 @@ namespace CALLAZA.BANKA
                         #endregion Forms WELRILIO_BPPL
                         #region formular SAP 134
                         case "134":
-                            // Mode 1 is compared as a raw number, unlike the other branches, which
-                            // use BoFormMode values.
-                            if (pVal.ItemUID == "CALLAZA_BOBUKB" && pVal.FormMode == 1)
+                            // The button is handled only when the form is in OK mode.
+                            if (pVal.ItemUID == "CALLAZA_BOBUKB" && pVal.FormMode == (int)SAPbouiCOM.BoFormMode.fm_OK_MODE)
                             {
                                 m_HandleForm134_BOVBU(ref pVal);
                             }

@@ -280,9 +280,9 @@ namespace CALLAZA.BANKA {
 					}
 					else if (pVal.EventType == SAPbouiCOM.BoEventTypes.et_ITEM_PRESSED) {
 						if (pVal.ItemUID == "CALLAZA_BFind") {
-							// Find and sort run only when the form mode equals 1. In any other
+							// Find and sort run only when the form is in OK mode. In any other
 							// mode a press does nothing.
-							if (pVal.FormMode == 1) {
+							if (pVal.FormMode == (int)SAPbouiCOM.BoFormMode.fm_OK_MODE) {
 								SAPbouiCOM.Form sboForm = null;
 								SAPbouiCOM.Matrix sboMatrix = null;
 								SAPbouiCOM.Column sboColumn = null;
@@ -390,7 +390,7 @@ namespace CALLAZA.BANKA {
 							}
 						}
 						else if (pVal.ItemUID == "CALLAZA_BSortA" || pVal.ItemUID == "CALLAZA_BSortD") {
-							if (pVal.FormMode == 1) {
+							if (pVal.FormMode == (int)SAPbouiCOM.BoFormMode.fm_OK_MODE) {
 								SAPbouiCOM.Form sboForm = null;
 								SAPbouiCOM.Matrix sboMatrix = null;
 
