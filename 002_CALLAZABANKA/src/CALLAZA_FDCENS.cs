@@ -211,9 +211,8 @@ namespace CALLAZA.BANKA
                 }
                 #endregion
             }
-            catch (Exception err)
+            catch (Exception)
             {
-                string erMsg = err.Message;
             }
             if (BubbleEvent)
             {

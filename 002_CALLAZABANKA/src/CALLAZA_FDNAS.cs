@@ -341,9 +341,8 @@ namespace CALLAZA.BANKA
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string sErr = ex.Message;
                     }
                 }
             }
