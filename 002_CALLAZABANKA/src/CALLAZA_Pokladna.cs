@@ -26,9 +26,9 @@ namespace CALLAZA.BANKA
         private static string callaza_i_sTitlePrijem = "", callaza_i_sTitleVydaj = "";
         static string callaza_i_sColAccount = "";    //sec B9:13640276
 
-        static string _sDocDueDate = "";    //sec:16218 B1:16019341
-        static string _sColOcrCode = "";    //sec:9590 B1:11562072
-        static string _sUseMltDims = "", _sMDStyle = "";    // SEC 9590 - B1:12551061
+        static string _sDocDueDate = "";
+        static string _sColOcrCode = "";
+        static string _sUseMltDims = "", _sMDStyle = "";
         static Hashtable _htActiveDim = new Hashtable();
 
 
@@ -46,60 +46,52 @@ namespace CALLAZA.BANKA
             callaza_i_sKodPokladny = callaza_a_sKodPokladny;
             callaza_i_dtCiselnikPokladen = callaza_a_dtCiselnikPokladen;
             callaza_i_dtPokladniOperace = callaza_a_dtPokladniOperace;
-            _sUseMltDims = a_sUseMltDims;       //sec:9590 B1:11562072
-            _sMDStyle = a_sMDStyle;             //sec:9590 B1:11562072
-            _htActiveDim = a_htActiveDim;       //sec:9594 B1:11798625
+            _sUseMltDims = a_sUseMltDims;
+            _sMDStyle = a_sMDStyle;
+            _htActiveDim = a_htActiveDim;
 
 
-            // SEC 9590 - B1:12551061 >>            
             if (callaza_i_clsAddOn.CALLAZA_p_EnableAccountSegmentation)
             {
                 callaza_i_sColAccount = "1";
-                callaza_i_sSelectMenaZost = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 102);// ref222
-                callaza_i_sSelectPoklOperVV = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 104);   //ref226  //sec:15082 B1:15579751
-                callaza_i_sSelectPoklUcetZaokr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 108); // ref218
+                callaza_i_sSelectMenaZost = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 102);
+                callaza_i_sSelectPoklOperVV = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 104);
+                callaza_i_sSelectPoklUcetZaokr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 108);
             }
             else
             {
                 callaza_i_sColAccount = "8";
-                callaza_i_sSelectMenaZost = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 101);// ref224
-                callaza_i_sSelectPoklOperVV = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 103);   // ref220  //sec:15082 B1:15579751
-                callaza_i_sSelectPoklUcetZaokr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 107);// ref216
+                callaza_i_sSelectMenaZost = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 101);
+                callaza_i_sSelectPoklOperVV = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 103);
+                callaza_i_sSelectPoklUcetZaokr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 107);
             }
 
-            //sec:302 B1:16868193 >> 
             if(_sUseMltDims == "Y" && _sMDStyle == "U")
                 _sColOcrCode = "10000044"; 
             else 
                 _sColOcrCode = "10000012"; 
-            //<< sec:302
 
-            // SEC 9590 - B1:12551061 <<
-            callaza_i_sSelectIndicator = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 105);     //sec:15082 B1:15579751
-            callaza_i_sSelectSeries = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 106);       //sec:15082 B1:15579751
-            callaza_i_sSelectSetPrintOnAdd = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 109);    //sec:15082 B1:15579751
+            callaza_i_sSelectIndicator = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 105);
+            callaza_i_sSelectSeries = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 106);
+            callaza_i_sSelectSetPrintOnAdd = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 109);
 
-            //sec:16218 B1:16019341 >>
             callaza_i_sSelectDocNumF = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 121);
             callaza_i_sSelectDocNumP = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 122);
             callaza_i_sSelectDocNumN = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 123);
             callaza_i_sSelectDocNumL = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetSelectFromXml(callaza_i_clsAddOn.CALLAZA_p_CurrentForm.CALLAZA_p_SqlSourceFileName, 124);
-            //<< sec:16218 B1:16019341 
 
-            //sec:17129 B1:17466289 >>
             callaza_i_sTitlePrijem = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_PokladnaInit_01");
             callaza_i_sTitleVydaj = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_PokladnaInit_02");
-            //<< sec:17129 B1:17466289
             
-            string sValue = "";                                                                                                 // sec:15080 B1:15666422
-            callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetAdminInfo("TotalsAccuracy", ref sValue);// sec:15080 B1:15666422
-            callaza_i_iSumDec = int.Parse(sValue);                                                                                  // sec:15080 B1:15666422
+            string sValue = "";
+            callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetAdminInfo("TotalsAccuracy", ref sValue);
+            callaza_i_iSumDec = int.Parse(sValue);
         }
         #endregion
 
 
         #region Metody z CALLAZA_FormBusiness
-        static int callaza_i_iSumDec = 0;                                       //sec:15080 B1:15666422
+        static int callaza_i_iSumDec = 0;
         static bool _bRowDelete = false;
         /// <summary>
         /// Marks a row deletion in add mode: the flag is raised in the before-event and cleared in
@@ -127,11 +119,11 @@ namespace CALLAZA.BANKA
             callaza_i_sSelectIndicator = "",
             callaza_i_sSelectSeries = "",
             callaza_i_sSelectPoklUcetZaokr = "", 
-            callaza_i_sSelectSetPrintOnAdd = "", //sec:15082 B1:15579751
-            callaza_i_sSelectDocNumF = "",       //sec:16218 B1:16019341
-            callaza_i_sSelectDocNumP = "",       //sec:16218 B1:16019341
-            callaza_i_sSelectDocNumN = "",       //sec:16218 B1:16019341
-            callaza_i_sSelectDocNumL = "";       //sec:16218 B1:16019341
+            callaza_i_sSelectSetPrintOnAdd = "",
+            callaza_i_sSelectDocNumF = "",
+            callaza_i_sSelectDocNumP = "",
+            callaza_i_sSelectDocNumN = "",
+            callaza_i_sSelectDocNumL = "";
 
         /// <summary>
         /// Sets up the incoming payment form (170) as a desk receipt. The setup runs once per
@@ -159,18 +151,17 @@ namespace CALLAZA.BANKA
 
                                 if (callaza_i_dtCiselnikPokladen.Rows.Count > 0)
                                 {
-                                    //sec:7085 B1:7073184 \/
                                     DataRow[] DRCisPok = callaza_i_dtCiselnikPokladen.Select("KodPOkladny='" + EscapeQuotes(sKdPokl) + "'");
                                     if (DRCisPok.Length > 0)
                                     {
-                                        callaza_i_drCiselnikPokladen = DRCisPok[0]; //sec:7085 B1:7073184
+                                        callaza_i_drCiselnikPokladen = DRCisPok[0];
                                         SAPbouiCOM.Form sForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
 
                                         //Výplatní pokladna
                                         
 
                                         ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "sTextPokl", BoFormItemTypes.it_STATIC, 100, 376, 107, 14, "sTypPokl", true, false).
-                                           Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_01");// ref193  //sec:17129 B1:17466289
+                                           Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_01");
 
                                         //Směnga
                                         oEditText = (EditText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "ePokl", BoFormItemTypes.it_EDIT, 118, 1503, 91, 14, "sPokl", true, true).Specific;
@@ -180,40 +171,40 @@ namespace CALLAZA.BANKA
                                         oEditText.Value = sKdPokl;
 
                                         Item oItem = sForm.Items.Item("57");
-                                        ((OptionBtn)oItem.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_02");// ref194  //sec:17129 B1:17466289
+                                        ((OptionBtn)oItem.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_02");
                                         ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "sTypPokl", BoFormItemTypes.it_STATIC, 100, 1503, 91, 14, "sPokl", true, true).
                                             Specific).Caption = sKdPokl;
 
                                         // Tlacitko VYDEJ
                                         oItem = sForm.Items.Item("58");
                                         ((Button)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "KL_Vydej", BoFormItemTypes.it_BUTTON, oItem.Top + 30, oItem.Left, oItem.Width, 18, "", true, true).
-                                            Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_03");// ref188  //sec:17129 B1:17466289
+                                            Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_03");
 
                                         //Vychozi poklad. operace
                                         ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stKPoklO", BoFormItemTypes.it_STATIC, 98, sForm.Items.Item("73").Left,
-                                            sForm.Items.Item("73").Width, sForm.Items.Item("73").Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_04");// ref187  //sec:17129 B1:17466289
+                                            sForm.Items.Item("73").Width, sForm.Items.Item("73").Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_04");
                                         callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "cmKPoklO", BoFormItemTypes.it_COMBO_BOX, 98, sForm.Items.Item("74").Left,
-                                            sForm.Items.Item("74").Width, sForm.Items.Item("74").Height, "", true, true, 4, 5);    // ref186
+                                            sForm.Items.Item("74").Width, sForm.Items.Item("74").Height, "", true, true, 4, 5);
 
                                         // Tlacitko ZAOKROUHLENI
                                         oItem = sForm.Items.Item("1");
                                         ((Button)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "btZaokr", BoFormItemTypes.it_BUTTON, oItem.Top, sForm.ClientWidth - 100 - 5,
-                                            100, oItem.Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_05");// ref195  //sec:17129 B1:17466289
+                                            100, oItem.Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_05");
 
                                         //Mena v pokladne
                                         oItem = sForm.Items.Item("73");
-                                        ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stMenPokl", BoFormItemTypes.it_STATIC, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_06");// ref185  //sec:17129 B1:17466289
+                                        ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stMenPokl", BoFormItemTypes.it_STATIC, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_06");
                                         // The row is read again from the code on the form. It must
                                         // come after sTypPokl is created, because
                                         // GetKodPokladnyOnForm reads that item.
                                         callaza_i_drCiselnikPokladen = GetKodPokladnyOnForm(pVal.FormUID);
                                         oItem = sForm.Items.Item("74");
-                                        oEditText = (EditText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "edMena", BoFormItemTypes.it_EDIT, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height, "stMenPokl", false).Specific; //sec. 9538 - B1:11247240
+                                        oEditText = (EditText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "edMena", BoFormItemTypes.it_EDIT, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height, "stMenPokl", false).Specific;
                                         oEditText.Value = callaza_i_drCiselnikPokladen["Mena"].ToString();
 
                                         //Zustatek v pokladne
                                         oItem = sForm.Items.Item("74");
-                                        ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stZusPokl", BoFormItemTypes.it_STATIC, oItem.Top + 30, 5, 120, oItem.Height, "", true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_07");// ref183  //sec:17129 B1:17466289
+                                        ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stZusPokl", BoFormItemTypes.it_STATIC, oItem.Top + 30, 5, 120, oItem.Height, "", true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna170_LoadF_07");
 
                                         //Reload Mena & Zustatek     
                                         ReloadMenaAndZustatekPokladny(ref callaza_i_drCiselnikPokladen);
@@ -225,8 +216,8 @@ namespace CALLAZA.BANKA
                                         // The balance goes through a user data source of length
                                         // 16. Adding UDZusPkl a second time on the same form
                                         // fails, so this setup must run once per form.
-                                        UserDataSource oUds = sForm.DataSources.UserDataSources.Add("UDZusPkl", BoDataType.dt_SHORT_TEXT, 16);    //sec:6751 B1:R80:2/2012
-                                        oEditText.DataBind.SetBound(true, "", "UDZusPkl");              //sec:6751 B1:R80:2/2012
+                                        UserDataSource oUds = sForm.DataSources.UserDataSources.Add("UDZusPkl", BoDataType.dt_SHORT_TEXT, 16);
+                                        oEditText.DataBind.SetBound(true, "", "UDZusPkl");
                                         oUds.ValueEx = callaza_i_drCiselnikPokladen["ZustatekVPokladne"].ToString();
 
                                         //Mena pokladny
@@ -241,13 +232,12 @@ namespace CALLAZA.BANKA
                                         // POKLADNA_POHYB is shared by all forms. The form loaded
                                         // last decides the direction that the click, lost-focus
                                         // and rounding handlers use.
-                                        POKLADNA_POHYB = PokladnaPohyb.P; //sec:6894 B1:RS:20/2012 
+                                        POKLADNA_POHYB = PokladnaPohyb.P;
 
-                                        CALLAZA_m_SetSeriesForm(ref sForm, POKLADNA_POHYB); //sec:7305 B1:7276041
+                                        CALLAZA_m_SetSeriesForm(ref sForm, POKLADNA_POHYB);
 
-                                        //sec:15082 B1:15579751 >> timestamp
+                                        // timestamp
                                         sForm.Items.Item("234000001").Visible = false;
-                                        //<< sec:15082 B1:15579751
                                     }
                                 }
                             }
@@ -278,7 +268,7 @@ namespace CALLAZA.BANKA
                             if (oForma.CALLAZA_p_ActivatedV)
                             {
                                 string sKdPokl = callaza_i_sKodPokladny;
-                                oForma.CALLAZA_p_SelectedV = true;//sec:6765 B1:1098763 
+                                oForma.CALLAZA_p_SelectedV = true;
                                 oForma.CALLAZA_p_ActivatedV = false;
                                 try
                                 {
@@ -286,15 +276,14 @@ namespace CALLAZA.BANKA
 
                                     if (callaza_i_dtCiselnikPokladen.Rows.Count > 0)
                                     {
-                                        //sec:7085 B1:7073184 \
                                         DataRow[] DRCisPok = callaza_i_dtCiselnikPokladen.Select("KodPOkladny='" + EscapeQuotes(sKdPokl) + "'");
                                         if (DRCisPok.Length > 0)
                                         {
-                                            callaza_i_drCiselnikPokladen = DRCisPok[0]; //sec:7085 B1:7073184
+                                            callaza_i_drCiselnikPokladen = DRCisPok[0];
                                             SAPbouiCOM.Form sForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
 
 //Výpdajová pokladna
-                                            ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "sTextPokl", BoFormItemTypes.it_STATIC, 100, 376, 107, 14, "sTypPokl", true, false).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_01");// ref206    //sec:17129 B1:17466289
+                                            ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "sTextPokl", BoFormItemTypes.it_STATIC, 100, 376, 107, 14, "sTypPokl", true, false).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_01");
 
 
                                             //Směnga
@@ -305,7 +294,7 @@ namespace CALLAZA.BANKA
                                             oEditText.DataBind.SetBound(true, "OVPM", "U_WELRILIO_Pokl");
 
                                             Item oItem = sForm.Items.Item("56");
-                                            ((OptionBtn)oItem.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_02");// ref207// sec:17129 B1:17466289
+                                            ((OptionBtn)oItem.Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_02");
                                             oEditText.Value = sKdPokl;
 
                                             ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "sTypPokl", BoFormItemTypes.it_STATIC, 100, 1503, 91, 14, "sPokl", true, true).
@@ -313,31 +302,31 @@ namespace CALLAZA.BANKA
 
                                             // Tlacitko PRIJEM
                                             oItem = sForm.Items.Item("58");
-                                            ((Button)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "KL_Prijem", BoFormItemTypes.it_BUTTON, oItem.Top + 30, oItem.Left, oItem.Width, 18, "", true, true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_03");// ref201; //sec:17129 B1:17466289
+                                            ((Button)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "KL_Prijem", BoFormItemTypes.it_BUTTON, oItem.Top + 30, oItem.Left, oItem.Width, 18, "", true, true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_03");
 
                                             //Vychozi poklad. operace
                                             ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stKPoklO", BoFormItemTypes.it_STATIC, 98, sForm.Items.Item("73").Left,
-                                                sForm.Items.Item("73").Width, sForm.Items.Item("73").Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_04");// ref200  //sec:17129 B1:17466289
+                                                sForm.Items.Item("73").Width, sForm.Items.Item("73").Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_04");
                                             callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "cmKPoklO", BoFormItemTypes.it_COMBO_BOX, 98, sForm.Items.Item("74").Left,
                                                sForm.Items.Item("74").Width, sForm.Items.Item("74").Height, "", true, true, 4, 5);
 
                                             // Tlacitko ZAOKROUHLENI
                                             oItem = sForm.Items.Item("1");
                                             ((Button)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "btZaokr", BoFormItemTypes.it_BUTTON, oItem.Top, sForm.ClientWidth - 100 - 5,
-                                                 100, oItem.Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_05");// ref208 //sec:17129 B1:17466289
+                                                 100, oItem.Height, "", true, true, 4, 5).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_05");
 
                                             //Mena v pokladne
                                             oItem = sForm.Items.Item("73");
                                             ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stMenPokl", BoFormItemTypes.it_STATIC, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height).Specific).Caption =
-                                                CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_06");// ref199   //sec:17129 B1:17466289
+                                                CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_06");
                                             callaza_i_drCiselnikPokladen = GetKodPokladnyOnForm(pVal.FormUID);
                                             oItem = sForm.Items.Item("74");
-                                            oEditText = (EditText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "edMena", BoFormItemTypes.it_EDIT, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height, "stMenPokl", false).Specific; //doplneno B1: 11474464
+                                            oEditText = (EditText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "edMena", BoFormItemTypes.it_EDIT, oItem.Top + 15, oItem.Left, oItem.Width, oItem.Height, "stMenPokl", false).Specific;
                                             oEditText.Value = callaza_i_drCiselnikPokladen["Mena"].ToString();
 
                                             //Zustatek v pokladne
                                             oItem = sForm.Items.Item("74");
-                                            ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stZusPokl", BoFormItemTypes.it_STATIC, oItem.Top + 30, 5, 120, oItem.Height, "", true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_07"); //sec:17129 B1:17466289
+                                            ((StaticText)callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_FormItemAdd(sForm, "stZusPokl", BoFormItemTypes.it_STATIC, oItem.Top + 30, 5, 120, oItem.Height, "", true).Specific).Caption = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna426_LoadF_07");
 
 
                                             //Reload Mena & Zustatek     
@@ -347,8 +336,8 @@ namespace CALLAZA.BANKA
                                             oItemTmp.RightJustified = true;
                                             oEditText = (EditText)oItemTmp.Specific;
 
-                                            UserDataSource oUds = sForm.DataSources.UserDataSources.Add("UDZusPkl", BoDataType.dt_SHORT_TEXT, 16);    //sec:6751 B1:R80:2/2012
-                                            oEditText.DataBind.SetBound(true, "", "UDZusPkl");             //sec:6751 B1:R80:2/2012
+                                            UserDataSource oUds = sForm.DataSources.UserDataSources.Add("UDZusPkl", BoDataType.dt_SHORT_TEXT, 16);
+                                            oEditText.DataBind.SetBound(true, "", "UDZusPkl");
                                             oUds.ValueEx = callaza_i_drCiselnikPokladen["ZustatekVPokladne"].ToString();
 
                                             //Mena pokladny
@@ -360,13 +349,12 @@ namespace CALLAZA.BANKA
                                             //TITLE FORM
                                             sForm.Title = callaza_i_sTitleVydaj + sKdPokl;
 
-                                            POKLADNA_POHYB = PokladnaPohyb.V; //sec:6894 B1:RS:20/2012 
+                                            POKLADNA_POHYB = PokladnaPohyb.V;
 
-                                            CALLAZA_m_SetSeriesForm(ref sForm, POKLADNA_POHYB);//sec:7305 B1:7276041
+                                            CALLAZA_m_SetSeriesForm(ref sForm, POKLADNA_POHYB);
 
-                                            //sec:15082 B1:15579751 >> timestamp
+                                            // timestamp
                                             sForm.Items.Item("234000001").Visible = false;
-                                            //<< sec:15082 B1:15579751
                                         }
                                     }
                                 }
@@ -449,7 +437,7 @@ namespace CALLAZA.BANKA
 
                         }
 
-                        if (bMenaOK) // Sec. 9156 - B1:11468823 - Pokud je mena v poradku
+                        if (bMenaOK) // Pokud je mena v poradku
                         {
                             callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(ofrmDocForm, "32", callaza_i_drCiselnikPokladen["UcetPokladny"]);
                             ofrmDocForm.Items.Item("3").Visible = false;
@@ -458,14 +446,14 @@ namespace CALLAZA.BANKA
                             ofrmDocForm.Items.Item("32").Enabled = false;
                             ofrmDocForm.Items.Item("5").Left = ofrmDocForm.Items.Item("3").Left;
                                                         
-                            //Sec. 9156 - B1:11468823 - presunut az sem, aby se nezasevala cela castka
+                            // presunut az sem, aby se nezasevala cela castka
                             ofrmDocForm.Items.Item("6").Click();
 
-                            //Sec. 9156 - B1:11468823 - presunuti z vyse pro mozne volani z drive nactene forumu, kdy je rada vydana jiz nova
+                            // presunuti z vyse pro mozne volani z drive nactene forumu, kdy je rada vydana jiz nova
                             string sDocNumber = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(ofrmDocForm, "12").ToString();
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.SendKeys("^B");
                             
-                            //Sec. 9156 - B1:11468823 - presunut ^B aby se nezmenilo nasilim na dalsi v rade
+                            // presunut ^B aby se nezmenilo nasilim na dalsi v rade
                             if (callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(ofrmDocForm, "38").ToString() == "")
                                 callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(ofrmDocForm, "38", sDocNumber);
                             
@@ -474,7 +462,7 @@ namespace CALLAZA.BANKA
                         }
                         else
                         {
-                            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna146_LoadF_01");// ref171
+                            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna146_LoadF_01");
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
                             ofrmDocForm.Close();
                         }
@@ -509,10 +497,10 @@ namespace CALLAZA.BANKA
                             Form oForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
                             ComboBox callaza_l_combo = (ComboBox)oForm.Items.Item("cmKPoklO").Specific;
                             // Form type 170 means receipt (P); any other type means payment (V).
-                            string callaza_l_sQuery = callaza_i_sSelectPoklOperVV.Replace("callaza_parameter1", (pVal.FormTypeEx == "170" ? PokladnaPohyb.P : PokladnaPohyb.V).ToString());    // ref226
-                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(callaza_i_sKodPokladny));  //sec:6289 B1:5950427
-                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(oForm, pVal.ItemUID).ToString()));   //sec:15082 B1:15579751 
-                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter4", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));   // SEC 9590 - B1:12551061
+                            string callaza_l_sQuery = callaza_i_sSelectPoklOperVV.Replace("callaza_parameter1", (pVal.FormTypeEx == "170" ? PokladnaPohyb.P : PokladnaPohyb.V).ToString());
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(callaza_i_sKodPokladny));
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(oForm, pVal.ItemUID).ToString()));
+                            callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter4", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));
                             callaza_i_clsAddOn.CALLAZA_p_Form.CALLAZA_m_SetItemValidValuesDB(callaza_l_combo, callaza_l_sQuery, true);
 
                             if (callaza_l_combo.ValidValues.Count > 0)
@@ -521,7 +509,7 @@ namespace CALLAZA.BANKA
                             }
                             else
                             {
-                                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_ComboSelectF_01");// ref201  //sec:17129 B1:17466289
+                                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_ComboSelectF_01");
 
                                 callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
                             }
@@ -538,7 +526,6 @@ namespace CALLAZA.BANKA
         #endregion
 
         #region HandleItemClickF
-        //sec:7305 B1:7276041 >>
         public static void CALLAZA_m_HandleFormPokladna_ClickT(ItemEvent pVal)
         {
             try
@@ -563,10 +550,8 @@ namespace CALLAZA.BANKA
                 throw ex;
             }
         }
-        //<< sec:7305 B1:7276041
         #endregion
 
-        //sec:7305 B1:7276041 >>
         #region F_ITEM_PRESSED_T
         public static void CALLAZA_m_HandleFormPokladna_ItemPressedT(ItemEvent pVal)
         {
@@ -580,7 +565,7 @@ namespace CALLAZA.BANKA
                         {
                             if (!callaza_i_bF146_196OK) //nejde o kliknuti na tlacitko pro prijem/vydej
                             {
-                                _sDocDueDate = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), "121").ToString();   //sec:16218 B1:16019341
+                                _sDocDueDate = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), "121").ToString();
                                 try
                                 {
                                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.SendKeys("^Y");
@@ -588,10 +573,8 @@ namespace CALLAZA.BANKA
                                 catch { }
                                 finally
                                 {
-                                    // sec:16218 B1:16019341 >>
                                     if (callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), "121").ToString() != _sDocDueDate)
                                         callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), "121", _sDocDueDate);
-                                    // << sec:16218 B1:16019341
                                 }
                             }
                         }
@@ -605,7 +588,6 @@ namespace CALLAZA.BANKA
         }
 
         #endregion
-        //<< sec:7305 B1:7276041
 
         #region IItemPressedF
         public static void CALLAZA_m_HandleFormPokladna_ItemPressedF(ItemEvent pVal, CALLAZA_Form callaza_a_clsCallerForm)
@@ -632,7 +614,7 @@ namespace CALLAZA.BANKA
 
                         DataRow drCisPok = GetKodPokladnyOnForm(pVal.FormUID);
 
-                        if (ofrmDocForm.TypeEx == "170") //sec:1196 B1:1278483
+                        if (ofrmDocForm.TypeEx == "170")
                         {
                             callaza_i_sErrMsg = callaza_i_sTitlePrijem;
                         }
@@ -648,15 +630,11 @@ namespace CALLAZA.BANKA
                         SetValueOnOFormBeforeSave(ofrmDocForm, POKLADNA_POHYB);
 
                         if (pVal.ItemUID == "58")
-                        {//sec:7305 B1:7276041 >>
-                            //sec:6323 B1:R4:7/2012  \/
+                        {
                             Item itm = ofrmDocForm.Items.Item("btZaokr");
                             itm.Top = ofrmDocForm.Items.Item("1").Top;
                             itm.Left = ofrmDocForm.ClientWidth - 100 - 5;
-                            //sec:6323 B1:R4:7/2012  /\
-                            //<< sec:7305 B1:7276041 
 
-                            //sec:6438 B1:R4:13/2012 \
                             ComboBox cmbMenaTmp = null;
                             Matrix oMatrix = null;
                             try
@@ -669,25 +647,24 @@ namespace CALLAZA.BANKA
                                 cmbMenaTmp.Select(callaza_i_drCiselnikPokladen["Mena"].ToString(), SAPbouiCOM.BoSearchKey.psk_ByValue);
 
                                 oMatrix = (Matrix)ofrmDocForm.Items.Item("71").Specific;
-                                //<< sec:6438 B1:R4:13/2012 
                                 if (!m_IsColumnsEditable(ref oMatrix, out callaza_i_sErrMsg))
                                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg);
                             }
                             catch
-                            {//sec:6744 B1:461176
-                                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_ItemPressedF_01");// ref258
+                            {
+                                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_ItemPressedF_01");
                                 callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
                             }
                             finally
                             {
                                 if (oMatrix != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(oMatrix)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oMatrix);    //sec:6394 B1:231607R4
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(oMatrix)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oMatrix);
                                     oMatrix = null;
                                 }
                                 if (cmbMenaTmp != null)
                                 {
-                                    if (System.Runtime.InteropServices.Marshal.IsComObject(cmbMenaTmp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(cmbMenaTmp);    //sec:6394 B1:231607R4
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(cmbMenaTmp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(cmbMenaTmp);
                                     cmbMenaTmp = null;
                                 }
                                 if (itm != null)
@@ -725,7 +702,7 @@ namespace CALLAZA.BANKA
                                     else
                                     {
                                         oForma.CALLAZA_p_CompletedV = true;
-                                        oForma.CALLAZA_p_SelectedV = false; //sec:7305 B1:7276041
+                                        oForma.CALLAZA_p_SelectedV = false;
                                         oForma.CALLAZA_p_ActivatedP = true;
                                     }
                                     callaza_a_clsCallerForm = null;
@@ -738,7 +715,7 @@ namespace CALLAZA.BANKA
                         // Any press of item 1 or 2 ends the state left by the automatic document
                         // load.
                         callaza_i_bF146_196OK = false;
-                        if (pVal.FormMode == 3 && pVal.ActionSuccess)//sec:6591 B1:6573009
+                        if (pVal.FormMode == 3 && pVal.ActionSuccess)
                         {
                             ofrmDocForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
 
@@ -746,7 +723,7 @@ namespace CALLAZA.BANKA
                             bFreezed = true;
                             drCisPok = GetKodPokladnyOnForm(pVal.FormUID);
 
-                            if (ofrmDocForm.TypeEx == "170") //sec:1196 B1:1278483
+                            if (ofrmDocForm.TypeEx == "170")
                             {
                                 callaza_i_sErrMsg = callaza_i_sTitlePrijem;
                             }
@@ -819,7 +796,7 @@ namespace CALLAZA.BANKA
 
         #region
 
-        public static void CALLAZA_m_HandleFormPokladna_ValidateF(ItemEvent pVal)//sec:7305 B1:7276041 
+        public static void CALLAZA_m_HandleFormPokladna_ValidateF(ItemEvent pVal)
         {
             try
             {
@@ -871,9 +848,9 @@ namespace CALLAZA.BANKA
                     oForm.Items.Item("edZusvPokl").Enabled = false;
                     oForm.Items.Item("edMenPokl").Enabled = false;
                     oForm.Items.Item("edMena").Enabled = false;
-                    ((UserDataSource)oForm.DataSources.UserDataSources.Item("UDZusPkl")).ValueEx = drCisPok["ZustatekVPokladne"].ToString();  //sec:6751 B1:R80:3/2012
-                    callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMenPokl", drCisPok["MenaPokladny"].ToString()); //sec:6751 B1:R80:3/2012
-                    callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMena", drCisPok["Mena"].ToString()); //sec:6751 B1:R80:3/2012
+                    ((UserDataSource)oForm.DataSources.UserDataSources.Item("UDZusPkl")).ValueEx = drCisPok["ZustatekVPokladne"].ToString();
+                    callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMenPokl", drCisPok["MenaPokladny"].ToString());
+                    callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMena", drCisPok["Mena"].ToString());
                 }
                 oForm.Freeze(false);
                 bFreezed = false;
@@ -915,7 +892,7 @@ namespace CALLAZA.BANKA
                 bFreezed = true;
                 DataRow drCisPok = GetKodPokladnyOnForm(BusinessObjectInfo.FormUID);
 
-                if (oForm.TypeEx == "170") //sec:1196 B1:1278483
+                if (oForm.TypeEx == "170")
                 {
                     callaza_i_sErrMsg = callaza_i_sTitlePrijem;
                 }
@@ -930,9 +907,9 @@ namespace CALLAZA.BANKA
                 oForm.Items.Item("edMenPokl").Enabled = false;
                 oForm.Items.Item("edMena").Enabled = false;
 
-                ((UserDataSource)oForm.DataSources.UserDataSources.Item("UDZusPkl")).ValueEx = drCisPok["ZustatekVPokladne"].ToString(); //sec:6751 B1:R80:3/2012
-                callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMenPokl", drCisPok["MenaPokladny"].ToString()); //sec:6751 B1:R80:3/2012
-                callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMena", drCisPok["Mena"].ToString()); //sec:6751 B1:R80:3/2012
+                ((UserDataSource)oForm.DataSources.UserDataSources.Item("UDZusPkl")).ValueEx = drCisPok["ZustatekVPokladne"].ToString();
+                callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMenPokl", drCisPok["MenaPokladny"].ToString());
+                callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetItemValue(oForm, "edMena", drCisPok["Mena"].ToString());
 
                 oForm.Freeze(false);
                 bFreezed = false;
@@ -959,7 +936,7 @@ namespace CALLAZA.BANKA
         /// add mode reloads the balance and currency; in other modes they are blanked to "0" and
         /// empty strings.
         /// </summary>
-        public static void CALLAZA_m_HandleFormPokladna_SetFormModes(Form callaza_a_sboForm, Boolean callaza_a_bAdd)//sec:7305 B1:7276041
+        public static void CALLAZA_m_HandleFormPokladna_SetFormModes(Form callaza_a_sboForm, Boolean callaza_a_bAdd)
         {
             bool bFreezed = false;
 
@@ -968,7 +945,7 @@ namespace CALLAZA.BANKA
                 DataRow drCisPok = GetKodPokladnyOnForm(callaza_a_sboForm.UniqueID);
                 callaza_a_sboForm.Freeze(true);
                 bFreezed = true;
-                if (callaza_a_sboForm.TypeEx == "170") //sec:1196 B1:1278483
+                if (callaza_a_sboForm.TypeEx == "170")
                 {
                     callaza_i_sErrMsg = callaza_i_sTitlePrijem;
                 }
@@ -1059,18 +1036,17 @@ namespace CALLAZA.BANKA
 
                 // P on an empty form jumps to the last document and remembers EOF. An "er" of "1"
                 // is then reported as end-of-file instead of the generic value.
-                if (sDocNum == "")  //sec:6756 B1:R86 >>
+                if (sDocNum == "")
                 {
                     if (callaza_a_sMode == "P")
                     {
                         callaza_a_sMode = "L";
-                        sKeyFFindError = "EOF";   //Sec. 6899 - B1:642526 - aby bylo hned zrejme o jakou chybu se jedna
+                        sKeyFFindError = "EOF";   // aby bylo hned zrejme o jakou chybu se jedna
                     }
                     else if (callaza_a_sMode == "N")
                         callaza_a_sMode = "F";
-                }               //<< sec:6756 B1:R86
+                }
 
-                //sec:16218 B1:16019341 >>
                 switch (callaza_a_sMode)
                 {
                     case "F":
@@ -1094,7 +1070,6 @@ namespace CALLAZA.BANKA
                 }
 
                 DataTable dtDocNum = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(sQuery);
-                //<< sec:16218 B1:16019341
 
                 switch (dtDocNum.Rows.Count)
                 {
@@ -1126,7 +1101,7 @@ namespace CALLAZA.BANKA
                 }
                 if (bResult)
                 {
-                    //Sec. 6899 - B1:642526 - aby bylo hned zrejme o jakou chybu se jedna
+                    // aby bylo hned zrejme o jakou chybu se jedna
                     if (sMessageTime == "1" && sKeyFFindError != "")
                     {
                         sMessageTime = sKeyFFindError;
@@ -1164,7 +1139,7 @@ namespace CALLAZA.BANKA
                 }
                 else
                 {
-                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_RecordMove_01");// ref270
+                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_HandleFormPokladna_RecordMove_01");
                     callaza_i_sErrMsg += callaza_i_sKodPokladny;
                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "", "", "");
                     return;
@@ -1201,7 +1176,6 @@ namespace CALLAZA.BANKA
             {
                 matDioOrd = (Matrix)callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID).Items.Item(pVal.ItemUID).Specific;
 
-                //sec:7305 B1:7276041
                 if (callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetMatrixCellValue(matDioOrd, callaza_i_sColAccount, pVal.Row).Trim() == string.Empty)
                 {
                     DataRow drPokOper = GetSelectedVychoziPokladniOperaceOnForm(pVal, PokladnaPohyb);
@@ -1249,12 +1223,12 @@ namespace CALLAZA.BANKA
             }
         }
 
-        private static void SetValueOnOFormBeforeSave(ItemEvent pVal, PokladnaPohyb PokPohyb) //7305 B1:7276041 
+        private static void SetValueOnOFormBeforeSave(ItemEvent pVal, PokladnaPohyb PokPohyb)
         {
             try
             {
 
-                SetValueOnOFormBeforeSave(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), PokPohyb); //sec:7305 B1:7276041 
+                SetValueOnOFormBeforeSave(callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID), PokPohyb);
 
 
             }
@@ -1268,7 +1242,7 @@ namespace CALLAZA.BANKA
         /// Copies the desk code from sTypPokl into the bound ePokl and reselects the series, so the
         /// saved document carries the desk.
         /// </summary>
-        private static void SetValueOnOFormBeforeSave(Form callaza_a_sboForm, PokladnaPohyb PokPohyb)//sec:7305 B1:7276041 
+        private static void SetValueOnOFormBeforeSave(Form callaza_a_sboForm, PokladnaPohyb PokPohyb)
         {
             try
             {
@@ -1291,7 +1265,7 @@ namespace CALLAZA.BANKA
 
             if (sKodPokladnIOperace == "")
             {
-                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetSelectedVychoziPokladniOperaceOnForm_01");// ref253
+                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetSelectedVychoziPokladniOperaceOnForm_01");
                 callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                 return null;
             }
@@ -1328,7 +1302,7 @@ namespace CALLAZA.BANKA
                 if (KodPokladny != "*")
                     return GetPokladniOperace(KodPokladnIOperace, "*", PokladnaPohyb);
 
-                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetPokladniOperace_01");// ref226
+                callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetPokladniOperace_01");
                 callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", KodPokladnIOperace);
                 callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par2%", KodPokladny);
 
@@ -1357,7 +1331,7 @@ namespace CALLAZA.BANKA
 
                 string sKodPokladny = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sboForm, "sTypPokl").ToString();
 
-                if (callaza_a_oPokPohyb == PokladnaPohyb.P) //sec:7285 B1:7272490
+                if (callaza_a_oPokPohyb == PokladnaPohyb.P)
                 {
                     sDocTableName = "ORCT";
                     sPrefix = callaza_i_drCiselnikPokladen["PrefixPrijem"].ToString();
@@ -1374,7 +1348,7 @@ namespace CALLAZA.BANKA
                 callaza_l_sQuery = callaza_i_sSelectIndicator.Replace("callaza_parameter", EscapeQuotes(sDocDate));
                 sIndicator = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
 
-                callaza_l_sQuery = callaza_i_sSelectSeries.Replace("callaza_parameter1", EscapeQuotes(sPrefix));    //sec:6411 B1:R4:10/2012
+                callaza_l_sQuery = callaza_i_sSelectSeries.Replace("callaza_parameter1", EscapeQuotes(sPrefix));
                 callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(sIndicator));
 
                 DataTable callaza_l_Series = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sQuery);
@@ -1407,7 +1381,7 @@ namespace CALLAZA.BANKA
                         else
                         {
                             string sDocSeries = callaza_l_Series.Rows[0]["SeriesName"].ToString();
-                            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_02");// ref266
+                            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_02");
                             callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", sDocSeries);
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                         }
@@ -1415,7 +1389,7 @@ namespace CALLAZA.BANKA
                 }
                 else
                 {
-                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_01");// ref261
+                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_01");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", sPrefix);
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par2%", sIndicator);
                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
@@ -1448,12 +1422,12 @@ namespace CALLAZA.BANKA
                 string sCastka = "";
                 decimal dCastka = 0;
                 decimal dZaokrouhleno = 0, dRozdil = 0;
-                string sMena = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(ofrmDocForm, "74").ToString();  //sec:6438 B1:R4:13/2012
+                string sMena = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(ofrmDocForm, "74").ToString();
 
                 // Uses the local-currency total field (77) when the desk currency is local,
                 // otherwise the foreign-currency total field (82). The same test later picks
                 // column 5 or 10000024 for the amount.
-                if(sMena == callaza_i_clsAddOn.CALLAZA_p_LocalCurrency)//sec:6438 B1:R4:13/2012
+                if(sMena == callaza_i_clsAddOn.CALLAZA_p_LocalCurrency)
                     sCastka = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_OdstranKodMeny(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(pVal.FormUID, "77").ToString());
                 else
                     sCastka = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_OdstranKodMeny(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(pVal.FormUID, "82").ToString());
@@ -1468,13 +1442,13 @@ namespace CALLAZA.BANKA
                 switch (callaza_i_drCiselnikPokladen["ZpusobZaokrouhledni"].ToString().ToUpper())
                 {
                     case "UP"://COMCZ-241
-                        dFormat = ZaokruhlitAko.Hore; //sec:5492 B1:R3:4/2012
+                        dFormat = ZaokruhlitAko.Hore;
                         break;
                     case "DOWN":
-                        dFormat = ZaokruhlitAko.Dole; //sec:5492 B1:R3:4/2012
+                        dFormat = ZaokruhlitAko.Dole;
                         break;
                     default:
-                        dFormat = ZaokruhlitAko.Normal; //sec:5492 B1:R3:4/2012
+                        dFormat = ZaokruhlitAko.Normal;
                         break;
                 }
 
@@ -1483,32 +1457,32 @@ namespace CALLAZA.BANKA
                 switch (callaza_i_drCiselnikPokladen["ZaokrouhlitNa"].ToString()) //Přidáno určení zaokrouhlení ce – Je nutno doplnit switch než abychom tu měli x mnohočetných ifů
                 {
                     case "10":
-                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Desiatniky, dFormat, dCastka, callaza_i_iSumDec);    //sec:15080 sec:B1:15666422 
+                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Desiatniky, dFormat, dCastka, callaza_i_iSumDec);
                         break;
                     case "50":
-                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Patdesiatniky, dFormat, dCastka, callaza_i_iSumDec); //sec:15080 sec:B1:15666422
+                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Patdesiatniky, dFormat, dCastka, callaza_i_iSumDec);
                         break;
                     case "00":
-                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Cele, dFormat, dCastka, callaza_i_iSumDec); //sec:15080 sec:B1:15666422
+                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Cele, dFormat, dCastka, callaza_i_iSumDec);
                         break;
                     default:
-                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Standard, dFormat, dCastka, callaza_i_iSumDec); //sec:15080 sec:B1:15666422
+                        dZaokrouhleno = CALLAZA_m_ZaokruhliSpecial(ZaokruhlitNa.Standard, dFormat, dCastka, callaza_i_iSumDec);
                         break;
                 }
 
                 //Krátení nulovým rozdílem
-                    dRozdil = Math.Round(dZaokrouhleno - dCastka, 4);//sec:15080 B1:15666422 
+                    dRozdil = Math.Round(dZaokrouhleno - dCastka, 4);
                 // If the difference is zero, nothing needs rounding; the method shows a status-bar
                 // message and leaves the matrix untouched.
                 if (dRozdil == 0m)
                 {
-                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_01");// ref259
+                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_01");
                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.StatusBar.SetText(callaza_i_sErrMsg, BoMessageTime.bmt_Medium, BoStatusBarMessageType.smt_Error);
                     return;
                 }
 
                 Matrix matDioOrd;
-                if (((OptionBtn)ofrmDocForm.Items.Item("58").Specific).Selected)    //sec:6400 B1:6347446 //Přidáno určení zaokrouhlení ce
+                if (((OptionBtn)ofrmDocForm.Items.Item("58").Specific).Selected)    //Přidáno určení zaokrouhlení ce
                 {
                     matDioOrd = (Matrix)ofrmDocForm.Items.Item("71").Specific;
                 }
@@ -1521,11 +1495,11 @@ namespace CALLAZA.BANKA
                 ofrmDocForm.Freeze(true);
                 bFreezed = true;
 
-                string callaza_l_sQuery = "", sUcetZaorkr = "";   //sec:6400 B1:6347446
+                string callaza_l_sQuery = "", sUcetZaorkr = "";
 
                 bool bStringOK = true;
 
-                if (PokladnaPohyb == PokladnaPohyb.P)//sec:6400 B1:6347446
+                if (PokladnaPohyb == PokladnaPohyb.P)
                 {
                     callaza_l_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString()));
                     sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
@@ -1535,63 +1509,61 @@ namespace CALLAZA.BANKA
                     // the query result.
                     if (sUcetZaorkr == sMena || sUcetZaorkr == "##")
                     {
-                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, callaza_i_sColAccount //sec:9751 B1:R7:7/2012
-                                                                                                            , iRowCount, callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString()); //sec:6400 B1:6347446
+                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, callaza_i_sColAccount
+                                                                                                            , iRowCount, callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString());
                     }
                     else
                     {
                         ofrmDocForm.Freeze(false);
                         bFreezed = false;
                         bStringOK = false;
-                        callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_03");// ref264
-                        //sec:7305
-                        callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg + " " + callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString() + " / " + sUcetZaorkr, 1, "", "", ""); //sec:7305 B1:7276041
+                        callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_03");
+                        callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg + " " + callaza_i_drCiselnikPokladen["UcetZaokrouhleniPrijem"].ToString() + " / " + sUcetZaorkr, 1, "", "", "");
 
                     }
                 }
 
                 // Only one of the P and V branches runs, because POKLADNA_POHYB holds a single
                 // direction.
-                if (PokladnaPohyb == PokladnaPohyb.V)//sec:6400 B1:6347446
+                if (PokladnaPohyb == PokladnaPohyb.V)
                 {
                     callaza_l_sQuery = callaza_i_sSelectPoklUcetZaokr.Replace("callaza_parameter1", EscapeQuotes(callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString()));
                     sUcetZaorkr = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetFirstValueFromRecord(callaza_l_sQuery);
 
                     if (sUcetZaorkr == sMena || sUcetZaorkr == "##")
                     {
-                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, callaza_i_sColAccount //sec:9751 B1:R7:7/2012
-                                                                                                            , iRowCount, callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString()); //sec:6400 B1:6347446
+                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, callaza_i_sColAccount
+                                                                                                            , iRowCount, callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString());
                     }
                     else
                     {
                         ofrmDocForm.Freeze(false);
                         bFreezed = false;
-                        bStringOK = false; //sec:7305
-                        callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_03");// ref264
-                        //sec:7305
-                        callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg + " " + callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString() + " / " + sUcetZaorkr, 1, "", "", ""); //sec:7305 B1:7276041
+                        bStringOK = false;
+                        callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_03");
+                        callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg + " " + callaza_i_drCiselnikPokladen["UcetZaokrouhleniVydej"].ToString() + " / " + sUcetZaorkr, 1, "", "", "");
                     }
                 }
 
                 // Description and amount are written only after the account passed the currency
                 // check. If the check failed, the row keeps whatever it had before.
-                if (bStringOK) //SEC-B1:5063766 //sec:7305 B1:7276041
+                if (bStringOK)
                 {
-                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_02");// ref265
+                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "ZaokrouhleniCastky_02");
                     callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "3"
                                                                             , iRowCount, callaza_i_sErrMsg);
 
                     //Formatovat číslo pro správnou vrdednotu zápisu do matrix ... COMCZ-393
-                    if (sMena == callaza_i_clsAddOn.CALLAZA_p_LocalCurrency)//sec:6438 B1:R4:13/2012
+                    if (sMena == callaza_i_clsAddOn.CALLAZA_p_LocalCurrency)
                     {
-                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "5" //sec:9751 B1:R7:7/2012
+                        callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "5"
                                                                                             , iRowCount, callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSqlToSap(dRozdil.ToString()));
                     }
                     else
-                    {//sec:6438 B1:R4:13/2012
+                    {
                         callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000024"
                                                                                             , iRowCount, callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_ConvertNumberSqlToSap(dRozdil.ToString()));
-                    }//sec:6438 B1:R4:13/2012
+                    }
 
                     ofrmDocForm.Freeze(false);
                     bFreezed = false;
@@ -1649,58 +1621,56 @@ namespace CALLAZA.BANKA
 
                         callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "4"
                                                                                 , pVal.Row, drPokOper["KodDPH"].ToString());
-                        //SEC:9514 B1:11093735 >>
                         if (matDioOrd.Columns.Item("10000010").Editable)
                         {
                             callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000010"
                                                                                 , pVal.Row, drPokOper["Projekt"].ToString());
                         }
-                        //<< SEC:9514 B1:11093735                        
 
 
                         string sOcrCode = drPokOper["ProfitCntr"].ToString();//10000012" / "10000044" \/
                         // Style "S" writes each active dimension into its own column.
-                        if (_sUseMltDims == "Y" && _sMDStyle == "S")//sec:9590 B1:11562072 
+                        if (_sUseMltDims == "Y" && _sMDStyle == "S")
                         {
-                            if (_htActiveDim.ContainsKey("2")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("2"))
                             {
-                                if (matDioOrd.Columns.Item("10000036").Editable)//sec:8717 B1:12951840                            
+                                if (matDioOrd.Columns.Item("10000036").Editable)
                                     callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000036", pVal.Row, drPokOper["ProfitCnt2"].ToString());
                             }
-                            if (_htActiveDim.ContainsKey("3")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("3"))
                             {
-                                if (matDioOrd.Columns.Item("10000038").Editable)//sec:8717 B1:12951840                            
+                                if (matDioOrd.Columns.Item("10000038").Editable)
                                     callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000038", pVal.Row, drPokOper["ProfitCnt3"].ToString());
                             }
-                            if (_htActiveDim.ContainsKey("4")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("4"))
                             {
-                                if (matDioOrd.Columns.Item("10000040").Editable)//sec:8717 B1:12951840                            
+                                if (matDioOrd.Columns.Item("10000040").Editable)
                                     callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000040", pVal.Row, drPokOper["ProfitCnt4"].ToString());
                             }
-                            if (_htActiveDim.ContainsKey("5")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("5"))
                             {
-                                if (matDioOrd.Columns.Item("10000042").Editable)//sec:8717 B1:12951840                            
+                                if (matDioOrd.Columns.Item("10000042").Editable)
                                     callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, "10000042", pVal.Row, drPokOper["ProfitCnt5"].ToString());
                             }
                         }
-                        else if (_sUseMltDims == "Y" && _sMDStyle == "U")//sec:9590 B1:11562072 
+                        else if (_sUseMltDims == "Y" && _sMDStyle == "U")
                         {
                             sOcrCode += ";"; //jednotka
-                            if (_htActiveDim.ContainsKey("2")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("2"))
                                 sOcrCode += drPokOper["ProfitCnt2"].ToString();
 
                             sOcrCode += ";"; //oblast
-                            if (_htActiveDim.ContainsKey("3")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("3"))
                                 sOcrCode += drPokOper["ProfitCnt3"].ToString();
 
                             //parovy 
                             sOcrCode += ";";
-                            if (_htActiveDim.ContainsKey("4")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("4"))
                                 sOcrCode += drPokOper["ProfitCnt4"].ToString();
 
                             //funkcni spec.
                             sOcrCode += ";";
-                            if (_htActiveDim.ContainsKey("5")) //Sec. 9594 - B1:11798625
+                            if (_htActiveDim.ContainsKey("5"))
                                 sOcrCode += drPokOper["ProfitCnt5"].ToString();
 
                             while (sOcrCode.EndsWith(";"))
@@ -1711,7 +1681,7 @@ namespace CALLAZA.BANKA
 
                         // _sColOcrCode is 10000044 for style U with multiple dimensions, and
                         // 10000012 otherwise.
-                        if (matDioOrd.Columns.Item(_sColOcrCode).Editable)//sec:8717 B1:12951840                            
+                        if (matDioOrd.Columns.Item(_sColOcrCode).Editable)
                             callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(matDioOrd, _sColOcrCode, pVal.Row, sOcrCode);
 
                         ofrmDocForm.Freeze(false);
@@ -1721,7 +1691,7 @@ namespace CALLAZA.BANKA
                 }
                 else
                 {
-                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "WritePoklOperaceToMatrixRow_01");// ref262
+                    callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "WritePoklOperaceToMatrixRow_01");
                     callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", sKodPokladnIOperace);
                     callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
                 }
@@ -1785,7 +1755,7 @@ namespace CALLAZA.BANKA
                 }
             }
 
-            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetPokladnu_01");// ref220
+            callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "GetPokladnu_01");
             callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", KodPokladny);
 
             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
@@ -1795,8 +1765,7 @@ namespace CALLAZA.BANKA
 
         private static DataRow GetKodPokladnyOnForm(string callaza_a_sFormUID)
         {
-            //sec:7285 B1:RS:20/2012
-            return GetPokladnu(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sFormUID, "sTypPokl").ToString().Trim()); //sec:6777 B1:6046927
+            return GetPokladnu(callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sFormUID, "sTypPokl").ToString().Trim());
         }
 
         /// <summary>
@@ -1806,7 +1775,7 @@ namespace CALLAZA.BANKA
         private static void ReloadMenaAndZustatekPokladny(ref DataRow CisPokl)
         {
             DataRow drCisPok = GetPokladnu(CisPokl["KodPOkladny"].ToString());
-            GetMenaAndZustatekPokladny(ref CisPokl); //sec:6699 B1:6046927 pokud se jedna o nove nastaveni formulare nevyplnovalo se metodou GetMenaAndZustatekPokladny
+            GetMenaAndZustatekPokladny(ref CisPokl); // pokud se jedna o nove nastaveni formulare nevyplnovalo se metodou GetMenaAndZustatekPokladny
         }
 
         /// <summary>
@@ -1819,7 +1788,7 @@ namespace CALLAZA.BANKA
             {
                 string sql = callaza_i_sSelectMenaZost.Replace("callaza_parameter1", EscapeQuotes(CisPokl["UcetPokladny"].ToString()));
                 sql = sql.Replace("callaza_parameter2", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_LocalCurrency));
-                sql = sql.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));   // SEC 9590 - B1:12551061
+                sql = sql.Replace("callaza_parameter3", EscapeQuotes(callaza_i_clsAddOn.CALLAZA_p_AccountSegmentsSeparator));
 
                 DataTable dtMenaAndZustatek = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(sql);
 
@@ -1953,7 +1922,7 @@ namespace CALLAZA.BANKA
                 }
                 else
                 {
-                    a_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "m_IsColumnsEditable_01") + "\n";  // ref270  //sec:17129 B1:17466289
+                    a_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "m_IsColumnsEditable_01") + "\n";
                     foreach (string callaza_l_sIt in arlReadOnlyPom)
                     {
                         a_sErrMsg += callaza_l_sIt + "\n";
@@ -1967,7 +1936,7 @@ namespace CALLAZA.BANKA
             }
 
             return bResult;
-        }  //sec:7305 B1:7276041 <<
+        }
 
         #endregion //Utilita
 
