@@ -487,7 +487,7 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                if (pVal.FormMode == 3)
+                if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE)
                 {
                     string sItemUID = pVal.ItemUID;
 
@@ -530,7 +530,7 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                if (pVal.FormMode == 3)
+                if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE)
                 {
                     string sItemUID = pVal.ItemUID;
 
@@ -561,7 +561,7 @@ namespace CALLAZA.BANKA
                 switch (sItemUID)
                 {
                     case "1":
-                        if (pVal.FormMode == 3) //ADD mode 
+                        if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE) //ADD mode 
                         {
                             if (!callaza_i_bF146_196OK) //nejde o kliknuti na tlacitko pro prijem/vydej
                             {
@@ -604,7 +604,7 @@ namespace CALLAZA.BANKA
                     case "57":
                     case "56":
                     case "58":
-                        if (pVal.FormMode != 3) //ADD mode
+                        if (pVal.FormMode != (int)BoFormMode.fm_ADD_MODE) //ADD mode
                             break;
 
                         ofrmDocForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
@@ -679,7 +679,7 @@ namespace CALLAZA.BANKA
                         ofrmDocForm.Update();
                         break;
                     case "btZaokr":
-                        if (pVal.FormMode != 3) //ADD mode
+                        if (pVal.FormMode != (int)BoFormMode.fm_ADD_MODE) //ADD mode
                             break;
                         ZaokrouhleniCastky(pVal, POKLADNA_POHYB);
                         break;
@@ -715,7 +715,7 @@ namespace CALLAZA.BANKA
                         // Any press of item 1 or 2 ends the state left by the automatic document
                         // load.
                         callaza_i_bF146_196OK = false;
-                        if (pVal.FormMode == 3 && pVal.ActionSuccess)
+                        if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE && pVal.ActionSuccess)
                         {
                             ofrmDocForm = callaza_i_clsAddOn.CALLAZA_p_SboApplication.Forms.Item(pVal.FormUID);
 
@@ -768,7 +768,7 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                if (pVal.FormMode == 3)
+                if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE)
                 {
                     switch (pVal.ItemUID)
                     {
@@ -800,7 +800,7 @@ namespace CALLAZA.BANKA
         {
             try
             {
-                if (pVal.FormMode == 3)
+                if (pVal.FormMode == (int)BoFormMode.fm_ADD_MODE)
                 {
                     switch (pVal.ItemUID)
                     {
@@ -1326,7 +1326,7 @@ namespace CALLAZA.BANKA
             bool bFreezed = false, bFound = false;
             try
             {
-                string callaza_l_sQuery, sDocEntryOld = "",
+                string callaza_l_sQuery, sSeriesOld = "",
                        sDocTableName = "", sDocDate = "", sIndicator = "", sPrefix = "";
 
                 string sKodPokladny = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetItemValue(callaza_a_sboForm, "sTypPokl").ToString();
@@ -1351,19 +1351,19 @@ namespace CALLAZA.BANKA
                 callaza_l_sQuery = callaza_i_sSelectSeries.Replace("callaza_parameter1", EscapeQuotes(sPrefix));
                 callaza_l_sQuery = callaza_l_sQuery.Replace("callaza_parameter2", EscapeQuotes(sIndicator));
 
-                DataTable callaza_l_Series = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sQuery);
-                if (callaza_l_Series.Rows.Count > 0)
+                DataTable callaza_l_dtSeries = callaza_i_clsAddOn.CALLAZA_p_Bussiness.CALLAZA_m_GetDataTable(callaza_l_sQuery);
+                if (callaza_l_dtSeries.Rows.Count > 0)
                 {
-                    sDocEntryOld = ((SAPbouiCOM.DBDataSource)callaza_a_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("Series", 0);
+                    sSeriesOld = ((SAPbouiCOM.DBDataSource)callaza_a_sboForm.DataSources.DBDataSources.Item(sDocTableName)).GetValue("Series", 0);
                     // Only the first row of the series query is used. If several rows match, the
                     // first one in query order wins.
-                    string sDocEntryNew = callaza_l_Series.Rows[0]["Series"].ToString();
-                    if (sDocEntryNew != sDocEntryOld)
+                    string sSeriesNew = callaza_l_dtSeries.Rows[0]["Series"].ToString();
+                    if (sSeriesNew != sSeriesOld)
                     {
                         SAPbouiCOM.ComboBox combo = (SAPbouiCOM.ComboBox)callaza_a_sboForm.Items.Item("87").Specific;
                         foreach (SAPbouiCOM.ValidValue validValue in combo.ValidValues)
                         {
-                            if (validValue.Value == sDocEntryNew)
+                            if (validValue.Value == sSeriesNew)
                             {
                                 bFound = true;
                                 break;
@@ -1373,14 +1373,14 @@ namespace CALLAZA.BANKA
                         {
                             callaza_a_sboForm.Freeze(true);
                             bFreezed = true;
-                            combo.Select(sDocEntryNew, SAPbouiCOM.BoSearchKey.psk_ByValue);
+                            combo.Select(sSeriesNew, SAPbouiCOM.BoSearchKey.psk_ByValue);
                             callaza_a_sboForm.Freeze(false);
                             bFreezed = false;
                             callaza_a_sboForm.Update();
                         }
                         else
                         {
-                            string sDocSeries = callaza_l_Series.Rows[0]["SeriesName"].ToString();
+                            string sDocSeries = callaza_l_dtSeries.Rows[0]["SeriesName"].ToString();
                             callaza_i_sErrMsg = CALLAZA_Lang.CALLAZA_m_GetErrMsgForm(callaza_i_clsAddOn.CALLAZA_p_AddOnCode, callaza_i_sFormName, "CALLAZA_m_SetSeriesForm_02");
                             callaza_i_sErrMsg = callaza_i_sErrMsg.Replace("%par1%", sDocSeries);
                             callaza_i_clsAddOn.CALLAZA_p_SboApplication.MessageBox(callaza_i_sErrMsg, 1, "OK", "", "");
