@@ -24,7 +24,7 @@ namespace CALLAZA.BANKA
         private static PokladnaPohyb POKLADNA_POHYB;
         private static bool callaza_i_bF146_196OK = false;
         private static string callaza_i_sTitlePrijem = "", callaza_i_sTitleVydaj = "";
-        static string callaza_i_sColAccount = "";    //sec B9:13640276
+        static string callaza_i_sColAccount = "";
 
         static string _sDocDueDate = "";
         static string _sColOcrCode = "";
@@ -41,7 +41,6 @@ namespace CALLAZA.BANKA
         public static void CALLAZA_m_PokladnaInit(CALLAZA_AddOn callaza_a_clsAddOn, string callaza_a_sKodPokladny, DataTable callaza_a_dtCiselnikPokladen,
                                               DataTable callaza_a_dtPokladniOperace, string a_sUseMltDims, string a_sMDStyle, Hashtable a_htActiveDim)
         {
-            //sec B9:13640276
             callaza_i_clsAddOn = callaza_a_clsAddOn;
             callaza_i_sKodPokladny = callaza_a_sKodPokladny;
             callaza_i_dtCiselnikPokladen = callaza_a_dtCiselnikPokladen;
