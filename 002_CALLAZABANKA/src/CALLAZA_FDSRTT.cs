@@ -214,13 +214,12 @@ namespace CALLAZA.BANKA
 									this.CALLAZA_p_Bussiness.CALLAZA_m_SetMatrixCellValue(_sboMatrix, "Col2", l_iRow, _sNameOld);
 								}
 
-								// Cleared whether or not the save worked, so a later validate
-								// cannot reuse an old code.
-								_sCodeOld = "";
-								_sNameOld = "";
-
 								if(l_bValid)
 								{
+									// Cleared once the save worked; a refused rename stays
+									// active with its code and old name.
+									_sCodeOld = "";
+									_sNameOld = "";
 									_iOper++;
 									m_RefreshMatrix(true);
 								}

@@ -173,10 +173,8 @@ namespace CALLAZA.BANKA
                                 // The fourth code is always empty for this list, but it still
                                 // fills callaza_parameter4 in the usage query.
                                 callaza_i_sKODCiselnik4 = "";
+                                callaza_i_sPriznakCALLAZA = CALLAZA_p_Matrixes[pVal.ItemUID].CALLAZA_m_GetCellValue("Col8", pVal.Row);
                             }
-                            // The marker is read on every data-row click, including clicks outside
-                            // Col0, so it can come from a different row than the remembered key.
-                            callaza_i_sPriznakCALLAZA = CALLAZA_p_Matrixes[pVal.ItemUID].CALLAZA_m_GetCellValue("Col8", pVal.Row);
                         }
                         break;
                 }

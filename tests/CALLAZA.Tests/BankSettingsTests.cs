@@ -313,8 +313,15 @@ namespace CALLAZA.Tests
                 ProgramHost.Within(() => list.Items.Item("5").Click());
                 Assert.Contains("Select the definition to delete first.", Since(from));
                 // a definition that a payment method uses: the user is warned; deleted, the method loses its format
+                // (its row is chosen in the row selector; a later click into the delivered row's cell does not change what is deleted)
                 from = ProgramHost.Output.ToString().Length;
-                Delete(list, m, 2);
+                ProgramHost.Within(() =>
+                {
+                    m.Columns.Item("Col0").Cells.Item(2).Click();
+                    m.Columns.Item("Col1").Cells.Item(1).Click();
+                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
+                    list.Items.Item("5").Click();
+                });
                 Assert.Contains("The definition is used by a payment method. Delete it anyway?", Since(from));
                 Assert.Equal("0", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_FC = 'S01'"));
                 Assert.Equal("", Scalar(h, "SELECT U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'"));

@@ -80,6 +80,9 @@ namespace CALLAZA.Tests
             // company: decimal ",", thousands " "
             Assert.Equal("1234.5", Buss.CALLAZA_m_ConvertNumberSapToSql("1 234,5"));
             Assert.Equal("1234,5", Buss.CALLAZA_m_ConvertNumberSqlToSap("1234.5"));
+            // the currency code is stripped, and a value without a listed code stays as it is
+            Assert.Equal("1 234,5", Buss.CALLAZA_m_OdstranKodMeny("1 234,5 EUR", new System.Collections.ArrayList { "USD", "EUR" }));
+            Assert.Equal("1 234,5", Buss.CALLAZA_m_OdstranKodMeny("1 234,5", new System.Collections.ArrayList { "EUR" }));
             Thread.CurrentThread.CurrentCulture = new CultureInfo("sk-SK");
             Assert.Equal(1234.5m, Buss.CALLAZA_m_ParseDecimal("1234.5"));
             Assert.Equal(42, Buss.CALLAZA_m_ParseInt("42"));

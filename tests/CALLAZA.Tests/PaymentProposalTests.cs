@@ -378,6 +378,21 @@ namespace CALLAZA.Tests
                 });
                 Assert.Equal(0, h.Query("SELECT * FROM \"@CALLAZA_XXSRT\"").Rows.Count);
                 Assert.DoesNotContain(srtCombo.ValidValues.Cast<SAPbouiCOM.ValidValue>(), v => v.Description == "By name");
+                // a rename refused by the name of another sorting, typed again in the same cell, renames the same sorting
+                h.Query("INSERT INTO \"@CALLAZA_XXSRT\" (\"Code\", \"Name\", \"U_CALLAZA_FORM\", \"U_CALLAZA_NAME\", \"U_CALLAZA_COLS\", \"U_CALLAZA_DESC\", \"U_CALLAZA_USER\", \"U_CALLAZA_ALL\", \"U_CALLAZA_DFLT\") "
+                    + "VALUES ('1', '1', '" + srt.Rows[0][2] + "', 'By name', '\"S_Nazov\" DESC', '', '', 'Y', 'N'), ('2', '2', '" + srt.Rows[0][2] + "', 'Other', '\"S_Kod\" DESC', '', '', 'Y', 'N')");
+                ProgramHost.Within(() => d.Items.Item("CALLAZA_BSrt").Click());
+                t = h.Form("CALLAZA_FDSRTT");
+                tm = (SAPbouiCOM.Matrix)t.Items.Item("CALLAZA_MSort").Specific;
+                ProgramHost.Within(() =>
+                {
+                    tm.SelectRow(1, true, false);
+                    t.Items.Item("CALLAZA_BRen").Click();
+                    ((SAPbouiCOM.EditText)tm.Columns.Item("Col2").Cells.Item(1).Specific).Value = "Other";
+                });
+                Assert.Contains("A sorting named 'Other' already exists.", ProgramHost.Output.ToString());
+                ProgramHost.Within(() => ((SAPbouiCOM.EditText)tm.Columns.Item("Col2").Cells.Item(1).Specific).Value = "Renamed");
+                Assert.Equal(new[] { "1 Renamed", "2 Other" }, h.Query("SELECT \"Code\", \"U_CALLAZA_NAME\" FROM \"@CALLAZA_XXSRT\" ORDER BY \"Code\"").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             }
             DeleteDir(outDir);
         }

@@ -375,23 +375,22 @@ namespace CALLAZA.Base.Bussiness
         }
 
         /// <summary>
-        /// Strips every listed currency code that occurs in the value. Each match is removed from
-        /// the original string, not from the previous result, so only the last matching code's
-        /// removal survives. If no code matches, an empty string is returned, not the input.
+        /// Strips every listed currency code that occurs in the value, each from the previous
+        /// result. If no code matches, the value is returned unchanged.
         /// </summary>
         public string CALLAZA_m_OdstranKodMeny(string callaza_a_sHodnota, ArrayList callaza_a_alCurrencies)
         {
-            string callaza_l_sValue = "";
+            string callaza_l_sValue = callaza_a_sHodnota;
             
             try
             {   
                 //Odstranenie kodumeny
                 foreach (string callaza_l_sCurrency in callaza_a_alCurrencies)
                 {
-                    int callaza_l_iIndex = callaza_a_sHodnota.IndexOf(callaza_l_sCurrency);
+                    int callaza_l_iIndex = callaza_l_sValue.IndexOf(callaza_l_sCurrency);
                     
                     if (callaza_l_iIndex != -1)
-                        callaza_l_sValue = callaza_a_sHodnota.Remove(callaza_l_iIndex, callaza_l_sCurrency.Length);
+                        callaza_l_sValue = callaza_l_sValue.Remove(callaza_l_iIndex, callaza_l_sCurrency.Length);
                 }
             }
             catch (Exception ex)
