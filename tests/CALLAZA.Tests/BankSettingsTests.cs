@@ -93,12 +93,13 @@ namespace CALLAZA.Tests
             });
         }
 
-        /// <summary>A row of the list clicked, "5" (delete) and its question confirmed.</summary>
-        private static void Delete(SAPbouiCOM.Form list, SAPbouiCOM.Matrix m, int row)
+        /// <summary>A row of the list clicked (then, when given, a cell of another row), "5" (delete) and its question confirmed.</summary>
+        private static void Delete(SAPbouiCOM.Form list, SAPbouiCOM.Matrix m, int row, int cellRow = 0)
         {
             ProgramHost.Within(() =>
             {
                 m.Columns.Item("Col0").Cells.Item(row).Click();
+                if (cellRow > 0) m.Columns.Item("Col1").Cells.Item(cellRow).Click();
                 SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
                 list.Items.Item("5").Click();
             });
@@ -315,13 +316,7 @@ namespace CALLAZA.Tests
                 // a definition that a payment method uses: the user is warned; deleted, the method loses its format
                 // (its row is chosen in the row selector; a later click into the delivered row's cell does not change what is deleted)
                 from = ProgramHost.Output.ToString().Length;
-                ProgramHost.Within(() =>
-                {
-                    m.Columns.Item("Col0").Cells.Item(2).Click();
-                    m.Columns.Item("Col1").Cells.Item(1).Click();
-                    SAPbouiCOM.Application.QueueMessageBoxAnswer(1);
-                    list.Items.Item("5").Click();
-                });
+                Delete(list, m, 2, 1);
                 Assert.Contains("The definition is used by a payment method. Delete it anyway?", Since(from));
                 Assert.Equal("0", Scalar(h, "SELECT COUNT(*) FROM \"@WELRILIO_BPYM\" WHERE U_WELRILIO_FC = 'S01'"));
                 Assert.Equal("", Scalar(h, "SELECT U_WELRILIO_BStr FROM OPYM WHERE PayMethCod = 'PRIKAZ'"));
